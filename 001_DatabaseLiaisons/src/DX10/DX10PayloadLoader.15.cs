@@ -1,0 +1,1070 @@
+using System.IO;
+
+namespace Database.Liaisons.DX10
+{
+    public partial class DX10PayloadLoader
+    {
+        # region | D3D10_DEVICE1 encoding methods
+        # region |---->
+        /// <summary>
+        /// Writes only the two identifiers, each widened to eight bytes. The returned array is
+        /// exactly EncodeSize bytes, 16 when nothing else is added.
+        /// </summary>
+        public static byte[] EncodeID3D10DEVICE1_CLEARSTATE(ID3D10DEVICE1_CLEARSTATE in_pObject)
+        {
+            // The stream wraps a fixed array and cannot grow. Writing past EncodeSize throws
+            // NotSupportedException, and any bytes not written stay zero.
+            byte[] data = new byte[in_pObject.EncodeSize];
+            MemoryStream memWriter = new MemoryStream(data, 0, data.Length);
+            BinaryWriter writer = new BinaryWriter(memWriter);
+
+
+            // Identifiers are stored as eight-byte values even though the loaders narrow them back
+            // to uint. Every loader reads them with the same eight-byte width.
+            ulong temp29 = in_pObject.ParentId;
+            writer.Write(temp29);
+
+            ulong temp30 = in_pObject.ObjectId;
+            writer.Write(temp30);
+
+            return data;
+        }
+
+        /// <summary>
+        /// Reads the copy-resource record in the order it was encoded: parent, object, destination,
+        /// source. Each field takes eight bytes, 32 in all.
+        /// </summary>
+        public static ID3D10DEVICE1_COPYRESOURCE LoadID3D10DEVICE1_COPYRESOURCE(byte[] in_Data)
+        {
+            MemoryStream memReader = new MemoryStream(in_Data, 0, in_Data.Length);
+            BinaryReader reader = new BinaryReader(memReader);
+            ID3D10DEVICE1_COPYRESOURCE ret_val = new ID3D10DEVICE1_COPYRESOURCE();
+
+            ulong temp29 = 0;
+            Load(ref temp29, reader);
+            // The stored value is narrowed to 32 bits on load. Only values written from uint
+            // fields round-trip unchanged.
+            ret_val.ParentId = (uint)temp29;
+
+            ulong temp30 = 0;
+            Load(ref temp30, reader);
+            ret_val.ObjectId = (uint)temp30;
+
+            ulong temp31 = 0;
+            Load(ref temp31, reader);
+            ret_val.pDstResource = (uint)temp31;
+
+            ulong temp32 = 0;
+            Load(ref temp32, reader);
+            ret_val.pSrcResource = (uint)temp32;
+
+            return ret_val;
+        }
+
+
+        /// <summary>
+        /// The field order here must mirror LoadID3D10DEVICE1_COPYRESOURCE, because the record
+        /// carries no tags or field names.
+        /// </summary>
+        public static byte[] EncodeID3D10DEVICE1_COPYRESOURCE(ID3D10DEVICE1_COPYRESOURCE in_pObject)
+        {
+            byte[] data = new byte[in_pObject.EncodeSize];
+            MemoryStream memWriter = new MemoryStream(data, 0, data.Length);
+            BinaryWriter writer = new BinaryWriter(memWriter);
+
+
+            ulong temp60 = in_pObject.ParentId;
+            writer.Write(temp60);
+
+            ulong temp61 = in_pObject.ObjectId;
+            writer.Write(temp61);
+
+            ulong temp62 = in_pObject.pDstResource;
+            writer.Write(temp62);
+
+            ulong temp63 = in_pObject.pSrcResource;
+            writer.Write(temp63);
+
+            return data;
+        }
+
+        /// <summary>
+        /// The optional source box is last in the record. Its presence is signalled by the flag
+        /// byte, so a record without a box is one byte plus the fixed fields.
+        /// </summary>
+        public static ID3D10DEVICE1_COPYSUBRESOURCEREGION LoadID3D10DEVICE1_COPYSUBRESOURCEREGION(byte[] in_Data)
+        {
+            MemoryStream memReader = new MemoryStream(in_Data, 0, in_Data.Length);
+            BinaryReader reader = new BinaryReader(memReader);
+            ID3D10DEVICE1_COPYSUBRESOURCEREGION ret_val = new ID3D10DEVICE1_COPYSUBRESOURCEREGION();
+
+            ulong temp34 = 0;
+            Load(ref temp34, reader);
+            ret_val.ParentId = (uint)temp34;
+
+            ulong temp35 = 0;
+            Load(ref temp35, reader);
+            ret_val.ObjectId = (uint)temp35;
+
+            ulong temp36 = 0;
+            Load(ref temp36, reader);
+            ret_val.pDstResource = (uint)temp36;
+
+            // The subresource index and coordinates are read at their own widths, not as
+            // eight-byte identifiers. Their sizes must match what the encoder writes.
+            Load(ref ret_val.DstSubresource, reader);
+
+            Load(ref ret_val.DstX, reader);
+
+            Load(ref ret_val.DstY, reader);
+
+            Load(ref ret_val.DstZ, reader);
+
+            ulong temp37 = 0;
+            Load(ref temp37, reader);
+            ret_val.pSrcResource = (uint)temp37;
+
+            Load(ref ret_val.SrcSubresource, reader);
+
+
+            // A single flag byte records whether the pointer argument was supplied. The box body
+            // follows only when the flag is true.
+            ret_val.bpSrcBoxPtr = reader.ReadBoolean();
+            if (ret_val.bpSrcBoxPtr)
+            {
+                ret_val.pSrcBox = LoadD3D10_BOX(reader);
+            }
+
+            return ret_val;
+        }
+
+
+        /// <summary>
+        /// Writes fields in the same order the loader reads them. The optional box goes at the end,
+        /// behind its flag.
+        /// </summary>
+        public static byte[] EncodeID3D10DEVICE1_COPYSUBRESOURCEREGION(ID3D10DEVICE1_COPYSUBRESOURCEREGION in_pObject)
+        {
+            byte[] data = new byte[in_pObject.EncodeSize];
+            MemoryStream memWriter = new MemoryStream(data, 0, data.Length);
+            BinaryWriter writer = new BinaryWriter(memWriter);
+
+
+            ulong temp64 = in_pObject.ParentId;
+            writer.Write(temp64);
+
+            ulong temp65 = in_pObject.ObjectId;
+            writer.Write(temp65);
+
+            ulong temp66 = in_pObject.pDstResource;
+            writer.Write(temp66);
+
+            writer.Write(in_pObject.DstSubresource);
+
+            writer.Write(in_pObject.DstX);
+
+            writer.Write(in_pObject.DstY);
+
+            writer.Write(in_pObject.DstZ);
+
+            ulong temp67 = in_pObject.pSrcResource;
+            writer.Write(temp67);
+
+            writer.Write(in_pObject.SrcSubresource);
+
+
+            // The flag is written even when no box follows, so the loader always has a byte to
+            // read here.
+            writer.Write(in_pObject.bpSrcBoxPtr);
+
+            if (in_pObject.bpSrcBoxPtr)
+            {
+                EncodeD3D10_BOX(writer, in_pObject.pSrcBox);
+            }
+
+            return data;
+        }
+
+        /// <summary>
+        /// Layout: parent, object, Return, optional blend description behind a flag, then the
+        /// output-object identifier.
+        /// </summary>
+        public static ID3D10DEVICE1_CREATEBLENDSTATE LoadID3D10DEVICE1_CREATEBLENDSTATE(byte[] in_Data)
+        {
+            MemoryStream memReader = new MemoryStream(in_Data, 0, in_Data.Length);
+            BinaryReader reader = new BinaryReader(memReader);
+            ID3D10DEVICE1_CREATEBLENDSTATE ret_val = new ID3D10DEVICE1_CREATEBLENDSTATE();
+
+            ulong temp39 = 0;
+            Load(ref temp39, reader);
+            ret_val.ParentId = (uint)temp39;
+
+            ulong temp40 = 0;
+            Load(ref temp40, reader);
+            ret_val.ObjectId = (uint)temp40;
+
+            // Return is read before any pointer payloads in every create record, matching the
+            // encoder's order.
+            Load(ref ret_val.Return, reader);
+
+
+            // When the flag is false, nothing is read for the description and pBlendStateDesc
+            // keeps its default.
+            ret_val.bpBlendStateDescPtr = reader.ReadBoolean();
+            if (ret_val.bpBlendStateDescPtr)
+            {
+                ret_val.pBlendStateDesc = LoadD3D10_BLEND_DESC(reader);
+            }
+
+            ulong temp42 = 0;
+            Load(ref temp42, reader);
+            // The created object's identifier comes after the optional payload. A wrong payload
+            // size therefore shifts this value too.
+            ret_val.ppBlendState = (uint)temp42;
+
+            return ret_val;
+        }
+
+
+        public static byte[] EncodeID3D10DEVICE1_CREATEBLENDSTATE(ID3D10DEVICE1_CREATEBLENDSTATE in_pObject)
+        {
+            byte[] data = new byte[in_pObject.EncodeSize];
+            MemoryStream memWriter = new MemoryStream(data, 0, data.Length);
+            BinaryWriter writer = new BinaryWriter(memWriter);
+
+
+            ulong temp68 = in_pObject.ParentId;
+            writer.Write(temp68);
+
+            ulong temp69 = in_pObject.ObjectId;
+            writer.Write(temp69);
+
+            writer.Write(in_pObject.Return);
+
+
+            writer.Write(in_pObject.bpBlendStateDescPtr);
+
+            if (in_pObject.bpBlendStateDescPtr)
+            {
+                EncodeD3D10_BLEND_DESC(writer, in_pObject.pBlendStateDesc);
+            }
+
+            ulong temp71 = in_pObject.ppBlendState;
+            writer.Write(temp71);
+
+            return data;
+        }
+
+        /// <summary>
+        /// Same layout as the plain blend-state record, but the description uses the extended
+        /// BLEND_DESC1 encoding.
+        /// </summary>
+        public static ID3D10DEVICE1_CREATEBLENDSTATE1 LoadID3D10DEVICE1_CREATEBLENDSTATE1(byte[] in_Data)
+        {
+            MemoryStream memReader = new MemoryStream(in_Data, 0, in_Data.Length);
+            BinaryReader reader = new BinaryReader(memReader);
+            ID3D10DEVICE1_CREATEBLENDSTATE1 ret_val = new ID3D10DEVICE1_CREATEBLENDSTATE1();
+
+            ulong temp44 = 0;
+            Load(ref temp44, reader);
+            ret_val.ParentId = (uint)temp44;
+
+            ulong temp45 = 0;
+            Load(ref temp45, reader);
+            ret_val.ObjectId = (uint)temp45;
+
+            Load(ref ret_val.Return, reader);
+
+
+            ret_val.bpBlendStateDescPtr = reader.ReadBoolean();
+            if (ret_val.bpBlendStateDescPtr)
+            {
+                // This must use the BLEND_DESC1 loader to match EncodeD3D10_BLEND_DESC1. Mixing
+                // the two changes the payload size.
+                ret_val.pBlendStateDesc = LoadD3D10_BLEND_DESC1(reader);
+            }
+
+            ulong temp47 = 0;
+            Load(ref temp47, reader);
+            ret_val.ppBlendState = (uint)temp47;
+
+            return ret_val;
+        }
+
+
+        public static byte[] EncodeID3D10DEVICE1_CREATEBLENDSTATE1(ID3D10DEVICE1_CREATEBLENDSTATE1 in_pObject)
+        {
+            byte[] data = new byte[in_pObject.EncodeSize];
+            MemoryStream memWriter = new MemoryStream(data, 0, data.Length);
+            BinaryWriter writer = new BinaryWriter(memWriter);
+
+
+            ulong temp72 = in_pObject.ParentId;
+            writer.Write(temp72);
+
+            ulong temp73 = in_pObject.ObjectId;
+            writer.Write(temp73);
+
+            writer.Write(in_pObject.Return);
+
+
+            writer.Write(in_pObject.bpBlendStateDescPtr);
+
+            if (in_pObject.bpBlendStateDescPtr)
+            {
+                EncodeD3D10_BLEND_DESC1(writer, in_pObject.pBlendStateDesc);
+            }
+
+            ulong temp75 = in_pObject.ppBlendState;
+            writer.Write(temp75);
+
+            return data;
+        }
+
+        /// <summary>
+        /// Two independent optional payloads follow Return: first the buffer description, then the
+        /// initial data. Each has its own flag.
+        /// </summary>
+        public static ID3D10DEVICE1_CREATEBUFFER LoadID3D10DEVICE1_CREATEBUFFER(byte[] in_Data)
+        {
+            MemoryStream memReader = new MemoryStream(in_Data, 0, in_Data.Length);
+            BinaryReader reader = new BinaryReader(memReader);
+            ID3D10DEVICE1_CREATEBUFFER ret_val = new ID3D10DEVICE1_CREATEBUFFER();
+
+            ulong temp49 = 0;
+            Load(ref temp49, reader);
+            ret_val.ParentId = (uint)temp49;
+
+            ulong temp50 = 0;
+            Load(ref temp50, reader);
+            ret_val.ObjectId = (uint)temp50;
+
+            Load(ref ret_val.Return, reader);
+
+
+            ret_val.bpDescPtr = reader.ReadBoolean();
+            if (ret_val.bpDescPtr)
+            {
+                ret_val.pDesc = LoadD3D10_BUFFER_DESC(reader);
+            }
+
+            // The initial-data flag is read only after the description payload has been fully
+            // consumed.
+            ret_val.bpInitialDataPtr = reader.ReadBoolean();
+            if (ret_val.bpInitialDataPtr)
+            {
+                ret_val.pInitialData = LoadD3D10_SUBRESOURCE_DATA(reader);
+            }
+
+            ulong temp53 = 0;
+            Load(ref temp53, reader);
+            ret_val.ppBuffer = (uint)temp53;
+
+            return ret_val;
+        }
+
+
+        /// <summary>
+        /// The order of the two flagged payloads must stay description first, initial data second,
+        /// to match the loader.
+        /// </summary>
+        public static byte[] EncodeID3D10DEVICE1_CREATEBUFFER(ID3D10DEVICE1_CREATEBUFFER in_pObject)
+        {
+            byte[] data = new byte[in_pObject.EncodeSize];
+            MemoryStream memWriter = new MemoryStream(data, 0, data.Length);
+            BinaryWriter writer = new BinaryWriter(memWriter);
+
+
+            ulong temp76 = in_pObject.ParentId;
+            writer.Write(temp76);
+
+            ulong temp77 = in_pObject.ObjectId;
+            writer.Write(temp77);
+
+            writer.Write(in_pObject.Return);
+
+
+            writer.Write(in_pObject.bpDescPtr);
+
+            if (in_pObject.bpDescPtr)
+            {
+                EncodeD3D10_BUFFER_DESC(writer, in_pObject.pDesc);
+            }
+
+            writer.Write(in_pObject.bpInitialDataPtr);
+
+            if (in_pObject.bpInitialDataPtr)
+            {
+                EncodeD3D10_SUBRESOURCE_DATA(writer, in_pObject.pInitialData);
+            }
+
+            ulong temp80 = in_pObject.ppBuffer;
+            writer.Write(temp80);
+
+            return data;
+        }
+
+        /// <summary>
+        /// Layout: parent, object, Return, optional counter description, counter identifier.
+        /// </summary>
+        public static ID3D10DEVICE1_CREATECOUNTER LoadID3D10DEVICE1_CREATECOUNTER(byte[] in_Data)
+        {
+            MemoryStream memReader = new MemoryStream(in_Data, 0, in_Data.Length);
+            BinaryReader reader = new BinaryReader(memReader);
+            ID3D10DEVICE1_CREATECOUNTER ret_val = new ID3D10DEVICE1_CREATECOUNTER();
+
+            ulong temp55 = 0;
+            Load(ref temp55, reader);
+            ret_val.ParentId = (uint)temp55;
+
+            ulong temp56 = 0;
+            Load(ref temp56, reader);
+            ret_val.ObjectId = (uint)temp56;
+
+            Load(ref ret_val.Return, reader);
+
+
+            ret_val.bpCounterDescPtr = reader.ReadBoolean();
+            if (ret_val.bpCounterDescPtr)
+            {
+                ret_val.pCounterDesc = LoadD3D10_COUNTER_DESC(reader);
+            }
+
+            ulong temp59 = 0;
+            Load(ref temp59, reader);
+            ret_val.ppCounter = (uint)temp59;
+
+            return ret_val;
+        }
+
+
+        public static byte[] EncodeID3D10DEVICE1_CREATECOUNTER(ID3D10DEVICE1_CREATECOUNTER in_pObject)
+        {
+            byte[] data = new byte[in_pObject.EncodeSize];
+            MemoryStream memWriter = new MemoryStream(data, 0, data.Length);
+            BinaryWriter writer = new BinaryWriter(memWriter);
+
+
+            ulong temp81 = in_pObject.ParentId;
+            writer.Write(temp81);
+
+            ulong temp82 = in_pObject.ObjectId;
+            writer.Write(temp82);
+
+            writer.Write(in_pObject.Return);
+
+
+            writer.Write(in_pObject.bpCounterDescPtr);
+
+            if (in_pObject.bpCounterDescPtr)
+            {
+                EncodeD3D10_COUNTER_DESC(writer, in_pObject.pCounterDesc);
+            }
+
+            ulong temp84 = in_pObject.ppCounter;
+            writer.Write(temp84);
+
+            return data;
+        }
+
+        /// <summary>
+        /// Layout: parent, object, Return, optional depth-stencil description, output identifier.
+        /// </summary>
+        public static ID3D10DEVICE1_CREATEDEPTHSTENCILSTATE LoadID3D10DEVICE1_CREATEDEPTHSTENCILSTATE(byte[] in_Data)
+        {
+            MemoryStream memReader = new MemoryStream(in_Data, 0, in_Data.Length);
+            BinaryReader reader = new BinaryReader(memReader);
+            ID3D10DEVICE1_CREATEDEPTHSTENCILSTATE ret_val = new ID3D10DEVICE1_CREATEDEPTHSTENCILSTATE();
+
+            ulong temp52 = 0;
+            Load(ref temp52, reader);
+            ret_val.ParentId = (uint)temp52;
+
+            ulong temp53 = 0;
+            Load(ref temp53, reader);
+            ret_val.ObjectId = (uint)temp53;
+
+            Load(ref ret_val.Return, reader);
+
+
+            ret_val.bpDepthStencilDescPtr = reader.ReadBoolean();
+            if (ret_val.bpDepthStencilDescPtr)
+            {
+                ret_val.pDepthStencilDesc = LoadD3D10_DEPTH_STENCIL_DESC(reader);
+            }
+
+            ulong temp54 = 0;
+            Load(ref temp54, reader);
+            ret_val.ppDepthStencilState = (uint)temp54;
+
+            return ret_val;
+        }
+
+
+        public static byte[] EncodeID3D10DEVICE1_CREATEDEPTHSTENCILSTATE(ID3D10DEVICE1_CREATEDEPTHSTENCILSTATE in_pObject)
+        {
+            byte[] data = new byte[in_pObject.EncodeSize];
+            MemoryStream memWriter = new MemoryStream(data, 0, data.Length);
+            BinaryWriter writer = new BinaryWriter(memWriter);
+
+
+            ulong temp85 = in_pObject.ParentId;
+            writer.Write(temp85);
+
+            ulong temp86 = in_pObject.ObjectId;
+            writer.Write(temp86);
+
+            writer.Write(in_pObject.Return);
+
+
+            writer.Write(in_pObject.bpDepthStencilDescPtr);
+
+            if (in_pObject.bpDepthStencilDescPtr)
+            {
+                EncodeD3D10_DEPTH_STENCIL_DESC(writer, in_pObject.pDepthStencilDesc);
+            }
+
+            ulong temp87 = in_pObject.ppDepthStencilState;
+            writer.Write(temp87);
+
+            return data;
+        }
+
+        /// <summary>
+        /// Unlike other create records, the resource identifier precedes the flag. That placement
+        /// fixes the descriptor's offset used below.
+        /// </summary>
+        public static ID3D10DEVICE1_CREATEDEPTHSTENCILVIEW LoadID3D10DEVICE1_CREATEDEPTHSTENCILVIEW(byte[] in_Data)
+        {
+            MemoryStream memReader = new MemoryStream(in_Data, 0, in_Data.Length);
+            BinaryReader reader = new BinaryReader(memReader);
+            ID3D10DEVICE1_CREATEDEPTHSTENCILVIEW ret_val = new ID3D10DEVICE1_CREATEDEPTHSTENCILVIEW();
+
+            ulong temp57 = 0;
+            Load(ref temp57, reader);
+            ret_val.ParentId = (uint)temp57;
+
+            ulong temp58 = 0;
+            Load(ref temp58, reader);
+            ret_val.ObjectId = (uint)temp58;
+
+            Load(ref ret_val.Return, reader);
+
+
+            ulong temp59 = 0;
+            Load(ref temp59, reader);
+            ret_val.pResource = (uint)temp59;
+
+            ret_val.bpDescPtr = reader.ReadBoolean();
+            if (ret_val.bpDescPtr)
+            {
+                // The descriptor starts 29 bytes into the record. That is 8 bytes of ParentId, 8
+                // of ObjectId, 4 of Return, 8 of pResource and 1 flag byte, provided Return is
+                // written as four bytes. If a field is added, removed or resized ahead of the
+                // descriptor, this offset has to move with it.
+                MemoryStream ms = new MemoryStream(in_Data, 29, in_Data.Length - 29);
+                // This second reader runs over the same bytes independently, so peeking ahead here
+                // does not advance the main reader. The main reader is still positioned at the
+                // start of the descriptor.
+                BinaryReader tr = new BinaryReader(ms);
+                // The ViewDimension value sits in the descriptor's second four-byte word.
+                tr.ReadUInt32(); // Just to increment the delta pointer to the data that contains the ViewDimension enum info.
+
+                // The descriptor loader needs the ViewDimension up front so it knows which union
+                // member to read. It must agree with the value the encoder passes.
+                ret_val.pDesc = LoadD3D10_DEPTH_STENCIL_VIEW_DESC(reader, tr.ReadUInt32());
+            }
+
+            ulong temp65 = 0;
+            Load(ref temp65, reader);
+            ret_val.ppDepthStencilView = (uint)temp65;
+
+            return ret_val;
+        }
+
+        /// <summary>
+        /// The descriptor's first bytes must keep ViewDimension in the second four-byte word,
+        /// because the loader peeks at that fixed position.
+        /// </summary>
+        public static byte[] EncodeID3D10DEVICE1_CREATEDEPTHSTENCILVIEW(ID3D10DEVICE1_CREATEDEPTHSTENCILVIEW in_pObject)
+        {
+            byte[] data = new byte[in_pObject.EncodeSize];
+            MemoryStream memWriter = new MemoryStream(data, 0, data.Length);
+            BinaryWriter writer = new BinaryWriter(memWriter);
+
+
+            ulong temp88 = in_pObject.ParentId;
+            writer.Write(temp88);
+
+            ulong temp89 = in_pObject.ObjectId;
+            writer.Write(temp89);
+
+            writer.Write(in_pObject.Return);
+
+
+            ulong temp90 = in_pObject.pResource;
+            writer.Write(temp90);
+
+            writer.Write(in_pObject.bpDescPtr);
+            if (in_pObject.bpDescPtr)
+            {
+                // This ensures that the EncodeD3D10_DEPTH_STENCIL_VIEW_DESC() pulls the encoding from the correct side of the "ViewDimension" union.
+                EncodeD3D10_DEPTH_STENCIL_VIEW_DESC(writer, in_pObject.pDesc, (uint)in_pObject.pDesc.ViewDimension);
+            }
+
+            ulong temp97 = in_pObject.ppDepthStencilView;
+            writer.Write(temp97);
+
+            return data;
+        }
+
+        /// <summary>
+        /// BytecodeLength always precedes the flag and the bytes it counts.
+        /// </summary>
+        public static ID3D10DEVICE1_CREATEGEOMETRYSHADER LoadID3D10DEVICE1_CREATEGEOMETRYSHADER(byte[] in_Data)
+        {
+            uint iii = 0;
+            MemoryStream memReader = new MemoryStream(in_Data, 0, in_Data.Length);
+            BinaryReader reader = new BinaryReader(memReader);
+            ID3D10DEVICE1_CREATEGEOMETRYSHADER ret_val = new ID3D10DEVICE1_CREATEGEOMETRYSHADER();
+
+            ulong temp60 = 0;
+            Load(ref temp60, reader);
+            ret_val.ParentId = (uint)temp60;
+
+            ulong temp61 = 0;
+            Load(ref temp61, reader);
+            ret_val.ObjectId = (uint)temp61;
+
+            Load(ref ret_val.Return, reader);
+
+
+            Load(ref ret_val.BytecodeLength, reader);
+
+
+            ret_val.bpShaderBytecodePtr = reader.ReadBoolean();
+            if (ret_val.bpShaderBytecodePtr)
+            {
+                // Shader bytecode elements are one byte each, so dividing by 1 gives the byte
+                // count directly; a 1024-byte blob reads 1024 elements. BytecodeLength is read
+                // before the flag, so it is always present even when no bytecode follows.
+                iii = (uint)ret_val.BytecodeLength / 1;
+                ret_val.pShaderBytecode = new byte[iii];
+                LoadArray(ref ret_val.pShaderBytecode, iii, reader);
+            }
+
+            ulong temp65 = 0;
+            Load(ref temp65, reader);
+            ret_val.ppGeometryShader = (uint)temp65;
+
+            return ret_val;
+        }
+
+
+        /// <summary>
+        /// The bytecode is written only when the flag is set. BytecodeLength is still written
+        /// either way.
+        /// </summary>
+        public static byte[] EncodeID3D10DEVICE1_CREATEGEOMETRYSHADER(ID3D10DEVICE1_CREATEGEOMETRYSHADER in_pObject)
+        {
+            byte[] data = new byte[in_pObject.EncodeSize];
+            uint iii = 0;
+            MemoryStream memWriter = new MemoryStream(data, 0, data.Length);
+            BinaryWriter writer = new BinaryWriter(memWriter);
+
+
+            ulong temp98 = in_pObject.ParentId;
+            writer.Write(temp98);
+
+            ulong temp99 = in_pObject.ObjectId;
+            writer.Write(temp99);
+
+            writer.Write(in_pObject.Return);
+
+
+            writer.Write(in_pObject.BytecodeLength);
+
+
+            writer.Write(in_pObject.bpShaderBytecodePtr);
+
+            if (in_pObject.bpShaderBytecodePtr)
+            {
+                // The byte count comes from BytecodeLength rather than the array's own length. The
+                // two must agree for the record to fill EncodeSize.
+                iii = (uint)in_pObject.BytecodeLength / 1;
+                EncodeArray(writer, in_pObject.pShaderBytecode, iii);
+            }
+
+            ulong temp103 = in_pObject.ppGeometryShader;
+            writer.Write(temp103);
+
+            return data;
+        }
+
+        /// <summary>
+        /// Layout: ids, Return, bytecode length and optional bytecode, entry count and optional
+        /// declarations, stride, output identifier.
+        /// </summary>
+        public static ID3D10DEVICE1_CREATEGEOMETRYSHADERWITHSTREAMOUTPUT LoadID3D10DEVICE1_CREATEGEOMETRYSHADERWITHSTREAMOUTPUT(byte[] in_Data)
+        {
+            uint iii = 0;
+            MemoryStream memReader = new MemoryStream(in_Data, 0, in_Data.Length);
+            BinaryReader reader = new BinaryReader(memReader);
+            ID3D10DEVICE1_CREATEGEOMETRYSHADERWITHSTREAMOUTPUT ret_val = new ID3D10DEVICE1_CREATEGEOMETRYSHADERWITHSTREAMOUTPUT();
+
+            ulong temp62 = 0;
+            Load(ref temp62, reader);
+            ret_val.ParentId = (uint)temp62;
+
+            ulong temp63 = 0;
+            Load(ref temp63, reader);
+            ret_val.ObjectId = (uint)temp63;
+
+            Load(ref ret_val.Return, reader);
+
+
+            Load(ref ret_val.BytecodeLength, reader);
+
+
+            ret_val.bpShaderBytecodePtr = reader.ReadBoolean();
+            if (ret_val.bpShaderBytecodePtr)
+            {
+                iii = (uint)ret_val.BytecodeLength / 1;
+                ret_val.pShaderBytecode = new byte[iii];
+                LoadArray(ref ret_val.pShaderBytecode, iii, reader);
+            }
+
+            // NumEntries is read even when no declarations follow, keeping the later fields at
+            // fixed positions relative to it.
+            Load(ref ret_val.NumEntries, reader);
+
+
+            ret_val.bpSODeclarationPtr = reader.ReadBoolean();
+            if (ret_val.bpSODeclarationPtr)
+            {
+                // Multiplying and then dividing by the same EncodeSize leaves NumEntries, so 3
+                // entries give an element count of 3. Both sides must compute the count the same
+                // way or the record falls out of step.
+                iii = D3D10_SO_DECLARATION_ENTRY.EncodeSize * ret_val.NumEntries / D3D10_SO_DECLARATION_ENTRY.EncodeSize;
+                ret_val.pSODeclaration = new D3D10_SO_DECLARATION_ENTRY[iii];
+                LoadArray(ref ret_val.pSODeclaration, iii, reader);
+            }
+
+            // The stride follows the declaration array, so its position depends on NumEntries when
+            // the flag is set.
+            Load(ref ret_val.OutputStreamStride, reader);
+
+            ulong temp68 = 0;
+            Load(ref temp68, reader);
+            ret_val.ppGeometryShader = (uint)temp68;
+
+            return ret_val;
+        }
+
+
+        /// <summary>
+        /// Field order here must track the loader exactly, including the two counts written ahead
+        /// of their flags.
+        /// </summary>
+        public static byte[] EncodeID3D10DEVICE1_CREATEGEOMETRYSHADERWITHSTREAMOUTPUT(ID3D10DEVICE1_CREATEGEOMETRYSHADERWITHSTREAMOUTPUT in_pObject)
+        {
+            byte[] data = new byte[in_pObject.EncodeSize];
+            uint iii = 0;
+            MemoryStream memWriter = new MemoryStream(data, 0, data.Length);
+            BinaryWriter writer = new BinaryWriter(memWriter);
+
+
+            ulong temp104 = in_pObject.ParentId;
+            writer.Write(temp104);
+
+            ulong temp105 = in_pObject.ObjectId;
+            writer.Write(temp105);
+
+            writer.Write(in_pObject.Return);
+
+
+            writer.Write(in_pObject.BytecodeLength);
+
+
+            writer.Write(in_pObject.bpShaderBytecodePtr);
+
+            if (in_pObject.bpShaderBytecodePtr)
+            {
+                iii = (uint)in_pObject.BytecodeLength / 1;
+                EncodeArray(writer, in_pObject.pShaderBytecode, iii);
+            }
+
+            writer.Write(in_pObject.NumEntries);
+
+
+            writer.Write(in_pObject.bpSODeclarationPtr);
+
+            if (in_pObject.bpSODeclarationPtr)
+            {
+                // This count must match the loader's computation exactly, because the record
+                // stores no separate length for the array.
+                iii = D3D10_SO_DECLARATION_ENTRY.EncodeSize * in_pObject.NumEntries / D3D10_SO_DECLARATION_ENTRY.EncodeSize;
+                EncodeArray(writer, in_pObject.pSODeclaration, iii);
+            }
+
+            writer.Write(in_pObject.OutputStreamStride);
+
+            ulong temp118 = in_pObject.ppGeometryShader;
+            writer.Write(temp118);
+
+            return data;
+        }
+
+        /// <summary>
+        /// Layout: ids, Return, element count and optional descriptors, bytecode length and
+        /// optional bytecode, layout identifier.
+        /// </summary>
+        public static ID3D10DEVICE1_CREATEINPUTLAYOUT LoadID3D10DEVICE1_CREATEINPUTLAYOUT(byte[] in_Data)
+        {
+            uint iii = 0;
+            MemoryStream memReader = new MemoryStream(in_Data, 0, in_Data.Length);
+            BinaryReader reader = new BinaryReader(memReader);
+            ID3D10DEVICE1_CREATEINPUTLAYOUT ret_val = new ID3D10DEVICE1_CREATEINPUTLAYOUT();
+
+            ulong temp64 = 0;
+            Load(ref temp64, reader);
+            ret_val.ParentId = (uint)temp64;
+
+            ulong temp65 = 0;
+            Load(ref temp65, reader);
+            ret_val.ObjectId = (uint)temp65;
+
+            Load(ref ret_val.Return, reader);
+
+
+            Load(ref ret_val.NumElements, reader);
+
+
+            ret_val.bpInputElementDescsPtr = reader.ReadBoolean();
+            if (ret_val.bpInputElementDescsPtr)
+            {
+                // This reduces to NumElements, so 5 elements load 5 descriptors. NumElements is
+                // read before the array, so the count is known when the array is sized.
+                iii = D3D10_INPUT_ELEMENT_DESC.EncodeSize * ret_val.NumElements / D3D10_INPUT_ELEMENT_DESC.EncodeSize;
+                ret_val.pInputElementDescs = new D3D10_INPUT_ELEMENT_DESC[iii];
+                LoadArray(ref ret_val.pInputElementDescs, iii, reader);
+            }
+
+            Load(ref ret_val.BytecodeLength, reader);
+
+
+            ret_val.bpShaderBytecodeWithInputSignaturePtr = reader.ReadBoolean();
+            if (ret_val.bpShaderBytecodeWithInputSignaturePtr)
+            {
+                // The signature-bearing bytecode is read after the element descriptors. It uses
+                // its own BytecodeLength, which is read just above.
+                iii = (uint)ret_val.BytecodeLength / 1;
+                ret_val.pShaderBytecodeWithInputSignature = new byte[iii];
+                LoadArray(ref ret_val.pShaderBytecodeWithInputSignature, iii, reader);
+            }
+
+            ulong temp72 = 0;
+            Load(ref temp72, reader);
+            ret_val.ppInputLayout = (uint)temp72;
+
+            return ret_val;
+        }
+
+
+        /// <summary>
+        /// Descriptors are written before the bytecode, mirroring the loader's order.
+        /// </summary>
+        public static byte[] EncodeID3D10DEVICE1_CREATEINPUTLAYOUT(ID3D10DEVICE1_CREATEINPUTLAYOUT in_pObject)
+        {
+            byte[] data = new byte[in_pObject.EncodeSize];
+            uint iii = 0;
+            MemoryStream memWriter = new MemoryStream(data, 0, data.Length);
+            BinaryWriter writer = new BinaryWriter(memWriter);
+
+
+            ulong temp119 = in_pObject.ParentId;
+            writer.Write(temp119);
+
+            ulong temp120 = in_pObject.ObjectId;
+            writer.Write(temp120);
+
+            writer.Write(in_pObject.Return);
+
+
+            writer.Write(in_pObject.NumElements);
+
+
+            writer.Write(in_pObject.bpInputElementDescsPtr);
+
+            if (in_pObject.bpInputElementDescsPtr)
+            {
+                // The element count written here is implied only by NumElements written just
+                // above. The loader relies on reading them in the same order.
+                iii = D3D10_INPUT_ELEMENT_DESC.EncodeSize * in_pObject.NumElements / D3D10_INPUT_ELEMENT_DESC.EncodeSize;
+                EncodeArray(writer, in_pObject.pInputElementDescs, iii);
+            }
+
+            writer.Write(in_pObject.BytecodeLength);
+
+
+            writer.Write(in_pObject.bpShaderBytecodeWithInputSignaturePtr);
+
+            if (in_pObject.bpShaderBytecodeWithInputSignaturePtr)
+            {
+                iii = (uint)in_pObject.BytecodeLength / 1;
+                EncodeArray(writer, in_pObject.pShaderBytecodeWithInputSignature, iii);
+            }
+
+            ulong temp136 = in_pObject.ppInputLayout;
+            writer.Write(temp136);
+
+            return data;
+        }
+
+        /// <summary>
+        /// Same layout as the geometry-shader record, ending with the pixel-shader identifier.
+        /// </summary>
+        public static ID3D10DEVICE1_CREATEPIXELSHADER LoadID3D10DEVICE1_CREATEPIXELSHADER(byte[] in_Data)
+        {
+            uint iii = 0;
+            MemoryStream memReader = new MemoryStream(in_Data, 0, in_Data.Length);
+            BinaryReader reader = new BinaryReader(memReader);
+            ID3D10DEVICE1_CREATEPIXELSHADER ret_val = new ID3D10DEVICE1_CREATEPIXELSHADER();
+
+            ulong temp66 = 0;
+            Load(ref temp66, reader);
+            ret_val.ParentId = (uint)temp66;
+
+            ulong temp67 = 0;
+            Load(ref temp67, reader);
+            ret_val.ObjectId = (uint)temp67;
+
+            Load(ref ret_val.Return, reader);
+
+
+            Load(ref ret_val.BytecodeLength, reader);
+
+
+            ret_val.bpShaderBytecodePtr = reader.ReadBoolean();
+            if (ret_val.bpShaderBytecodePtr)
+            {
+                iii = (uint)ret_val.BytecodeLength / 1;
+                ret_val.pShaderBytecode = new byte[iii];
+                LoadArray(ref ret_val.pShaderBytecode, iii, reader);
+            }
+
+            ulong temp71 = 0;
+            Load(ref temp71, reader);
+            ret_val.ppPixelShader = (uint)temp71;
+
+            return ret_val;
+        }
+
+
+        /// <summary>
+        /// Bytecode is written only when the flag is set. The length field is always present.
+        /// </summary>
+        public static byte[] EncodeID3D10DEVICE1_CREATEPIXELSHADER(ID3D10DEVICE1_CREATEPIXELSHADER in_pObject)
+        {
+            byte[] data = new byte[in_pObject.EncodeSize];
+            uint iii = 0;
+            MemoryStream memWriter = new MemoryStream(data, 0, data.Length);
+            BinaryWriter writer = new BinaryWriter(memWriter);
+
+
+            ulong temp137 = in_pObject.ParentId;
+            writer.Write(temp137);
+
+            ulong temp138 = in_pObject.ObjectId;
+            writer.Write(temp138);
+
+            writer.Write(in_pObject.Return);
+
+
+            writer.Write(in_pObject.BytecodeLength);
+
+
+            writer.Write(in_pObject.bpShaderBytecodePtr);
+
+            if (in_pObject.bpShaderBytecodePtr)
+            {
+                iii = (uint)in_pObject.BytecodeLength / 1;
+                EncodeArray(writer, in_pObject.pShaderBytecode, iii);
+            }
+
+            ulong temp142 = in_pObject.ppPixelShader;
+            writer.Write(temp142);
+
+            return data;
+        }
+
+        /// <summary>
+        /// The predicate description uses the query-description encoding. Its loader and encoder
+        /// must be the QUERY_DESC pair.
+        /// </summary>
+        public static ID3D10DEVICE1_CREATEPREDICATE LoadID3D10DEVICE1_CREATEPREDICATE(byte[] in_Data)
+        {
+            MemoryStream memReader = new MemoryStream(in_Data, 0, in_Data.Length);
+            BinaryReader reader = new BinaryReader(memReader);
+            ID3D10DEVICE1_CREATEPREDICATE ret_val = new ID3D10DEVICE1_CREATEPREDICATE();
+
+            ulong temp68 = 0;
+            Load(ref temp68, reader);
+            ret_val.ParentId = (uint)temp68;
+
+            ulong temp69 = 0;
+            Load(ref temp69, reader);
+            ret_val.ObjectId = (uint)temp69;
+
+            Load(ref ret_val.Return, reader);
+
+
+            ret_val.bpPredicateDescPtr = reader.ReadBoolean();
+            if (ret_val.bpPredicateDescPtr)
+            {
+                ret_val.pPredicateDesc = LoadD3D10_QUERY_DESC(reader);
+            }
+
+            ulong temp72 = 0;
+            Load(ref temp72, reader);
+            ret_val.ppPredicate = (uint)temp72;
+
+            return ret_val;
+        }
+
+
+        /// <summary>
+        /// Layout mirrors the loader: ids, Return, flagged query description, predicate identifier.
+        /// </summary>
+        public static byte[] EncodeID3D10DEVICE1_CREATEPREDICATE(ID3D10DEVICE1_CREATEPREDICATE in_pObject)
+        {
+            byte[] data = new byte[in_pObject.EncodeSize];
+            MemoryStream memWriter = new MemoryStream(data, 0, data.Length);
+            BinaryWriter writer = new BinaryWriter(memWriter);
+
+
+            ulong temp143 = in_pObject.ParentId;
+            writer.Write(temp143);
+
+            ulong temp144 = in_pObject.ObjectId;
+            writer.Write(temp144);
+
+            writer.Write(in_pObject.Return);
+
+
+            writer.Write(in_pObject.bpPredicateDescPtr);
+
+            if (in_pObject.bpPredicateDescPtr)
+            {
+                EncodeD3D10_QUERY_DESC(writer, in_pObject.pPredicateDesc);
+            }
+
+            ulong temp146 = in_pObject.ppPredicate;
+            writer.Write(temp146);
+
+            return data;
+        }
+        #endregion
+        #endregion
+    }
+}

@@ -1,0 +1,1081 @@
+using System.IO;
+using System.Runtime.Serialization.Formatters.Binary;
+
+using gpaGeneral;
+
+namespace Database.Liaisons.DX10
+{
+    /// <summary>
+    /// Interface between the database and the managed payload wrappers. Theis class
+    /// implements functions to take the payload data pointer and create corresponding
+    /// payload wrapper copies.
+    /// </summary>
+    public partial class DX10PayloadLoader
+    {
+        #region Functions for the ID3D10Texture2D class.
+
+        /// <summary>
+        /// Loads a ID3D10Texture2D_SetPrivateData payload
+        /// </summary>
+        /// <param name="in_Data">the encoded data</param>
+        /// <returns>the new object</returns>
+        public static ID3D10TEXTURE2D_SETPRIVATEDATA LoadID3D10TEXTURE2D_SETPRIVATEDATA(byte[] in_Data)
+        {
+            // The reader consumes fields strictly in the order the matching Encode method writes
+            // them; any field added, removed or reordered on one side must change on the other, or
+            // every later field is read from the wrong offset.
+            System.IO.MemoryStream   In = new System.IO.MemoryStream(in_Data, 0, in_Data.Length);
+            System.IO.BinaryReader Read = new System.IO.BinaryReader(In);
+            ID3D10TEXTURE2D_SETPRIVATEDATA This = new ID3D10TEXTURE2D_SETPRIVATEDATA();
+
+            ulong _ParentIdTemp = 0;
+            DX10PayloadLoader.Load(ref _ParentIdTemp, Read);
+            // The id is stored as eight bytes but the object holds 32 bits, so the cast keeps only
+            // the low half; a stored value of 0x1_0000_0005 loads as 5.
+            This.ParentId = (uint)_ParentIdTemp;
+
+            ulong _ObjectIdTemp = 0;
+            DX10PayloadLoader.Load(ref _ObjectIdTemp, Read);
+            This.ObjectId = (uint)_ObjectIdTemp;
+
+            DX10PayloadLoader.Load(ref This.Return, Read);
+
+            // The GUID sits between the return value and the size, matching EncodeGUID in the
+            // encoder; moving either call shifts all of the bytes after it.
+            This.guid=LoadGUID(Read);
+            // DataSize is written separately from pData, so a loaded record keeps whatever size
+            // was stored even if it disagrees with the data that follows.
+            DX10PayloadLoader.Load(ref This.DataSize, Read);
+            DX10PayloadLoader.Load(ref This.pData, Read);
+            
+            return This;
+        }
+        /// <summary>
+        /// Encodes a ID3D10Texture2D_SetPrivateData payload.
+        /// </summary>
+        /// <param name="in_pObject">the object to encode.</param>
+        /// <returns>the encoded data</returns>
+        public static byte[] EncodeID3D10TEXTURE2D_SETPRIVATEDATA(ID3D10TEXTURE2D_SETPRIVATEDATA in_pObject)
+        {
+            // The buffer is sized from EncodeSize and the stream wraps it with a fixed length, so
+            // if EncodeSize is smaller than the bytes written here the writer throws
+            // NotSupportedException, and if it is larger the tail stays zero.
+            byte[] ret = new byte[in_pObject.EncodeSize];
+
+            System.IO.MemoryStream   Out = new System.IO.MemoryStream(ret, 0, (int) ret.Length);
+            System.IO.BinaryWriter Write = new System.IO.BinaryWriter(Out);
+
+            // Ids are widened to ulong so every record starts with two eight-byte fields, giving a
+            // fixed sixteen-byte header; the loader reads them back with the same width and in the
+            // same order.
+            ulong _ParentIdTemp= (ulong)in_pObject.ParentId;
+            Write.Write(_ParentIdTemp);
+
+            ulong _ObjectIdTemp= (ulong)in_pObject.ObjectId;
+            Write.Write(_ObjectIdTemp);
+
+            // Return is written with its own type's width, and the loader reads it through the
+            // Load overload for that same type, so changing the field's type alters the record
+            // length.
+            Write.Write(in_pObject.Return);
+
+            EncodeGUID(Write, in_pObject.guid);
+            Write.Write(in_pObject.DataSize);
+            // pData is written last, so its encoding can end the record without any trailing field
+            // depending on its length.
+            Write.Write(in_pObject.pData); 
+        
+            return ret;
+        }
+
+        /// <summary>
+        /// Loads a ID3D10Texture2D_SetPrivateDataInterface payload
+        /// </summary>
+        /// <param name="in_Data">the encoded data</param>
+        /// <returns>the new object</returns>
+        public static ID3D10TEXTURE2D_SETPRIVATEDATAINTERFACE LoadID3D10TEXTURE2D_SETPRIVATEDATAINTERFACE(byte[] in_Data)
+        {
+            System.IO.MemoryStream   In = new System.IO.MemoryStream(in_Data, 0, in_Data.Length);
+            System.IO.BinaryReader Read = new System.IO.BinaryReader(In);
+            ID3D10TEXTURE2D_SETPRIVATEDATAINTERFACE This = new ID3D10TEXTURE2D_SETPRIVATEDATAINTERFACE();
+
+            ulong _ParentIdTemp = 0;
+            DX10PayloadLoader.Load(ref _ParentIdTemp, Read);
+            This.ParentId = (uint)_ParentIdTemp;
+
+            ulong _ObjectIdTemp = 0;
+            DX10PayloadLoader.Load(ref _ObjectIdTemp, Read);
+            This.ObjectId = (uint)_ObjectIdTemp;
+
+            DX10PayloadLoader.Load(ref This.Return, Read);
+
+            This.guid=LoadGUID(Read);
+            // Unlike SetPrivateData, this record has no size field before pData, so the two
+            // layouts are not interchangeable even though they share a header.
+            DX10PayloadLoader.Load(ref This.pData, Read);
+            
+            return This;
+        }
+        /// <summary>
+        /// Encodes a ID3D10Texture2D_SetPrivateDataInterface payload.
+        /// </summary>
+        /// <param name="in_pObject">the object to encode.</param>
+        /// <returns>the encoded data</returns>
+        public static byte[] EncodeID3D10TEXTURE2D_SETPRIVATEDATAINTERFACE(ID3D10TEXTURE2D_SETPRIVATEDATAINTERFACE in_pObject)
+        {
+            byte[] ret = new byte[in_pObject.EncodeSize];
+
+            System.IO.MemoryStream   Out = new System.IO.MemoryStream(ret, 0, (int) ret.Length);
+            System.IO.BinaryWriter Write = new System.IO.BinaryWriter(Out);
+
+            ulong _ParentIdTemp= (ulong)in_pObject.ParentId;
+            Write.Write(_ParentIdTemp);
+
+            ulong _ObjectIdTemp= (ulong)in_pObject.ObjectId;
+            Write.Write(_ObjectIdTemp);
+
+            Write.Write(in_pObject.Return);
+
+            EncodeGUID(Write, in_pObject.guid);
+            Write.Write(in_pObject.pData); 
+        
+            return ret;
+        }
+
+        /// <summary>
+        /// Loads a ID3D10Texture2D_Unmap payload
+        /// </summary>
+        /// <param name="in_Data">the encoded data</param>
+        /// <returns>the new object</returns>
+        public static ID3D10TEXTURE2D_UNMAP LoadID3D10TEXTURE2D_UNMAP(byte[] in_Data)
+        {
+            System.IO.MemoryStream   In = new System.IO.MemoryStream(in_Data, 0, in_Data.Length);
+            System.IO.BinaryReader Read = new System.IO.BinaryReader(In);
+            ID3D10TEXTURE2D_UNMAP This = new ID3D10TEXTURE2D_UNMAP();
+
+            ulong _ParentIdTemp = 0;
+            DX10PayloadLoader.Load(ref _ParentIdTemp, Read);
+            This.ParentId = (uint)_ParentIdTemp;
+
+            ulong _ObjectIdTemp = 0;
+            DX10PayloadLoader.Load(ref _ObjectIdTemp, Read);
+            This.ObjectId = (uint)_ObjectIdTemp;
+
+            // Unmap records carry no return value, so Subresource comes straight after the
+            // sixteen-byte id header.
+            DX10PayloadLoader.Load(ref This.Subresource, Read);
+
+            return This;
+        }
+        /// <summary>
+        /// Encodes a ID3D10Texture2D_Unmap payload.
+        /// </summary>
+        /// <param name="in_pObject">the object to encode.</param>
+        /// <returns>the encoded data</returns>
+        public static byte[] EncodeID3D10TEXTURE2D_UNMAP(ID3D10TEXTURE2D_UNMAP in_pObject)
+        {
+            byte[] ret = new byte[in_pObject.EncodeSize];
+
+            System.IO.MemoryStream   Out = new System.IO.MemoryStream(ret, 0, (int) ret.Length);
+            System.IO.BinaryWriter Write = new System.IO.BinaryWriter(Out);
+
+            ulong _ParentIdTemp= (ulong)in_pObject.ParentId;
+            Write.Write(_ParentIdTemp);
+
+            ulong _ObjectIdTemp= (ulong)in_pObject.ObjectId;
+            Write.Write(_ObjectIdTemp);
+
+            Write.Write(in_pObject.Subresource);
+
+        
+            return ret;
+        }
+        #endregion
+
+        #region Functions for the ID3D10Texture3D class.
+
+        /// <summary>
+        /// Loads a ID3D10Texture3D_AddRef payload
+        /// </summary>
+        /// <param name="in_Data">the encoded data</param>
+        /// <returns>the new object</returns>
+        public static ID3D10TEXTURE3D_ADDREF LoadID3D10TEXTURE3D_ADDREF(byte[] in_Data)
+        {
+            System.IO.MemoryStream   In = new System.IO.MemoryStream(in_Data, 0, in_Data.Length);
+            System.IO.BinaryReader Read = new System.IO.BinaryReader(In);
+            ID3D10TEXTURE3D_ADDREF This = new ID3D10TEXTURE3D_ADDREF();
+
+            ulong _ParentIdTemp = 0;
+            DX10PayloadLoader.Load(ref _ParentIdTemp, Read);
+            This.ParentId = (uint)_ParentIdTemp;
+
+            ulong _ObjectIdTemp = 0;
+            DX10PayloadLoader.Load(ref _ObjectIdTemp, Read);
+            This.ObjectId = (uint)_ObjectIdTemp;
+
+            DX10PayloadLoader.Load(ref This.Return, Read);
+
+            return This;
+        }
+        /// <summary>
+        /// Encodes a ID3D10Texture3D_AddRef payload.
+        /// </summary>
+        /// <param name="in_pObject">the object to encode.</param>
+        /// <returns>the encoded data</returns>
+        public static byte[] EncodeID3D10TEXTURE3D_ADDREF(ID3D10TEXTURE3D_ADDREF in_pObject)
+        {
+            byte[] ret = new byte[in_pObject.EncodeSize];
+
+            System.IO.MemoryStream   Out = new System.IO.MemoryStream(ret, 0, (int) ret.Length);
+            System.IO.BinaryWriter Write = new System.IO.BinaryWriter(Out);
+
+            ulong _ParentIdTemp= (ulong)in_pObject.ParentId;
+            Write.Write(_ParentIdTemp);
+
+            ulong _ObjectIdTemp= (ulong)in_pObject.ObjectId;
+            Write.Write(_ObjectIdTemp);
+
+            Write.Write(in_pObject.Return);
+
+        
+            return ret;
+        }
+
+        /// <summary>
+        /// Loads a ID3D10Texture3D_GetDesc payload
+        /// </summary>
+        /// <param name="in_Data">the encoded data</param>
+        /// <returns>the new object</returns>
+        public static ID3D10TEXTURE3D_GETDESC LoadID3D10TEXTURE3D_GETDESC(byte[] in_Data)
+        {
+            System.IO.MemoryStream   In = new System.IO.MemoryStream(in_Data, 0, in_Data.Length);
+            System.IO.BinaryReader Read = new System.IO.BinaryReader(In);
+            ID3D10TEXTURE3D_GETDESC This = new ID3D10TEXTURE3D_GETDESC();
+
+            ulong _ParentIdTemp = 0;
+            DX10PayloadLoader.Load(ref _ParentIdTemp, Read);
+            This.ParentId = (uint)_ParentIdTemp;
+
+            ulong _ObjectIdTemp = 0;
+            DX10PayloadLoader.Load(ref _ObjectIdTemp, Read);
+            This.ObjectId = (uint)_ObjectIdTemp;
+
+            // A leading boolean records whether a description was captured; the description bytes
+            // follow only when it is true, so a false flag gives a record that ends after the flag
+            // and leaves pDesc at its default.
+            This.bpDescPtr = Read.ReadBoolean();
+            if (This.bpDescPtr)
+            {
+                This.pDesc=LoadD3D10_TEXTURE3D_DESC(Read);
+            }
+            
+            return This;
+        }
+        /// <summary>
+        /// Encodes a ID3D10Texture3D_GetDesc payload.
+        /// </summary>
+        /// <param name="in_pObject">the object to encode.</param>
+        /// <returns>the encoded data</returns>
+        public static byte[] EncodeID3D10TEXTURE3D_GETDESC(ID3D10TEXTURE3D_GETDESC in_pObject)
+        {
+            byte[] ret = new byte[in_pObject.EncodeSize];
+
+            System.IO.MemoryStream   Out = new System.IO.MemoryStream(ret, 0, (int) ret.Length);
+            System.IO.BinaryWriter Write = new System.IO.BinaryWriter(Out);
+
+            ulong _ParentIdTemp= (ulong)in_pObject.ParentId;
+            Write.Write(_ParentIdTemp);
+
+            ulong _ObjectIdTemp= (ulong)in_pObject.ObjectId;
+            Write.Write(_ObjectIdTemp);
+
+            Write.Write(in_pObject.bpDescPtr);
+            // The encoder must write the description exactly when the flag is true, or the loader
+            // either reads past the record or stops short of the description.
+            if(in_pObject.bpDescPtr)
+            {
+                EncodeD3D10_TEXTURE3D_DESC(Write, in_pObject.pDesc);
+                
+            }        
+        
+            return ret;
+        }
+
+        /// <summary>
+        /// Loads a ID3D10Texture3D_GetDevice payload
+        /// </summary>
+        /// <param name="in_Data">the encoded data</param>
+        /// <returns>the new object</returns>
+        public static ID3D10TEXTURE3D_GETDEVICE LoadID3D10TEXTURE3D_GETDEVICE(byte[] in_Data)
+        {
+            System.IO.MemoryStream   In = new System.IO.MemoryStream(in_Data, 0, in_Data.Length);
+            System.IO.BinaryReader Read = new System.IO.BinaryReader(In);
+            ID3D10TEXTURE3D_GETDEVICE This = new ID3D10TEXTURE3D_GETDEVICE();
+
+            ulong _ParentIdTemp = 0;
+            DX10PayloadLoader.Load(ref _ParentIdTemp, Read);
+            This.ParentId = (uint)_ParentIdTemp;
+
+            ulong _ObjectIdTemp = 0;
+            DX10PayloadLoader.Load(ref _ObjectIdTemp, Read);
+            This.ObjectId = (uint)_ObjectIdTemp;
+
+            {ulong _Temp=0; DX10PayloadLoader.Load(ref _Temp, Read); This.ppDevice=(uint)_Temp;}
+
+            return This;
+        }
+        /// <summary>
+        /// Encodes a ID3D10Texture3D_GetDevice payload.
+        /// </summary>
+        /// <param name="in_pObject">the object to encode.</param>
+        /// <returns>the encoded data</returns>
+        public static byte[] EncodeID3D10TEXTURE3D_GETDEVICE(ID3D10TEXTURE3D_GETDEVICE in_pObject)
+        {
+            byte[] ret = new byte[in_pObject.EncodeSize];
+
+            System.IO.MemoryStream   Out = new System.IO.MemoryStream(ret, 0, (int) ret.Length);
+            System.IO.BinaryWriter Write = new System.IO.BinaryWriter(Out);
+
+            ulong _ParentIdTemp= (ulong)in_pObject.ParentId;
+            Write.Write(_ParentIdTemp);
+
+            ulong _ObjectIdTemp= (ulong)in_pObject.ObjectId;
+            Write.Write(_ObjectIdTemp);
+
+            {ulong _Temp=(ulong)in_pObject.ppDevice; Write.Write(_Temp);}
+        
+            return ret;
+        }
+
+        /// <summary>
+        /// Loads a ID3D10Texture3D_GetEvictionPriority payload
+        /// </summary>
+        /// <param name="in_Data">the encoded data</param>
+        /// <returns>the new object</returns>
+        public static ID3D10TEXTURE3D_GETEVICTIONPRIORITY LoadID3D10TEXTURE3D_GETEVICTIONPRIORITY(byte[] in_Data)
+        {
+            System.IO.MemoryStream   In = new System.IO.MemoryStream(in_Data, 0, in_Data.Length);
+            System.IO.BinaryReader Read = new System.IO.BinaryReader(In);
+            ID3D10TEXTURE3D_GETEVICTIONPRIORITY This = new ID3D10TEXTURE3D_GETEVICTIONPRIORITY();
+
+            ulong _ParentIdTemp = 0;
+            DX10PayloadLoader.Load(ref _ParentIdTemp, Read);
+            This.ParentId = (uint)_ParentIdTemp;
+
+            ulong _ObjectIdTemp = 0;
+            DX10PayloadLoader.Load(ref _ObjectIdTemp, Read);
+            This.ObjectId = (uint)_ObjectIdTemp;
+
+            DX10PayloadLoader.Load(ref This.Return, Read);
+
+            return This;
+        }
+        /// <summary>
+        /// Encodes a ID3D10Texture3D_GetEvictionPriority payload.
+        /// </summary>
+        /// <param name="in_pObject">the object to encode.</param>
+        /// <returns>the encoded data</returns>
+        public static byte[] EncodeID3D10TEXTURE3D_GETEVICTIONPRIORITY(ID3D10TEXTURE3D_GETEVICTIONPRIORITY in_pObject)
+        {
+            byte[] ret = new byte[in_pObject.EncodeSize];
+
+            System.IO.MemoryStream   Out = new System.IO.MemoryStream(ret, 0, (int) ret.Length);
+            System.IO.BinaryWriter Write = new System.IO.BinaryWriter(Out);
+
+            ulong _ParentIdTemp= (ulong)in_pObject.ParentId;
+            Write.Write(_ParentIdTemp);
+
+            ulong _ObjectIdTemp= (ulong)in_pObject.ObjectId;
+            Write.Write(_ObjectIdTemp);
+
+            Write.Write(in_pObject.Return);
+
+        
+            return ret;
+        }
+
+        /// <summary>
+        /// Loads a ID3D10Texture3D_GetPrivateData payload
+        /// </summary>
+        /// <param name="in_Data">the encoded data</param>
+        /// <returns>the new object</returns>
+        public static ID3D10TEXTURE3D_GETPRIVATEDATA LoadID3D10TEXTURE3D_GETPRIVATEDATA(byte[] in_Data)
+        {
+            System.IO.MemoryStream   In = new System.IO.MemoryStream(in_Data, 0, in_Data.Length);
+            System.IO.BinaryReader Read = new System.IO.BinaryReader(In);
+            ID3D10TEXTURE3D_GETPRIVATEDATA This = new ID3D10TEXTURE3D_GETPRIVATEDATA();
+
+            ulong _ParentIdTemp = 0;
+            DX10PayloadLoader.Load(ref _ParentIdTemp, Read);
+            This.ParentId = (uint)_ParentIdTemp;
+
+            ulong _ObjectIdTemp = 0;
+            DX10PayloadLoader.Load(ref _ObjectIdTemp, Read);
+            This.ObjectId = (uint)_ObjectIdTemp;
+
+            DX10PayloadLoader.Load(ref This.Return, Read);
+
+            This.guid=LoadGUID(Read);
+            // For GetPrivateData the size is written before the data, in the same position as
+            // DataSize in the SetPrivateData records.
+            DX10PayloadLoader.Load(ref This.pDataSize, Read);
+            DX10PayloadLoader.Load(ref This.pData, Read);
+            
+            return This;
+        }
+        /// <summary>
+        /// Encodes a ID3D10Texture3D_GetPrivateData payload.
+        /// </summary>
+        /// <param name="in_pObject">the object to encode.</param>
+        /// <returns>the encoded data</returns>
+        public static byte[] EncodeID3D10TEXTURE3D_GETPRIVATEDATA(ID3D10TEXTURE3D_GETPRIVATEDATA in_pObject)
+        {
+            byte[] ret = new byte[in_pObject.EncodeSize];
+
+            System.IO.MemoryStream   Out = new System.IO.MemoryStream(ret, 0, (int) ret.Length);
+            System.IO.BinaryWriter Write = new System.IO.BinaryWriter(Out);
+
+            ulong _ParentIdTemp= (ulong)in_pObject.ParentId;
+            Write.Write(_ParentIdTemp);
+
+            ulong _ObjectIdTemp= (ulong)in_pObject.ObjectId;
+            Write.Write(_ObjectIdTemp);
+
+            Write.Write(in_pObject.Return);
+
+            EncodeGUID(Write, in_pObject.guid);
+            Write.Write(in_pObject.pDataSize);
+            Write.Write(in_pObject.pData); 
+        
+            return ret;
+        }
+
+        /// <summary>
+        /// Loads a ID3D10Texture3D_GetType payload
+        /// </summary>
+        /// <param name="in_Data">the encoded data</param>
+        /// <returns>the new object</returns>
+        public static ID3D10TEXTURE3D_GETTYPE LoadID3D10TEXTURE3D_GETTYPE(byte[] in_Data)
+        {
+            System.IO.MemoryStream   In = new System.IO.MemoryStream(in_Data, 0, in_Data.Length);
+            System.IO.BinaryReader Read = new System.IO.BinaryReader(In);
+            ID3D10TEXTURE3D_GETTYPE This = new ID3D10TEXTURE3D_GETTYPE();
+
+            ulong _ParentIdTemp = 0;
+            DX10PayloadLoader.Load(ref _ParentIdTemp, Read);
+            This.ParentId = (uint)_ParentIdTemp;
+
+            ulong _ObjectIdTemp = 0;
+            DX10PayloadLoader.Load(ref _ObjectIdTemp, Read);
+            This.ObjectId = (uint)_ObjectIdTemp;
+
+            // The type is optional in the same way as the description in GetDesc: a flag byte,
+            // then the value only when the flag is set.
+            This.brTypePtr = Read.ReadBoolean();
+            if (This.brTypePtr)
+            {
+                // The enum is stored as a raw uint, so any stored number loads as a value of
+                // D3D10_RESOURCE_DIMENSION even when it matches no named member.
+                This.rType=(DX10PayloadLoader.D3D10_RESOURCE_DIMENSION)Read.ReadUInt32();
+            }
+            
+            return This;
+        }
+        /// <summary>
+        /// Encodes a ID3D10Texture3D_GetType payload.
+        /// </summary>
+        /// <param name="in_pObject">the object to encode.</param>
+        /// <returns>the encoded data</returns>
+        public static byte[] EncodeID3D10TEXTURE3D_GETTYPE(ID3D10TEXTURE3D_GETTYPE in_pObject)
+        {
+            byte[] ret = new byte[in_pObject.EncodeSize];
+
+            System.IO.MemoryStream   Out = new System.IO.MemoryStream(ret, 0, (int) ret.Length);
+            System.IO.BinaryWriter Write = new System.IO.BinaryWriter(Out);
+
+            ulong _ParentIdTemp= (ulong)in_pObject.ParentId;
+            Write.Write(_ParentIdTemp);
+
+            ulong _ObjectIdTemp= (ulong)in_pObject.ObjectId;
+            Write.Write(_ObjectIdTemp);
+
+            Write.Write(in_pObject.brTypePtr);
+            if(in_pObject.brTypePtr)
+            {
+                // Cast to uint so exactly four bytes are written, matching ReadUInt32 in the
+                // loader whatever the enum's underlying type.
+                Write.Write((uint)in_pObject.rType);
+            }        
+        
+            return ret;
+        }
+
+        /// <summary>
+        /// Loads a ID3D10Texture3D_Map payload
+        /// </summary>
+        /// <param name="in_Data">the encoded data</param>
+        /// <returns>the new object</returns>
+        public static ID3D10TEXTURE3D_MAP LoadID3D10TEXTURE3D_MAP(byte[] in_Data)
+        {
+            System.IO.MemoryStream   In = new System.IO.MemoryStream(in_Data, 0, in_Data.Length);
+            System.IO.BinaryReader Read = new System.IO.BinaryReader(In);
+            ID3D10TEXTURE3D_MAP This = new ID3D10TEXTURE3D_MAP();
+
+            ulong _ParentIdTemp = 0;
+            DX10PayloadLoader.Load(ref _ParentIdTemp, Read);
+            This.ParentId = (uint)_ParentIdTemp;
+
+            ulong _ObjectIdTemp = 0;
+            DX10PayloadLoader.Load(ref _ObjectIdTemp, Read);
+            This.ObjectId = (uint)_ObjectIdTemp;
+
+            DX10PayloadLoader.Load(ref This.Return, Read);
+
+            DX10PayloadLoader.Load(ref This.Subresource, Read);
+            // MapType is stored as a four-byte uint and cast back, so unnamed values load without
+            // an error.
+            This.MapType = (DX10PayloadLoader.D3D10_MAP)Read.ReadUInt32();
+            DX10PayloadLoader.Load(ref This.MapFlags, Read);
+            {ulong _Temp=0; DX10PayloadLoader.Load(ref _Temp, Read); This.pMappedTex3D=(uint)_Temp;}
+
+            return This;
+        }
+        /// <summary>
+        /// Encodes a ID3D10Texture3D_Map payload.
+        /// </summary>
+        /// <param name="in_pObject">the object to encode.</param>
+        /// <returns>the encoded data</returns>
+        public static byte[] EncodeID3D10TEXTURE3D_MAP(ID3D10TEXTURE3D_MAP in_pObject)
+        {
+            byte[] ret = new byte[in_pObject.EncodeSize];
+
+            System.IO.MemoryStream   Out = new System.IO.MemoryStream(ret, 0, (int) ret.Length);
+            System.IO.BinaryWriter Write = new System.IO.BinaryWriter(Out);
+
+            ulong _ParentIdTemp= (ulong)in_pObject.ParentId;
+            Write.Write(_ParentIdTemp);
+
+            ulong _ObjectIdTemp= (ulong)in_pObject.ObjectId;
+            Write.Write(_ObjectIdTemp);
+
+            Write.Write(in_pObject.Return);
+
+            Write.Write(in_pObject.Subresource);
+            Write.Write((uint)in_pObject.MapType);
+            Write.Write(in_pObject.MapFlags);
+            {ulong _Temp=(ulong)in_pObject.pMappedTex3D; Write.Write(_Temp);}
+        
+            return ret;
+        }
+
+        /// <summary>
+        /// Loads a ID3D10Texture3D_QueryInterface payload
+        /// </summary>
+        /// <param name="in_Data">the encoded data</param>
+        /// <returns>the new object</returns>
+        public static ID3D10TEXTURE3D_QUERYINTERFACE LoadID3D10TEXTURE3D_QUERYINTERFACE(byte[] in_Data)
+        {
+            System.IO.MemoryStream   In = new System.IO.MemoryStream(in_Data, 0, in_Data.Length);
+            System.IO.BinaryReader Read = new System.IO.BinaryReader(In);
+            ID3D10TEXTURE3D_QUERYINTERFACE This = new ID3D10TEXTURE3D_QUERYINTERFACE();
+
+            ulong _ParentIdTemp = 0;
+            DX10PayloadLoader.Load(ref _ParentIdTemp, Read);
+            This.ParentId = (uint)_ParentIdTemp;
+
+            ulong _ObjectIdTemp = 0;
+            DX10PayloadLoader.Load(ref _ObjectIdTemp, Read);
+            This.ObjectId = (uint)_ObjectIdTemp;
+
+            DX10PayloadLoader.Load(ref This.Return, Read);
+
+            // The interface id is read before ppvObject, mirroring EncodeGUID then the widened
+            // ppvObject write in the encoder.
+            This.riid=LoadGUID(Read);
+            {ulong _Temp=0; DX10PayloadLoader.Load(ref _Temp, Read); This.ppvObject=(uint)_Temp;}
+
+            return This;
+        }
+        /// <summary>
+        /// Encodes a ID3D10Texture3D_QueryInterface payload.
+        /// </summary>
+        /// <param name="in_pObject">the object to encode.</param>
+        /// <returns>the encoded data</returns>
+        public static byte[] EncodeID3D10TEXTURE3D_QUERYINTERFACE(ID3D10TEXTURE3D_QUERYINTERFACE in_pObject)
+        {
+            byte[] ret = new byte[in_pObject.EncodeSize];
+
+            System.IO.MemoryStream   Out = new System.IO.MemoryStream(ret, 0, (int) ret.Length);
+            System.IO.BinaryWriter Write = new System.IO.BinaryWriter(Out);
+
+            ulong _ParentIdTemp= (ulong)in_pObject.ParentId;
+            Write.Write(_ParentIdTemp);
+
+            ulong _ObjectIdTemp= (ulong)in_pObject.ObjectId;
+            Write.Write(_ObjectIdTemp);
+
+            Write.Write(in_pObject.Return);
+
+            EncodeGUID(Write, in_pObject.riid);
+            {ulong _Temp=(ulong)in_pObject.ppvObject; Write.Write(_Temp);}
+        
+            return ret;
+        }
+
+        /// <summary>
+        /// Loads a ID3D10Texture3D_Release payload
+        /// </summary>
+        /// <param name="in_Data">the encoded data</param>
+        /// <returns>the new object</returns>
+        public static ID3D10TEXTURE3D_RELEASE LoadID3D10TEXTURE3D_RELEASE(byte[] in_Data)
+        {
+            System.IO.MemoryStream   In = new System.IO.MemoryStream(in_Data, 0, in_Data.Length);
+            System.IO.BinaryReader Read = new System.IO.BinaryReader(In);
+            ID3D10TEXTURE3D_RELEASE This = new ID3D10TEXTURE3D_RELEASE();
+
+            ulong _ParentIdTemp = 0;
+            DX10PayloadLoader.Load(ref _ParentIdTemp, Read);
+            This.ParentId = (uint)_ParentIdTemp;
+
+            ulong _ObjectIdTemp = 0;
+            DX10PayloadLoader.Load(ref _ObjectIdTemp, Read);
+            This.ObjectId = (uint)_ObjectIdTemp;
+
+            DX10PayloadLoader.Load(ref This.Return, Read);
+
+            return This;
+        }
+        /// <summary>
+        /// Encodes a ID3D10Texture3D_Release payload.
+        /// </summary>
+        /// <param name="in_pObject">the object to encode.</param>
+        /// <returns>the encoded data</returns>
+        public static byte[] EncodeID3D10TEXTURE3D_RELEASE(ID3D10TEXTURE3D_RELEASE in_pObject)
+        {
+            byte[] ret = new byte[in_pObject.EncodeSize];
+
+            System.IO.MemoryStream   Out = new System.IO.MemoryStream(ret, 0, (int) ret.Length);
+            System.IO.BinaryWriter Write = new System.IO.BinaryWriter(Out);
+
+            ulong _ParentIdTemp= (ulong)in_pObject.ParentId;
+            Write.Write(_ParentIdTemp);
+
+            ulong _ObjectIdTemp= (ulong)in_pObject.ObjectId;
+            Write.Write(_ObjectIdTemp);
+
+            Write.Write(in_pObject.Return);
+
+        
+            return ret;
+        }
+
+        /// <summary>
+        /// Loads a ID3D10Texture3D_SetEvictionPriority payload
+        /// </summary>
+        /// <param name="in_Data">the encoded data</param>
+        /// <returns>the new object</returns>
+        public static ID3D10TEXTURE3D_SETEVICTIONPRIORITY LoadID3D10TEXTURE3D_SETEVICTIONPRIORITY(byte[] in_Data)
+        {
+            System.IO.MemoryStream   In = new System.IO.MemoryStream(in_Data, 0, in_Data.Length);
+            System.IO.BinaryReader Read = new System.IO.BinaryReader(In);
+            ID3D10TEXTURE3D_SETEVICTIONPRIORITY This = new ID3D10TEXTURE3D_SETEVICTIONPRIORITY();
+
+            ulong _ParentIdTemp = 0;
+            DX10PayloadLoader.Load(ref _ParentIdTemp, Read);
+            This.ParentId = (uint)_ParentIdTemp;
+
+            ulong _ObjectIdTemp = 0;
+            DX10PayloadLoader.Load(ref _ObjectIdTemp, Read);
+            This.ObjectId = (uint)_ObjectIdTemp;
+
+            // SetEvictionPriority records have no return value, so the priority follows the id
+            // header directly.
+            DX10PayloadLoader.Load(ref This.EvictionPriority, Read);
+
+            return This;
+        }
+        /// <summary>
+        /// Encodes a ID3D10Texture3D_SetEvictionPriority payload.
+        /// </summary>
+        /// <param name="in_pObject">the object to encode.</param>
+        /// <returns>the encoded data</returns>
+        public static byte[] EncodeID3D10TEXTURE3D_SETEVICTIONPRIORITY(ID3D10TEXTURE3D_SETEVICTIONPRIORITY in_pObject)
+        {
+            byte[] ret = new byte[in_pObject.EncodeSize];
+
+            System.IO.MemoryStream   Out = new System.IO.MemoryStream(ret, 0, (int) ret.Length);
+            System.IO.BinaryWriter Write = new System.IO.BinaryWriter(Out);
+
+            ulong _ParentIdTemp= (ulong)in_pObject.ParentId;
+            Write.Write(_ParentIdTemp);
+
+            ulong _ObjectIdTemp= (ulong)in_pObject.ObjectId;
+            Write.Write(_ObjectIdTemp);
+
+            Write.Write(in_pObject.EvictionPriority);
+        
+            return ret;
+        }
+
+        /// <summary>
+        /// Loads a ID3D10Texture3D_SetPrivateData payload
+        /// </summary>
+        /// <param name="in_Data">the encoded data</param>
+        /// <returns>the new object</returns>
+        public static ID3D10TEXTURE3D_SETPRIVATEDATA LoadID3D10TEXTURE3D_SETPRIVATEDATA(byte[] in_Data)
+        {
+            System.IO.MemoryStream   In = new System.IO.MemoryStream(in_Data, 0, in_Data.Length);
+            System.IO.BinaryReader Read = new System.IO.BinaryReader(In);
+            ID3D10TEXTURE3D_SETPRIVATEDATA This = new ID3D10TEXTURE3D_SETPRIVATEDATA();
+
+            ulong _ParentIdTemp = 0;
+            DX10PayloadLoader.Load(ref _ParentIdTemp, Read);
+            This.ParentId = (uint)_ParentIdTemp;
+
+            ulong _ObjectIdTemp = 0;
+            DX10PayloadLoader.Load(ref _ObjectIdTemp, Read);
+            This.ObjectId = (uint)_ObjectIdTemp;
+
+            DX10PayloadLoader.Load(ref This.Return, Read);
+
+            This.guid=LoadGUID(Read);
+            DX10PayloadLoader.Load(ref This.DataSize, Read);
+            DX10PayloadLoader.Load(ref This.pData, Read);
+            
+            return This;
+        }
+        /// <summary>
+        /// Encodes a ID3D10Texture3D_SetPrivateData payload.
+        /// </summary>
+        /// <param name="in_pObject">the object to encode.</param>
+        /// <returns>the encoded data</returns>
+        public static byte[] EncodeID3D10TEXTURE3D_SETPRIVATEDATA(ID3D10TEXTURE3D_SETPRIVATEDATA in_pObject)
+        {
+            byte[] ret = new byte[in_pObject.EncodeSize];
+
+            System.IO.MemoryStream   Out = new System.IO.MemoryStream(ret, 0, (int) ret.Length);
+            System.IO.BinaryWriter Write = new System.IO.BinaryWriter(Out);
+
+            ulong _ParentIdTemp= (ulong)in_pObject.ParentId;
+            Write.Write(_ParentIdTemp);
+
+            ulong _ObjectIdTemp= (ulong)in_pObject.ObjectId;
+            Write.Write(_ObjectIdTemp);
+
+            Write.Write(in_pObject.Return);
+
+            EncodeGUID(Write, in_pObject.guid);
+            Write.Write(in_pObject.DataSize);
+            Write.Write(in_pObject.pData); 
+        
+            return ret;
+        }
+
+        /// <summary>
+        /// Loads a ID3D10Texture3D_SetPrivateDataInterface payload
+        /// </summary>
+        /// <param name="in_Data">the encoded data</param>
+        /// <returns>the new object</returns>
+        public static ID3D10TEXTURE3D_SETPRIVATEDATAINTERFACE LoadID3D10TEXTURE3D_SETPRIVATEDATAINTERFACE(byte[] in_Data)
+        {
+            System.IO.MemoryStream   In = new System.IO.MemoryStream(in_Data, 0, in_Data.Length);
+            System.IO.BinaryReader Read = new System.IO.BinaryReader(In);
+            ID3D10TEXTURE3D_SETPRIVATEDATAINTERFACE This = new ID3D10TEXTURE3D_SETPRIVATEDATAINTERFACE();
+
+            ulong _ParentIdTemp = 0;
+            DX10PayloadLoader.Load(ref _ParentIdTemp, Read);
+            This.ParentId = (uint)_ParentIdTemp;
+
+            ulong _ObjectIdTemp = 0;
+            DX10PayloadLoader.Load(ref _ObjectIdTemp, Read);
+            This.ObjectId = (uint)_ObjectIdTemp;
+
+            DX10PayloadLoader.Load(ref This.Return, Read);
+
+            This.guid=LoadGUID(Read);
+            DX10PayloadLoader.Load(ref This.pData, Read);
+            
+            return This;
+        }
+        /// <summary>
+        /// Encodes a ID3D10Texture3D_SetPrivateDataInterface payload.
+        /// </summary>
+        /// <param name="in_pObject">the object to encode.</param>
+        /// <returns>the encoded data</returns>
+        public static byte[] EncodeID3D10TEXTURE3D_SETPRIVATEDATAINTERFACE(ID3D10TEXTURE3D_SETPRIVATEDATAINTERFACE in_pObject)
+        {
+            byte[] ret = new byte[in_pObject.EncodeSize];
+
+            System.IO.MemoryStream   Out = new System.IO.MemoryStream(ret, 0, (int) ret.Length);
+            System.IO.BinaryWriter Write = new System.IO.BinaryWriter(Out);
+
+            ulong _ParentIdTemp= (ulong)in_pObject.ParentId;
+            Write.Write(_ParentIdTemp);
+
+            ulong _ObjectIdTemp= (ulong)in_pObject.ObjectId;
+            Write.Write(_ObjectIdTemp);
+
+            Write.Write(in_pObject.Return);
+
+            EncodeGUID(Write, in_pObject.guid);
+            Write.Write(in_pObject.pData); 
+        
+            return ret;
+        }
+
+        /// <summary>
+        /// Loads a ID3D10Texture3D_Unmap payload
+        /// </summary>
+        /// <param name="in_Data">the encoded data</param>
+        /// <returns>the new object</returns>
+        public static ID3D10TEXTURE3D_UNMAP LoadID3D10TEXTURE3D_UNMAP(byte[] in_Data)
+        {
+            System.IO.MemoryStream   In = new System.IO.MemoryStream(in_Data, 0, in_Data.Length);
+            System.IO.BinaryReader Read = new System.IO.BinaryReader(In);
+            ID3D10TEXTURE3D_UNMAP This = new ID3D10TEXTURE3D_UNMAP();
+
+            ulong _ParentIdTemp = 0;
+            DX10PayloadLoader.Load(ref _ParentIdTemp, Read);
+            This.ParentId = (uint)_ParentIdTemp;
+
+            ulong _ObjectIdTemp = 0;
+            DX10PayloadLoader.Load(ref _ObjectIdTemp, Read);
+            This.ObjectId = (uint)_ObjectIdTemp;
+
+            DX10PayloadLoader.Load(ref This.Subresource, Read);
+
+            return This;
+        }
+        /// <summary>
+        /// Encodes a ID3D10Texture3D_Unmap payload.
+        /// </summary>
+        /// <param name="in_pObject">the object to encode.</param>
+        /// <returns>the encoded data</returns>
+        public static byte[] EncodeID3D10TEXTURE3D_UNMAP(ID3D10TEXTURE3D_UNMAP in_pObject)
+        {
+            byte[] ret = new byte[in_pObject.EncodeSize];
+
+            System.IO.MemoryStream   Out = new System.IO.MemoryStream(ret, 0, (int) ret.Length);
+            System.IO.BinaryWriter Write = new System.IO.BinaryWriter(Out);
+
+            ulong _ParentIdTemp= (ulong)in_pObject.ParentId;
+            Write.Write(_ParentIdTemp);
+
+            ulong _ObjectIdTemp= (ulong)in_pObject.ObjectId;
+            Write.Write(_ObjectIdTemp);
+
+            Write.Write(in_pObject.Subresource);
+
+        
+            return ret;
+        }
+        #endregion
+
+
+        /// <summary>
+        /// Loads a ID3D10Texture1DRsc payload
+        /// </summary>
+        /// <param name="in_Data">the encoded data</param>
+        /// <returns>the new object</returns>
+        public static ID3D10Texture1DRsc LoadID3D10Texture1DRsc(byte[] in_Data)
+        {
+            System.IO.MemoryStream   In = new System.IO.MemoryStream(in_Data, 0, in_Data.Length);
+            System.IO.BinaryReader Read = new System.IO.BinaryReader(In);
+            ID3D10Texture1DRsc This = new ID3D10Texture1DRsc();
+
+            // Resource records have a different layout from the call records: Pointer comes first
+            // and there is no ObjectId, so these bytes cannot be read with the call loaders.
+            DX10PayloadLoader.Load(ref This.Pointer, Read);
+            {ulong _Temp=0; DX10PayloadLoader.Load(ref _Temp, Read); This.ParentID=(uint)_Temp;}
+
+            // The description has no presence flag here, so it is always written and always read.
+            This.Desc = LoadD3D10_TEXTURE1D_DESC(Read);
+
+            {ulong _Temp=0; DX10PayloadLoader.Load(ref _Temp, Read); This.DataID=(uint)_Temp;}
+
+            return This;
+        }
+        /// <summary>
+        /// Encodes a ID3D10Texture1DRsc payload.
+        /// </summary>
+        /// <param name="in_pObject">the object to encode.</param>
+        /// <returns>the encoded data</returns>
+        public static byte[] EncodeID3D10Texture1DRsc(ID3D10Texture1DRsc in_pObject)
+        {
+            byte[] ret = new byte[in_pObject.EncodeSize];
+
+            System.IO.MemoryStream   Out = new System.IO.MemoryStream(ret, 0, (int) ret.Length);
+            System.IO.BinaryWriter Write = new System.IO.BinaryWriter(Out);
+
+            // Pointer is written with its field's own width, while ParentID and DataID are widened
+            // to eight bytes.
+            Write.Write(in_pObject.Pointer);
+            {ulong _Temp=(ulong)in_pObject.ParentID; Write.Write(_Temp);}        
+            
+            EncodeD3D10_TEXTURE1D_DESC(Write, in_pObject.Desc);
+            {ulong _Temp=(ulong)in_pObject.DataID; Write.Write(_Temp);}
+        
+            return ret;
+        }
+        
+        /// <summary>
+        /// Loads a ID3D10Texture2DRsc payload
+        /// </summary>
+        /// <param name="in_Data">the encoded data</param>
+        /// <returns>the new object</returns>
+        public static ID3D10Texture2DRsc LoadID3D10Texture2DRsc(byte[] in_Data)
+        {
+            System.IO.MemoryStream   In = new System.IO.MemoryStream(in_Data, 0, in_Data.Length);
+            System.IO.BinaryReader Read = new System.IO.BinaryReader(In);
+            ID3D10Texture2DRsc This = new ID3D10Texture2DRsc();
+
+            DX10PayloadLoader.Load(ref This.Pointer, Read);
+            {ulong _Temp=0; DX10PayloadLoader.Load(ref _Temp, Read); This.ParentID=(uint)_Temp;}
+
+            This.Desc = LoadD3D10_TEXTURE2D_DESC(Read);
+
+            {ulong _Temp=0; DX10PayloadLoader.Load(ref _Temp, Read); This.DataID=(uint)_Temp;}
+
+            return This;
+        }
+        /// <summary>
+        /// Encodes a ID3D10Texture2DRsc payload.
+        /// </summary>
+        /// <param name="in_pObject">the object to encode.</param>
+        /// <returns>the encoded data</returns>
+        public static byte[] EncodeID3D10Texture2DRsc(ID3D10Texture2DRsc in_pObject)
+        {
+            byte[] ret = new byte[in_pObject.EncodeSize];
+
+            System.IO.MemoryStream   Out = new System.IO.MemoryStream(ret, 0, (int) ret.Length);
+            System.IO.BinaryWriter Write = new System.IO.BinaryWriter(Out);
+
+            // Same layout as the 1D resource record with a 2D description in the middle.
+            Write.Write(in_pObject.Pointer);
+            {ulong _Temp=(ulong)in_pObject.ParentID; Write.Write(_Temp);}        
+            
+            EncodeD3D10_TEXTURE2D_DESC(Write, in_pObject.Desc);
+            {ulong _Temp=(ulong)in_pObject.DataID; Write.Write(_Temp);}
+        
+            return ret;
+        }
+        
+        /// <summary>
+        /// Loads a ID3D10Texture3DRsc payload
+        /// </summary>
+        /// <param name="in_Data">the encoded data</param>
+        /// <returns>the new object</returns>
+        public static ID3D10Texture3DRsc LoadID3D10Texture3DRsc(byte[] in_Data)
+        {
+            System.IO.MemoryStream   In = new System.IO.MemoryStream(in_Data, 0, in_Data.Length);
+            System.IO.BinaryReader Read = new System.IO.BinaryReader(In);
+            ID3D10Texture3DRsc This = new ID3D10Texture3DRsc();
+
+            DX10PayloadLoader.Load(ref This.Pointer, Read);
+            {ulong _Temp=0; DX10PayloadLoader.Load(ref _Temp, Read); This.ParentID=(uint)_Temp;}
+
+            This.Desc = LoadD3D10_TEXTURE3D_DESC(Read);
+
+            {ulong _Temp=0; DX10PayloadLoader.Load(ref _Temp, Read); This.DataID=(uint)_Temp;}
+
+            return This;
+        }
+        /// <summary>
+        /// Encodes a ID3D10Texture3DRsc payload.
+        /// </summary>
+        /// <param name="in_pObject">the object to encode.</param>
+        /// <returns>the encoded data</returns>
+        public static byte[] EncodeID3D10Texture3DRsc(ID3D10Texture3DRsc in_pObject)
+        {
+            byte[] ret = new byte[in_pObject.EncodeSize];
+
+            System.IO.MemoryStream   Out = new System.IO.MemoryStream(ret, 0, (int) ret.Length);
+            System.IO.BinaryWriter Write = new System.IO.BinaryWriter(Out);
+
+            // Same layout as the 1D resource record with a 3D description, encoded by the routine
+            // that GetDesc also uses.
+            Write.Write(in_pObject.Pointer);
+            {ulong _Temp=(ulong)in_pObject.ParentID; Write.Write(_Temp);}        
+            
+            EncodeD3D10_TEXTURE3D_DESC(Write, in_pObject.Desc);
+            {ulong _Temp=(ulong)in_pObject.DataID; Write.Write(_Temp);}
+        
+            return ret;
+        }
+        
+        #region Functions for the ID3D10VertexShader class.
+
+        /// <summary>
+        /// Loads a ID3D10VertexShader_AddRef payload
+        /// </summary>
+        /// <param name="in_Data">the encoded data</param>
+        /// <returns>the new object</returns>
+        public static ID3D10VERTEXSHADER_ADDREF LoadID3D10VERTEXSHADER_ADDREF(byte[] in_Data)
+        {
+            System.IO.MemoryStream   In = new System.IO.MemoryStream(in_Data, 0, in_Data.Length);
+            System.IO.BinaryReader Read = new System.IO.BinaryReader(In);
+            ID3D10VERTEXSHADER_ADDREF This = new ID3D10VERTEXSHADER_ADDREF();
+
+            ulong _ParentIdTemp = 0;
+            DX10PayloadLoader.Load(ref _ParentIdTemp, Read);
+            This.ParentId = (uint)_ParentIdTemp;
+
+            ulong _ObjectIdTemp = 0;
+            DX10PayloadLoader.Load(ref _ObjectIdTemp, Read);
+            This.ObjectId = (uint)_ObjectIdTemp;
+
+            DX10PayloadLoader.Load(ref This.Return, Read);
+
+            return This;
+        }
+        /// <summary>
+        /// Encodes a ID3D10VertexShader_AddRef payload.
+        /// </summary>
+        /// <param name="in_pObject">the object to encode.</param>
+        /// <returns>the encoded data</returns>
+        public static byte[] EncodeID3D10VERTEXSHADER_ADDREF(ID3D10VERTEXSHADER_ADDREF in_pObject)
+        {
+            byte[] ret = new byte[in_pObject.EncodeSize];
+
+            System.IO.MemoryStream   Out = new System.IO.MemoryStream(ret, 0, (int) ret.Length);
+            System.IO.BinaryWriter Write = new System.IO.BinaryWriter(Out);
+
+            ulong _ParentIdTemp= (ulong)in_pObject.ParentId;
+            Write.Write(_ParentIdTemp);
+
+            ulong _ObjectIdTemp= (ulong)in_pObject.ObjectId;
+            Write.Write(_ObjectIdTemp);
+
+            Write.Write(in_pObject.Return);
+
+        
+            return ret;
+        }
+
+        /// <summary>
+        /// Loads a ID3D10VertexShader_GetDevice payload
+        /// </summary>
+        /// <param name="in_Data">the encoded data</param>
+        /// <returns>the new object</returns>
+        public static ID3D10VERTEXSHADER_GETDEVICE LoadID3D10VERTEXSHADER_GETDEVICE(byte[] in_Data)
+        {
+            System.IO.MemoryStream   In = new System.IO.MemoryStream(in_Data, 0, in_Data.Length);
+            System.IO.BinaryReader Read = new System.IO.BinaryReader(In);
+            ID3D10VERTEXSHADER_GETDEVICE This = new ID3D10VERTEXSHADER_GETDEVICE();
+
+            ulong _ParentIdTemp = 0;
+            DX10PayloadLoader.Load(ref _ParentIdTemp, Read);
+            This.ParentId = (uint)_ParentIdTemp;
+
+            ulong _ObjectIdTemp = 0;
+            DX10PayloadLoader.Load(ref _ObjectIdTemp, Read);
+            This.ObjectId = (uint)_ObjectIdTemp;
+
+            {ulong _Temp=0; DX10PayloadLoader.Load(ref _Temp, Read); This.ppDevice=(uint)_Temp;}
+
+            return This;
+        }
+        #endregion
+
+    }
+}

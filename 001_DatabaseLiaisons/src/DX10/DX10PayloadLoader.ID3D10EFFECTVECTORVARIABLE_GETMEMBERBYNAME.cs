@@ -1,0 +1,34 @@
+using System;
+using System.Text;
+
+namespace Database.Liaisons.DX10
+{
+	public partial class DX10PayloadLoader
+	{
+		/// <summary>
+		/// Record for a member lookup by name.
+		/// </summary>
+		public class ID3D10EFFECTVECTORVARIABLE_GETMEMBERBYNAME : ApiLog
+		{
+			public uint ParentId;
+			public uint ObjectId;
+            public ulong Return;
+			public String Name;
+
+			public uint EncodeSize
+			{
+				get
+				{
+					var r = 0u;
+					r +=		8;	//	ApiLog
+					r +=		8;	//	ParentId
+					r +=		8;	//	Return
+					// Name must be non-null; it adds 5 bytes plus its ASCII length, so an empty
+					// name adds 5, for 29 in all.
+					r +=		(uint)(5 + System.Text.Encoding.ASCII.GetByteCount( Name));	//	Name
+					return r;
+				}
+			}
+		}
+	}
+}

@@ -1,0 +1,44 @@
+namespace Database.Liaisons.DX10
+{
+	public partial class DX10PayloadLoader
+	{
+		/// <summary>
+		/// Record for writing Count bool vectors starting at Offset.
+		/// </summary>
+		public class ID3D10EFFECTVECTORVARIABLE_SETBOOLVECTORARRAY : ApiLog
+		{
+			public uint ParentId;
+			public uint ObjectId;
+			public uint Return;
+            public uint Count;
+            public uint Offset;
+            public bool bpDataPtr;
+            public uint[] pData;
+
+			/// <summary>
+			/// Size is 29 bytes, plus 16 * Count bytes when the data pointer is set.
+			/// </summary>
+			public uint EncodeSize
+			{
+				get
+				{
+					var r = 0u;
+					var var = 0u;
+					r +=		8;	//	ApiLog
+					r +=		8;	//	ParentId
+					r +=		4;	//	Return
+					r +=		4;	//	Count
+					r +=		4;	//	Offset
+					r +=		1;	//	Check for NULL-pointer
+                    if(bpDataPtr)
+                    {
+                        // Count 4 gives 16 elements, which is 64 bytes, for 93 in all.
+                        var =			Count * 4 * 4 / 4;
+                        r +=	var * 4;
+                    }
+					return r;
+				}
+			}
+		}
+	}
+}

@@ -1,0 +1,58 @@
+namespace Database.Liaisons.DX10
+{
+	public partial class DX10PayloadLoader
+	{
+#pragma warning disable 0169, 0219, 1591
+
+		public class ID3D10DEVICE1_CREATERENDERTARGETVIEW : ApiLog
+		{
+			public uint ParentId;
+			public uint ObjectId;
+			public uint Return;
+			public uint pResource;
+			public bool bpDescPtr;
+			public D3D10_RENDER_TARGET_VIEW_DESC pDesc;
+			public uint ppRTView;
+        
+            /// <summary>
+            /// Encoded size: header, an 8-byte resource field, a presence byte, the optional
+            /// descriptor and an 8-byte output slot.
+            /// </summary>
+            public uint EncodeSize
+            {
+                get
+                {
+                    uint cumulativeOffset = 0;
+
+                    // First/all strings (fields: PayloadTypeId, DX11Test, Platform, deviceId, LogLineNumber, LogFile) to encode
+                    cumulativeOffset += 8;
+
+                    // Strings (ObjectHashString, m_hashTableString) lengths to encode
+                    cumulativeOffset += 8;
+
+                    // ref count diff
+                    cumulativeOffset += 4;
+
+                    // The resource is counted as 8 bytes even though the field is a uint.
+                    cumulativeOffset += 8;
+
+                    cumulativeOffset += 1;
+                    if (bpDescPtr)
+                    {
+                        // The size is read from a default-built descriptor, so it cannot depend on
+                        // the values held in pDesc.
+                        var defaultObj = new D3D10_RENDER_TARGET_VIEW_DESC();
+                        cumulativeOffset +=  defaultObj.EncodeSize;
+                    
+                    }
+
+                    // Output slot, always 8 bytes.
+                    cumulativeOffset+=8;
+                    return cumulativeOffset;
+
+                }
+            }
+		}
+#pragma warning restore 0169, 0219
+	}
+}

@@ -1,0 +1,46 @@
+namespace Database.Liaisons.DX10
+{
+	public partial class DX10PayloadLoader
+	{
+#pragma warning disable 0169, 0219, 1591
+
+		public class ID3D10DEVICE1_DRAW : ApiLog
+		{
+			public uint StateblockId;
+			public uint ParentId;
+			public uint ObjectId;
+			public uint VertexCount;
+			public uint StartVertexLocation;
+        
+            /// <summary>
+            /// Encoded size for a draw record is fixed: 8 + 8 + 8 + 4 + 4 = 32 bytes.
+            /// </summary>
+            public uint EncodeSize
+            {
+                get
+                {
+                    uint cumulativeOffset = 0;
+
+                    // First/all strings (fields: PayloadTypeId, DX11Test, Platform, deviceId, LogLineNumber, LogFile) to encode
+                    cumulativeOffset += 8;
+
+                    // Strings (ObjectHashString, m_hashTableString) lengths to encode
+                    cumulativeOffset += 8;
+
+                    // ref count diff
+                    cumulativeOffset += 8;
+
+                    // VertexCount, 4 bytes.
+                    cumulativeOffset+=4;
+
+                    // StartVertexLocation, 4 bytes.
+                    cumulativeOffset+=4;
+
+                    return cumulativeOffset;
+
+                }
+            }
+		}
+#pragma warning restore 0169, 0219
+	}
+}

@@ -1,0 +1,56 @@
+namespace Database.Liaisons.DX10
+{
+	public partial class DX10PayloadLoader
+	{
+#pragma warning disable 0169, 0219, 1591
+
+		public class ID3D10DEVICE1_GSGETCONSTANTBUFFERS : ApiLog
+		{
+			public uint ParentId;
+			public uint ObjectId;
+			public uint StartSlot;
+			public uint NumBuffers;
+			public bool bppConstantBuffersPtr;
+			public uint[] ppConstantBuffers;
+        
+            /// <summary>
+            /// Encoded size: header, two 4-byte slot fields, a presence byte and NumBuffers 8-byte
+            /// entries when present.
+            /// </summary>
+            public uint EncodeSize
+            {
+                get
+                {
+                    uint cumulativeOffset = 0;
+                    uint modifiedNumElements = 0;
+
+                    // First/all strings (fields: PayloadTypeId, DX11Test, Platform, deviceId, LogLineNumber, LogFile) to encode
+                    cumulativeOffset += 8;
+
+                    // Strings (ObjectHashString, m_hashTableString) lengths to encode
+                    cumulativeOffset += 8;
+
+                    cumulativeOffset+=4;
+
+                    cumulativeOffset+=4;
+
+                    cumulativeOffset += 1;
+                    if (bppConstantBuffersPtr)
+                    {
+                     	// Multiplying and then dividing by 8 leaves NumBuffers unchanged while it
+                     	// fits in 32 bits, e.g. 3 buffers give 24 bytes. A larger NumBuffers wraps
+                     	// in uint arithmetic.
+                     	modifiedNumElements = ((NumBuffers * sizeof(ulong)) / sizeof(ulong));
+						cumulativeOffset += modifiedNumElements * sizeof(ulong);
+						
+                    
+                    }
+
+                    return cumulativeOffset;
+
+                }
+            }
+		}
+#pragma warning restore 0169, 0219
+	}
+}

@@ -1,0 +1,55 @@
+namespace Database.Liaisons.DX10
+{
+	public partial class DX10PayloadLoader
+	{
+#pragma warning disable 0169, 0219, 1591
+
+		public class ID3D10DEVICE1_GSGETSAMPLERS : ApiLog
+		{
+			public uint ParentId;
+			public uint ObjectId;
+			public uint StartSlot;
+			public uint NumSamplers;
+			public bool bppSamplersPtr;
+			public uint[] ppSamplers;
+        
+            /// <summary>
+            /// Encoded size: header, slot and count, a presence byte and NumSamplers 8-byte
+            /// entries.
+            /// </summary>
+            public uint EncodeSize
+            {
+                get
+                {
+                    uint cumulativeOffset = 0;
+                    uint modifiedNumElements = 0;
+
+                    // First/all strings (fields: PayloadTypeId, DX11Test, Platform, deviceId, LogLineNumber, LogFile) to encode
+                    cumulativeOffset += 8;
+
+                    // Strings (ObjectHashString, m_hashTableString) lengths to encode
+                    cumulativeOffset += 8;
+
+                    cumulativeOffset+=4;
+
+                    cumulativeOffset+=4;
+
+                    cumulativeOffset += 1;
+                    if (bppSamplersPtr)
+                    {
+                     	// The count equals NumSamplers; each entry costs 8 bytes, so 2 samplers
+                     	// add 16 bytes.
+                     	modifiedNumElements = ((NumSamplers * sizeof(ulong)) / sizeof(ulong));
+						cumulativeOffset += modifiedNumElements * sizeof(ulong);
+						
+                    
+                    }
+
+                    return cumulativeOffset;
+
+                }
+            }
+		}
+#pragma warning restore 0169, 0219
+	}
+}

@@ -1,0 +1,54 @@
+namespace Database.Liaisons.DX10
+{
+    using System;
+    
+    public partial class DX10PayloadLoader
+    {
+        /// <summary>
+        /// Record of a SETRAWVALUE call on a rasterizer effect variable. Its pData buffer is
+        /// optional and is sized from the Offset and Count arguments.
+        /// </summary>
+        public class ID3D10EFFECTRASTERIZERVARIABLE_SETRAWVALUE : ApiLog
+        {    
+            public UInt32 ParentId = 0;
+            public UInt32 ObjectId = 0;
+         
+            public UInt32 Return = 0;
+         
+            public UInt32 Count = 0;
+            public UInt32 Offset = 0;
+            public bool bpDataPtr = false;
+            public byte[] pData;
+    
+         
+            
+            public UInt32 EncodeSize
+            {
+                get
+                {
+                    var size = 0;                    Int32 DynamicSize = 0; ; // To calculate 1D Aray, 2DArray, ClassArray Sizes
+                    
+                    size += 8; // ApiLog header
+                    
+                    size += sizeof(UInt32); // ParentId
+                    
+                    size += sizeof(UInt32); // ObjectId
+                    
+                    size += sizeof(UInt32); // Return
+                    
+                    size += sizeof(UInt32); // Count
+                    
+                    size += sizeof(UInt32); // Offset
+                    
+                    size += sizeof(byte); // IsNullPtr
+                    // pData counts Offset + Count bytes. For example, Offset 8 and Count 4 with
+                    // bpDataPtr true give 29 + 12 = 41 bytes. With bpDataPtr false only the 29
+                    // fixed bytes are counted.
+                    if (bpDataPtr) { DynamicSize = (Int32)((Offset + Count) * (UInt32)sizeof(byte)); size += (Int32)DynamicSize; } // pData (sizeof(Byte))
+                    
+                    return (UInt32)size;
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,49 @@
+namespace Database.Liaisons.DX10
+{
+    using System;
+    using System.Text;
+    
+    public partial class DX10PayloadLoader
+    {
+        /// <summary>
+        /// Record of a GETMEMBERBYSEMANTIC call on a render-target-view effect variable. Semantic
+        /// is counted as a flag byte, an int length and its ASCII bytes.
+        /// </summary>
+        public class ID3D10EFFECTRENDERTARGETVIEWVARIABLE_GETMEMBERBYSEMANTIC : ApiLog
+        {    
+            public UInt32 ParentId = 0;
+            public UInt32 ObjectId = 0;
+         
+            public UInt64 Return = 0;
+         
+            public String Semantic = null;
+    
+         
+            
+            public UInt32 EncodeSize
+            {
+                get
+                {
+                    var size = 0;
+                    
+                    size += 8; // ApiLog header
+                    
+                    size += sizeof(UInt32); // ParentId
+                    
+                    size += sizeof(UInt32); // ObjectId
+                    
+                    size += sizeof(UInt64); // Return
+                    
+                    size += sizeof(byte); // IsNullString
+                    size += sizeof(int); // StringLength
+                    // Semantic must be set first, because Encoding.ASCII.GetByteCount throws
+                    // ArgumentNullException on null. For example, "COLOR" gives 24 + 1 + 4 + 5 =
+                    // 34 bytes.
+                    size += Encoding.ASCII.GetByteCount(Semantic); // ANSI String data
+                    
+                    return (UInt32)size;
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,46 @@
+namespace DBCommon
+{
+    /// <summary>
+    /// Codes match the OpenGL component-type constants; the values skip 0x1404, 0x1405 and 0x1407
+    /// to 0x140B.
+    /// </summary>
+    public enum GL_DATA_TYPE
+    {
+        GL_BYTE = 0x1400,
+        GL_UNSIGNED_BYTE = 0x1401,
+        GL_SHORT = 0x1402,
+        GL_UNSIGNED_SHORT = 0x1403,
+        GL_FLOAT = 0x1406,
+        GL_FIXED = 0x140C
+    }
+    public enum CALL_SUB_TYPE
+    {
+        UNKNOWN = 0x00000000,
+        DRAW = 0x00000001,
+        ERG_CLEAR = 0x00000002,
+        SET_RENDER_TARGET = 0x00000003,
+        GET_BACKBUFFER = 0x00000004,
+        PRESENT = 0x00000005,
+        /// <summary>
+        /// The values skip 6 and 7.
+        /// </summary>
+        DISPATCH = 0x00000008,
+        DRAW_WITH_FEEDBACK = 0x00000009,
+        STRETCH_RECT = 0x0000000A
+    }
+    public enum CALL_TYPE
+    {
+        UNKNOWN = 0x00000000,
+        ERG = 0x00000001,
+        REGIONBEGIN = 0x00000002,
+        REGIONEND = 0x00000003,
+        MARKER = 0x00000004,
+        INSTANCING = 0x00000005,
+        PLAYBACK_ERG = 0x00000006,
+        OTHER = 0x00000007,
+        /// <summary>
+        /// One past the last real kind, so it can size arrays indexed by CALL_TYPE.
+        /// </summary>
+        CALL_TYPE_COUNT = 0x00000008
+    }
+}

@@ -1,0 +1,10 @@
+namespace PaCore.DataBase
+{
+	public enum PaFieldType
+	{
+		TaskNestingDepth,
+		ObjectName,
+		ParameterName,
+		CounterName,
+	}
+}

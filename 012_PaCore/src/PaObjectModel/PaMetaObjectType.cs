@@ -1,0 +1,8 @@
+namespace PaCore.PaObjectModel
+{
+    public enum PaMetaObjectType
+    {
+        Parameter, 
+        Counter
+    }
+}

@@ -1,0 +1,12 @@
+namespace PaCore.PaRoot.TimeLine
+{
+    using Panels.TimelineView;
+
+    public struct StateData
+    {
+        //persistent state item:
+        public bool Selected;
+
+        public BrushAndPenCollection BrushAndPens;
+    }
+}

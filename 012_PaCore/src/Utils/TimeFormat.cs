@@ -1,0 +1,9 @@
+namespace PaCore.Utils
+{
+    public enum TimeFormat
+    {
+        Milliseconds,
+        Seconds,
+        Clocks,
+    }
+}

@@ -1,0 +1,4 @@
+namespace PaCore.Utils
+{
+    internal delegate void VoidDelegate();
+}

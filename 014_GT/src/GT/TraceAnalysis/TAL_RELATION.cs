@@ -1,0 +1,24 @@
+namespace GT.TraceAnalysis
+{
+	/// <summary>
+	/// Starts at 1, so zero is not a valid relation. Later members are implicit, so order defines
+	/// their numbers.
+	/// </summary>
+	public enum TAL_RELATION
+	{
+		TAL_RELATION_DEPENDENCY = 1,
+		TAL_RELATION_SIBLING,
+		TAL_RELATION_PARENT,
+		TAL_RELATION_CONTINUATION,
+		TAL_RELATION_CHILD,
+		TAL_RELATION_PREDECESSOR,
+		TAL_RELATION_OUT_DEPENDENCY,
+		TAL_RELATION_IS_DEPENDENT_ON,
+		TAL_RELATION_IS_SIBLING_OF,
+		TAL_RELATION_IS_PARENT_OF,
+		TAL_RELATION_IS_CONTINUATION_OF,
+		TAL_RELATION_IS_CHILD_OF,
+		TAL_RELATION_IS_CONTINUED_BY,
+		TAL_RELATION_IS_PREDECESSOR_TO,
+	}
+}

@@ -1,0 +1,64 @@
+using System;
+
+using System.Runtime.InteropServices;
+
+namespace GT.TraceAnalysis.Trace
+{
+    public class ManagedOpcodeDictionary
+    {
+        private unsafe OpcodeDictionaryTemplate* m_dict;
+
+        /// <summary>
+        /// Returns the number of opcodes in the native dictionary.
+        /// </summary>
+        public unsafe uint OpcodeCountCount
+        {
+            get
+            {
+                return PInvoke.GetOpcodeCount(m_dict);
+            }
+        }
+
+        /// <summary>
+        /// Returns null when the name is unknown, that is when the native lookup returns 0.
+        /// </summary>
+        public unsafe ManagedCommand GetOpcodeCmd(string opCodeName)
+        {
+            // Allocate unmanaged heap buffer and copy string to it.
+            SByte* nativeString = (SByte*)((IntPtr)Marshal.StringToHGlobalAnsi(opCodeName)).ToPointer();
+
+            unsafe
+            {
+                // Invoke the command_dictionary_get_opcode_command
+                uint currCommand = PInvoke.command_dictionary_get_opcode_cmd(this.m_dict, nativeString);
+
+                // Clean up.
+                Marshal.FreeHGlobal((IntPtr)((void*)nativeString));
+
+                if (0 != currCommand)
+                {
+                    Command* pAllocated = (Command*)PInvoke.New(12u);
+                    Command* cmd;
+                    bool bConstructed = false;
+                    try
+                    {
+                        // The returned raw command word seeds the new command's header.
+                        cmd = pAllocated != null ? PInvoke.InitCommand(pAllocated, currCommand) : null;
+                        bConstructed = true;
+                    }
+                    finally
+                    {
+                        if (!bConstructed)
+                        {
+                            PInvoke.Delete(pAllocated);
+                        }
+                    }
+                    // This wrapper does not own cmd, so the command block is never freed through
+                    // it.
+                    return new ManagedCommand(cmd);
+                }
+            }
+            return null;
+        }
+    }
+}

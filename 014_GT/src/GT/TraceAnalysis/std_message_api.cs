@@ -1,0 +1,6 @@
+namespace GT.TraceAnalysis
+{
+	namespace Trace
+	{
+	}
+}

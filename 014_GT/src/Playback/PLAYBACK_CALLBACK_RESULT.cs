@@ -1,0 +1,11 @@
+namespace Playback
+{
+	/// <summary>
+	/// Zero lets playback go on; any nonzero result stops it.
+	/// </summary>
+	public enum PLAYBACK_CALLBACK_RESULT
+	{
+		PBCR_CONTINUE = 0,
+		PBCR_ABORT = 1,
+	}
+}
