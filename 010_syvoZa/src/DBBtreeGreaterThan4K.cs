@@ -178,7 +178,16 @@ namespace syvoZa
 
                 if (success) m_numTotalElements--;
 
-                doneWithNode(n);
+                if (null != n && !n.isLeaf && 0 == n.Count)
+                {
+                    m_rootNodeIndex = n.childIndex(-1);
+                    nodeIterate root = getBPTreeNode(m_rootNodeIndex, -1);
+                    root.setParent(-1);
+                    doneWithNode(root);
+                    deleteNode(n.myIndex);
+                }
+                else
+                    doneWithNode(n);
 
                 return success;
             }
@@ -367,13 +376,13 @@ namespace syvoZa
                 return m_bt.iterateGet(out key, out val, ref k, ref v, iterateGetMode.GetCurrent, ref m_state);            
             }
 
-            public bool GetCurrent(out TKey key, out TValue val, out key_DB_ID_QUERY qid)
+            public bool GetCurrent(ref TKey key, ref TValue val, ref key_DB_ID_QUERY qid)
             {
                 qid = m_state.getId();
                 return m_bt.iterateGet(out key, out val, ref k, ref v, iterateGetMode.GetCurrent, ref m_state);
             }
 
-            public bool GetCurrentMoveNext(out TKey key, out TValue val)
+            public bool GetCurrentMoveNext(ref TKey key, ref TValue val)
             {
                 return m_bt.iterateGet(out key, out val, ref k, ref v, iterateGetMode.GetCurrentMoveNext, ref m_state);
             }
@@ -383,24 +392,24 @@ namespace syvoZa
                 return m_bt.iterateGet(out key, out val, ref k, ref v, iterateGetMode.GetCurrentMovePrev, ref m_state);
             }
 
-            public bool GetCurrentMoveNext(out TKey key, out TValue val, out key_DB_ID_QUERY qid)
+            public bool GetCurrentMoveNext(ref TKey key, ref TValue val, ref key_DB_ID_QUERY qid)
             {
                 qid = m_state.getId();
                 return m_bt.iterateGet(out key, out val, ref k, ref v, iterateGetMode.GetCurrentMoveNext, ref m_state);
             }
 
 
-            public bool GetNextMoveNext(out TKey key, out TValue val)
+            public bool GetNextMoveNext(ref TKey key, ref TValue val)
             {
                 return m_bt.iterateGet(out key, out val, ref k, ref v, iterateGetMode.IncrementThenGet, ref m_state);
             }
 
-            public bool MovePrevGet(out TKey key, out TValue val)
+            public bool MovePrevGet(ref TKey key, ref TValue val)
             {
                 return m_bt.iterateGet(out key, out val, ref k, ref v, iterateGetMode.DecrementThenGet, ref m_state);                
             }
 
-            public bool MovePrevGet(out TKey key, out TValue val, out key_DB_ID_QUERY qid)
+            public bool MovePrevGet(ref TKey key, ref TValue val, ref key_DB_ID_QUERY qid)
             {
                 bool ret = m_bt.iterateGet(out key, out val, ref k, ref v, iterateGetMode.DecrementThenGet, ref m_state);
                 qid = m_state.getId();
@@ -1088,9 +1097,7 @@ namespace syvoZa
 
             if (n.isLeaf)
             {
-                // With i = -1 this compares against slot -1, so a key smaller than every key in
-                // the leaf reaches a read before the first slot.
-                if (n.compareBuf2Key(i,key)!=0) 
+                if (i < 0 || n.compareBuf2Key(i,key)!=0) 
                 { 
                     doneWithNode(n); return null; 
                 } 
@@ -1194,13 +1201,15 @@ namespace syvoZa
             {
                 doneWithNode(lhsn);
                 doneWithNode(rhsn);
+                doneWithNode(delN);
             }
             else if (lhsCount > 0)
             {
                 // If neither sibling can lend, delN is merged into the left sibling. addleft moves
                 // all of delN into lhsn, and delN's block is then freed.
                 int totalCount = (lhsCount + thisCount);
-                addleft(n, i, lhsn, delN, totalCount);
+                addleft(n, i - 1, lhsn, delN, totalCount);
+                if (!delN.isLeaf) lhsn.addNodeKeyBlockIndex(n.getkeyDeprecate(i), delN.childIndex(-1), lhsn.Count);
                 if (delN.Count != 0)DBFile.BreakError();
                 //we are killing a node
                 if (delN.isLeaf)
@@ -1219,6 +1228,7 @@ namespace syvoZa
                 doneWithNode(rhsn);
 
                 deleteNode(blockIndex);  //unlink from the linked list and from DB
+                n.removeNodeKeyBlockIndex(i);
             }
             else
                 if (rhsCount > 0)
@@ -1227,6 +1237,7 @@ namespace syvoZa
                     // With no left sibling, the right sibling is merged into delN and the right
                     // sibling's block is freed.
                     addleft(n, i, delN, rhsn, totalCount);
+                    if (!delN.isLeaf) delN.addNodeKeyBlockIndex(n.getkeyDeprecate(i + 1), rhsn.childIndex(-1), delN.Count);
 
 
                     if (delN.isLeaf)
@@ -1244,9 +1255,10 @@ namespace syvoZa
                     if (rhsn.Count != 0)DBFile.BreakError();
 
                     doneWithNode(lhsn);
-                    doneWithNode(rhsn);
+                    doneWithNode(delN);
 
                     deleteNode(irhs);  //unlink from the linked list and remove the DB
+                    n.removeNodeKeyBlockIndex(i + 1);
                 }
                 else
                     DBFile.BreakError();
@@ -1257,7 +1269,7 @@ namespace syvoZa
             else
                 delN = null;
             
-            doneWithNode(n); 
+            if (delN == null) doneWithNode(n); 
               
             return delN; //may be null if successful exit
         }
@@ -1326,6 +1338,7 @@ namespace syvoZa
             if (lowNode.isLeaf)
             {
                 lowNode.copyLeafKeyValues(lhsOrigCount - additionToLow, lhs, 0, additionToLow);//do the bulk copy
+                lowNode.resize(lowOrigCount + additionToLow);
             }
             else
             {
@@ -1483,7 +1496,7 @@ namespace syvoZa
                     else
                     {
                         byte[] tmpbuf = m_buf;
-                        Array.Copy(m_buf, by * m_sizeTKeyIndex + FILE_BRANCH_HEADER_SIZE, tmpbuf, FILE_BRANCH_HEADER_SIZE, ((by * m_sizeTKeyIndex) - m_sizeTIndex));
+                        Array.Copy(m_buf, by * m_sizeTKeyIndex + FILE_BRANCH_HEADER_SIZE, tmpbuf, FILE_BRANCH_HEADER_SIZE, (m_numElements * m_sizeTKeyIndex + m_sizeTIndex));
                     }
                 }
             }
@@ -1503,7 +1516,7 @@ namespace syvoZa
                     else
                     {
                         byte[] tmpbuf = m_buf;
-                        Array.Copy(m_buf, FILE_BRANCH_HEADER_SIZE, tmpbuf, by * m_sizeTKeyIndex + FILE_BRANCH_HEADER_SIZE, (total * m_sizeTKeyIndex));
+                        Array.Copy(m_buf, FILE_BRANCH_HEADER_SIZE, tmpbuf, by * m_sizeTKeyIndex + FILE_BRANCH_HEADER_SIZE, (total * m_sizeTKeyIndex + m_sizeTIndex));
                     }
 
                 }

@@ -10,13 +10,13 @@ namespace syvoZa
         /// </summary>
         bool Move(TKey key);
         bool GetCurrentMovePrev(out TKey key, out TValue value);
-        bool GetCurrentMoveNext(out TKey key, out TValue value);
+        bool GetCurrentMoveNext(ref TKey key, ref TValue value);
         bool GetCurrent(out TKey key, out TValue value);
-        bool GetCurrent(out TKey key, out TValue value, out key_DB_ID_QUERY qid);
-        bool GetCurrentMoveNext(out TKey key, out TValue value, out key_DB_ID_QUERY qid);
-        bool GetNextMoveNext(out TKey key, out TValue value);
-        bool MovePrevGet(out TKey key, out TValue value);
-        bool MovePrevGet(out TKey key, out TValue value, out key_DB_ID_QUERY qid);
+        bool GetCurrent(ref TKey key, ref TValue value, ref key_DB_ID_QUERY qid);
+        bool GetCurrentMoveNext(ref TKey key, ref TValue value, ref key_DB_ID_QUERY qid);
+        bool GetNextMoveNext(ref TKey key, ref TValue value);
+        bool MovePrevGet(ref TKey key, ref TValue value);
+        bool MovePrevGet(ref TKey key, ref TValue value, ref key_DB_ID_QUERY qid);
         bool MovePrevGet(out key_DB_ID_QUERY qid);
         bool MoveNext();
         bool MovePrev();

@@ -58,6 +58,6 @@ namespace syvoZa
 		/// <returns>True if data was retrieved.
 		/// After the last key-value pair is encountered returns false
 		/// </returns>
-        bool GetCurMoveNext(out key_STRING_HANDLE sh);
+        bool GetCurMoveNext(ref key_STRING_HANDLE sh);
     }
 }
