@@ -49,7 +49,7 @@ namespace Database.Liaisons
         /// vertex buffer.
         /// </summary>
         protected int[] m_vertexIndicesReferenced = null;
-        protected Topology m_topology = null;
+        protected Topology m_topology = Topology.Undefined;
 
         protected SummaryDataStruct m_drawCallSummaryData;
         protected string m_errorString=null;

@@ -4,7 +4,13 @@ using SlimDX.Direct3D11;
 
 namespace ThreeD
 {
-    public enum Topology : int { Undefined, PointList, LineList, LineStrip, TriList, TriStrip, LineListAdj, LineStripAdj, TriListAdj, TriStripAdj, TriFan, PatchListBase };
+    public enum Topology : int { Undefined, PointList, LineList, LineStrip, TriList, TriStrip, LineListAdj, LineStripAdj, TriListAdj, TriStripAdj, TriFan, PatchListBase,
+        _0_UNDEFINED = Undefined, _1_POINTLIST, _2_LINELIST, _3_LINESTRIP, _4_TRIANGLELIST, _5_TRIANGLESTRIP, _6_LINELIST_ADJ, _7_LINESTRIP_ADJ, _8_TRIANGLELIST_ADJ, _9_TRIANGLESTRIP_ADJ,
+        D3DPT_UNKNOWN = Undefined, D3DPT_POINTLIST, D3DPT_LINELIST, D3DPT_LINESTRIP, D3DPT_TRIANGLELIST, D3DPT_TRIANGLESTRIP, D3DPT_LINELIST_ADJ, D3DPT_LINESTRIP_ADJ, D3DPT_TRIANGLELIST_ADJ, D3DPT_TRIANGLESTRIP_ADJ,
+        UNDEFINED_TOPOLOGY = Undefined, POINTLIST, LINELIST, LINESTRIP, TRIANGLELIST, TRIANGLESTRIP, LINELIST_ADJ, LINESTRIP_ADJ, TRIANGLELIST_ADJ, TRIANGLESTRIP_ADJ, TRIANGLE_FAN, ONE_CONTROL_POINT_PATCHLIST = PatchListBase + 1,
+        NONE = Undefined, POINT_LIST, LINE_LIST, LINE_STRIP, TRIANGLE_LIST, TRIANGLE_STRIP,
+        Invalid = Undefined, Points, Lines, LineStrips, Triangles, TriangleStrips,
+        TriangleFan = TriFan, Unknown = Undefined };
 
     /// <summary>
     /// Plain integer fields; Format and Dimension hold raw enum values rather than typed ones.
