@@ -7,6 +7,7 @@ using System.Reflection;
 using FrameDB;
 using FrameElementsManaged;
 using DBCommon;
+using GPUPerfAPIGL;
 
 namespace Database.Liaisons.OpenGL
 {

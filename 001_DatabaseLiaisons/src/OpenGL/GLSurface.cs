@@ -4,6 +4,7 @@ using System.Runtime.InteropServices;
 using System.Drawing;
 using System.Drawing.Imaging;
 using FrameDB;
+using GPUPerfAPIGL;
 
 namespace Database.Liaisons.OpenGL
 {

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 
 using DBCommon;
+using GPUPerfAPIGL;
 
 using Database.Elements;
 using Database.Liaisons.OpenGL;
