@@ -201,6 +201,20 @@ namespace GT
 				trvErrorStack.Nodes[i].Collapse();
 		}
 
+		/// <summary>
+		/// With the setting AutoSubmitErrorReport on, every report is also written to the
+		/// ErrorReports folder of the user's GPA documents.
+		/// </summary>
+		private void AutoSubmitErrorReport()
+		{
+			if (Utility.ReadSettingIntW("AutoSubmitErrorReport", 0) == 0)
+				return;
+			string folder = System.IO.Path.Combine(Utility.GetIGPADocsPath(true), "ErrorReports");
+			System.IO.Directory.CreateDirectory(folder);
+			GtErrors.WriteErrorReport((System.Xml.XmlDataDocument)m_errorReportDoc.CloneNode(true), null,
+				System.IO.Path.Combine(folder, "ErrorReport_" + DateTime.Now.ToString("yyyyMMdd_HHmmss_fff") + ".xml"));
+		}
+
 		private void IDSave_Click(object sender, EventArgs e)
 		{
 			SaveReportDialog saveReportDialog = new SaveReportDialog(m_errorReportDoc);
@@ -212,7 +226,9 @@ namespace GT
 			FATAL = 0,
 			GENERIC_ERROR = 1,
 			WARNING,
-			YESNO
+			YESNO,
+			GPA_MONITOR = 4,
+			ERROR = GENERIC_ERROR
 		};
 
 		private static bool m_anErrorWasAlreadyReported = false;
@@ -393,6 +409,7 @@ namespace GT
 			switch (in_errorType)
 			{
 			case ERROR_TYPE.FATAL:
+			case ERROR_TYPE.GPA_MONITOR:
 				strTitle = "Error:  This application will close";
 				pictureBox1.Image = System.Drawing.SystemIcons.Error.ToBitmap();
 				break;

@@ -53,6 +53,17 @@ namespace GT
 			Close();
 		}
 
+		private void IDOk_Click(object sender, EventArgs e)
+		{
+			if (dlgSaveReport.ShowDialog(this) != DialogResult.OK)
+			{
+				DialogResult = DialogResult.None;
+				return;
+			}
+			GtErrors.WriteErrorReport(m_errorDocument, edtDescription.Text, dlgSaveReport.FileName);
+			Close();
+		}
+
 		private void InitializeComponent()
 		{
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SaveReportDialog));

@@ -119,7 +119,7 @@ public class ErrorReportConfig : IDisposable
 //
 // This class provides general utility functions for the managed side.
 
-public class Utility : IDisposable
+public partial class Utility : IDisposable
 {
         /// <summary>
         /// Shared instance created at type load; the private constructor keeps it the only one.
