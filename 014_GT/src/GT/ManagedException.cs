@@ -40,7 +40,7 @@ namespace GT
 			m_errCode = (int)MANAGED_RETURN.UNKNOWN;
 			m_msg = in_ex == null ? "" : in_ex.Message;
 			m_srcRef = in_ex == null ? "" : in_ex.Source;
-			m_stack = in_ex == null || in_ex.StackTrace == null ? new StackTrace(1, true).ToString() : in_ex.StackTrace;
+			m_stack = in_ex == null || in_ex.StackTrace == null ? CallerStack() : in_ex.StackTrace;
 			if (in_ex != null && in_ex.InnerException != null)
 				m_prev = new ManagedException(in_ex.InnerException);
 		}
@@ -81,9 +81,21 @@ namespace GT
 			m_msg = in_msg;
 			m_srcRef = in_srcRef;
 			m_srcLine = in_srcLine;
-			m_stack = new StackTrace(1, true).ToString();
+			m_stack = CallerStack();
 			if (in_prev != null)
 				m_prev = in_prev as ManagedException ?? new ManagedException(in_prev);
+		}
+
+		/// <summary>
+		/// The stack from the frame that created this exception, without its constructors.
+		/// </summary>
+		private static String CallerStack()
+		{
+			StackTrace stack = new StackTrace();
+			int skip = 0;
+			while (skip < stack.FrameCount && stack.GetFrame(skip).GetMethod().DeclaringType == typeof(ManagedException))
+				skip++;
+			return new StackTrace(skip, true).ToString();
 		}
 
 		public String GetMsg()
