@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System;
-using GT.Tal;
-using GT.Tal.Trace;
+using GT.TraceAnalysis;
+using GT.TraceAnalysis.Trace;
 using GT.Utilities;
 using System.Security.Permissions;
 using PaCore.PaObjectModel;

@@ -8,7 +8,7 @@ using PaCore.PaObjectModel;
 using PaCore.PaProperties.Value;
 using syvoZa;
 using PaCore.Utility;
-using GT.Tal.Trace;
+using GT.TraceAnalysis.Trace;
 using PaCore.Logging.LoggingEngine;
 using PaCore.Data;
 using PaCore.Symbols;

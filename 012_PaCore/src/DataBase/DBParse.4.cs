@@ -7,7 +7,7 @@ using PaCore.DataBase;
 using PaCore.Logging;
 using PaCore.PaObjectModel;
 using PaCore.Utility;
-using GT.Tal.Trace;
+using GT.TraceAnalysis.Trace;
 using System.Diagnostics;
 using dt = PaCore.DataBase.dbTypeConverter;
 

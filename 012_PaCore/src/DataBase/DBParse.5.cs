@@ -1,7 +1,7 @@
 using System;
 using System.IO;
 using System.Diagnostics;
-using GT.Tal.Trace;
+using GT.TraceAnalysis.Trace;
 using syvoZa;
 using System.Threading;
 using System.Collections.Generic;

@@ -5,7 +5,7 @@ using System.IO;
 using System.Threading;
 using System.Xml;
 using syvoZa;
-using GT.Tal.Trace;
+using GT.TraceAnalysis.Trace;
 using GT.Test;
 using PaCore.Data;
 using PaCore.PaObjectModel;

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using GT.Tal;
+using GT.TraceAnalysis;
 
 namespace PaCore.DataBase
 {

@@ -15,7 +15,7 @@ namespace GT
             {
                 public UInt64 hi;
 				public UInt64 lo;
-                public byte NamespaceId;
+                public byte ns;
             };
 		}
 	}

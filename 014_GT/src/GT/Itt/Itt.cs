@@ -5,6 +5,11 @@ namespace GT.Itt
 {
     public class Domain
     {
+        public unsafe Domain(string in_Name)
+        {
+            m_Domain = PInvoke.__itt_domain_create(in_Name);
+        }
+
         private unsafe ___itt_domain* m_Domain;
         internal unsafe ___itt_domain* Handle { get { return m_Domain; } }
     }
@@ -43,6 +48,11 @@ namespace GT.Itt
 
     public class StringHandle
     {
+        public unsafe StringHandle(string in_Name)
+        {
+            m_handle = PInvoke.__itt_string_handle_create(in_Name);
+        }
+
         internal unsafe ___itt_string_handle* m_handle;
         internal unsafe ___itt_string_handle* Handle { get { return m_handle; } }
     }
@@ -52,7 +62,7 @@ namespace GT.Itt
     /// </summary>
     public abstract class TraceObject : IDisposable
     {
-        void DisposeManagedResources()
+        protected void DisposeManagedResources()
         {
         }
 

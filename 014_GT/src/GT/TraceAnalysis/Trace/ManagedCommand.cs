@@ -29,7 +29,7 @@ namespace GT.TraceAnalysis.Trace
             // The command is left unowned, so DestroyNative never frees the 12-byte block
             // allocated below.
             m_bOwnCommand = false;
-            Command* pCommand = (Command*)PInvoke.New(12u);
+            Command* pCommand = (Command*)PInvoke.New((uint)sizeof(Command));
             bool bConstructed = false;
             try
             {
@@ -67,7 +67,7 @@ namespace GT.TraceAnalysis.Trace
         {
             // This copy owns its command block, so DestroyNative frees it.
             m_bOwnCommand = true;
-            Command* pCommand = (Command*)PInvoke.New(12u);
+            Command* pCommand = (Command*)PInvoke.New((uint)sizeof(Command));
             bool bConstructed = false;
             try
             {
@@ -90,7 +90,7 @@ namespace GT.TraceAnalysis.Trace
         private static unsafe CommandTemplate* CreateCommandTemplate(Command* in_pCommand)
         {
             // Returns null if the 320-byte allocation fails; callers do not check for that.
-            CommandTemplate* pTemplate = (CommandTemplate*)PInvoke.New(320u);
+            CommandTemplate* pTemplate = (CommandTemplate*)PInvoke.New((uint)sizeof(CommandTemplate));
             bool bConstructed = false;
             try
             {
@@ -240,6 +240,76 @@ namespace GT.TraceAnalysis.Trace
         {
             return (UInt32)PInvoke.GetArgAsHandle(m_pCommandTemplate, in_idx);
         }
+        /// <param name="in_idx"></param>
+        public unsafe ID GetArgAsId(uint in_idx)
+        {
+            uint size;
+            UInt64* pId = (UInt64*)PInvoke.GetArgData(m_pCommandTemplate, in_idx, &size);
+            ID id = new ID();
+            id.hi = pId[0];
+            id.lo = pId[1];
+            id.ns = (byte)pId[2];
+            return id;
+        }
+        /// <param name="in_idx"></param>
+        public unsafe string GetArgAsString(uint in_idx)
+        {
+            uint size;
+            byte* pData = PInvoke.GetArgData(m_pCommandTemplate, in_idx, &size);
+            return Marshal.PtrToStringAnsi((IntPtr)pData, (int)size);
+        }
+        /// <param name="in_idx"></param>
+        public unsafe string GetArgAsWideString(uint in_idx)
+        {
+            uint size;
+            byte* pData = PInvoke.GetArgData(m_pCommandTemplate, in_idx, &size);
+            return new string((char*)pData, 0, (int)size / 2);
+        }
+        /// <param name="in_idx"></param>
+        public unsafe Int16[] GetArgAsI16V(uint in_idx)
+        {
+            uint size;
+            IntPtr pData = (IntPtr)PInvoke.GetArgData(m_pCommandTemplate, in_idx, &size);
+            Int16[] values = new Int16[size / 2];
+            Marshal.Copy(pData, values, 0, values.Length);
+            return values;
+        }
+        /// <param name="in_idx"></param>
+        public unsafe Int32[] GetArgAsI32V(uint in_idx)
+        {
+            uint size;
+            IntPtr pData = (IntPtr)PInvoke.GetArgData(m_pCommandTemplate, in_idx, &size);
+            Int32[] values = new Int32[size / 4];
+            Marshal.Copy(pData, values, 0, values.Length);
+            return values;
+        }
+        /// <param name="in_idx"></param>
+        public unsafe Int64[] GetArgAsI64V(uint in_idx)
+        {
+            uint size;
+            IntPtr pData = (IntPtr)PInvoke.GetArgData(m_pCommandTemplate, in_idx, &size);
+            Int64[] values = new Int64[size / 8];
+            Marshal.Copy(pData, values, 0, values.Length);
+            return values;
+        }
+        /// <param name="in_idx"></param>
+        public unsafe float[] GetArgAsFloatV(uint in_idx)
+        {
+            uint size;
+            IntPtr pData = (IntPtr)PInvoke.GetArgData(m_pCommandTemplate, in_idx, &size);
+            float[] values = new float[size / 4];
+            Marshal.Copy(pData, values, 0, values.Length);
+            return values;
+        }
+        /// <param name="in_idx"></param>
+        public unsafe double[] GetArgAsDoubleV(uint in_idx)
+        {
+            uint size;
+            IntPtr pData = (IntPtr)PInvoke.GetArgData(m_pCommandTemplate, in_idx, &size);
+            double[] values = new double[size / 8];
+            Marshal.Copy(pData, values, 0, values.Length);
+            return values;
+        }
 
 
         // SetArgAsX
@@ -273,6 +343,65 @@ namespace GT.TraceAnalysis.Trace
         public unsafe void SetArgAsHandle(int in_idx, UInt32 in_value)
         {
             PInvoke.SetArgAsHandle(m_pCommandTemplate, in_idx, (UInt32)in_value);
+        }
+        /// <param name="in_idx"></param>
+        public unsafe void SetArgAsId(int in_idx, ID in_value)
+        {
+            UInt64* pId = stackalloc UInt64[3];
+            pId[0] = in_value.hi;
+            pId[1] = in_value.lo;
+            pId[2] = in_value.ns;
+            PInvoke.SetArgData(m_pCommandTemplate, in_idx, pId, 24u);
+        }
+        /// <param name="in_idx"></param>
+        public unsafe void SetArgAsString(int in_idx, string in_value)
+        {
+            SetArgBytes(in_idx, System.Text.Encoding.Default.GetBytes(in_value));
+        }
+        /// <param name="in_idx"></param>
+        public unsafe void SetArgAsWideString(int in_idx, string in_value)
+        {
+            SetArgBytes(in_idx, System.Text.Encoding.Unicode.GetBytes(in_value));
+        }
+        /// <param name="in_idx"></param>
+        public void SetArgAsI16V(int in_idx, Int16[] in_value)
+        {
+            SetArgVector(in_idx, in_value, 2);
+        }
+        /// <param name="in_idx"></param>
+        public void SetArgAsI32V(int in_idx, Int32[] in_value)
+        {
+            SetArgVector(in_idx, in_value, 4);
+        }
+        /// <param name="in_idx"></param>
+        public void SetArgAsI64V(int in_idx, Int64[] in_value)
+        {
+            SetArgVector(in_idx, in_value, 8);
+        }
+        /// <param name="in_idx"></param>
+        public void SetArgAsFloatV(int in_idx, float[] in_value)
+        {
+            SetArgVector(in_idx, in_value, 4);
+        }
+        /// <param name="in_idx"></param>
+        public void SetArgAsDoubleV(int in_idx, double[] in_value)
+        {
+            SetArgVector(in_idx, in_value, 8);
+        }
+
+        private void SetArgVector(int in_idx, Array in_value, int in_elementSize)
+        {
+            byte[] bytes = new byte[in_value.Length * in_elementSize];
+            Buffer.BlockCopy(in_value, 0, bytes, 0, bytes.Length);
+            SetArgBytes(in_idx, bytes);
+        }
+
+        private unsafe void SetArgBytes(int in_idx, byte[] in_bytes)
+        {
+            fixed (byte* pBytes = in_bytes)
+            {
+                PInvoke.SetArgData(m_pCommandTemplate, in_idx, pBytes, (uint)in_bytes.Length);
+            }
         }
 
         // UpdatePayloadSize

@@ -37,7 +37,7 @@ namespace GT.TraceAnalysis.Trace
 
                 if (0 != currCommand)
                 {
-                    Command* pAllocated = (Command*)PInvoke.New(12u);
+                    Command* pAllocated = (Command*)PInvoke.New((uint)sizeof(Command));
                     Command* cmd;
                     bool bConstructed = false;
                     try
