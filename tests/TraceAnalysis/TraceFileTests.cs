@@ -190,6 +190,31 @@ namespace Tests.TraceAnalysisTests
         }
 
         [Fact]
+        public void SeekingToARecordedBufferPositionReadsThatBufferNext()
+        {
+            string file = WriteTrace();
+            try
+            {
+                ulong imagePos = 0;
+                using (ManagedFileReader reader = new ManagedFileReader(file))
+                {
+                    for (int i = 0; i < 2; ++i)
+                        reader.NextTrace(MANAGED_READ_MODE.IGNORE_CTX).Dispose();
+                    imagePos = System.Convert.ToUInt64(reader.ReaderPosition);
+                }
+                using (ManagedFileReader reader = new ManagedFileReader(file))
+                {
+                    reader.SetReaderPosition(imagePos);
+                    Assert.Equal(Image, ((DataTraceBuffer)reader.NextTrace(MANAGED_READ_MODE.MANAGED_READ_BLOCKING)).Buffer);
+                }
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
         public void ReaderRejectsAFileThatIsNoTrace()
         {
             string file = Path.GetTempFileName();

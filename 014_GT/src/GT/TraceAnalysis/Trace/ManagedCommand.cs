@@ -26,7 +26,7 @@ namespace GT.TraceAnalysis.Trace
         /// <param name="in_Command"></param>
         public unsafe ManagedCommand(TAL_OPCODE in_Command)
         {
-            // The command is left unowned, so DestroyNative never frees the 12-byte block
+            // The command is left unowned, so DestroyNative never frees the command block
             // allocated below.
             m_bOwnCommand = false;
             Command* pCommand = (Command*)PInvoke.New((uint)sizeof(Command));
@@ -89,7 +89,7 @@ namespace GT.TraceAnalysis.Trace
         // Allocates and initializes the template that describes the given command.
         private static unsafe CommandTemplate* CreateCommandTemplate(Command* in_pCommand)
         {
-            // Returns null if the 320-byte allocation fails; callers do not check for that.
+            // Returns null if the template allocation fails; callers do not check for that.
             CommandTemplate* pTemplate = (CommandTemplate*)PInvoke.New((uint)sizeof(CommandTemplate));
             bool bConstructed = false;
             try
