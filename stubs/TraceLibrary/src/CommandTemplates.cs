@@ -166,7 +166,7 @@ namespace GT.TraceAnalysis.Trace
 
         public static int Count
         {
-            get { lock (s_ByCode) return s_Table.Length; }
+            get { return s_Table.Length; }
         }
 
         // An opcode with no template has no arguments.
