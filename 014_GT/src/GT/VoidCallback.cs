@@ -1,0 +1,4 @@
+namespace GT
+{
+    public delegate void VoidCallback();
+}
