@@ -100,10 +100,6 @@ namespace Infragistics.Win.UltraWinTabs
     public enum TabCloseButtonVisibility { Default, Always, Never, WhenSelected, WhenSelectedOrHotTracked }
 }
 
-namespace Infragistics.Win.UltraWinTree
-{
-}
-
 namespace Infragistics.Win.IGControls
 {
     /// <summary>A context menu item of the library's menus.</summary>

@@ -13,7 +13,6 @@ using System.Net.NetworkInformation;
 using PaCore.Common;
 using PaCore.PaRoot;
 using GT;
-using gpautils2;
 using gpautils1;
 using Infragistics.Win.IGControls;
 using Infragistics.Win.UltraWinTabbedMdi;
@@ -619,7 +618,7 @@ namespace PlatformAnalyzer
 
         private void openToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
-            OpenCaptureFile dlg = new OpenCaptureFile(Application_Type.type_platform_analyser);
+            OpenCaptureFile dlg = new OpenCaptureFile(Application_Type.PlatformAnalyzer);
             if (dlg.ShowDialog(this) == DialogResult.OK)
             {
                 // Load every selected file from the documents folder.

@@ -12,7 +12,6 @@ using PaCore.PaRoot.TimeLine;
 using PaCore.Logging;
 using PaCore.TaskingEngine;
 using PaCore.Panels;
-using RichWinFormSuite;
 using PaCore.Common;
 using PaCore.Utils;
 

@@ -1,14 +1,10 @@
 using PaCore.Common;
 using PaCore.PaRoot;
-using RichWinFormSuite.Buttons;
-using RichWinFormSuite.GTSettings;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using RichWinFormSuite.Tooltips;
-using RichWinFormSuite.Dialogs;
 using RicherComponents.ControlsV4.RichTreeListNS;
 
 namespace PaCore.Panels

@@ -5,12 +5,10 @@ using PaCore.PaRoot;
 using PaCore.DataBase;
 using PaCore.DataBase.TableAdaptors;
 using PaCore.PaObjectModel;
-using PaCore.TimeFormat;
 using PaCore.Utils;
 using PaCore.PaRoot.TimeLine;
 
 using GT.Test;
-using Infragistics.Win.UltraWinTree;
 
 using PaCore.Properties;
 

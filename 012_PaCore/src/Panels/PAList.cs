@@ -13,7 +13,6 @@ using System.IO;
 using GT.Test;
 
 using PaCore.PaRoot;
-using PaCore.PaRoot.MainWindow;
 using PaCore.PaRoot.Dialogs;
 using PaCore.Utils;
 using PaCore.PaObjectModel;

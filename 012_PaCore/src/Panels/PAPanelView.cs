@@ -1,10 +1,7 @@
 using PaCore.Common;
-using PaCore.EnvironmentSpecific;
 using PaCore.PaObjectModel;
 using PaCore.PaRoot;
 using PaCore.SelectionProcessingEngine;
-using RichWinFormSuite.Dialogs;
-using RichWinFormSuite.GTSettings;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using GT;

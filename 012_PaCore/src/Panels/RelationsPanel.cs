@@ -1,7 +1,6 @@
 using PaCore.Common;
 using PaCore.PaObjectModel;
 using PaCore.PaRoot;
-using RichWinFormSuite.GTSettings;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;

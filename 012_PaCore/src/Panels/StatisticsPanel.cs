@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using PaCore.Panels.Controls;
 using PaCore.PaRoot;
 using PaCore.Utils;
 

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 
-using PaCore.Panels.Views;
 using PaCore.PaObjectModel;
 using PaCore.PaRoot;
 using PaCore.PaRoot.TimeLine;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using PaCore.Utility;
 using PaCore.DataBase;
 
 namespace PaCore.Panels

@@ -1110,10 +1110,10 @@ namespace PaCore.Panels
 		{
 			switch (in_Mode)
 			{
-				case PaCore.PaObjectModel.TRACK_SORT_MODE.NAME:
+				case TRACK_SORT_MODE.NAME:
 					SortTracks(new TrackCompareByName());
 					break;
-				case PaCore.PaObjectModel.TRACK_SORT_MODE.START_TIME:
+				case TRACK_SORT_MODE.START_TIME:
 					SortTracks(new TrackCompareByStartTime());
 					break;
 			}

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using PaCore.Logging.LoggingEngine;
+using static PaCore.Logging.LoggingEngine;
 using PaCore.PaObjectModel;
 
 namespace PaCore.PaRoot.Dialogs

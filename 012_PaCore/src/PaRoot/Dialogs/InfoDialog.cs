@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using GT;
 using GT.Test;
 
-using PaCore.Data;
 using PaCore.DataBase;
 using PaCore.Utils;
 

@@ -1,4 +1,3 @@
-using GT.UI;
 using System;
 using System.ComponentModel;
 using System.Drawing;

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 
 using PaCore.PaRoot;
-using PaCore.GraphicalObjects;
 using PaCore.Utils;
 using PaCore.Panels;
 using PaCore.DataBase;

@@ -1,6 +1,6 @@
 namespace PaCore.PaRoot.TimeLine
 {
-    using PaCore.Panels.TimelineView;
+    using static PaCore.Panels.TimelineView;
 
     // Since the Timeline is just an agent to manage the submission of render requests, and the coalescing of data
     // sent to the Timeline by the data lenders, the TimelineView panel must borrow the finished data from the Timeline

@@ -1,6 +1,6 @@
 namespace PaCore.PaRoot.TimeLine
 {
-    using PaCore.Panels.TimelineView;
+    using static PaCore.Panels.TimelineView;
 
     // To take advantage of the common data-transformation Xpress driven paradigm for proper rendering in the timeline, 
     // lenders lend data to the timeline through the Timeline's dealer interface. This is not a request/demand paradigm.

@@ -7,10 +7,8 @@ using System.Windows.Forms;
 
 using PaCore;
 using PaCore.Utils;
-using PaCore.Data;
 using PaCore.DataBase;
 using PaCore.PaObjectModel;
-using PaCore.Stats;
 using PaCore.Common;
 using PaCore.Panels;
 
@@ -67,7 +65,7 @@ namespace PaCore.PaRoot.TimeLine
                     {
                         numPixelSamples = 0.1;
                     }
-                    if (in_RenderDispatchInfo.State == TimelineConsts.RenderDispatchState.Front)
+                    if (in_RenderDispatchInfo.State == TimelineConsts.RenderState.Front)
                     {
                         rt.SetRenderData(numPixelSamples, m_RenderDataFront);
                     }

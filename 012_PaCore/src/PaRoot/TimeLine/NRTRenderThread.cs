@@ -3,7 +3,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using PaCore.Data;
 using PaCore.DataBase;
 using PaCore.PaObjectModel;
 
@@ -470,7 +469,7 @@ namespace PaCore.PaRoot.TimeLine
         {
             // Fill and outline happen under the timeline's draw lock so they run as one step on
             // the shared Graphics.
-            lock (m_Timeline.DrawLock())
+            lock (m_Timeline.DrawLock)
             {
                 in_Graphics.FillPolygon(brush, triangle);
                 in_Graphics.DrawPolygon(pen, triangle);
@@ -483,7 +482,7 @@ namespace PaCore.PaRoot.TimeLine
             // The shared triangle is filled before the lock is taken; this is only safe because
             // each thread has its own array.
             TimelineDrawingUtils.ComputeMarkerPolygon(left, ref m_TriangleForReuse);
-            lock (m_Timeline.DrawLock())
+            lock (m_Timeline.DrawLock)
             {
                 if (in_MarkerRenderData.Selected)
                 {
@@ -504,7 +503,7 @@ namespace PaCore.PaRoot.TimeLine
             Helpers.sanitizeLeftWidth(ref left, ref width);
 
             Brush drawBrush;
-            lock (m_Timeline.DrawLock())
+            lock (m_Timeline.DrawLock)
             {
                 // The Color field of hardware rows holds an HWTaskState value, not a colour; any
                 // other state throws.

@@ -2,10 +2,8 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-using PaCore.Utilities;
 using PaCore.PaRoot;
 using PaCore.PaObjectModel;
-using PaCore.Panels.Config.Documents;
 
 namespace PaCore.PaRoot.TimeLine
 {

@@ -4,15 +4,12 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-using GT.Controls;
 using GT;
 
 using PaCore.Panels;
-using PaCore.PaRoot.MainWindow;
 using PaCore.PaRoot.TimeLine;
 using PaCore.DataBase;
 using PaCore.SelectionProcessingEngine;
-using PaCore.Interfaces;
 using PaCore.PaObjectModel;
 using PaCore.Utils;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using PaCore.Panels;
-using PaCore.Dialogs;
 using PaCore.DataBase;
 using System.Collections.Concurrent;
 using PaCore.SelectionProcessingEngine;

@@ -8,11 +8,9 @@ using GT;
 
 using PaCore.PaObjectModel;
 using PaCore.Panels;
-using PaCore.PaRoot.MainWindow;
 using PaCore.PaRoot.TimeLine;
 using PaCore.DataBase;
 using PaCore.SelectionProcessingEngine;
-using PaCore.Interfaces;
 using PaCore.Utils;
 
 #endregion // Using Directives

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using PaCore.Panels;
-using PaCore.Dialogs;
 using PaCore.SelectionProcessingEngine;
 using PaCore.PaObjectModel;
 

@@ -7,13 +7,11 @@ using System.Text;
 using System.Threading;
 using PaCore.DataBase;
 using System.Windows.Forms;
-using PaCore.Drawing;
 using PaCore.Utils;
 using PaCore.PaObjectModel;
 using SelectionRange = PaCore.SelectionProcessingEngine.RectangleSelectionRange;
 using PaCore.PaRoot.Dialogs;
 using PaCore.Panels;
-using PaCore.Resource;
 
 namespace PaCore.PaRoot.TimeLine
 {

@@ -1,6 +1,6 @@
 namespace PaCore.PaRoot.TimeLine
 {
-    using Panels.TimelineView;
+    using static Panels.TimelineView;
 
     public struct StateData
     {

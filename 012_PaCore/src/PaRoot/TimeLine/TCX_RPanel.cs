@@ -6,7 +6,6 @@ using PaCore.Utils;
 using PaCore.DataBase;
 using PaCore.Common;
 using PaCore.Panels;
-using PaCore.PaRoot.Common;
 
 namespace PaCore.PaRoot.TimeLine
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 
-using PaCore.Utilities;
 using PaCore.PaObjectModel;
 using PaCore.SelectionProcessingEngine;
 

@@ -2,10 +2,8 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-using PaCore.Utilities;
 using PaCore.PaObjectModel;
 using PaCore.DataBase;
-using PaCore.ExpMessageBox;
 
 
 namespace PaCore.PaRoot.TimeLine

@@ -2,9 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-using PaCore.Utilities;
 using PaCore.PaObjectModel;
-using PaCore.Panels.Config.Documents;
 
 
 namespace PaCore.PaRoot.TimeLine

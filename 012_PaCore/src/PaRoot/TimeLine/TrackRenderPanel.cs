@@ -11,7 +11,6 @@ using System.Threading;
 using PaCore.TaskingEngine;
 
 using PaCore.Panels;
-using PaCore.Utilities;
 
 namespace PaCore.PaRoot.TimeLine
 {

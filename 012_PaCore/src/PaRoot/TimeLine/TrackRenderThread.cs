@@ -11,7 +11,6 @@ using PaCore.TaskingEngine;
 using PaCore.DataBase;
 using PaCore.PaObjectModel;
 using PaCore.Logging;
-using PaCore.Status;
 using PaCore.Panels;
 
 
