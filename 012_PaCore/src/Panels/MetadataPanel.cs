@@ -3,7 +3,6 @@ using System.Collections.Generic;
 
 using PaCore.PaRoot;
 using PaCore.DataBase;
-using PaCore.DataBase.TableAdaptors;
 using PaCore.PaObjectModel;
 using PaCore.Utils;
 using PaCore.PaRoot.TimeLine;
