@@ -60,10 +60,9 @@ namespace Infragistics.Win.UltraWinDock
 
         internal void UpdateVisibility()
         {
-            if (Container == null)
-                return;
             bool visible = !AllClosed();
-            Container.Visible = visible;
+            if (Container != null)
+                Container.Visible = visible;
             if (ContainerSplitter != null)
                 ContainerSplitter.Visible = visible;
             if (ParentPane != null)
