@@ -302,7 +302,7 @@ namespace PaCore.Utils
             return Color.FromArgb(255, R, G, B);
         }
 
-        public static Color Brighten(Color color)
+        public static Color Brighten(this Color color)
         {
             YUV yuv = ToYUV(color);
             yuv.Y = Math.Min(yuv.Y + 60, 236);
@@ -334,7 +334,7 @@ namespace PaCore.Utils
 
         const int kAlphaI = 150;
         const float kAlpha = ((1.0f * kAlphaI) / 255.0f);
-        public static Color AlphaBlend(Color rgb)
+        public static Color AlphaBlend(this Color rgb)
         {
             float r = kAlpha * (rgb.R / 255.0f) + (1.0f - kAlpha) * (kbgColor.R / 255.0f);
             float g = kAlpha * (rgb.G / 255.0f) + (1.0f - kAlpha) * (kbgColor.G / 255.0f);
