@@ -2532,6 +2532,7 @@ namespace PaCore.Panels
 		private ContextSwitchMode m_ContextSwitchMode;
 
 		private static object m_DrawLock = new object();
+		public const int kRectangleHeight = 15;
 		private static Dictionary<ObjectColors, BrushAndPenCollection> s_coloredCollections =
 			new Dictionary<ObjectColors, BrushAndPenCollection>();
 		private System.Windows.Forms.Timer m_SampleTimer = new System.Windows.Forms.Timer();
