@@ -1,6 +1,6 @@
 // Stand-in for the third-party RicherComponents tree-list control (RichTreeList), with only the members that
-// PaCore and the monitor call. It is a WinForms ListView in Details view: each shown node is one row, indented by
-// its depth with a +/- box for its children; the columns, selection, column reordering and resizing are the
+// PaCore and the monitor call. It is a WinForms ListView in Details and virtual mode: each shown node is one row,
+// indented by its depth with a +/- box for its children; the columns, selection, column reordering and resizing are the
 // ListView's, and clicking a column header sorts the nodes by that column. The licence key is not checked.
 using System;
 using System.Collections.Generic;
@@ -46,6 +46,7 @@ namespace RicherComponents.ControlsV4.RichTreeListNS
             m_Nodes = new RTLTreeNodeCollection( null, this );
             m_Columns = new RTLColumnCollection( this );
             View = View.Details;
+            VirtualMode = true;
             OwnerDraw = true;
             FullRowSelect = true;
             HideSelection = false;
@@ -178,13 +179,7 @@ namespace RicherComponents.ControlsV4.RichTreeListNS
                         n.m_Selected = false;
             }
             if ( !m_ItemsDirty )
-            {
-                m_Syncing = true;
-                for ( int i = 0; i < m_Rows.Count; i++ )
-                    if ( Items[i].Selected != m_Rows[i].m_Selected )
-                        Items[i].Selected = m_Rows[i].m_Selected;
-                m_Syncing = false;
-            }
+                ShowSelection();
             Invalidate();
             SelectedIndexChanged?.Invoke( this, new GTSelectionChangedEventArgs() );
         }
@@ -235,28 +230,23 @@ namespace RicherComponents.ControlsV4.RichTreeListNS
             int top = TopItem != null ? TopItem.Index : 0;
             m_Rows.Clear();
             AddRows( m_Nodes );
-
-            ListViewItem[] items = new ListViewItem[m_Rows.Count];
-            for ( int i = 0; i < items.Length; i++ )
-            {
-                RTLTreeNode node = m_Rows[i];
-                items[i] = new ListViewItem( CellText( node, 0 ) );
-                for ( int c = 1; c < base.Columns.Count; c++ )
-                    items[i].SubItems.Add( CellText( node, c ) );
-                items[i].Tag = node;
-            }
-
             m_Syncing = true;
-            base.BeginUpdate();
-            Items.Clear();
-            Items.AddRange( items );
-            for ( int i = 0; i < items.Length; i++ )
-                if ( m_Rows[i].m_Selected )
-                    items[i].Selected = true;
-            base.EndUpdate();
+            VirtualListSize = m_Rows.Count;
             m_Syncing = false;
-            if ( top < items.Length )
-                TopItem = items[top];
+            ShowSelection();
+            if ( top < m_Rows.Count )
+                TopItem = Items[top];
+            Invalidate();
+        }
+
+        private void ShowSelection()
+        {
+            m_Syncing = true;
+            SelectedIndices.Clear();
+            for ( int i = 0; i < m_Rows.Count; i++ )
+                if ( m_Rows[i].m_Selected )
+                    SelectedIndices.Add( i );
+            m_Syncing = false;
         }
 
         private void AddRows( RTLTreeNodeCollection nodes )
@@ -346,6 +336,23 @@ namespace RicherComponents.ControlsV4.RichTreeListNS
             RefreshNow();
         }
 
+        protected override void OnRetrieveVirtualItem( RetrieveVirtualItemEventArgs e )
+        {
+            base.OnRetrieveVirtualItem( e );
+            RTLTreeNode node = m_Rows[e.ItemIndex];
+            ListViewItem item = new ListViewItem( CellText( node, 0 ) );
+            for ( int c = 1; c < base.Columns.Count; c++ )
+                item.SubItems.Add( CellText( node, c ) );
+            item.Tag = node;
+            e.Item = item;
+        }
+
+        protected override void OnVirtualItemsSelectionRangeChanged( ListViewVirtualItemsSelectionRangeChangedEventArgs e )
+        {
+            base.OnVirtualItemsSelectionRangeChanged( e );
+            OnSelectedIndexChanged( e );
+        }
+
         protected override void OnSelectedIndexChanged( EventArgs e )
         {
             base.OnSelectedIndexChanged( e );
@@ -416,7 +423,7 @@ namespace RicherComponents.ControlsV4.RichTreeListNS
             if ( item == null || e.Button != MouseButtons.Left )
                 return;
             RTLTreeNode node = (RTLTreeNode)item.Tag;
-            int x = e.X - item.Bounds.X - node.GetNodeDepth() * IndentWidth;
+            int x = e.X - GetItemRect( item.Index ).X - node.GetNodeDepth() * IndentWidth;
             if ( x >= 0 && x < IndentWidth )
                 Toggle( node );
         }
