@@ -230,7 +230,7 @@ namespace syvoZa
             return bFound;            
         }
 
-        public bool Get(TKey key, out TValue value, out key_DB_ID_QUERY queryId)
+        public bool Get(TKey key, ref TValue value, ref key_DB_ID_QUERY queryId)
         {
             byte[] tk = new byte[m_sizeTKey];
             byte[] tv = new byte[m_sizeTValue];
@@ -254,7 +254,7 @@ namespace syvoZa
             return bFound;
         }
 
-        public bool Get(key_DB_ID_QUERY queryId, out TKey key, out TValue value)
+        public bool Get(key_DB_ID_QUERY queryId, ref TKey key, ref TValue value)
         {
             byte[] k = new byte[m_sizeTKey];
             byte[] v = new byte[m_sizeTValue];

@@ -43,7 +43,7 @@ namespace syvoZa
         /// <summary>
         /// queryId identifies the entry found and can be passed back to Get or GetIterator later.
         /// </summary>
-        bool Get(TKey key, out TValue value, out key_DB_ID_QUERY queryId);
-        bool Get(key_DB_ID_QUERY queryId, out TKey key, out TValue value);
+        bool Get(TKey key, ref TValue value, ref key_DB_ID_QUERY queryId);
+        bool Get(key_DB_ID_QUERY queryId, ref TKey key, ref TValue value);
     }
 }

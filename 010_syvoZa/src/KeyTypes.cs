@@ -109,7 +109,8 @@ namespace syvoZa
     }
 
     /// <summary>
-    /// The marshalled fields of a key in declaration order; keys compare field by field as numbers.
+    /// The marshalled fields of a key; keys compare field by field as numbers, the last field
+    /// first, as the key read as one little-endian number would.
     /// </summary>
     internal static class KeyLayout<T>
     {
@@ -146,8 +147,9 @@ namespace syvoZa
 
         public static int Compare(byte[] a, int aOff, byte[] b, int bOff)
         {
-            foreach (field f in s_fields)
+            for (int i = s_fields.Length - 1; i >= 0; i--)
             {
+                field f = s_fields[i];
                 int c;
                 if (f.real)
                 {

@@ -17,8 +17,8 @@ namespace Tests.SyvoZaTests
     [StructLayout(LayoutKind.Sequential, Pack = 1)]
     public struct TimeKey
     {
-        public byte PID8;
         public ulong START_TIME;
+        public byte PID8;
     }
 
     public class SyvoZaTests

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using System.Text;
 using System.IO;
 using LL = PaCore.Logging.LoggingEngine;
-using GT = GTUtils;
 
 namespace PaCore.Common
 {

@@ -5,13 +5,9 @@ using System.Threading;
 using System.IO.Pipes;
 using System.IO;
 using PaCore.PaObjectModel;
-using PaCore.PaProperties.Value;
 using syvoZa;
-using PaCore.Utility;
 using GT.TraceAnalysis.Trace;
-using PaCore.Logging.LoggingEngine;
-using PaCore.Data;
-using PaCore.Symbols;
+using static PaCore.Logging.LoggingEngine;
 using GT.Test;
 
 namespace PaCore.DataBase
@@ -145,7 +141,7 @@ namespace PaCore.DataBase
     /// <summary>
     /// Clears the namespace part so IDs from different namespaces compare equal on hi and lo alone.
     /// </summary>
-    private void StripNS(ref GT.Tal.Trace.ID in_ID)
+    private void StripNS(ref GT.TraceAnalysis.Trace.ID in_ID)
     {
       in_ID.ns = 0;
     }
@@ -892,7 +888,7 @@ namespace PaCore.DataBase
       {
         m_Logger.Warning("File references unknown process ID.");
 
-        tgs = new TrackGroupState(inputPID);
+        tgs = new TrackGroupState(inputPID, 0);
         m_defaultTrackGroups[inputPID] = tgs;
         IStringHandle unknownName = m_DB.GetStringHandle("Unknown Process {0:x}", (object)inputPID);
         tgs.tg_process = m_TraceInfo.CreateTrackGroup(unknownName, DBParse.g_lastFlushTime, inputPID, false);
@@ -954,7 +950,7 @@ namespace PaCore.DataBase
 
       if ( ! tgs.ActiveTracks.TryGetValue(inputTID, out ts))
       {
-        ts = new TrackState(inputTID);
+        ts = new TrackState(inputTID, 0);
         IStringHandle trackName = null;
         PID_TID pidtid;
         pidtid.pid64 = tgs.PID;

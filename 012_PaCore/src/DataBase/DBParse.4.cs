@@ -2,11 +2,9 @@ using System;
 using System.Threading;
 using GT.Test;
 using syvoZa;
-using PaCore.Data;
 using PaCore.DataBase;
 using PaCore.Logging;
 using PaCore.PaObjectModel;
-using PaCore.Utility;
 using GT.TraceAnalysis.Trace;
 using System.Diagnostics;
 using dt = PaCore.DataBase.dbTypeConverter;
@@ -147,7 +145,7 @@ namespace PaCore.DataBase {
     /// <summary>
     /// A raw ID counts as null only when all of hi, lo and ns are zero.
     /// </summary>
-    private bool IsNullID(GT.Tal.Trace.ID id) {
+    private bool IsNullID(GT.TraceAnalysis.Trace.ID id) {
       return id.hi == 0 && id.lo == 0 && id.ns == 0;
     }
 

@@ -7,7 +7,7 @@ using System.Threading;
 using System.Collections.Generic;
 using System.Runtime.Versioning;
 using PaCore.PaObjectModel;
-using PaCore.Logging.LoggingEngine;
+using static PaCore.Logging.LoggingEngine;
 
 
 namespace PaCore.DataBase

@@ -3,16 +3,11 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
-using PaCore.CCInteraction;
-using PaCore.Data;
-using PaCore.Enums;
 using PaCore.PaObjectModel;
-using PaCore.Utilities;
-using PaCore.Logging.LoggingEngine;
+using static PaCore.Logging.LoggingEngine;
 
 using syvoZa;
 using GT.Test;
-using PaCore.CCInteraction.CommandBuffers;
 
 namespace PaCore.DataBase
 {
@@ -122,20 +117,6 @@ namespace PaCore.DataBase
         #endregion Instance Variables
 
         #region Deferred Parsing
-
-        private enum PostProcessEntryType
-        {
-            CreateID = 0,
-            DestroyID,
-            BeginQueueTask,
-            EndQueueTask,
-            StateChange,
-            Metadata,
-            BeginFrame,
-            EndFrame,
-            BeginEvent,
-            EndEvent,
-        }
 
         /// <summary>
         /// Queues a record for replay after the main pass. The key starts with the timestamp, so

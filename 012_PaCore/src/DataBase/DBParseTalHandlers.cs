@@ -7,9 +7,7 @@ using System.Xml;
 using syvoZa;
 using GT.TraceAnalysis.Trace;
 using GT.Test;
-using PaCore.Data;
 using PaCore.PaObjectModel;
-using TraceParse;
 using Timer = System.Timers.Timer;
 
 namespace PaCore.DataBase

@@ -1,11 +1,8 @@
 using System;
 using System.Collections.Generic;
-using GT = GTUtils;
 using PaCore.PaObjectModel;
-using PaCore.Logging.LoggingEngine;
-using PaCore.PaUtils;
+using static PaCore.Logging.LoggingEngine;
 using RicherComponents.ControlsV4.Common;
-using SILR = PaCore.PaObjectModel.SpatialIndexableListRow;
 
 namespace PaCore.DataBase
 {

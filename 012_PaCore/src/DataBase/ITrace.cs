@@ -32,5 +32,6 @@ namespace PaCore.DataBase
         Thread = 0x3,
         Task = 0x4,
         Marker = 0x5,
+        Null = 0x6,
     }
 }

@@ -13,5 +13,10 @@ namespace PaCore.DataBase
         TaskGroup = 1 << 5, 
         Marker = 1 << 6, 
         Reserved = 1 << 7, 
+        TASK = Task,
+        ANNOTATION = Parameter,
+        COUNTER = Counter,
+        TASK_GROUP = TaskGroup,
+        MARKER = Marker,
     }
 }

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using PaCore.ClrProfiler;
 using System.IO;
 using System.Diagnostics.Eventing.Reader;
 

@@ -202,14 +202,14 @@ namespace PaCore.DataBase
 					// Once every db_PID row has a time base the scan stops early, so any trace
 					// information record stored after that point is never read and m_TraceInfoKey
 					// keeps its default.
-					if (parent.db_PID.Count == m_pidTimeBase.Keys.Count)
+					if (parent.db_PID.Count == (ulong)m_pidTimeBase.Keys.Count)
 						break;
 				}
 			}
 			tableIter2.Close();
 			// Every process must have exactly one time domain record; fewer means timestamps could
 			// not be converted, so the load fails.
-			if (parent.db_PID.Count != m_pidTimeBase.Keys.Count)
+			if (parent.db_PID.Count != (ulong)m_pidTimeBase.Keys.Count)
 				throw new System.InvalidOperationException("missing time information");
 			//Init DX Tracks
 			IStringHandle cpuStrHandle = parent.FindStringHandle("DX CPU");

@@ -440,9 +440,9 @@ namespace PaCore.DataBase
                                 // Alpha is forced to opaque, and the color is also stored per name
                                 // in the trace color map.
                                 m_data.COLOR = (UInt32)value | 0xff000000;
-                                syvoZa.key_TRACE_COLOR_MAP k = new key_TRACE_COLOR_MAP();
+                                key_TRACE_COLOR_MAP k = new key_TRACE_COLOR_MAP();
                                 k.COLOR_SH = m_data.NAME;
-                                syvoZa.data_TRACE_COLOR_MAP d = new data_TRACE_COLOR_MAP();
+                                data_TRACE_COLOR_MAP d = new data_TRACE_COLOR_MAP();
                                 d.COLOR = m_data.COLOR;
                                 m_db.db_TRACE_COLOR_MAP.Put(k, d);
                             }

@@ -143,7 +143,7 @@ namespace PaCore.DataBase
                     if (bNeedsInit)
                     {
                         IBTree<key_DETAIL_OBJECT, data_DETAIL_OBJECT> tempTree = m_db.GetSelectableDetailObjectTree();
-                        bool found = tempTree.Get(m_queryId, out m_key_detail, out d);
+                        bool found = tempTree.Get(m_queryId, ref m_key_detail, ref d);
                         bNeedsInit = false;
                     }
                 }
@@ -162,11 +162,11 @@ namespace PaCore.DataBase
                 case IdType.Empty:
                     return (byte)0;
                 case IdType.QueryID_HW_CTX:
-                    return (byte)PaCore.PaObjectModel.PaObjectType.HardwareContext;
+                    return unchecked((byte)PaCore.PaObjectModel.PaObjectType.HardwareContext);
                 case IdType.QueryID_Detail:
-                    return (byte)PaCore.PaObjectModel.PaObjectType.Task;
+                    return unchecked((byte)PaCore.PaObjectModel.PaObjectType.Task);
                 case IdType.QueryID_NonDetail:
-                    return (byte)PaCore.PaObjectModel.PaObjectType.PaObject;
+                    return unchecked((byte)PaCore.PaObjectModel.PaObjectType.PaObject);
             }
             throw new System.InvalidOperationException();
         }

@@ -3,6 +3,7 @@ namespace PaCore.PaObjectModel
     public enum PaObjectType
     {
         UnknownObject = 0,
+        None = UnknownObject,
         /// <summary>
         /// Low 5 bits give the kind within a class, e.g. Task = 3 &lt;&lt; 16 + 2 masks to 2.
         /// </summary>
@@ -22,6 +23,7 @@ namespace PaCore.PaObjectModel
         TimeDomain = DescriptiveObjects + 2,
         SourceFile = DescriptiveObjects + 3,
         FilterDomain = DescriptiveObjects + 4,
+        PaObject = DescriptiveObjects + 5,
         
         DetailObjects = 3 << 16,
         TaskGroup = DetailObjects + 1,
@@ -32,6 +34,7 @@ namespace PaCore.PaObjectModel
         QueueTask = DetailObjects + 6,
         Frame = DetailObjects + 7,
         Event = DetailObjects + 8,
+        HardwareContext = DetailObjects + 9,
 
     }
 }

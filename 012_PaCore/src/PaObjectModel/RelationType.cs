@@ -16,5 +16,7 @@ namespace PaCore.PaObjectModel
         IsChildOf,
         IsContinuedBy,
         IsPredecessorTo,
+        RelTaskGroupChildren,
+        RelTaskGroupTaskGroup,
     }
 }

@@ -10,8 +10,6 @@ using PaCore.TaskingEngine;
 
 namespace PaCore.SelectionProcessingEngine
 {
-    public delegate void NameQueryCallback(List<string> names);
-    public delegate void TaskGroupQueryCallback(List<TaskGroupData> taskGroups);
 
     [GT.Test.Testable]
     public class SelectionProcessingEngine
