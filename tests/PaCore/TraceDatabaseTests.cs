@@ -1,0 +1,110 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using GT.TraceAnalysis;
+using GT.TraceAnalysis.Trace;
+using PaCore.DataBase;
+using PaCore.Logging;
+using PaCore.PaObjectModel;
+using syvoZa;
+using Xunit;
+
+namespace Tests.PaCoreTests
+{
+    /// <summary>
+    /// A trace written with the trace writer: one process (pid 100, clock 1 MHz) with one thread,
+    /// tasks Outer [1000,2000] holding Inner [1100,1500], Later [3000,3500] with Later depending on
+    /// Inner, and marker Mark at 1200.
+    /// </summary>
+    public class TraceDatabase : IDisposable
+    {
+        public readonly string Dir = Path.Combine(Path.GetTempPath(), "pacore_" + Guid.NewGuid().ToString("N"));
+        public string Trace { get { return Path.Combine(Dir, "app.gpa_trace"); } }
+        public string Db { get { return Path.Combine(Dir, "app.gpa_trace_db"); } }
+
+        static ID Id(ulong lo) { var id = new ID(); id.lo = lo; return id; }
+
+        static void Add(CommandTraceBuffer b, TAL_OPCODE op, Action<ManagedCommand> args)
+        {
+            using (var c = new ManagedCommand(op)) { args(c); b.AddCommand(c); }
+        }
+
+        public TraceDatabase()
+        {
+            // xunit shadow-copies the assemblies; Mono looks for the parser's native symbol server
+            // beside the copy of PaCore.dll.
+            string so = Path.Combine(Path.GetDirectoryName(typeof(DBMain).Assembly.Location), "libsymbolserver.so");
+            if (!File.Exists(so))
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "libsymbolserver.so"), so);
+            Directory.CreateDirectory(Dir);
+            using (var writer = new ManagedFileWriter(Trace))
+            using (var b = new CommandTraceBuffer(TAL_ESCAPE_OPCODE.TAL_ESCAPE_OPCODE_COMMAND))
+            {
+                Add(b, TAL_OPCODE.TAL_ANNOTE_VERSION, c => c.SetArgAsU32(0, 10));
+                Add(b, TAL_OPCODE.TAL_ANNOTE_MASTERPROCESS, c => c.SetArgAsU64(0, 100));
+                Add(b, TAL_OPCODE.TAL_ANNOTE_PROCESSNAME, c => c.SetArgAsString(0, "app"));
+                Add(b, TAL_OPCODE.TAL_ANNOTE_CLOCKPARAMS_ID, c => { c.SetArgAsU64(0, 100); c.SetArgAsU64(1, 0); c.SetArgAsU64(2, 1000000); c.SetArgAsString(3, "tsc"); });
+                Add(b, TAL_OPCODE.TAL_ANNOTE_THREADID, c => c.SetArgAsU64(0, 1));
+                Add(b, TAL_OPCODE.TAL_OPCODE_BEGIN_NAMED_TASK, c => { c.SetArgAsU64(0, 1000); c.SetArgAsString(1, "Outer"); });
+                Add(b, TAL_OPCODE.TAL_OPCODE_BEGIN_NAMED_TASK_WITH_ID, c => { c.SetArgAsU64(0, 1100); c.SetArgAsId(1, Id(1)); c.SetArgAsString(2, "Inner"); });
+                Add(b, TAL_OPCODE.TAL_OPCODE_NAMED_MARKER, c => { c.SetArgAsU64(0, 1200); c.SetArgAsString(1, "Mark"); });
+                Add(b, TAL_OPCODE.TAL_OPCODE_END_TASK, c => c.SetArgAsU64(0, 1500));
+                Add(b, TAL_OPCODE.TAL_OPCODE_END_TASK, c => c.SetArgAsU64(0, 2000));
+                Add(b, TAL_OPCODE.TAL_OPCODE_BEGIN_NAMED_TASK_WITH_ID, c => { c.SetArgAsU64(0, 3000); c.SetArgAsId(1, Id(2)); c.SetArgAsString(2, "Later"); });
+                Add(b, TAL_OPCODE.TAL_OPCODE_ADD_RELATION, c => { c.SetArgAsU8(-1, (byte)TAL_RELATION.TAL_RELATION_IS_DEPENDENT_ON); c.SetArgAsU64(0, 3000); c.SetArgAsId(1, Id(2)); c.SetArgAsId(2, Id(1)); });
+                Add(b, TAL_OPCODE.TAL_OPCODE_END_TASK, c => c.SetArgAsU64(0, 3500));
+                b.UpdatePayloadSize();
+                writer.WriteTrace(b);
+            }
+        }
+
+        public DBMain Open(bool force, out bool parsed)
+        {
+            ulong date = (ulong)File.GetLastWriteTimeUtc(Trace).ToFileTimeUtc();
+            DBMain db = DBFactory.openDatabase(Db, date, out parsed, force, LoggingEngine.Singleton.CreateLoggingContext("test"));
+            if (parsed)
+            {
+                db.GetParser(Trace).Parse();
+                db.Close(false);
+                bool again;
+                db = DBFactory.openDatabase(Db, date, out again, false, null);
+                Assert.False(again);
+            }
+            return db;
+        }
+
+        public void Dispose()
+        {
+            try { Directory.Delete(Dir, true); } catch (IOException) { }
+        }
+    }
+
+    public class TraceDatabaseTests : IClassFixture<TraceDatabase>
+    {
+        readonly TraceDatabase m_Trace;
+
+        public TraceDatabaseTests(TraceDatabase trace)
+        {
+            m_Trace = trace;
+        }
+
+        [Fact]
+        public void TraceOpensIntoADatabaseThatIsReusedUntilForced()
+        {
+            bool parsed;
+            DBMain db = m_Trace.Open(true, out parsed);
+            Assert.True(parsed);
+            Assert.True(File.Exists(m_Trace.Db));
+            TraceInfo info;
+            Assert.True(db.GetTraceInfo(out info));
+            Assert.Equal(3UL, info.NumSWTasks);
+            Assert.Equal(1UL, info.NumMarkers);
+            Assert.Equal(1000000UL, info.RawFrequency);
+            db.Close(false);
+
+            db = m_Trace.Open(false, out parsed);
+            Assert.False(parsed);
+            db.Close(false);
+        }
+    }
+}
