@@ -13,7 +13,7 @@ namespace Tests.PaCoreTests
 {
     /// <summary>
     /// A trace written with the trace writer: one process (pid 100, clock 1 MHz) with one thread,
-    /// tasks Outer [1000,2000] holding Inner [1100,1500], Later [3000,3500] with Later depending on
+    /// ids 1 and 2 created at 900, tasks Outer [1000,2000] holding Inner [1100,1500] (parameter count = 7), Later [3000,3500] with Later depending on
     /// Inner, and marker Mark at 1200.
     /// </summary>
     public class TraceDatabase : IDisposable
@@ -45,8 +45,11 @@ namespace Tests.PaCoreTests
                 Add(b, TAL_OPCODE.TAL_ANNOTE_PROCESSNAME, c => c.SetArgAsString(0, "app"));
                 Add(b, TAL_OPCODE.TAL_ANNOTE_CLOCKPARAMS_ID, c => { c.SetArgAsU64(0, 100); c.SetArgAsU64(1, 0); c.SetArgAsU64(2, 1000000); c.SetArgAsString(3, "tsc"); });
                 Add(b, TAL_OPCODE.TAL_ANNOTE_THREADID, c => c.SetArgAsU64(0, 1));
+                Add(b, TAL_OPCODE.TAL_OPCODE_ID_CREATED, c => { c.SetArgAsU64(0, 900); c.SetArgAsId(1, Id(1)); });
+                Add(b, TAL_OPCODE.TAL_OPCODE_ID_CREATED, c => { c.SetArgAsU64(0, 900); c.SetArgAsId(1, Id(2)); });
                 Add(b, TAL_OPCODE.TAL_OPCODE_BEGIN_NAMED_TASK, c => { c.SetArgAsU64(0, 1000); c.SetArgAsString(1, "Outer"); });
                 Add(b, TAL_OPCODE.TAL_OPCODE_BEGIN_NAMED_TASK_WITH_ID, c => { c.SetArgAsU64(0, 1100); c.SetArgAsId(1, Id(1)); c.SetArgAsString(2, "Inner"); });
+                Add(b, TAL_OPCODE.TAL_OPCODE_PARAM_I64V, c => { c.SetArgAsI64V(0, new long[] { 7 }); c.SetArgAsString(1, "count"); });
                 Add(b, TAL_OPCODE.TAL_OPCODE_NAMED_MARKER, c => { c.SetArgAsU64(0, 1200); c.SetArgAsString(1, "Mark"); });
                 Add(b, TAL_OPCODE.TAL_OPCODE_END_TASK, c => c.SetArgAsU64(0, 1500));
                 Add(b, TAL_OPCODE.TAL_OPCODE_END_TASK, c => c.SetArgAsU64(0, 2000));
