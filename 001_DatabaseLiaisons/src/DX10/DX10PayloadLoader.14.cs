@@ -1,8 +1,5 @@
 using System;
 using System.IO;
-using Database.Util;
-using Database.Concrete;
-using Database.Framework;
 namespace Database.Liaisons.DX10 {
     public partial class DX10PayloadLoader {
 

@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using Database.Common;
 
 namespace Database.Liaisons.DX10
 {

@@ -4,9 +4,7 @@ using System.Text;
 using System.CodeDom.Compiler;
 using System.Resources;
 using System.IO;
-using ThreeD.Graphics;
 
-using Database.Trace;
 using FrameMemoryObjectID = System.UInt32;
 
 namespace Database.Liaisons.DX10

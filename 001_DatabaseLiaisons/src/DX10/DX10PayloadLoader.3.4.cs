@@ -1,7 +1,5 @@
 using System;
 using System.Text;
-using Indri;
-using Database.Connect;
 
 namespace Database.Liaisons.DX10
 {

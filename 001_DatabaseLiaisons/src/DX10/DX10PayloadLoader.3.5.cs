@@ -1,5 +1,4 @@
 using System;
-using Database.Common;
 
 namespace Database.Liaisons.DX10
 {

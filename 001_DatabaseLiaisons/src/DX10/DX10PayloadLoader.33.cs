@@ -2,12 +2,6 @@
 using System;
 using System.IO;
 using System.Text;
-using Database.Command;
-using Database.Database;
-using Database.Frame;
-using Database.Shared;
-using Database.Types;
-using FrameFramePackage.Types;
 #endregion
 
 namespace Database.Liaisons.DX10

@@ -1,6 +1,4 @@
 using System;
-using Indri;
-using Database.Connect;
 
 namespace Database.Liaisons.DX10
 {

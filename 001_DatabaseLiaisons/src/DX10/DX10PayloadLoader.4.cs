@@ -2,12 +2,6 @@ using System;
 using System.Drawing.Imaging;
 using System.Text;
 using System.IO;
-using logging;
-using FrameFile;
-using FrameFile.Core;
-using FrameFile.Payload;
-using FrameFile.Package;
-using FrameFile.Index;
 using DBCommon;
 
 namespace Database.Liaisons.DX10

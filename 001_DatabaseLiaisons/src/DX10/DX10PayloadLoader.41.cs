@@ -2,9 +2,6 @@ using System;
 using System.Text;
 using System.Runtime.CompilerServices;
 using System.IO;
-using Framework.Managers;
-using gpaDX10;
-using FrameUtil;
 
 namespace Database.Liaisons.DX10
 {

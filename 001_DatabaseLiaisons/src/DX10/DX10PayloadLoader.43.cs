@@ -1,9 +1,6 @@
 using System.IO;
 using System;
 using Database;
-using d3d9;
-using d3d10;
-using warnings;
 
 namespace Database.Liaisons.DX10
 {

@@ -3,7 +3,6 @@ using System.IO;
 using System.Text;
 using System.Linq;
 using System.Windows.Forms;
-using ThreeD;
  
 namespace Database.Liaisons.DX10
 {

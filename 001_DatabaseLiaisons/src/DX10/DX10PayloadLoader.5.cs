@@ -2,24 +2,8 @@ using System;
 using System.IO;
 using
 
-FrameDataManagedWrappers;
-using
-
-FrameElementsManaged;
-using
-
 FrameFileManaged;
-using DataStreams.WDMPayloadLoaders;
-using DataStreams.WDMPayloadLoaders.DX;
-using DataStreams.WDMPayloadLoaders.API_Enums.DX;
-using DataStreams.WDMPayloadLoaders.API_Generated;
 
-using Database.Liaisons.DX9;
-using DataStreams.WDMPayloadLoaders.API_Generated.Payloads;
-using Database.Support;
-using FrameWDMLoaders;
-using FrameDataManagedWrappers.FrameTransferTypes.FrameConstantData;
-using FrameDataManagedWrappers.FrameTransferTypes.GPU;
 using Database.Liaisons.DX10;
 
 namespace Database.Liaisons.DX10

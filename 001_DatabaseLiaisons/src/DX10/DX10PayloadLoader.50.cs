@@ -3,7 +3,6 @@ using System.Linq;
 using System.Text;
 using System.IO;
 
-using FrameElements;
 using Database.Liaisons;
 
 namespace Database.Liaisons.DX10

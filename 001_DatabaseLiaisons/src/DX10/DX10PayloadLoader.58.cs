@@ -1,23 +1,8 @@
 using System;
-using Arrays;
-using F = Database.Liaisons.DX10.DX10B.Framework;
 using System.IO;
 using System.Text;
-using Collections;
-using FrameElements;
-using Math;
-using Utilities;
-using ThreeD;
-using DFont;
-using DShader;
-using DSceneNode;
-using DModels;
-using DModelObjects;
-using DModelGeoms;
-using DModelNodes;
 using Database;
 using Database.Liaisons;
-using Database.Liaisons.Utilities;
 
 namespace Database.Liaisons.DX10
 {

@@ -2,8 +2,6 @@ using System;
 using System.Data;
 using System.IO;
 using DBCommon;
-using Common.Util;
-using COLLADA_TOOLS;
 
 namespace Database.Liaisons.DX10
 {

@@ -1,7 +1,6 @@
 using System.IO;
 using System.Runtime.Serialization.Formatters.Binary;
 
-using gpaGeneral;
 
 namespace Database.Liaisons.DX10
 {

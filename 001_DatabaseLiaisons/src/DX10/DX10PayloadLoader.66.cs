@@ -1,7 +1,3 @@
-using Database.DataObjects;
-using Database.DataObjects.DX10;
-using Database.Databases.FrameDB;
-using Database.Liaisons.Net;
 
 namespace Database.Liaisons.DX10
 {

@@ -1,6 +1,5 @@
 using System;
 
-using Indri.DataTypes;
 
 namespace Database.Liaisons.DX10
 {

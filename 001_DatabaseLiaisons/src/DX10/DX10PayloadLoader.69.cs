@@ -1,8 +1,6 @@
 using System;
 using System.Text;
-using FramedD3D;
 using Database.Liaisons;
-using Database.Liaisons.D3DBase;
 
 namespace Database.Liaisons.DX10
 {

@@ -1,15 +1,9 @@
 using System;
 using System.Text;
 
-using gpu.d3d10;
 
-using Database.Schema;
-using gpu;
 using Database.Liaisons.DX10;
 using Database.Liaisons.DXGI;
-using Database.Liaisons.Common;
-using LANLETRA.PerfStudio.DB.Liaisons;
-using PerfStudio.Trace;
 
 namespace Database.Liaisons.DX10
 {

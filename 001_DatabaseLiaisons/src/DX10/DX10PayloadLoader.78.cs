@@ -1,11 +1,8 @@
 using System;
 using System.Text;
 
-using Tests.ReflectionMapping;
 namespace Database.Liaisons.DX10
 {
-    using DX10Enums;
-    using Define;
 
 
     public partial class DX10PayloadLoader

@@ -1,6 +1,5 @@
 using System;
 using System.Text;
-using FrameDB;
 using System.Windows.Forms;
 
 namespace Database.Liaisons.DX10

@@ -1,7 +1,5 @@
 using System;
 using System.Text;
-using Database.Liaisons.SDK;
-using Database.Liaisons.SDK.Helpers;
 using System.IO;
 
 namespace Database.Liaisons.DX10

@@ -17,7 +17,7 @@ namespace Database.Liaisons.DX10
         /// <summary>
         /// API call log managed wrapper. 
         /// </summary>
-        public class ID3D10DEVICE1_OPENSHAREDRESOURCE : DX10PayloadLoader.ApiLog
+        public partial class ID3D10DEVICE1_OPENSHAREDRESOURCE : DX10PayloadLoader.ApiLog
         {
             public ID3D10DEVICE1_OPENSHAREDRESOURCE()
             {

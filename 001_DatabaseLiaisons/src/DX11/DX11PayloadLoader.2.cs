@@ -1,10 +1,8 @@
 // remove "old style" directory structure declarations
 #pragma warning disable 1587
 
-using DbgGymCommon.ReferencedTypes;
 using System;
 using System.IO;
-using Database.Liaisons.Metadata;
 
 #pragma warning disable 1591
 

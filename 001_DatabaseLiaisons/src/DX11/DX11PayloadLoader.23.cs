@@ -1,5 +1,4 @@
 using System.IO;
-using Utilities.FileImporters;
 
 namespace Database.Liaisons.DX11
 {

@@ -1,8 +1,5 @@
 using System;
 using System.IO;
-using Vector3 = Graphics.MathLibrary.Vector3;
-using Vector4 = Graphics.MathLibrary.Vector4;
-using Matrix4x4 = Graphics.MathLibrary.Matrix4x4;
 
 namespace Database.Liaisons.DX11 {
 

@@ -1,5 +1,4 @@
 using System.IO;
-using Database.Datatypes;
 using Database.Liaisons.DX11;
 
 namespace Database.Liaisons.DX11

@@ -2,7 +2,6 @@ using System;
 using System.Text;
 using System.IO;
 
-using PROCESS_RESULT = D3DProcessResultGenerated.PROCESS_RESULT;
 using p = System.IntPtr;
 
 namespace Database.Liaisons.DX11
@@ -31,7 +30,7 @@ namespace Database.Liaisons.DX11
             writer.Write((UInt64)in_pObject.ObjectId);
 
             //write return type
-            writer.Write((UInt64)in_pObject.Return);
+            writer.Write((UInt32)in_pObject.Return);
 
             // The GUID goes right after the return value. Loaders expect this position.
             EncodeGUID(writer, in_pObject.guid);
@@ -83,7 +82,7 @@ namespace Database.Liaisons.DX11
             writer.Write((UInt64)in_pObject.ObjectId);
 
             //write return type
-            writer.Write((UInt64)in_pObject.Return);
+            writer.Write((UInt32)in_pObject.Return);
 
             return payload;
         }
@@ -253,7 +252,7 @@ namespace Database.Liaisons.DX11
             writer.Write((UInt64)in_pObject.ObjectId);
 
             //write return type
-            writer.Write((UInt64)in_pObject.Return);
+            writer.Write((UInt32)in_pObject.Return);
 
             EncodeGUID(writer, in_pObject.guid);
             // The size is written only when the flag is set, as 4 bytes. The loader skips it on
@@ -352,7 +351,7 @@ namespace Database.Liaisons.DX11
             writer.Write((UInt64)in_pObject.ObjectId);
 
             //write return type
-            writer.Write((UInt64)in_pObject.Return);
+            writer.Write((UInt32)in_pObject.Return);
 
             EncodeGUID(writer, in_pObject.riid);
             // The pointer is cast to 8 bytes to match the 8-byte read in the loader.
@@ -404,7 +403,7 @@ namespace Database.Liaisons.DX11
             writer.Write((UInt64)in_pObject.ObjectId);
 
             //write return type
-            writer.Write((UInt64)in_pObject.Return);
+            writer.Write((UInt32)in_pObject.Return);
 
             return payload;
         }
@@ -460,7 +459,7 @@ namespace Database.Liaisons.DX11
             writer.Write((UInt64)in_pObject.ObjectId);
 
             //write return type
-            writer.Write((UInt64)in_pObject.Return);
+            writer.Write((UInt32)in_pObject.Return);
 
             EncodeGUID(writer, in_pObject.guid);
             // DataSize is written as 4 bytes and pData as 8. The loader must read them with the
@@ -518,7 +517,7 @@ namespace Database.Liaisons.DX11
             writer.Write((UInt64)in_pObject.ObjectId);
 
             //write return type
-            writer.Write((UInt64)in_pObject.Return);
+            writer.Write((UInt32)in_pObject.Return);
 
             EncodeGUID(writer, in_pObject.guid);
             // pData is stored in 8 bytes, straight after the GUID.
@@ -570,7 +569,7 @@ namespace Database.Liaisons.DX11
             writer.Write((UInt64)in_pObject.ObjectId);
 
             //write return type
-            writer.Write((UInt64)in_pObject.Return);
+            writer.Write((UInt32)in_pObject.Return);
 
             return payload;
         }
@@ -651,7 +650,7 @@ namespace Database.Liaisons.DX11
             writer.Write((UInt64)in_pObject.ObjectId);
 
             //write return type
-            writer.Write((UInt64)in_pObject.Return);
+            writer.Write((UInt32)in_pObject.Return);
 
             return payload;
         }
@@ -707,7 +706,7 @@ namespace Database.Liaisons.DX11
             writer.Write((UInt64)in_pObject.ObjectId);
 
             //write return type
-            writer.Write((UInt64)in_pObject.Return);
+            writer.Write((UInt32)in_pObject.Return);
 
             EncodeGUID(writer, in_pObject.guid);
             writer.Write((Boolean)in_pObject.bpDataSizePtr);
@@ -800,7 +799,7 @@ namespace Database.Liaisons.DX11
             writer.Write((UInt64)in_pObject.ObjectId);
 
             //write return type
-            writer.Write((UInt64)in_pObject.Return);
+            writer.Write((UInt32)in_pObject.Return);
 
             EncodeGUID(writer, in_pObject.riid);
             writer.Write((UInt64)in_pObject.ppvObject);
@@ -851,7 +850,7 @@ namespace Database.Liaisons.DX11
             writer.Write((UInt64)in_pObject.ObjectId);
 
             //write return type
-            writer.Write((UInt64)in_pObject.Return);
+            writer.Write((UInt32)in_pObject.Return);
 
             return payload;
         }
@@ -936,7 +935,7 @@ namespace Database.Liaisons.DX11
             writer.Write((UInt64)in_pObject.ObjectId);
 
             //write return type
-            writer.Write((UInt64)in_pObject.Return);
+            writer.Write((UInt32)in_pObject.Return);
 
             EncodeGUID(writer, in_pObject.guid);
             // Widths are 4 bytes for DataSize and 8 bytes for pData. EncodeSize must cover both.
@@ -993,7 +992,7 @@ namespace Database.Liaisons.DX11
             writer.Write((UInt64)in_pObject.ObjectId);
 
             //write return type
-            writer.Write((UInt64)in_pObject.Return);
+            writer.Write((UInt32)in_pObject.Return);
 
             EncodeGUID(writer, in_pObject.guid);
             // pData is always the last field, stored as 8 bytes.

@@ -1,4 +1,3 @@
-using FileManaged;
 
 namespace Database.Liaisons.DX11
 {

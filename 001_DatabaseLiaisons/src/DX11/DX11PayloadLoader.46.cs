@@ -1,6 +1,5 @@
 using System;
 
-using Framework;
 using Microsoft.Win32;
 
 namespace Database.Liaisons.DX11
@@ -81,6 +80,7 @@ namespace Database.Liaisons.DX11
         /// </summary>
         public class PayloadObject
         {
+            public virtual UInt32 EncodeSize { get { return 0; } }
         }
         public class Resource : PayloadObject
         {

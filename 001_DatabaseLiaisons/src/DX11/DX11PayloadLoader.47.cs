@@ -1,13 +1,12 @@
 using System;
 using System.Text;
 using System.IO;
-using Liaison;
 
 namespace Database.Liaisons.DX11
 {
     public partial class DX11PayloadLoader
     {
-        public class D3D11_SAMPLER_DESC
+        public partial class D3D11_SAMPLER_DESC
         {
             public static uint EncodeSize
             {

@@ -4,14 +4,8 @@ using System;
 using System.Text;
 using System.Windows.Forms;
 
-using Utility.Strings;
 
-using Database.DataAccess;
-using Database.DataAccess.Wrappers;
-using Database.DataAccess.Managed.DX11;
 
-using Def = Database.DataAccess.Managed.DX11.DX11DataAccessDefs;
-using GPA_Win32GeneralFunctions;
 
 
 #region Compiler Warnings

@@ -1,6 +1,4 @@
 using System;
-using ThreeD;
-using FrameDataManagedWrappers;
 
 namespace Database.Liaisons.DX11
 {

@@ -65,11 +65,7 @@ namespace Database.Liaisons.DX11
                     uiSize += 8;    // Pointer
                     uiSize += 8;    // ParentID
                     uiSize += 8;      // ResourceID
-                    // A fresh default instance is built only to read its EncodeSize, because on
-                    // this type the size is reached through an instance member and not through the
-                    // type name; ViewDesc itself is never read.
-                    D3D11_DEPTH_STENCIL_VIEW_DESC dummy = new D3D11_DEPTH_STENCIL_VIEW_DESC();
-                    uiSize += dummy.EncodeSize;    // ViewDesc
+                    uiSize += ViewDesc.EncodeSize;    // ViewDesc
                     return uiSize;
                 }
             }
@@ -275,10 +271,7 @@ namespace Database.Liaisons.DX11
                     uiSize += 1;  // bpDescPtr
                     if (bpDescPtr)
                     {
-                        // A default instance is created only to read the description's encoded
-                        // size; the recorded pDesc is not read here.
-                        D3D11_DEPTH_STENCIL_VIEW_DESC dummy = new D3D11_DEPTH_STENCIL_VIEW_DESC();
-                        uiSize += dummy.EncodeSize;  // pDesc
+                        uiSize += pDesc.EncodeSize;  // pDesc
                     }
                     uiSize += 8;  // ppDepthStencilView
 
@@ -858,10 +851,7 @@ namespace Database.Liaisons.DX11
                     uiSize += 1;  // bpDescPtr
                     if (bpDescPtr)
                     {
-                        // A default instance is created only to read its encoded size; the
-                        // recorded pDesc values do not affect the result.
-                        D3D11_RENDER_TARGET_VIEW_DESC dummy = new D3D11_RENDER_TARGET_VIEW_DESC();
-                        uiSize += dummy.EncodeSize;  // pDesc
+                        uiSize += pDesc.EncodeSize;  // pDesc
                     }
                     uiSize += 8;  // ppRTView
 

@@ -1,6 +1,3 @@
-using Database.Define;
-using Database.Define.DX11;
-using FrameUtilitiesManaged;
 using System;
 
 namespace Database.Liaisons.DX11

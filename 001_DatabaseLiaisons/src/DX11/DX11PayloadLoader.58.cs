@@ -5,7 +5,7 @@ namespace Database.Liaisons.DX11 {
 	/// call. No two members share a value. Adding a duplicate would make Enum.GetName and ToString
 	/// ambiguous for that number.
 	/// </summary>
-	public class DX11PayloadLoader {
+	public partial class DX11PayloadLoader {
 		/// <summary>
 		/// All DX11 API Types
 		/// </summary>

@@ -63,32 +63,6 @@ public class ID3D11DeviceContextRsc : Resource
 	}
 }
 
-public class ID3D11DepthStencilViewRsc : Resource
-{
-    public ulong Pointer;
-    public uint ParentID;
-    public DX11PayloadLoader.D3D11_DEPTH_STENCIL_VIEW_DESC Desc;
-    public uint ParentFrameBufferID;
-	public uint EncodeSize
-	{
-		get
-		{
-			uint Stride = 0;
-			//Pointer;//8
-			Stride += 8;
-			//ParentID;//4
-			Stride += 8;
-			//Desc;
-			Stride += DX11PayloadLoader.D3D11_DEPTH_STENCIL_VIEW_DESC.EncodeSize;
-			//ParentFrameBufferID;//4
-			Stride += 8;
-			// 24 bytes plus D3D11_DEPTH_STENCIL_VIEW_DESC.EncodeSize. ParentID and
-			// ParentFrameBufferID each count 8.
-			return Stride;
-		}
-	}
-}
-
 /// <summary>
 /// The domain, compute, geometry, hull, pixel and vertex shader records share one layout and one
 /// size. A change to one belongs in all six, or their sizes drift apart.
@@ -182,45 +156,6 @@ public class ID3D11EffectRsc : Resource
 			Stride += 8;
 			// 8 + 8 + 4 + 4 + 4 + 8 = 36 bytes. Of the four uint IDs and flags, only ParentID and
 			// DataID count 8.
-			return Stride;
-		}
-	}
-}
-
-/// <summary>
-/// Same 56-byte layout as ID3D11DomainShaderRsc.
-/// </summary>
-public class ID3D11ComputeShaderRsc : Resource
-{
-    public ulong Pointer;
-    public uint ParentID;
-    public uint FXCompilationFlags;
-    public uint FXModel;
-    public uint EffectID;
-    public uint ClassLinkageID;
-    public uint StreamOutDataID;
-    public uint DataID;
-	public uint EncodeSize
-	{
-		get
-		{
-			uint Stride = 0;
-			//Pointer;//8
-			Stride += 8;
-			//ParentID;//4
-			Stride += 8;
-			//FXCompilationFlags;//4
-			Stride += 4;
-			//FXModel;//4
-			Stride += 4;
-			//EffectID;//4
-			Stride += 8;
-			//ClassLinkageID;//4
-			Stride += 8;
-			//StreamOutDataID;//4
-			Stride += 8;
-			//DataID;//4
-			Stride += 8;
 			return Stride;
 		}
 	}
@@ -381,86 +316,6 @@ public class ID3D11PredicateRsc : Resource
 			//QueryDesc;
 			Stride += D3D11_QUERY_DESC.EncodeSize;
 			// 16 bytes plus D3D11_QUERY_DESC.EncodeSize.
-			return Stride;
-		}
-	}
-}
-
-public class ID3D11RenderTargetViewRsc : Resource
-{
-    public ulong Pointer;
-    public uint ParentID;
-	public uint EncodeSize
-	{
-		get
-		{
-			uint Stride = 0;
-			//Pointer;//8
-			Stride += 8;
-			//ParentID;//4
-			Stride += 8;
-			// 16 bytes: the pointer and an 8-byte ParentID, nothing else.
-			return Stride;
-		}
-	}
-}
-
-public class ID3D11SamplerStateRsc : Resource
-{
-    public ulong Pointer;
-    public uint ParentID;
-    public D3D11_SAMPLER_DESC Desc;
-	public uint EncodeSize
-	{
-		get
-		{
-			uint Stride = 0;
-			//Pointer;//8
-			Stride += 8;
-			//ParentID;//4
-			Stride += 8;
-			//Desc;
-			Stride += D3D11_SAMPLER_DESC.EncodeSize;
-			// 16 bytes plus D3D11_SAMPLER_DESC.EncodeSize.
-			return Stride;
-		}
-	}
-}
-
-/// <summary>
-/// Same 56-byte layout as ID3D11DomainShaderRsc.
-/// </summary>
-public class ID3D11VertexShaderRsc : Resource
-{
-    public ulong Pointer;
-    public uint ParentID;
-    public uint FXCompilationFlags;
-    public uint FXModel;
-    public uint EffectID;
-    public uint ClassLinkageID;
-    public uint StreamOutDataID;
-    public uint DataID;
-	public uint EncodeSize
-	{
-		get
-		{
-			uint Stride = 0;
-			//Pointer;//8
-			Stride += 8;
-			//ParentID;//4
-			Stride += 8;
-			//FXCompilationFlags;//4
-			Stride += 4;
-			//FXModel;//4
-			Stride += 4;
-			//EffectID;//4
-			Stride += 8;
-			//ClassLinkageID;//4
-			Stride += 8;
-			//StreamOutDataID;//4
-			Stride += 8;
-			//DataID;//4
-			Stride += 8;
 			return Stride;
 		}
 	}

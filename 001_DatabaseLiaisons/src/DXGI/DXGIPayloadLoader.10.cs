@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 
-using Database.Liaisons.D3D9;
 
 
 

@@ -1,6 +1,5 @@
 namespace Database.Liaisons.DXGI
 {
-    using Database.InterpreterPlugins.Loader;
     using Microsoft.Win32;
 
 

@@ -10,48 +10,6 @@ namespace Database.Liaisons.DXGI
     public partial class DXGIPayloadLoader
     {
         /// <summary>
-        /// Record for one captured output SetPrivateData call. The ids are held as uint but stored
-        /// as 8-byte values, and pData is stored only when bpDataPtr is set.
-        /// </summary>
-        public class IDXGIOUTPUT_SETPRIVATEDATA
-        {
-            public uint ParentId;
-
-            public uint ObjectId;
-
-            public int Return;
-
-            public Guid Name;
-
-            public uint DataSize;
-
-            public bool bpDataPtr;
-
-            public UInt64 pData;
-
-
-            /// <summary>
-            /// Counts every field at its stored width, including pData even when bpDataPtr is
-            /// false. The encoder allocates a fixed buffer of exactly this size.
-            /// </summary>
-            public uint EncodeSize
-            {
-                get
-                {
-                    uint dataSize = 0;
-                    // The ids take 8 bytes on the wire, not the 4 of their uint fields. This keeps
-                    // the layout the same as records that store pointer-sized values.
-                    dataSize += sizeof(UInt64); // ParentId
-                    dataSize += sizeof(UInt64); // ObjectId
-                    dataSize += sizeof(Int32); // Return
-                    dataSize += sizeof(UInt32); // DataSize
-                    dataSize += sizeof(Boolean); // bpDataPtr
-                    dataSize += sizeof(UInt64); // pData
-                    return dataSize;
-                }
-            }
-        }
-        /// <summary>
         /// Fields are read in exactly the order the matching encoder writes them. Any change to one
         /// side must be mirrored on the other, or every later field shifts.
         /// </summary>
@@ -107,36 +65,6 @@ namespace Database.Liaisons.DXGI
             }
             return bytes;
         }
-        /// <summary>
-        /// Record for an output SetPrivateDataInterface call. pUnknown is kept as a uint but
-        /// travels as an 8-byte value.
-        /// </summary>
-        public class IDXGIOUTPUT_SETPRIVATEDATAINTERFACE
-        {
-            public uint ParentId;
-
-            public uint ObjectId;
-
-            public int Return;
-
-            public Guid Name;
-
-            public uint pUnknown;
-
-
-            public uint EncodeSize
-            {
-                get
-                {
-                    uint dataSize = 0;
-                    dataSize += sizeof(UInt64); // ParentId
-                    dataSize += sizeof(UInt64); // ObjectId
-                    dataSize += sizeof(Int32); // Return
-                    dataSize += sizeof(UInt64); // pUnknown
-                    return dataSize;
-                }
-            }
-        }
         static public IDXGIOUTPUT_SETPRIVATEDATAINTERFACE LoadIDXGIOUTPUT_SETPRIVATEDATAINTERFACE(byte[] in_Data)
         {
             MemoryStream stream = new MemoryStream(in_Data, 0, in_Data.Length);
@@ -171,40 +99,6 @@ namespace Database.Liaisons.DXGI
             UInt64 pUnknown = in_pObject.pUnknown;
             writer.Write(pUnknown);
             return bytes;
-        }
-        /// <summary>
-        /// Record for a TakeOwnership call: the ids, the return code, the device value and the
-        /// Exclusive flag.
-        /// </summary>
-        public class IDXGIOUTPUT_TAKEOWNERSHIP
-        {
-            public uint ParentId;
-
-            public uint ObjectId;
-
-            public int Return;
-
-            public uint pDevice;
-
-            public bool Exclusive;
-
-
-            /// <summary>
-            /// 8 + 8 + 4 + 8 + 1 = 29 bytes. Exclusive is a one-byte boolean.
-            /// </summary>
-            public uint EncodeSize
-            {
-                get
-                {
-                    uint dataSize = 0;
-                    dataSize += sizeof(UInt64); // ParentId
-                    dataSize += sizeof(UInt64); // ObjectId
-                    dataSize += sizeof(Int32); // Return
-                    dataSize += sizeof(UInt64); // pDevice
-                    dataSize += sizeof(Boolean); // Exclusive
-                    return dataSize;
-                }
-            }
         }
         static public IDXGIOUTPUT_TAKEOWNERSHIP LoadIDXGIOUTPUT_TAKEOWNERSHIP(byte[] in_Data)
         {
@@ -245,30 +139,6 @@ namespace Database.Liaisons.DXGI
             return bytes;
         }
         /// <summary>
-        /// Record holding only the ids and the return code. It is 8 + 8 + 4 = 20 bytes.
-        /// </summary>
-        public class IDXGIOUTPUT_WAITFORVBLANK
-        {
-            public uint ParentId;
-
-            public uint ObjectId;
-
-            public int Return;
-
-
-            public uint EncodeSize
-            {
-                get
-                {
-                    uint dataSize = 0;
-                    dataSize += sizeof(UInt64); // ParentId
-                    dataSize += sizeof(UInt64); // ObjectId
-                    dataSize += sizeof(Int32); // Return
-                    return dataSize;
-                }
-            }
-        }
-        /// <summary>
         /// A 20-byte payload is consumed exactly. Extra trailing bytes are ignored.
         /// </summary>
         static public IDXGIOUTPUT_WAITFORVBLANK LoadIDXGIOUTPUT_WAITFORVBLANK(byte[] in_Data)
@@ -301,30 +171,6 @@ namespace Database.Liaisons.DXGI
             return bytes;
         }
         /// <summary>
-        /// AddRef record: the same 20-byte layout of two 8-byte ids and a 4-byte return code.
-        /// </summary>
-        public class IDXGIRESOURCE_ADDREF
-        {
-            public uint ParentId;
-
-            public uint ObjectId;
-
-            public int Return;
-
-
-            public uint EncodeSize
-            {
-                get
-                {
-                    uint dataSize = 0;
-                    dataSize += sizeof(UInt64); // ParentId
-                    dataSize += sizeof(UInt64); // ObjectId
-                    dataSize += sizeof(Int32); // Return
-                    return dataSize;
-                }
-            }
-        }
-        /// <summary>
         /// Reads the 20-byte layout, narrowing both ids to uint.
         /// </summary>
         static public IDXGIRESOURCE_ADDREF LoadIDXGIRESOURCE_ADDREF(byte[] in_Data)
@@ -352,36 +198,6 @@ namespace Database.Liaisons.DXGI
             writer.Write(ObjectId);
             writer.Write(in_pObject.Return);
             return bytes;
-        }
-        /// <summary>
-        /// Record for a resource GetDevice call. riid is written between Return and ppDevice, and
-        /// ppDevice is kept as uint but stored in 8 bytes.
-        /// </summary>
-        public class IDXGIRESOURCE_GETDEVICE
-        {
-            public uint ParentId;
-
-            public uint ObjectId;
-
-            public int Return;
-
-            public Guid riid;
-
-            public uint ppDevice;
-
-
-            public uint EncodeSize
-            {
-                get
-                {
-                    uint dataSize = 0;
-                    dataSize += sizeof(UInt64); // ParentId
-                    dataSize += sizeof(UInt64); // ObjectId
-                    dataSize += sizeof(Int32); // Return
-                    dataSize += sizeof(UInt64); // ppDevice
-                    return dataSize;
-                }
-            }
         }
         static public IDXGIRESOURCE_GETDEVICE LoadIDXGIRESOURCE_GETDEVICE(byte[] in_Data)
         {
@@ -417,41 +233,6 @@ namespace Database.Liaisons.DXGI
             UInt64 ppDevice = in_pObject.ppDevice;
             writer.Write(ppDevice);
             return bytes;
-        }
-        /// <summary>
-        /// Record for GetEvictionPriority. pEvictionPriority is present on the wire only when
-        /// bpEvictionPriorityPtr is true.
-        /// </summary>
-        public class IDXGIRESOURCE_GETEVICTIONPRIORITY
-        {
-            public uint ParentId;
-
-            public uint ObjectId;
-
-            public int Return;
-
-            public bool bpEvictionPriorityPtr;
-
-            public UInt64 pEvictionPriority;
-
-
-            /// <summary>
-            /// 8 + 8 + 4 + 1 + 8 = 29 bytes, always reserving the optional 8. With the flag false,
-            /// the encoded payload still has 29 bytes and the last 8 are zero.
-            /// </summary>
-            public uint EncodeSize
-            {
-                get
-                {
-                    uint dataSize = 0;
-                    dataSize += sizeof(UInt64); // ParentId
-                    dataSize += sizeof(UInt64); // ObjectId
-                    dataSize += sizeof(Int32); // Return
-                    dataSize += sizeof(Boolean); // bpEvictionPriorityPtr
-                    dataSize += sizeof(UInt64); // pEvictionPriority
-                    return dataSize;
-                }
-            }
         }
         static public IDXGIRESOURCE_GETEVICTIONPRIORITY LoadIDXGIRESOURCE_GETEVICTIONPRIORITY(byte[] in_Data)
         {
@@ -492,36 +273,6 @@ namespace Database.Liaisons.DXGI
             }
             return bytes;
         }
-        /// <summary>
-        /// Record for a resource GetParent call. It has the same shape as GetDevice: ids, return
-        /// code, riid, then ppParent in an 8-byte slot.
-        /// </summary>
-        public class IDXGIRESOURCE_GETPARENT
-        {
-            public uint ParentId;
-
-            public uint ObjectId;
-
-            public int Return;
-
-            public Guid riid;
-
-            public uint ppParent;
-
-
-            public uint EncodeSize
-            {
-                get
-                {
-                    uint dataSize = 0;
-                    dataSize += sizeof(UInt64); // ParentId
-                    dataSize += sizeof(UInt64); // ObjectId
-                    dataSize += sizeof(Int32); // Return
-                    dataSize += sizeof(UInt64); // ppParent
-                    return dataSize;
-                }
-            }
-        }
         static public IDXGIRESOURCE_GETPARENT LoadIDXGIRESOURCE_GETPARENT(byte[] in_Data)
         {
             MemoryStream stream = new MemoryStream(in_Data, 0, in_Data.Length);
@@ -554,49 +305,6 @@ namespace Database.Liaisons.DXGI
             UInt64 ppParent = in_pObject.ppParent;
             writer.Write(ppParent);
             return bytes;
-        }
-        /// <summary>
-        /// Record for GetPrivateData with two independent optional values. Each one is preceded by
-        /// its own one-byte presence flag.
-        /// </summary>
-        public class IDXGIRESOURCE_GETPRIVATEDATA
-        {
-            public uint ParentId;
-
-            public uint ObjectId;
-
-            public int Return;
-
-            public Guid Name;
-
-            public bool bpDataSizePtr;
-
-            public UInt64 pDataSize;
-
-            public bool bpDataPtr;
-
-            public UInt64 pData;
-
-
-            /// <summary>
-            /// Reserves room for both optional values regardless of their flags. Unused slots
-            /// remain zero at the tail.
-            /// </summary>
-            public uint EncodeSize
-            {
-                get
-                {
-                    uint dataSize = 0;
-                    dataSize += sizeof(UInt64); // ParentId
-                    dataSize += sizeof(UInt64); // ObjectId
-                    dataSize += sizeof(Int32); // Return
-                    dataSize += sizeof(Boolean); // bpDataSizePtr
-                    dataSize += sizeof(UInt64); // pDataSize
-                    dataSize += sizeof(Boolean); // bpDataPtr
-                    dataSize += sizeof(UInt64); // pData
-                    return dataSize;
-                }
-            }
         }
         static public IDXGIRESOURCE_GETPRIVATEDATA LoadIDXGIRESOURCE_GETPRIVATEDATA(byte[] in_Data)
         {
@@ -650,37 +358,6 @@ namespace Database.Liaisons.DXGI
             }
             return bytes;
         }
-        /// <summary>
-        /// Record for GetSharedHandle. pSharedHandle is stored only when its flag is set. It is 8 +
-        /// 8 + 4 + 1 + 8 = 29 bytes at most.
-        /// </summary>
-        public class IDXGIRESOURCE_GETSHAREDHANDLE
-        {
-            public uint ParentId;
-
-            public uint ObjectId;
-
-            public int Return;
-
-            public bool bpSharedHandlePtr;
-
-            public UInt64 pSharedHandle;
-
-
-            public uint EncodeSize
-            {
-                get
-                {
-                    uint dataSize = 0;
-                    dataSize += sizeof(UInt64); // ParentId
-                    dataSize += sizeof(UInt64); // ObjectId
-                    dataSize += sizeof(Int32); // Return
-                    dataSize += sizeof(Boolean); // bpSharedHandlePtr
-                    dataSize += sizeof(UInt64); // pSharedHandle
-                    return dataSize;
-                }
-            }
-        }
         static public IDXGIRESOURCE_GETSHAREDHANDLE LoadIDXGIRESOURCE_GETSHAREDHANDLE(byte[] in_Data)
         {
             MemoryStream stream = new MemoryStream(in_Data, 0, in_Data.Length);
@@ -718,37 +395,6 @@ namespace Database.Liaisons.DXGI
                 writer.Write(in_pObject.pSharedHandle);
             }
             return bytes;
-        }
-        /// <summary>
-        /// Record for GetUsage, with the same optional-value layout as GetSharedHandle: 29 bytes
-        /// with the value slot reserved.
-        /// </summary>
-        public class IDXGIRESOURCE_GETUSAGE
-        {
-            public uint ParentId;
-
-            public uint ObjectId;
-
-            public int Return;
-
-            public bool bpUsagePtr;
-
-            public UInt64 pUsage;
-
-
-            public uint EncodeSize
-            {
-                get
-                {
-                    uint dataSize = 0;
-                    dataSize += sizeof(UInt64); // ParentId
-                    dataSize += sizeof(UInt64); // ObjectId
-                    dataSize += sizeof(Int32); // Return
-                    dataSize += sizeof(Boolean); // bpUsagePtr
-                    dataSize += sizeof(UInt64); // pUsage
-                    return dataSize;
-                }
-            }
         }
         static public IDXGIRESOURCE_GETUSAGE LoadIDXGIRESOURCE_GETUSAGE(byte[] in_Data)
         {
@@ -788,36 +434,6 @@ namespace Database.Liaisons.DXGI
             }
             return bytes;
         }
-        /// <summary>
-        /// Record for QueryInterface. It has the same layout as GetDevice, with ppvObject as the
-        /// trailing 8-byte value.
-        /// </summary>
-        public class IDXGIRESOURCE_QUERYINTERFACE
-        {
-            public uint ParentId;
-
-            public uint ObjectId;
-
-            public int Return;
-
-            public Guid riid;
-
-            public uint ppvObject;
-
-
-            public uint EncodeSize
-            {
-                get
-                {
-                    uint dataSize = 0;
-                    dataSize += sizeof(UInt64); // ParentId
-                    dataSize += sizeof(UInt64); // ObjectId
-                    dataSize += sizeof(Int32); // Return
-                    dataSize += sizeof(UInt64); // ppvObject
-                    return dataSize;
-                }
-            }
-        }
         static public IDXGIRESOURCE_QUERYINTERFACE LoadIDXGIRESOURCE_QUERYINTERFACE(byte[] in_Data)
         {
             MemoryStream stream = new MemoryStream(in_Data, 0, in_Data.Length);
@@ -852,30 +468,6 @@ namespace Database.Liaisons.DXGI
             writer.Write(ppvObject);
             return bytes;
         }
-        /// <summary>
-        /// Release record: ids and return code only, 20 bytes.
-        /// </summary>
-        public class IDXGIRESOURCE_RELEASE
-        {
-            public uint ParentId;
-
-            public uint ObjectId;
-
-            public int Return;
-
-
-            public uint EncodeSize
-            {
-                get
-                {
-                    uint dataSize = 0;
-                    dataSize += sizeof(UInt64); // ParentId
-                    dataSize += sizeof(UInt64); // ObjectId
-                    dataSize += sizeof(Int32); // Return
-                    return dataSize;
-                }
-            }
-        }
         static public IDXGIRESOURCE_RELEASE LoadIDXGIRESOURCE_RELEASE(byte[] in_Data)
         {
             MemoryStream stream = new MemoryStream(in_Data, 0, in_Data.Length);
@@ -901,34 +493,6 @@ namespace Database.Liaisons.DXGI
             writer.Write(ObjectId);
             writer.Write(in_pObject.Return);
             return bytes;
-        }
-        /// <summary>
-        /// Record for SetEvictionPriority. EvictionPriority is a plain 4-byte value, giving 8 + 8 +
-        /// 4 + 4 = 24 bytes.
-        /// </summary>
-        public class IDXGIRESOURCE_SETEVICTIONPRIORITY
-        {
-            public uint ParentId;
-
-            public uint ObjectId;
-
-            public int Return;
-
-            public uint EvictionPriority;
-
-
-            public uint EncodeSize
-            {
-                get
-                {
-                    uint dataSize = 0;
-                    dataSize += sizeof(UInt64); // ParentId
-                    dataSize += sizeof(UInt64); // ObjectId
-                    dataSize += sizeof(Int32); // Return
-                    dataSize += sizeof(UInt32); // EvictionPriority
-                    return dataSize;
-                }
-            }
         }
         static public IDXGIRESOURCE_SETEVICTIONPRIORITY LoadIDXGIRESOURCE_SETEVICTIONPRIORITY(byte[] in_Data)
         {
@@ -959,42 +523,6 @@ namespace Database.Liaisons.DXGI
             writer.Write(in_pObject.Return);
             writer.Write(in_pObject.EvictionPriority);
             return bytes;
-        }
-        /// <summary>
-        /// Record for a resource SetPrivateData call. It has the same field order as the output
-        /// version: ids, return code, Name, DataSize, then optional pData.
-        /// </summary>
-        public class IDXGIRESOURCE_SETPRIVATEDATA
-        {
-            public uint ParentId;
-
-            public uint ObjectId;
-
-            public int Return;
-
-            public Guid Name;
-
-            public uint DataSize;
-
-            public bool bpDataPtr;
-
-            public UInt64 pData;
-
-
-            public uint EncodeSize
-            {
-                get
-                {
-                    uint dataSize = 0;
-                    dataSize += sizeof(UInt64); // ParentId
-                    dataSize += sizeof(UInt64); // ObjectId
-                    dataSize += sizeof(Int32); // Return
-                    dataSize += sizeof(UInt32); // DataSize
-                    dataSize += sizeof(Boolean); // bpDataPtr
-                    dataSize += sizeof(UInt64); // pData
-                    return dataSize;
-                }
-            }
         }
         static public IDXGIRESOURCE_SETPRIVATEDATA LoadIDXGIRESOURCE_SETPRIVATEDATA(byte[] in_Data)
         {
@@ -1037,36 +565,6 @@ namespace Database.Liaisons.DXGI
             }
             return bytes;
         }
-        /// <summary>
-        /// Record for a resource SetPrivateDataInterface call. pUnknown is stored in an 8-byte slot
-        /// after the GUID.
-        /// </summary>
-        public class IDXGIRESOURCE_SETPRIVATEDATAINTERFACE
-        {
-            public uint ParentId;
-
-            public uint ObjectId;
-
-            public int Return;
-
-            public Guid Name;
-
-            public uint pUnknown;
-
-
-            public uint EncodeSize
-            {
-                get
-                {
-                    uint dataSize = 0;
-                    dataSize += sizeof(UInt64); // ParentId
-                    dataSize += sizeof(UInt64); // ObjectId
-                    dataSize += sizeof(Int32); // Return
-                    dataSize += sizeof(UInt64); // pUnknown
-                    return dataSize;
-                }
-            }
-        }
         static public IDXGIRESOURCE_SETPRIVATEDATAINTERFACE LoadIDXGIRESOURCE_SETPRIVATEDATAINTERFACE(byte[] in_Data)
         {
             MemoryStream stream = new MemoryStream(in_Data, 0, in_Data.Length);
@@ -1100,30 +598,6 @@ namespace Database.Liaisons.DXGI
             writer.Write(pUnknown);
             return bytes;
         }
-        /// <summary>
-        /// Surface AddRef record: ids and return code, 20 bytes.
-        /// </summary>
-        public class IDXGISURFACE_ADDREF
-        {
-            public uint ParentId;
-
-            public uint ObjectId;
-
-            public int Return;
-
-
-            public uint EncodeSize
-            {
-                get
-                {
-                    uint dataSize = 0;
-                    dataSize += sizeof(UInt64); // ParentId
-                    dataSize += sizeof(UInt64); // ObjectId
-                    dataSize += sizeof(Int32); // Return
-                    return dataSize;
-                }
-            }
-        }
         static public IDXGISURFACE_ADDREF LoadIDXGISURFACE_ADDREF(byte[] in_Data)
         {
             MemoryStream stream = new MemoryStream(in_Data, 0, in_Data.Length);
@@ -1149,43 +623,6 @@ namespace Database.Liaisons.DXGI
             writer.Write(ObjectId);
             writer.Write(in_pObject.Return);
             return bytes;
-        }
-        /// <summary>
-        /// Record for a surface GetDesc call. The descriptor is encoded only when bpDescPtr is set,
-        /// using the descriptor's own encoder.
-        /// </summary>
-        public class IDXGISURFACE_GETDESC
-        {
-            public uint ParentId;
-
-            public uint ObjectId;
-
-            public int Return;
-
-            public bool bpDescPtr;
-
-            public DXGI_SURFACE_DESC pDesc;
-
-
-            /// <summary>
-            /// The descriptor's contribution comes from pDesc.EncodeSize, so its space is reserved
-            /// even when the flag is false.
-            /// </summary>
-            public uint EncodeSize
-            {
-                get
-                {
-                    uint dataSize = 0;
-                    dataSize += sizeof(UInt64); // ParentId
-                    dataSize += sizeof(UInt64); // ObjectId
-                    dataSize += sizeof(Int32); // Return
-                    dataSize += sizeof(Boolean); // bpDescPtr
-                    // Adds the descriptor's size as reported by pDesc itself rather than a fixed
-                    // constant.
-                    dataSize += pDesc.EncodeSize; // DXGI_SURFACE_DESC
-                    return dataSize;
-                }
-            }
         }
         static public IDXGISURFACE_GETDESC LoadIDXGISURFACE_GETDESC(byte[] in_Data)
         {
@@ -1226,36 +663,6 @@ namespace Database.Liaisons.DXGI
                 EncodeDXGI_SURFACE_DESC(writer, in_pObject.pDesc);
             }
             return bytes;
-        }
-        /// <summary>
-        /// Record for a surface GetDevice call. It has the same layout as the resource version:
-        /// ids, return code, riid, then ppDevice in 8 bytes.
-        /// </summary>
-        public class IDXGISURFACE_GETDEVICE
-        {
-            public uint ParentId;
-
-            public uint ObjectId;
-
-            public int Return;
-
-            public Guid riid;
-
-            public uint ppDevice;
-
-
-            public uint EncodeSize
-            {
-                get
-                {
-                    uint dataSize = 0;
-                    dataSize += sizeof(UInt64); // ParentId
-                    dataSize += sizeof(UInt64); // ObjectId
-                    dataSize += sizeof(Int32); // Return
-                    dataSize += sizeof(UInt64); // ppDevice
-                    return dataSize;
-                }
-            }
         }
         static public IDXGISURFACE_GETDEVICE LoadIDXGISURFACE_GETDEVICE(byte[] in_Data)
         {

@@ -1,11 +1,7 @@
 using System;
 using System.IO;
-using Utils;
 using System.Windows.Forms;
-using ImageCoder.DXTCompressor;
-using PixelFormatMap;
 using System.Drawing.Imaging;
-using ThreeD;
 namespace Database.Liaisons.DXGI
 {
     public partial class DXGIPayloadLoader

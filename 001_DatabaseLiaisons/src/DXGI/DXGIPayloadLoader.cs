@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using ThreeD;
 
 namespace Database.Liaisons.DXGI {
   public partial class DXGIPayloadLoader {

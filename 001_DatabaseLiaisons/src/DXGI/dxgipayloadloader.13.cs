@@ -2,21 +2,14 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using Microsoft.Win32;
-using Util;
 using Database;
-using Database.Liaisons.D3D9;
 using Database.Liaisons.DXGI;
-using SizeParser;
-using SizeParser.Database.DXGI;
 
 using System;
 using System.Windows.Forms;
 using System.Drawing;
 using Microsoft.Win32;
-using Util;
 using Database;
-using SizeParser;
-using SizeParser.Database.DXGI;
 
 namespace Database.Liaisons.DXGI
 {
