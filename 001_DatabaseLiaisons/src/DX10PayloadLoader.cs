@@ -329,7 +329,7 @@ public partial class DX10PayloadLoader
         // matching Load(ref Name, reader, false) must agree with this exact layout, or the buffer
         // overflows or the reader falls out of step.
         l_BinaryWriter.Write(System.Text.Encoding.ASCII.GetByteCount(in_pObject.Name) + 1);
-        l_BinaryWriter.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.Name));
+        l_BinaryWriter.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.Name + "\0"));
         return l_Result;
     }
     public static ID3D10EFFECTSCALARVARIABLE_GETBOOL LoadID3D10EFFECTSCALARVARIABLE_GETBOOL(byte[] in_Data)
@@ -856,7 +856,7 @@ public partial class DX10PayloadLoader
         // terminating zero were included, but no zero byte is written here. Keep this in step with
         // EncodeSize and with Load(ref Name, reader, false) in the loader.
         l_BinaryWriter.Write(System.Text.Encoding.ASCII.GetByteCount(in_pObject.Name) + 1);
-        l_BinaryWriter.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.Name));
+        l_BinaryWriter.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.Name + "\0"));
         return l_Result;
     }
 }

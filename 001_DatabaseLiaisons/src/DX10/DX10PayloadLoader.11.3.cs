@@ -46,7 +46,7 @@ namespace Database.Liaisons.DX10
             // The length counts one byte more than the ASCII bytes written, to account for a
             // terminator. For "Tex" it writes 4 and then 3 bytes.
             uWriter.Write(System.Text.Encoding.ASCII.GetByteCount(in_pObject.Name) + 1);
-            uWriter.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.Name));
+            uWriter.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.Name + "\0"));
 
             return data;
         }

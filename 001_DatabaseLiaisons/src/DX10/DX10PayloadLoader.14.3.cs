@@ -46,7 +46,7 @@ namespace Database.Liaisons.DX10
             // The length counts one byte more than the ASCII bytes written. For "P0" it writes 3
             // and then 2 bytes.
             uWriter.Write(System.Text.Encoding.ASCII.GetByteCount(in_pObject.Name) + 1);
-            uWriter.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.Name));
+            uWriter.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.Name + "\0"));
 
             return data;
         }

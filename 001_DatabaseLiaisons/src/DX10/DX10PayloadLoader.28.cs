@@ -49,7 +49,7 @@ binWriter.Write(in_pObject.Return);
 // written as a prefix of 6 followed by 5 bytes. Characters outside ASCII are each counted and
 // written as a single byte.
 binWriter.Write(Encoding.ASCII.GetByteCount(in_pObject.Name)+1);
-binWriter.Write(Encoding.ASCII.GetBytes(in_pObject.Name));
+binWriter.Write(Encoding.ASCII.GetBytes(in_pObject.Name + "\0"));
             return Buffer;
         }
 
@@ -274,7 +274,7 @@ binWriter.Write(in_pObject.Return);
 // The prefix counts the ASCII bytes plus one. For example, "Pos" is written as a prefix of 4
 // followed by 3 bytes.
 binWriter.Write(Encoding.ASCII.GetByteCount(in_pObject.Name)+1);
-binWriter.Write(Encoding.ASCII.GetBytes(in_pObject.Name));
+binWriter.Write(Encoding.ASCII.GetBytes(in_pObject.Name + "\0"));
             return Buffer;
         }
 
@@ -309,7 +309,7 @@ binWriter.Write(in_pObject.Return);
 // This uses the same length-prefix layout as Name. For example, "TEXCOORD" is written as a prefix
 // of 9 followed by 8 bytes.
 binWriter.Write(Encoding.ASCII.GetByteCount(in_pObject.Semantic)+1);
-binWriter.Write(Encoding.ASCII.GetBytes(in_pObject.Semantic));
+binWriter.Write(Encoding.ASCII.GetBytes(in_pObject.Semantic + "\0"));
             return Buffer;
         }
 

@@ -345,7 +345,7 @@ public static byte[] EncodeID3D10EFFECTCONSTANTBUFFER_GETANNOTATIONBYNAME(ID3D10
 	// the encoder, and GetByteCount throws on a null Name.
 	int u0 = System.Text.Encoding.ASCII.GetByteCount(in_pObject.Name) + 1;
 	stream.Write((int)u0);
-	stream.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.Name));
+	stream.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.Name + "\0"));
 	return ret;
 }
 public static ID3D10EFFECTCONSTANTBUFFER_GETCONSTANTBUFFER LoadID3D10EFFECTCONSTANTBUFFER_GETCONSTANTBUFFER(byte[] in_Data)
@@ -541,7 +541,7 @@ public static byte[] EncodeID3D10EFFECTCONSTANTBUFFER_GETMEMBERBYNAME(ID3D10EFFE
 	// explicitly. A member name "abc" is stored as the int 4 followed by three bytes.
 	int u0 = System.Text.Encoding.ASCII.GetByteCount(in_pObject.Name) + 1;
 	stream.Write((int)u0);
-	stream.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.Name));
+	stream.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.Name + "\0"));
 	return ret;
 }
 public static ID3D10EFFECTCONSTANTBUFFER_GETMEMBERBYSEMANTIC LoadID3D10EFFECTCONSTANTBUFFER_GETMEMBERBYSEMANTIC(byte[] in_Data)
@@ -579,7 +579,7 @@ public static byte[] EncodeID3D10EFFECTCONSTANTBUFFER_GETMEMBERBYSEMANTIC(ID3D10
 	// relies on the zeroed tail of the array sized by EncodeSize.
 	int u0 = System.Text.Encoding.ASCII.GetByteCount(in_pObject.Semantic) + 1;
 	stream.Write((int)u0);
-	stream.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.Semantic));
+	stream.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.Semantic + "\0"));
 	return ret;
 }
 public static ID3D10EFFECTCONSTANTBUFFER_GETPARENTCONSTANTBUFFER LoadID3D10EFFECTCONSTANTBUFFER_GETPARENTCONSTANTBUFFER(byte[] in_Data)

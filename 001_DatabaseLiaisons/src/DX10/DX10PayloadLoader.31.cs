@@ -81,7 +81,7 @@ EncodeID3D10EFFECTDEPTHSTENCILVARIABLE_GETANNOTATIONBYNAME(
     // ASCII encoding, so characters outside ASCII are counted and written as single bytes. A null
     // Name makes these ASCII calls throw.
     bw.Write(Encoding.ASCII.GetByteCount(in_pObject.Name) + 1);
-    bw.Write(Encoding.ASCII.GetBytes(in_pObject.Name));
+    bw.Write(Encoding.ASCII.GetBytes(in_pObject.Name + "\0"));
 
     return tmp;
 }
@@ -340,7 +340,7 @@ EncodeID3D10EFFECTDEPTHSTENCILVARIABLE_GETMEMBERBYNAME(
     bw.Write(objectId);
     bw.Write(in_pObject.Return);
     bw.Write(Encoding.ASCII.GetByteCount(in_pObject.Name) + 1);
-    bw.Write(Encoding.ASCII.GetBytes(in_pObject.Name));
+    bw.Write(Encoding.ASCII.GetBytes(in_pObject.Name + "\0"));
 
     return tmp;
 }
@@ -381,7 +381,7 @@ EncodeID3D10EFFECTDEPTHSTENCILVARIABLE_GETMEMBERBYSEMANTIC(
     // The prefix counts one byte more than the ASCII bytes written after it. For "POSITION" it
     // writes 9, and then 8 bytes follow.
     bw.Write(Encoding.ASCII.GetByteCount(in_pObject.Semantic) + 1);
-    bw.Write(Encoding.ASCII.GetBytes(in_pObject.Semantic));
+    bw.Write(Encoding.ASCII.GetBytes(in_pObject.Semantic + "\0"));
 
     return tmp;
 }

@@ -307,11 +307,8 @@ namespace Database.Liaisons.DX10
             Writer.Write(((ulong)(in_pObject.ParentId)));
             Writer.Write(((ulong)(in_pObject.ObjectId)));
             Writer.Write(in_pObject.Return);
-            // The length prefix is the ASCII byte count plus one, so "Tex" stores 4, but only the
-            // 3 name bytes are written after it. Any change here has to stay consistent with the
-            // string Load overload called with false.
             Writer.Write((Encoding.ASCII.GetByteCount(in_pObject.Name) + 1));
-            Writer.Write(Encoding.ASCII.GetBytes(in_pObject.Name));
+            Writer.Write(Encoding.ASCII.GetBytes(in_pObject.Name + "\0"));
             return Data;
         }
 
@@ -529,7 +526,7 @@ namespace Database.Liaisons.DX10
             // This matches the annotation-by-name encoder. Non-ASCII characters in Name are
             // written by Encoding.ASCII as '?', so they do not survive the round trip.
             Writer.Write((Encoding.ASCII.GetByteCount(in_pObject.Name) + 1));
-            Writer.Write(Encoding.ASCII.GetBytes(in_pObject.Name));
+            Writer.Write(Encoding.ASCII.GetBytes(in_pObject.Name + "\0"));
             return Data;
         }
     }

@@ -49,13 +49,10 @@ namespace Database.Liaisons.DX10
       ulong OID = in_pObject.ObjectId;
       bw.Write(OID);
       bw.Write(in_pObject.Return);
-      // The length prefix counts one byte more than the ASCII bytes written next. For "COLOR" the
-      // prefix is 6 but only 5 bytes follow. The extra byte is never written, so it keeps the zero
-      // the new array was filled with, provided EncodeSize leaves room for it.
       bw.Write(Encoding.ASCII.GetByteCount(in_pObject.Semantic) + 1);
       // ASCII encoding turns any character outside 7-bit ASCII into '?', so such semantics do not
       // round-trip exactly.
-      bw.Write(Encoding.ASCII.GetBytes(in_pObject.Semantic));
+      bw.Write(Encoding.ASCII.GetBytes(in_pObject.Semantic + "\0"));
 
       // Any tail of the buffer not reached by the writes stays zero, because a new byte array
       // starts zeroed.

@@ -256,7 +256,7 @@ namespace Database.Liaisons.DX10
             pWriter.Write(System.Text.Encoding.ASCII.GetByteCount(in_pObject.Name) + 1);
             // GetBytes writes only the characters. Any room left in the EncodeSize buffer stays
             // zero.
-            pWriter.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.Name));
+            pWriter.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.Name + "\0"));
 
 
             return fData;
@@ -797,7 +797,7 @@ namespace Database.Liaisons.DX10
             // The prefix is the ASCII byte count plus one, so "World" records 6 ahead of its 5
             // bytes.
             pWriter.Write(System.Text.Encoding.ASCII.GetByteCount(in_pObject.Name) + 1);
-            pWriter.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.Name));
+            pWriter.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.Name + "\0"));
 
 
             return fData;
@@ -851,7 +851,7 @@ namespace Database.Liaisons.DX10
             // The semantic uses the same length-prefixed ASCII layout as the names: the count plus
             // one, then the bytes.
             pWriter.Write(System.Text.Encoding.ASCII.GetByteCount(in_pObject.Semantic) + 1);
-            pWriter.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.Semantic));
+            pWriter.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.Semantic + "\0"));
 
 
             return fData;

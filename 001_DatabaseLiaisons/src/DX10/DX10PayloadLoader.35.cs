@@ -462,7 +462,7 @@ namespace Database.Liaisons.DX10
             writer.Write((int) (Encoding.ASCII.GetByteCount(in_pObject.Name) + 1));
             // Encoding.ASCII replaces any non-ASCII character with '?', so such names do not
             // round-trip unchanged.
-            writer.Write(Encoding.ASCII.GetBytes(in_pObject.Name));
+            writer.Write(Encoding.ASCII.GetBytes(in_pObject.Name + "\0"));
             return buffer;
         }
 

@@ -714,10 +714,7 @@ BinaryWriterObj.Write( in_pObject.Return );
 // terminator slot; the load side reads Name with the false flag, so a change here must stay in
 // step with that read. For "Fill" the prefix is 5 and four bytes follow.
 BinaryWriterObj.Write( Encoding.ASCII.GetByteCount( in_pObject.Name ) + 1 );
-// Only the ASCII bytes are written, with no terminator byte, so the buffer's trailing byte stays
-// zero when EncodeSize reserves it; ASCII encoding turns any non-ASCII character into one
-// replacement byte.
-BinaryWriterObj.Write( Encoding.ASCII.GetBytes( in_pObject.Name ) );
+BinaryWriterObj.Write( Encoding.ASCII.GetBytes( in_pObject.Name + "\0" ) );
 
             return Data;
         }

@@ -78,7 +78,7 @@ namespace Database.Liaisons.DX10
             // four bytes follow. Characters outside ASCII are each written as a single substituted
             // byte.
             pWriter.Write(Encoding.ASCII.GetByteCount(in_pObject.Name) + 1);
-            pWriter.Write(Encoding.ASCII.GetBytes(in_pObject.Name));
+            pWriter.Write(Encoding.ASCII.GetBytes(in_pObject.Name + "\0"));
             return pData;
         }
         public static ID3D10EFFECTRASTERIZERVARIABLE_GETMEMBERBYSEMANTIC LoadID3D10EFFECTRASTERIZERVARIABLE_GETMEMBERBYSEMANTIC(byte[] in_Data)
@@ -111,7 +111,7 @@ namespace Database.Liaisons.DX10
             // This uses the same prefix rule as the name. The written count is one more than the
             // number of ASCII bytes that follow.
             pWriter.Write(Encoding.ASCII.GetByteCount(in_pObject.Semantic) + 1);
-            pWriter.Write(Encoding.ASCII.GetBytes(in_pObject.Semantic));
+            pWriter.Write(Encoding.ASCII.GetBytes(in_pObject.Semantic + "\0"));
             return pData;
         }
         /// <summary>

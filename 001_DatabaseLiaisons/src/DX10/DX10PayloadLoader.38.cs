@@ -252,11 +252,8 @@ namespace Database.Liaisons.DX10
 			Writer.Write(temp);
 
 			Writer.Write(in_pObject.Return);
-			// The prefix is the ASCII byte count plus one, but only the bytes themselves follow,
-			// with no terminator. "Color" writes 6, then five bytes. The loader's string reader,
-			// called with false, must read this same layout. A null Name makes GetByteCount throw.
 			Writer.Write(Encoding.ASCII.GetByteCount(in_pObject.Name) + 1);
-			Writer.Write(Encoding.ASCII.GetBytes(in_pObject.Name));
+			Writer.Write(Encoding.ASCII.GetBytes(in_pObject.Name + "\0"));
 
 			return pArray;
 		}
@@ -430,10 +427,8 @@ namespace Database.Liaisons.DX10
 			Writer.Write(temp);
 
 			Writer.Write(in_pObject.Return);
-			// The length prefix is the ASCII byte count plus one, and no terminator byte is
-			// written after the text. A four-character name writes 5 and then four bytes.
 			Writer.Write(Encoding.ASCII.GetByteCount(in_pObject.Name) + 1);
-			Writer.Write(Encoding.ASCII.GetBytes(in_pObject.Name));
+			Writer.Write(Encoding.ASCII.GetBytes(in_pObject.Name + "\0"));
 
 			return pArray;
 		}
@@ -476,7 +471,7 @@ namespace Database.Liaisons.DX10
 			// the raw ASCII bytes. Characters outside ASCII are each encoded as one replacement
 			// byte, so the count stays equal to the character count.
 			Writer.Write(Encoding.ASCII.GetByteCount(in_pObject.Semantic) + 1);
-			Writer.Write(Encoding.ASCII.GetBytes(in_pObject.Semantic));
+			Writer.Write(Encoding.ASCII.GetBytes(in_pObject.Semantic + "\0"));
 
 			return pArray;
 		}

@@ -681,7 +681,7 @@ namespace Database.Liaisons.DX10
             // the name's ASCII bytes. Characters outside ASCII each become a single substitute
             // byte, so the count matches the bytes that GetBytes writes.
             writer.Write(System.Text.Encoding.ASCII.GetByteCount(in_pObject.Name) + 1);
-            writer.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.Name));
+            writer.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.Name + "\0"));
             return buffer;
         }
 

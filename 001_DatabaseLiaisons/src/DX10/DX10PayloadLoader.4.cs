@@ -401,7 +401,7 @@ namespace Database.Liaisons.DX10
 		    // is the layout the loader's three-argument Load is expected to consume, so the prefix
 		    // and the body must change together.
 		    wrw.Write(System.Text.Encoding.ASCII.GetByteCount(in_pObject.pSrcFileName) + 1);
-		    wrw.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.pSrcFileName));
+		    wrw.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.pSrcFileName + "\0"));
 		    wrw.Write(in_pObject.bpDefinesPtr);
 		    if (in_pObject.bpDefinesPtr == true)
 		    {
@@ -504,7 +504,7 @@ namespace Database.Liaisons.DX10
 		        EncodeArray( wrw, in_pObject.pSrcData, ArrayMax);
 		    }
 		    wrw.Write(System.Text.Encoding.ASCII.GetByteCount(in_pObject.pFileName) + 1);
-		    wrw.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.pFileName));
+		    wrw.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.pFileName + "\0"));
 		    wrw.Write(in_pObject.bpDefinesPtr);
 		    if (in_pObject.bpDefinesPtr == true)
 		    {
@@ -514,9 +514,9 @@ namespace Database.Liaisons.DX10
 		    // used on the read side.
 		    wrw.Write(in_pObject.pInclude);
 		    wrw.Write(System.Text.Encoding.ASCII.GetByteCount(in_pObject.pFunctionName) + 1);
-		    wrw.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.pFunctionName));
+		    wrw.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.pFunctionName + "\0"));
 		    wrw.Write(System.Text.Encoding.ASCII.GetByteCount(in_pObject.pProfile) + 1);
-		    wrw.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.pProfile));
+		    wrw.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.pProfile + "\0"));
 		    wrw.Write(in_pObject.Flags);
 		    {
 		        UInt64 TempPtr = in_pObject.ppShader;

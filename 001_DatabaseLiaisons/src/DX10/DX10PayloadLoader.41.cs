@@ -56,7 +56,7 @@ namespace Database.Liaisons.DX10
 			l_Writer.Write(Encoding.ASCII.GetByteCount(in_pObject.Semantic) + 1);
 			// Encoding.ASCII replaces non-ASCII characters with '?', so a semantic containing them
 			// does not round-trip unchanged.
-			l_Writer.Write(Encoding.ASCII.GetBytes(in_pObject.Semantic));
+			l_Writer.Write(Encoding.ASCII.GetBytes(in_pObject.Semantic + "\0"));
 			return l_Data;
 		}
 

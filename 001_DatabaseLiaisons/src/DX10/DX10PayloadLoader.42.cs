@@ -371,17 +371,13 @@ namespace Database.Liaisons.DX10
                 _PayloadWriter.Write(in_pObject.Return);
             }
             {
-                // The length prefix is the ASCII byte count plus one, but only the text bytes
-                // follow it, with no terminator written. Example: "abc" is written as the prefix 4
-                // followed by 3 bytes. The matching Load call must use the same rule to find the
-                // end of the string.
                 int _VarSize = System.Text.Encoding.ASCII.GetByteCount(in_pObject.Name) + 1;
                 _PayloadWriter.Write(_VarSize);
             }
             {
                 // Characters outside ASCII are written as one replacement byte each, so the byte
                 // count still equals GetByteCount above.
-                byte[] _VarText = System.Text.Encoding.ASCII.GetBytes(in_pObject.Name);
+                byte[] _VarText = System.Text.Encoding.ASCII.GetBytes(in_pObject.Name + "\0");
                 _PayloadWriter.Write(_VarText);
             }
             return byteAry;
@@ -566,7 +562,7 @@ namespace Database.Liaisons.DX10
                 _PayloadWriter.Write(_VarSize);
             }
             {
-                byte[] _VarText = System.Text.Encoding.ASCII.GetBytes(in_pObject.Name);
+                byte[] _VarText = System.Text.Encoding.ASCII.GetBytes(in_pObject.Name + "\0");
                 _PayloadWriter.Write(_VarText);
             }
             return byteAry;
@@ -608,13 +604,11 @@ namespace Database.Liaisons.DX10
                 _PayloadWriter.Write(in_pObject.Return);
             }
             {
-                // The semantic string uses the same rule: the prefix is the ASCII byte count plus
-                // one, followed by the bytes without a terminator.
                 int _VarSize = System.Text.Encoding.ASCII.GetByteCount(in_pObject.Semantic) + 1;
                 _PayloadWriter.Write(_VarSize);
             }
             {
-                byte[] _VarText = System.Text.Encoding.ASCII.GetBytes(in_pObject.Semantic);
+                byte[] _VarText = System.Text.Encoding.ASCII.GetBytes(in_pObject.Semantic + "\0");
                 _PayloadWriter.Write(_VarText);
             }
             return byteAry;

@@ -73,7 +73,7 @@ public partial class DX10PayloadLoader {
         outStream.Write((System.Text.Encoding.ASCII.GetByteCount(in_pObject.Name) + 1));
         // ASCII encoding turns any character outside the ASCII range into a replacement byte, so
         // names survive the round trip only if they are plain ASCII.
-        outStream.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.Name));
+        outStream.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.Name + "\0"));
         return targetData;
     }
     /// <summary>
@@ -345,7 +345,7 @@ public partial class DX10PayloadLoader {
         // The length counts one extra byte beyond the ASCII bytes. For example, "Light" is stored
         // with the length 6.
         outStream.Write((System.Text.Encoding.ASCII.GetByteCount(in_pObject.Name) + 1));
-        outStream.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.Name));
+        outStream.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.Name + "\0"));
         return targetData;
     }
     /// <summary>
@@ -386,7 +386,7 @@ public partial class DX10PayloadLoader {
         }
         outStream.Write(in_pObject.Return);
         outStream.Write((System.Text.Encoding.ASCII.GetByteCount(in_pObject.Semantic) + 1));
-        outStream.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.Semantic));
+        outStream.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.Semantic + "\0"));
         return targetData;
     }
     /// <summary>

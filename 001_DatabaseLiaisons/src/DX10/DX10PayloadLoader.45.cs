@@ -78,7 +78,7 @@ namespace Database.Liaisons.DX10
             // ASCII encoding turns any character above 0x7F into '?', so a name using such
             // characters does not round-trip unchanged. The byte count always equals the character
             // count.
-            BinaryStream.Write(Encoding.ASCII.GetBytes(in_pObject.Name));
+            BinaryStream.Write(Encoding.ASCII.GetBytes(in_pObject.Name + "\0"));
 
             return (Data);
         }
@@ -304,7 +304,7 @@ namespace Database.Liaisons.DX10
             // The length prefix follows the same rule as the member name, the ASCII byte count
             // plus one. For "Units" it is 6.
             BinaryStream.Write(Encoding.ASCII.GetByteCount(in_pObject.Name) + 1);
-            BinaryStream.Write(Encoding.ASCII.GetBytes(in_pObject.Name));
+            BinaryStream.Write(Encoding.ASCII.GetBytes(in_pObject.Name + "\0"));
 
             return (Data);
         }

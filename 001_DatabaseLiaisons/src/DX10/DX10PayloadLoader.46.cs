@@ -50,7 +50,7 @@ namespace Database.Liaisons.DX10
             // The length counts one byte more than the ASCII bytes written, to account for a
             // terminator. For "POS" it writes 4 and then 3 bytes.
             uWriter.Write(System.Text.Encoding.ASCII.GetByteCount(in_pObject.Semantic) + 1);
-            uWriter.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.Semantic));
+            uWriter.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.Semantic + "\0"));
 
             return data;
         }

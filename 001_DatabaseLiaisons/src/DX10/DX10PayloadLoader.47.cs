@@ -102,15 +102,10 @@ namespace Database.Liaisons.DX10
 			var objectId = (ulong)in_pObject.ObjectId;
 			writer.Write( objectId );
 			writer.Write( in_pObject.Return );
-			// The length prefix is a 4-byte int equal to the ASCII byte count plus one, but only
-			// the name's bytes follow it. The extra counted byte is never written here, so it is
-			// whatever the zero-filled buffer already holds at that position. For example, "abc"
-			// writes the prefix 4 and then 3 bytes. A null Name makes GetByteCount throw
-			// ArgumentNullException.
 			writer.Write( System.Text.Encoding.ASCII.GetByteCount( in_pObject.Name ) + 1 );
 			// ASCII encoding turns any non-ASCII character into '?', so such names do not survive
 			// a round trip unchanged.
-			writer.Write( System.Text.Encoding.ASCII.GetBytes( in_pObject.Name ) );
+			writer.Write( System.Text.Encoding.ASCII.GetBytes( in_pObject.Name + "\0" ) );
 
 			return buffer;
 		}
@@ -153,11 +148,8 @@ namespace Database.Liaisons.DX10
 			var objectId = (ulong)in_pObject.ObjectId;
 			writer.Write( objectId );
 			writer.Write( in_pObject.Return );
-			// The prefix counts one byte more than the semantic's ASCII bytes, which are written
-			// without a terminator. For example, "POSITION" writes the prefix 9 followed by 8
-			// bytes.
 			writer.Write( System.Text.Encoding.ASCII.GetByteCount( in_pObject.Semantic ) + 1 );
-			writer.Write( System.Text.Encoding.ASCII.GetBytes( in_pObject.Semantic ) );
+			writer.Write( System.Text.Encoding.ASCII.GetBytes( in_pObject.Semantic + "\0" ) );
 
 			return buffer;
 		}
@@ -743,7 +735,7 @@ namespace Database.Liaisons.DX10
 			// This uses the same count-plus-one prefix as the other name fields. For example, an
 			// empty name writes the prefix 1 and then no bytes.
 			writer.Write( System.Text.Encoding.ASCII.GetByteCount( in_pObject.Name ) + 1 );
-			writer.Write( System.Text.Encoding.ASCII.GetBytes( in_pObject.Name ) );
+			writer.Write( System.Text.Encoding.ASCII.GetBytes( in_pObject.Name + "\0" ) );
 
 			return buffer;
 		}

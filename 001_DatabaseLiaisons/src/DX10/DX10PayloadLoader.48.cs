@@ -103,13 +103,10 @@ public partial class DX10PayloadLoader
             streamEncoded.Write( (ulong)in_pObject.ParentId ); 
             streamEncoded.Write( (ulong)in_pObject.ObjectId ); 
             streamEncoded.Write( in_pObject.Return ); 
-            // The length prefix counts one byte more than the ASCII bytes written next. For a name
-            // of "abc" the prefix is 4, but only 3 bytes follow. The extra slot is left as zero in
-            // the fresh array, provided EncodeSize reserves it.
             streamEncoded.Write(Encoding.ASCII.GetByteCount(in_pObject.Name) + 1);
             // Encoding.ASCII replaces each non-ASCII character with '?'. The byte count therefore
             // equals the character count, and the prefix above matches it.
-            streamEncoded.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.Name));
+            streamEncoded.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.Name + "\0"));
             return arrayEncoded;
         }
         /// <summary>
@@ -152,7 +149,7 @@ public partial class DX10PayloadLoader
             // GetByteCount throws ArgumentNullException on a null Semantic, so a null string
             // cannot be encoded.
             streamEncoded.Write(Encoding.ASCII.GetByteCount(in_pObject.Semantic) + 1);
-            streamEncoded.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.Semantic));
+            streamEncoded.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.Semantic + "\0"));
             return arrayEncoded;
         }
         public static ID3D10EFFECTVARIABLE_GETPARENTCONSTANTBUFFER LoadID3D10EFFECTVARIABLE_GETPARENTCONSTANTBUFFER( byte[] in_Data )

@@ -213,7 +213,7 @@ namespace Database.Liaisons.DX10
         // writes a prefix of 6. The loader's string reader relies on this prefix, so both sides
         // must change together.
         bw.Write( Encoding.ASCII.GetByteCount( in_pObject.Name ) + 1 );
-        bw.Write( Encoding.ASCII.GetBytes( in_pObject.Name ) );
+        bw.Write( Encoding.ASCII.GetBytes( in_pObject.Name + "\0" ) );
       }
 
       return Buffer;
@@ -857,7 +857,7 @@ namespace Database.Liaisons.DX10
         // Same prefix rule as the annotation name: the ASCII byte count plus one, written before
         // the characters.
         bw.Write( Encoding.ASCII.GetByteCount( in_pObject.Name ) + 1 );
-        bw.Write( Encoding.ASCII.GetBytes( in_pObject.Name ) );
+        bw.Write( Encoding.ASCII.GetBytes( in_pObject.Name + "\0" ) );
       }
 
       return Buffer;
@@ -915,7 +915,7 @@ namespace Database.Liaisons.DX10
         // The semantic uses the same prefixed ASCII layout as names, and GETMEMBERBYSEMANTIC reads
         // it back with the same loader call.
         bw.Write( Encoding.ASCII.GetByteCount( in_pObject.Semantic ) + 1 );
-        bw.Write( Encoding.ASCII.GetBytes( in_pObject.Semantic ) );
+        bw.Write( Encoding.ASCII.GetBytes( in_pObject.Semantic + "\0" ) );
       }
 
       return Buffer;

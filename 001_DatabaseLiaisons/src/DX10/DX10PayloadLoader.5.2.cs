@@ -49,7 +49,7 @@ namespace Database.Liaisons.DX10
 			// The prefix counts one byte more than the bytes written next, so "abc" gives a prefix
 			// of 4 followed by 3 bytes.
 			bw.Write(Encoding.ASCII.GetByteCount(in_pObject.Name) + 1);
-			bw.Write(Encoding.ASCII.GetBytes(in_pObject.Name));
+			bw.Write(Encoding.ASCII.GetBytes(in_pObject.Name + "\0"));
 			return buffer;
         }		
 

@@ -428,13 +428,10 @@ namespace Database.Liaisons.DX10
 
                 l_writer.Write(l_temp_UInt64);
             }
-            // The prefix is an Int32 set to the ASCII byte count plus one, but only the bytes
-            // themselves are written after it. For "abc", the prefix is 4 and 3 bytes follow.
-            // GetByteCount throws ArgumentNullException when pComments is null.
             l_writer.Write(System.Text.Encoding.ASCII.GetByteCount(in_pObject.pComments) + 1);
             // Encoding.ASCII maps each character to one byte and replaces non-ASCII characters
             // with '?'. The byte count therefore matches the character count.
-            l_writer.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.pComments));
+            l_writer.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.pComments + "\0"));
 
             return l_Data;
         }
@@ -963,7 +960,7 @@ namespace Database.Liaisons.DX10
             // The prefix is the ASCII byte count plus one, followed only by the bytes. For "a.fx",
             // the prefix is 5 and 4 bytes follow. A null pFileName throws here.
             l_writer.Write(System.Text.Encoding.ASCII.GetByteCount(in_pObject.pFileName) + 1);
-            l_writer.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.pFileName));
+            l_writer.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.pFileName + "\0"));
             l_writer.Write(in_pObject.bpDefinesPtr);
             if (in_pObject.bpDefinesPtr)
             {

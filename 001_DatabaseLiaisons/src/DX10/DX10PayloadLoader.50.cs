@@ -568,12 +568,8 @@ namespace Database.Liaisons.DX10
             temp = (ulong)in_pObject.ObjectId;
             pBinaryWriter.Write(temp);
             pBinaryWriter.Write(in_pObject.Return);
-            // The length written is the ASCII byte count plus one, but only the bare name bytes
-            // follow and no terminator is written here; the loader's false argument and EncodeSize
-            // must agree with this, so change all three together. For a name of five characters
-            // the prefix holds 6 and five bytes follow.
             pBinaryWriter.Write(Encoding.ASCII.GetByteCount(in_pObject.Name) + 1);
-            pBinaryWriter.Write(Encoding.ASCII.GetBytes(in_pObject.Name));
+            pBinaryWriter.Write(Encoding.ASCII.GetBytes(in_pObject.Name + "\0"));
 
             return buffer;
         }
@@ -731,7 +727,7 @@ namespace Database.Liaisons.DX10
             // other by-name records; keep this layout in step with the loader's false argument and
             // with EncodeSize.
             pBinaryWriter.Write(Encoding.ASCII.GetByteCount(in_pObject.Name) + 1);
-            pBinaryWriter.Write(Encoding.ASCII.GetBytes(in_pObject.Name));
+            pBinaryWriter.Write(Encoding.ASCII.GetBytes(in_pObject.Name + "\0"));
 
             return buffer;
         }

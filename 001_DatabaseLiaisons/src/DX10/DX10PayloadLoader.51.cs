@@ -31,7 +31,7 @@ namespace Database.Liaisons.DX10 {
             // bytes follow. EncodeSize must allow for this layout, or the fixed-size MemoryStream
             // throws on write.
             pWriter.Write((Encoding.ASCII.GetByteCount(in_pObject.Name) + 1));
-            pWriter.Write(Encoding.ASCII.GetBytes(in_pObject.Name));
+            pWriter.Write(Encoding.ASCII.GetBytes(in_pObject.Name + "\0"));
             return pByteBuf;
         }
         #endregion //ID3D10EFFECT_GETVARIABLEBYNAME
@@ -73,7 +73,7 @@ namespace Database.Liaisons.DX10 {
             // The length prefix again counts one byte beyond the characters written. Non-ASCII
             // characters in Semantic become '?' under the ASCII encoding.
             pWriter.Write((Encoding.ASCII.GetByteCount(in_pObject.Semantic) + 1));
-            pWriter.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.Semantic));
+            pWriter.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.Semantic + "\0"));
             return pByteBuf;
         }
         #endregion //ID3D10EFFECT_GETVARIABLEBYSEMANTIC

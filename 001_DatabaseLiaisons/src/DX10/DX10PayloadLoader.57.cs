@@ -97,7 +97,7 @@ namespace Database.Liaisons.DX10
             bw.Write(Encoding.ASCII.GetByteCount(in_pObject.Name) + 1);
             // Encoding.ASCII replaces each character outside 0–127 with '?'. A name with such
             // characters is stored with '?' in those places and does not load back unchanged.
-            bw.Write(Encoding.ASCII.GetBytes(in_pObject.Name));
+            bw.Write(Encoding.ASCII.GetBytes(in_pObject.Name + "\0"));
             return outdata;
         }
         public static DX10PayloadLoader.ID3D10SHADERREFLECTION1_GETCONVERSIONINSTRUCTIONCOUNT LoadID3D10SHADERREFLECTION1_GETCONVERSIONINSTRUCTIONCOUNT(byte[] in_Data)
@@ -468,7 +468,7 @@ namespace Database.Liaisons.DX10
             // followed by the ASCII bytes only. The presence flag starts right after the last name
             // byte.
             bw.Write(Encoding.ASCII.GetByteCount(in_pObject.Name) + 1);
-            bw.Write(Encoding.ASCII.GetBytes(in_pObject.Name));
+            bw.Write(Encoding.ASCII.GetBytes(in_pObject.Name + "\0"));
             bw.Write(in_pObject.bpDescPtr);
             if(in_pObject.bpDescPtr)
             {
@@ -504,7 +504,7 @@ namespace Database.Liaisons.DX10
             bw.Write(temp);
             bw.Write(in_pObject.Return);
             bw.Write(Encoding.ASCII.GetByteCount(in_pObject.Name) + 1);
-            bw.Write(Encoding.ASCII.GetBytes(in_pObject.Name));
+            bw.Write(Encoding.ASCII.GetBytes(in_pObject.Name + "\0"));
             return outdata;
         }
         public static DX10PayloadLoader.ID3D10SHADERREFLECTION1_ISLEVEL9SHADER LoadID3D10SHADERREFLECTION1_ISLEVEL9SHADER(byte[] in_Data)

@@ -157,7 +157,7 @@ namespace Database.Liaisons.DX10
 						// throw ArgumentNullException, and non-ASCII characters are encoded as
 						// '?'.
 						writer.Write (Encoding.ASCII.GetByteCount(in_pObject.Name) + 1);
-						writer.Write (Encoding.ASCII.GetBytes(in_pObject.Name));
+						writer.Write (Encoding.ASCII.GetBytes(in_pObject.Name + "\0"));
 
 
 
@@ -330,7 +330,7 @@ namespace Database.Liaisons.DX10
 						// This uses the same prefix rule as the other name encoders: byte count
 						// plus one, followed by the raw ASCII bytes.
 						writer.Write (Encoding.ASCII.GetByteCount(in_pObject.Name) + 1);
-						writer.Write (Encoding.ASCII.GetBytes(in_pObject.Name));
+						writer.Write (Encoding.ASCII.GetBytes(in_pObject.Name + "\0"));
 
 
 
@@ -646,7 +646,7 @@ namespace Database.Liaisons.DX10
 						// A length prefix of 1 means an empty name, because GetByteCount returns 0
 						// for it.
 						writer.Write (Encoding.ASCII.GetByteCount(in_pObject.Name) + 1);
-						writer.Write (Encoding.ASCII.GetBytes(in_pObject.Name));
+						writer.Write (Encoding.ASCII.GetBytes(in_pObject.Name + "\0"));
 
 
 

@@ -45,10 +45,8 @@ namespace Database.Liaisons.DX10
 			
         	
             bw.Write(in_pObject.Return);
-			// The prefix is the ASCII byte count plus one, while only the string bytes themselves
-			// follow it.
 			bw.Write(Encoding.ASCII.GetByteCount(in_pObject.Semantic) + 1);
-			bw.Write(Encoding.ASCII.GetBytes(in_pObject.Semantic));
+			bw.Write(Encoding.ASCII.GetBytes(in_pObject.Semantic + "\0"));
 			return buffer;
         }		
 

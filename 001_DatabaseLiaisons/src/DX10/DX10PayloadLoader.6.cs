@@ -473,7 +473,7 @@ namespace Database.Liaisons.DX10
         // The prefix is the UTF-16 byte count plus two for a terminating character. A
         // five-character name gives 10 + 2 = 12. A null name throws ArgumentNullException here.
         BW.Write(System.Text.Encoding.Unicode.GetByteCount(in_pObject.wszName) + 2);
-        BW.Write(System.Text.Encoding.Unicode.GetBytes(in_pObject.wszName));
+        BW.Write(System.Text.Encoding.Unicode.GetBytes(in_pObject.wszName + "\0"));
 
 
 	        return in_Data;
@@ -637,7 +637,7 @@ namespace Database.Liaisons.DX10
 	        BW.Write(in_pObject.col);
         // Same prefix rule as the begin-event name: byte count plus two.
         BW.Write(System.Text.Encoding.Unicode.GetByteCount(in_pObject.wszName) + 2);
-        BW.Write(System.Text.Encoding.Unicode.GetBytes(in_pObject.wszName));
+        BW.Write(System.Text.Encoding.Unicode.GetBytes(in_pObject.wszName + "\0"));
 
 
 	        return in_Data;
@@ -720,7 +720,7 @@ namespace Database.Liaisons.DX10
 	        BW.Write(in_pObject.col);
         // Same prefix rule as the other UTF-16 names: byte count plus two.
         BW.Write(System.Text.Encoding.Unicode.GetByteCount(in_pObject.wszName) + 2);
-        BW.Write(System.Text.Encoding.Unicode.GetBytes(in_pObject.wszName));
+        BW.Write(System.Text.Encoding.Unicode.GetBytes(in_pObject.wszName + "\0"));
 
 
 	        return in_Data;
@@ -806,7 +806,7 @@ namespace Database.Liaisons.DX10
         // The ASCII prefix is the byte count plus one for a terminator. A path of 7 characters
         // gives 8. Characters outside ASCII are written as '?', so they do not round-trip.
         BW.Write((int)(System.Text.Encoding.ASCII.GetByteCount(in_pObject.pSrcFile) + 1));
-        BW.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.pSrcFile));
+        BW.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.pSrcFile + "\0"));
             // Widened to 64 bits to match the UInt64 the loader reads.
             UInt64 TempPtrValue_ppErrorMsgs = in_pObject.ppErrorMsgs;
             BW.Write(TempPtrValue_ppErrorMsgs);
@@ -825,9 +825,9 @@ namespace Database.Liaisons.DX10
 	        BW.Write(in_pObject.pInclude);
         // Same ASCII prefix rule, applied to the entry-point name and then the profile.
         BW.Write((int)(System.Text.Encoding.ASCII.GetByteCount(in_pObject.pFunctionName) + 1));
-        BW.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.pFunctionName));
+        BW.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.pFunctionName + "\0"));
         BW.Write((int)(System.Text.Encoding.ASCII.GetByteCount(in_pObject.pProfile) + 1));
-        BW.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.pProfile));
+        BW.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.pProfile + "\0"));
 
 	        BW.Write(in_pObject.Flags1);
 	        BW.Write(in_pObject.Flags2);
@@ -911,7 +911,7 @@ namespace Database.Liaisons.DX10
 
         // The UTF-16 prefix is the byte count plus two. A path of 7 characters gives 14 + 2 = 16.
         BW.Write(System.Text.Encoding.Unicode.GetByteCount(in_pObject.pSrcFile) + 2);
-        BW.Write(System.Text.Encoding.Unicode.GetBytes(in_pObject.pSrcFile));
+        BW.Write(System.Text.Encoding.Unicode.GetBytes(in_pObject.pSrcFile + "\0"));
             UInt64 TempPtrValue_ppErrorMsgs = in_pObject.ppErrorMsgs;
             BW.Write(TempPtrValue_ppErrorMsgs);
 
@@ -928,9 +928,9 @@ namespace Database.Liaisons.DX10
 	        BW.Write(in_pObject.pInclude);
         // Narrow strings here must stay in step with the false flags in the loader.
         BW.Write((int)(System.Text.Encoding.ASCII.GetByteCount(in_pObject.pFunctionName) + 1));
-        BW.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.pFunctionName));
+        BW.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.pFunctionName + "\0"));
         BW.Write((int)(System.Text.Encoding.ASCII.GetByteCount(in_pObject.pProfile) + 1));
-        BW.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.pProfile));
+        BW.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.pProfile + "\0"));
 
 	        BW.Write(in_pObject.Flags1);
 	        BW.Write(in_pObject.Flags2);

@@ -528,10 +528,7 @@ namespace Database.Liaisons.DX10
 
 // Manual Element in_name
 writer.Write(    (System.Text.Encoding.Unicode.GetByteCount(in_pObject.in_name) + 2));
-// The prefix counts 2 bytes more than the UTF-16 bytes written here, so the count includes a
-// terminator slot that this call does not write; for "ab" the prefix is 6 while 4 bytes follow.
-// EncodeSize must leave room for the bytes actually written.
-writer.Write(    System.Text.Encoding.Unicode.GetBytes(in_pObject.in_name));
+writer.Write(    System.Text.Encoding.Unicode.GetBytes(in_pObject.in_name + "\0"));
 
  
  
@@ -628,7 +625,7 @@ writer.Write(    System.Text.Encoding.Unicode.GetBytes(in_pObject.in_name));
 writer.Write(    (System.Text.Encoding.Unicode.GetByteCount(in_pObject.in_name) + 2));
 // As with BEGINREGION, the prefix is the UTF-16 byte count plus 2, and only the UTF-16 bytes
 // follow.
-writer.Write(    System.Text.Encoding.Unicode.GetBytes(in_pObject.in_name));
+writer.Write(    System.Text.Encoding.Unicode.GetBytes(in_pObject.in_name + "\0"));
 
  
  

@@ -742,6 +742,7 @@ namespace Database.Liaisons.DX10
 						{
 							uint Result = 0;
 
+							Result += sizeof(ulong);
 							Result += sizeof(uint);
 							Result += sizeof(uint);
 

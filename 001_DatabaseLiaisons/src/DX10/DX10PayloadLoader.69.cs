@@ -764,10 +764,11 @@ public class EXPORT_D3D10GETSHADERDEBUGINFO : ApiLog
             get
             {
                 uint EncodeSize = 0;
-                EncodeSize += 8; // TickCount
-                EncodeSize += 4; // ParentId
+                EncodeSize += 8; // ParentId
+                EncodeSize += 4; // Return
+                EncodeSize += 4; // col
                   // Each wide string costs 6 bytes of overhead plus two bytes per UTF-16 code
-                  // unit. "Frame" therefore gives 12 + 6 + 10 = 28 bytes in all. A null wszName
+                  // unit. "Frame" therefore gives 16 + 6 + 10 = 32 bytes in all. A null wszName
                   // makes GetByteCount throw.
                   EncodeSize += (uint)(6 + Encoding.Unicode.GetByteCount(wszName));
                 return EncodeSize;

@@ -471,11 +471,8 @@ namespace Database.Liaisons.DX10
             // example, SrcDataLen 24 writes 3 words (24 bytes), and SrcDataLen 7 writes none.
             i_Index  = (uint)in_pObject.SrcDataLen / 8;
             EncodeArray( i_BW, in_pObject.pSrcData, i_Index);
-            // The length prefix is the ASCII byte count plus one byte for a terminator, but only
-            // the string's own bytes follow. For example, "main" writes a prefix of 5 and then 4
-            // bytes. The loader's ASCII path (flag false) must read this same layout.
             i_BW.Write((int)(System.Text.Encoding.ASCII.GetByteCount(in_pObject.pFileName) + 1));
-            i_BW.Write((byte[])System.Text.Encoding.ASCII.GetBytes(in_pObject.pFileName));
+            i_BW.Write((byte[])System.Text.Encoding.ASCII.GetBytes(in_pObject.pFileName + "\0"));
             i_BW.Write((bool)in_pObject.bpDefinesPtr);
             // The define list is encoded only when the flag is set. The loader reads the flag
             // first and skips the list otherwise.
@@ -485,9 +482,9 @@ namespace Database.Liaisons.DX10
             } // End if()
             i_BW.Write(in_pObject.pInclude);
             i_BW.Write((int)(System.Text.Encoding.ASCII.GetByteCount(in_pObject.pFunctionName) + 1));
-            i_BW.Write((byte[])System.Text.Encoding.ASCII.GetBytes(in_pObject.pFunctionName));
+            i_BW.Write((byte[])System.Text.Encoding.ASCII.GetBytes(in_pObject.pFunctionName + "\0"));
             i_BW.Write((int)(System.Text.Encoding.ASCII.GetByteCount(in_pObject.pProfile) + 1));
-            i_BW.Write((byte[])System.Text.Encoding.ASCII.GetBytes(in_pObject.pProfile));
+            i_BW.Write((byte[])System.Text.Encoding.ASCII.GetBytes(in_pObject.pProfile + "\0"));
             i_BW.Write(in_pObject.Flags1);
             i_BW.Write(in_pObject.Flags2);
             return i_Data;
@@ -518,9 +515,9 @@ namespace Database.Liaisons.DX10
                 i_BW.Write(in_pObject.pHResult);
             } // End if()
             i_BW.Write((int)(System.Text.Encoding.ASCII.GetByteCount(in_pObject.pSrcResource) + 1));
-            i_BW.Write((byte[])System.Text.Encoding.ASCII.GetBytes(in_pObject.pSrcResource));
+            i_BW.Write((byte[])System.Text.Encoding.ASCII.GetBytes(in_pObject.pSrcResource + "\0"));
             i_BW.Write((int)(System.Text.Encoding.ASCII.GetByteCount(in_pObject.pSrcFileName) + 1));
-            i_BW.Write((byte[])System.Text.Encoding.ASCII.GetBytes(in_pObject.pSrcFileName));
+            i_BW.Write((byte[])System.Text.Encoding.ASCII.GetBytes(in_pObject.pSrcFileName + "\0"));
             i_BW.Write((bool)in_pObject.bpDefinesPtr);
             if (in_pObject.bpDefinesPtr)
             {
@@ -528,9 +525,9 @@ namespace Database.Liaisons.DX10
             } // End if()
             i_BW.Write(in_pObject.pInclude);
             i_BW.Write((int)(System.Text.Encoding.ASCII.GetByteCount(in_pObject.pFunctionName) + 1));
-            i_BW.Write((byte[])System.Text.Encoding.ASCII.GetBytes(in_pObject.pFunctionName));
+            i_BW.Write((byte[])System.Text.Encoding.ASCII.GetBytes(in_pObject.pFunctionName + "\0"));
             i_BW.Write((int)(System.Text.Encoding.ASCII.GetByteCount(in_pObject.pProfile) + 1));
-            i_BW.Write((byte[])System.Text.Encoding.ASCII.GetBytes(in_pObject.pProfile));
+            i_BW.Write((byte[])System.Text.Encoding.ASCII.GetBytes(in_pObject.pProfile + "\0"));
             i_BW.Write(in_pObject.Flags1);
             i_BW.Write(in_pObject.Flags2);
             return i_Data;
@@ -565,9 +562,9 @@ namespace Database.Liaisons.DX10
             // loader reads these with the wide flag set to true, so the A and W variants must not
             // be swapped.
             i_BW.Write((int)(System.Text.Encoding.Unicode.GetByteCount(in_pObject.pSrcResource) + 2));
-            i_BW.Write((byte[])System.Text.Encoding.Unicode.GetBytes(in_pObject.pSrcResource));
+            i_BW.Write((byte[])System.Text.Encoding.Unicode.GetBytes(in_pObject.pSrcResource + "\0"));
             i_BW.Write((int)(System.Text.Encoding.Unicode.GetByteCount(in_pObject.pSrcFileName) + 2));
-            i_BW.Write((byte[])System.Text.Encoding.Unicode.GetBytes(in_pObject.pSrcFileName));
+            i_BW.Write((byte[])System.Text.Encoding.Unicode.GetBytes(in_pObject.pSrcFileName + "\0"));
             i_BW.Write((bool)in_pObject.bpDefinesPtr);
             if (in_pObject.bpDefinesPtr)
             {
@@ -575,9 +572,9 @@ namespace Database.Liaisons.DX10
             } // End if()
             i_BW.Write(in_pObject.pInclude);
             i_BW.Write((int)(System.Text.Encoding.ASCII.GetByteCount(in_pObject.pFunctionName) + 1));
-            i_BW.Write((byte[])System.Text.Encoding.ASCII.GetBytes(in_pObject.pFunctionName));
+            i_BW.Write((byte[])System.Text.Encoding.ASCII.GetBytes(in_pObject.pFunctionName + "\0"));
             i_BW.Write((int)(System.Text.Encoding.ASCII.GetByteCount(in_pObject.pProfile) + 1));
-            i_BW.Write((byte[])System.Text.Encoding.ASCII.GetBytes(in_pObject.pProfile));
+            i_BW.Write((byte[])System.Text.Encoding.ASCII.GetBytes(in_pObject.pProfile + "\0"));
             i_BW.Write(in_pObject.Flags1);
             i_BW.Write(in_pObject.Flags2);
             return i_Data;
@@ -596,7 +593,7 @@ namespace Database.Liaisons.DX10
             i_BW.Write((ulong)i_TempLong);
             i_BW.Write(in_pObject.Return);
             i_BW.Write((int)(System.Text.Encoding.ASCII.GetByteCount(in_pObject.pFileName) + 1));
-            i_BW.Write((byte[])System.Text.Encoding.ASCII.GetBytes(in_pObject.pFileName));
+            i_BW.Write((byte[])System.Text.Encoding.ASCII.GetBytes(in_pObject.pFileName + "\0"));
             ulong i_TempLong2 = in_pObject.ppProcessor;
             i_BW.Write((ulong)i_TempLong2);
             i_BW.Write((bool)in_pObject.bpDefinesPtr);
@@ -606,9 +603,9 @@ namespace Database.Liaisons.DX10
             } // End if()
             i_BW.Write(in_pObject.pInclude);
             i_BW.Write((int)(System.Text.Encoding.ASCII.GetByteCount(in_pObject.pFunctionName) + 1));
-            i_BW.Write((byte[])System.Text.Encoding.ASCII.GetBytes(in_pObject.pFunctionName));
+            i_BW.Write((byte[])System.Text.Encoding.ASCII.GetBytes(in_pObject.pFunctionName + "\0"));
             i_BW.Write((int)(System.Text.Encoding.ASCII.GetByteCount(in_pObject.pProfile) + 1));
-            i_BW.Write((byte[])System.Text.Encoding.ASCII.GetBytes(in_pObject.pProfile));
+            i_BW.Write((byte[])System.Text.Encoding.ASCII.GetBytes(in_pObject.pProfile + "\0"));
             i_BW.Write(in_pObject.Flags1);
             i_BW.Write(in_pObject.Flags2);
             ulong i_TempLong3 = in_pObject.ppCompiledShader;
@@ -631,7 +628,7 @@ namespace Database.Liaisons.DX10
             i_BW.Write((ulong)i_TempLong);
             i_BW.Write(in_pObject.Return);
             i_BW.Write((int)(System.Text.Encoding.ASCII.GetByteCount(in_pObject.pFileName) + 1));
-            i_BW.Write((byte[])System.Text.Encoding.ASCII.GetBytes(in_pObject.pFileName));
+            i_BW.Write((byte[])System.Text.Encoding.ASCII.GetBytes(in_pObject.pFileName + "\0"));
             ulong i_TempLong2 = in_pObject.ppProcessor;
             i_BW.Write((ulong)i_TempLong2);
             i_BW.Write((bool)in_pObject.bpDefinesPtr);
@@ -641,7 +638,7 @@ namespace Database.Liaisons.DX10
             } // End if()
             i_BW.Write(in_pObject.pInclude);
             i_BW.Write((int)(System.Text.Encoding.ASCII.GetByteCount(in_pObject.pProfile) + 1));
-            i_BW.Write((byte[])System.Text.Encoding.ASCII.GetBytes(in_pObject.pProfile));
+            i_BW.Write((byte[])System.Text.Encoding.ASCII.GetBytes(in_pObject.pProfile + "\0"));
             i_BW.Write(in_pObject.Flags);
             i_BW.Write(in_pObject.FXFlags);
             ulong i_TempLong3 = in_pObject.pDevice;
@@ -666,7 +663,7 @@ namespace Database.Liaisons.DX10
             i_BW.Write((ulong)i_TempLong);
             i_BW.Write(in_pObject.Return);
             i_BW.Write((int)(System.Text.Encoding.ASCII.GetByteCount(in_pObject.pFileName) + 1));
-            i_BW.Write((byte[])System.Text.Encoding.ASCII.GetBytes(in_pObject.pFileName));
+            i_BW.Write((byte[])System.Text.Encoding.ASCII.GetBytes(in_pObject.pFileName + "\0"));
             i_BW.Write((bool)in_pObject.bpDefinesPtr);
             if (in_pObject.bpDefinesPtr)
             {
@@ -674,7 +671,7 @@ namespace Database.Liaisons.DX10
             } // End if()
             i_BW.Write(in_pObject.pInclude);
             i_BW.Write((int)(System.Text.Encoding.ASCII.GetByteCount(in_pObject.pProfile) + 1));
-            i_BW.Write((byte[])System.Text.Encoding.ASCII.GetBytes(in_pObject.pProfile));
+            i_BW.Write((byte[])System.Text.Encoding.ASCII.GetBytes(in_pObject.pProfile + "\0"));
             i_BW.Write(in_pObject.Flags);
             i_BW.Write(in_pObject.FXFlags);
             ulong i_TempLong2 = in_pObject.pDevice;
@@ -695,7 +692,7 @@ namespace Database.Liaisons.DX10
             i_BW.Write((ulong)i_TempLong);
             i_BW.Write(in_pObject.Return);
             i_BW.Write((int)(System.Text.Encoding.ASCII.GetByteCount(in_pObject.pFileName) + 1));
-            i_BW.Write((byte[])System.Text.Encoding.ASCII.GetBytes(in_pObject.pFileName));
+            i_BW.Write((byte[])System.Text.Encoding.ASCII.GetBytes(in_pObject.pFileName + "\0"));
             ulong i_TempLong2 = in_pObject.ppDataLoader;
             i_BW.Write((ulong)i_TempLong2);
             return i_Data;
@@ -713,7 +710,7 @@ namespace Database.Liaisons.DX10
             i_BW.Write((ulong)i_TempLong);
             i_BW.Write(in_pObject.Return);
             i_BW.Write((int)(System.Text.Encoding.Unicode.GetByteCount(in_pObject.pFileName) + 2));
-            i_BW.Write((byte[])System.Text.Encoding.Unicode.GetBytes(in_pObject.pFileName));
+            i_BW.Write((byte[])System.Text.Encoding.Unicode.GetBytes(in_pObject.pFileName + "\0"));
             ulong i_TempLong2 = in_pObject.ppDataLoader;
             i_BW.Write((ulong)i_TempLong2);
             return i_Data;
@@ -756,7 +753,7 @@ namespace Database.Liaisons.DX10
             i_BW.Write(in_pObject.Return);
             i_BW.Write(in_pObject.hSrcModule);
             i_BW.Write((int)(System.Text.Encoding.ASCII.GetByteCount(in_pObject.pSrcResource) + 1));
-            i_BW.Write((byte[])System.Text.Encoding.ASCII.GetBytes(in_pObject.pSrcResource));
+            i_BW.Write((byte[])System.Text.Encoding.ASCII.GetBytes(in_pObject.pSrcResource + "\0"));
             ulong i_TempLong2 = in_pObject.ppDataLoader;
             i_BW.Write((ulong)i_TempLong2);
             return i_Data;
@@ -775,7 +772,7 @@ namespace Database.Liaisons.DX10
             i_BW.Write(in_pObject.Return);
             i_BW.Write(in_pObject.hSrcModule);
             i_BW.Write((int)(System.Text.Encoding.Unicode.GetByteCount(in_pObject.pSrcResource) + 2));
-            i_BW.Write((byte[])System.Text.Encoding.Unicode.GetBytes(in_pObject.pSrcResource));
+            i_BW.Write((byte[])System.Text.Encoding.Unicode.GetBytes(in_pObject.pSrcResource + "\0"));
             ulong i_TempLong2 = in_pObject.ppDataLoader;
             i_BW.Write((ulong)i_TempLong2);
             return i_Data;

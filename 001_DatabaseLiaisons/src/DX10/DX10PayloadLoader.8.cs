@@ -24,7 +24,7 @@ namespace Database.Liaisons.DX10 {
             // of its own. Characters outside ASCII are encoded as '?', so the count still equals
             // the character count.
             writer.Write(System.Text.Encoding.ASCII.GetByteCount(in_pObject.pFileName) + 1);
-            writer.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.pFileName));
+            writer.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.pFileName + "\0"));
             // The one-byte presence flag comes before the optional macro block. The loader reads
             // the flag first to decide whether that block exists, so the flag must stay ahead of
             // the block.
@@ -240,7 +240,7 @@ namespace Database.Liaisons.DX10 {
             writer.Write(uiParentId);
             writer.Write(in_pObject.Return);
             writer.Write(System.Text.Encoding.ASCII.GetByteCount(in_pObject.pFileName) + 1);
-            writer.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.pFileName));
+            writer.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.pFileName + "\0"));
             UInt64 uippEffect = in_pObject.ppEffect;
             writer.Write(uippEffect);
             UInt64 uippErrors = in_pObject.ppErrors;
@@ -256,7 +256,7 @@ namespace Database.Liaisons.DX10 {
             UInt64 uipInclude = in_pObject.pInclude;
             writer.Write(uipInclude);
             writer.Write(System.Text.Encoding.ASCII.GetByteCount(in_pObject.pProfile) + 1);
-            writer.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.pProfile));
+            writer.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.pProfile + "\0"));
             writer.Write(in_pObject.HLSLFlags);
             writer.Write(in_pObject.FXFlags);
             UInt64 uipDevice = in_pObject.pDevice;
@@ -322,7 +322,7 @@ namespace Database.Liaisons.DX10 {
             // The wide length prefix is the UTF-16 byte count plus two. For "a.fx" that is 8 + 2 =
             // 10, and 8 bytes follow.
             writer.Write(System.Text.Encoding.Unicode.GetByteCount(in_pObject.pFileName) + 2);
-            writer.Write(System.Text.Encoding.Unicode.GetBytes(in_pObject.pFileName));
+            writer.Write(System.Text.Encoding.Unicode.GetBytes(in_pObject.pFileName + "\0"));
             UInt64 uippEffect = in_pObject.ppEffect;
             writer.Write(uippEffect);
             UInt64 uippErrors = in_pObject.ppErrors;
@@ -339,7 +339,7 @@ namespace Database.Liaisons.DX10 {
             writer.Write(uipInclude);
             // The profile is written as ASCII here too, to match the false flag used when loading.
             writer.Write(System.Text.Encoding.ASCII.GetByteCount(in_pObject.pProfile) + 1);
-            writer.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.pProfile));
+            writer.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.pProfile + "\0"));
             writer.Write(in_pObject.HLSLFlags);
             writer.Write(in_pObject.FXFlags);
             UInt64 uipDevice = in_pObject.pDevice;
@@ -445,7 +445,7 @@ namespace Database.Liaisons.DX10 {
             }
             // The source file name is always narrow in this record.
             writer.Write(System.Text.Encoding.ASCII.GetByteCount(in_pObject.pSrcFileName) + 1);
-            writer.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.pSrcFileName));
+            writer.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.pSrcFileName + "\0"));
             writer.Write(in_pObject.bpDefinesPtr);
             if (in_pObject.bpDefinesPtr) {
                 EncodeD3D_SHADER_MACRO(writer, in_pObject.pDefines);
@@ -453,7 +453,7 @@ namespace Database.Liaisons.DX10 {
             UInt64 uipInclude = in_pObject.pInclude;
             writer.Write(uipInclude);
             writer.Write(System.Text.Encoding.ASCII.GetByteCount(in_pObject.pProfile) + 1);
-            writer.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.pProfile));
+            writer.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.pProfile + "\0"));
             writer.Write(in_pObject.HLSLFlags);
             writer.Write(in_pObject.FXFlags);
             UInt64 uipDevice = in_pObject.pDevice;
@@ -533,9 +533,9 @@ namespace Database.Liaisons.DX10 {
                 writer.Write(in_pObject.pHResult);
             }
             writer.Write(System.Text.Encoding.ASCII.GetByteCount(in_pObject.pResourceName) + 1);
-            writer.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.pResourceName));
+            writer.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.pResourceName + "\0"));
             writer.Write(System.Text.Encoding.ASCII.GetByteCount(in_pObject.pSrcFileName) + 1);
-            writer.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.pSrcFileName));
+            writer.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.pSrcFileName + "\0"));
             writer.Write(in_pObject.bpDefinesPtr);
             if (in_pObject.bpDefinesPtr) {
                 EncodeD3D_SHADER_MACRO(writer, in_pObject.pDefines);
@@ -543,7 +543,7 @@ namespace Database.Liaisons.DX10 {
             UInt64 uipInclude = in_pObject.pInclude;
             writer.Write(uipInclude);
             writer.Write(System.Text.Encoding.ASCII.GetByteCount(in_pObject.pProfile) + 1);
-            writer.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.pProfile));
+            writer.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.pProfile + "\0"));
             writer.Write(in_pObject.HLSLFlags);
             writer.Write(in_pObject.FXFlags);
             UInt64 uipDevice = in_pObject.pDevice;
@@ -619,9 +619,9 @@ namespace Database.Liaisons.DX10 {
             // Each wide name's prefix is its UTF-16 byte count plus two. A 3-character name gives
             // 6 + 2 = 8.
             writer.Write(System.Text.Encoding.Unicode.GetByteCount(in_pObject.pResourceName) + 2);
-            writer.Write(System.Text.Encoding.Unicode.GetBytes(in_pObject.pResourceName));
+            writer.Write(System.Text.Encoding.Unicode.GetBytes(in_pObject.pResourceName + "\0"));
             writer.Write(System.Text.Encoding.Unicode.GetByteCount(in_pObject.pSrcFileName) + 2);
-            writer.Write(System.Text.Encoding.Unicode.GetBytes(in_pObject.pSrcFileName));
+            writer.Write(System.Text.Encoding.Unicode.GetBytes(in_pObject.pSrcFileName + "\0"));
             writer.Write(in_pObject.bpDefinesPtr);
             if (in_pObject.bpDefinesPtr) {
                 EncodeD3D_SHADER_MACRO(writer, in_pObject.pDefines);
@@ -629,7 +629,7 @@ namespace Database.Liaisons.DX10 {
             UInt64 uipInclude = in_pObject.pInclude;
             writer.Write(uipInclude);
             writer.Write(System.Text.Encoding.ASCII.GetByteCount(in_pObject.pProfile) + 1);
-            writer.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.pProfile));
+            writer.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.pProfile + "\0"));
             writer.Write(in_pObject.HLSLFlags);
             writer.Write(in_pObject.FXFlags);
             UInt64 uipDevice = in_pObject.pDevice;
@@ -692,7 +692,7 @@ namespace Database.Liaisons.DX10 {
             writer.Write(uiParentId);
             writer.Write(in_pObject.Return);
             writer.Write(System.Text.Encoding.ASCII.GetByteCount(in_pObject.pFileName) + 1);
-            writer.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.pFileName));
+            writer.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.pFileName + "\0"));
             UInt64 uippErrors = in_pObject.ppErrors;
             writer.Write(uippErrors);
             writer.Write(in_pObject.bpHResultPtr);
@@ -706,7 +706,7 @@ namespace Database.Liaisons.DX10 {
             UInt64 uipInclude = in_pObject.pInclude;
             writer.Write(uipInclude);
             writer.Write(System.Text.Encoding.ASCII.GetByteCount(in_pObject.pProfile) + 1);
-            writer.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.pProfile));
+            writer.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.pProfile + "\0"));
             writer.Write(in_pObject.HLSLFlags);
             writer.Write(in_pObject.FXFlags);
             UInt64 uipDevice = in_pObject.pDevice;

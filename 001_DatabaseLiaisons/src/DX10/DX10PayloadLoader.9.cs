@@ -93,11 +93,8 @@ namespace Database.Liaisons.DX10
             _Writer.Write ( _Temp );
 
             _Writer.Write ( _Obj.Return );
-            // The int length prefix counts the string bytes plus a two-byte terminator width, but
-            // only the string bytes are written after it. For example, "ab" gives a prefix of 6
-            // followed by 4 bytes. EncodeSize and the loader must agree with this convention.
             _Writer.Write ( Encoding.Unicode.GetByteCount ( _Obj.pFileName ) + 2 );
-            _Writer.Write ( System.Text.Encoding.Unicode.GetBytes ( _Obj.pFileName ));
+            _Writer.Write ( System.Text.Encoding.Unicode.GetBytes ( _Obj.pFileName + "\0" ));
 
             ulong _Temp2 = _Obj.ppErrors;
             _Writer.Write ( _Temp2 );
@@ -122,7 +119,7 @@ namespace Database.Liaisons.DX10
             // The ASCII prefix adds one byte for the terminator width. For example, "fx_4_0" gives
             // 7, followed by 6 bytes.
             _Writer.Write ( Encoding.ASCII.GetByteCount ( _Obj.pProfile ) + 1 );
-            _Writer.Write ( System.Text.Encoding.ASCII.GetBytes ( _Obj.pProfile ));
+            _Writer.Write ( System.Text.Encoding.ASCII.GetBytes ( _Obj.pProfile + "\0" ));
             _Writer.Write ( _Obj.HLSLFlags );
             _Writer.Write ( _Obj.FXFlags );
 
@@ -256,7 +253,7 @@ namespace Database.Liaisons.DX10
             // A null pSrcFileName makes GetByteCount throw, so an absent name has to be passed as
             // a string.
             _Writer.Write ( Encoding.ASCII.GetByteCount ( _Obj.pSrcFileName ) + 1 );
-            _Writer.Write ( System.Text.Encoding.ASCII.GetBytes ( _Obj.pSrcFileName ));
+            _Writer.Write ( System.Text.Encoding.ASCII.GetBytes ( _Obj.pSrcFileName + "\0" ));
             _Writer.Write ( _Obj.bpDefinesPtr );
             if ( _Obj.bpDefinesPtr )
             {
@@ -267,7 +264,7 @@ namespace Database.Liaisons.DX10
             _Writer.Write ( _Temp5 );
 
             _Writer.Write ( Encoding.ASCII.GetByteCount ( _Obj.pProfile ) + 1 );
-            _Writer.Write ( System.Text.Encoding.ASCII.GetBytes ( _Obj.pProfile ));
+            _Writer.Write ( System.Text.Encoding.ASCII.GetBytes ( _Obj.pProfile + "\0" ));
             _Writer.Write ( _Obj.HLSLFlags );
             _Writer.Write ( _Obj.FXFlags );
 
@@ -375,9 +372,9 @@ namespace Database.Liaisons.DX10
             // ASCII prefixes add one byte each. For example, "FX" followed by "a.fx" gives
             // prefixes 3 and 5.
             _Writer.Write ( Encoding.ASCII.GetByteCount ( _Obj.pResourceName ) + 1 );
-            _Writer.Write ( System.Text.Encoding.ASCII.GetBytes ( _Obj.pResourceName ));
+            _Writer.Write ( System.Text.Encoding.ASCII.GetBytes ( _Obj.pResourceName + "\0" ));
             _Writer.Write ( Encoding.ASCII.GetByteCount ( _Obj.pSrcFileName ) + 1 );
-            _Writer.Write ( System.Text.Encoding.ASCII.GetBytes ( _Obj.pSrcFileName ));
+            _Writer.Write ( System.Text.Encoding.ASCII.GetBytes ( _Obj.pSrcFileName + "\0" ));
 
             _Writer.Write ( _Obj.bpDefinesPtr );
             if ( _Obj.bpDefinesPtr )
@@ -389,7 +386,7 @@ namespace Database.Liaisons.DX10
             _Writer.Write ( _Temp5 );
 
             _Writer.Write ( Encoding.ASCII.GetByteCount ( _Obj.pProfile ) + 1 );
-            _Writer.Write ( System.Text.Encoding.ASCII.GetBytes ( _Obj.pProfile ));
+            _Writer.Write ( System.Text.Encoding.ASCII.GetBytes ( _Obj.pProfile + "\0" ));
             _Writer.Write ( _Obj.HLSLFlags );
             _Writer.Write ( _Obj.FXFlags );
 
@@ -495,9 +492,9 @@ namespace Database.Liaisons.DX10
             // Unicode prefixes add two bytes. For example, "RC" gives a prefix of 6 followed by 4
             // bytes.
             _Writer.Write ( Encoding.Unicode.GetByteCount ( _Obj.pResourceName ) + 2 );
-            _Writer.Write ( System.Text.Encoding.Unicode.GetBytes ( _Obj.pResourceName ));
+            _Writer.Write ( System.Text.Encoding.Unicode.GetBytes ( _Obj.pResourceName + "\0" ));
             _Writer.Write ( Encoding.Unicode.GetByteCount ( _Obj.pSrcFileName ) + 2 );
-            _Writer.Write ( System.Text.Encoding.Unicode.GetBytes ( _Obj.pSrcFileName ));
+            _Writer.Write ( System.Text.Encoding.Unicode.GetBytes ( _Obj.pSrcFileName + "\0" ));
 
             _Writer.Write ( _Obj.bpDefinesPtr );
             if ( _Obj.bpDefinesPtr )
@@ -510,7 +507,7 @@ namespace Database.Liaisons.DX10
 
             // The profile is ANSI even in this W record, matching the false flag in the loader.
             _Writer.Write ( Encoding.ASCII.GetByteCount ( _Obj.pProfile ) + 1 );
-            _Writer.Write ( System.Text.Encoding.ASCII.GetBytes ( _Obj.pProfile ));
+            _Writer.Write ( System.Text.Encoding.ASCII.GetBytes ( _Obj.pProfile + "\0" ));
             _Writer.Write ( _Obj.HLSLFlags );
             _Writer.Write ( _Obj.FXFlags );
 
@@ -586,7 +583,7 @@ namespace Database.Liaisons.DX10
 
             _Writer.Write ( _Obj.Return );
             _Writer.Write ( Encoding.ASCII.GetByteCount ( _Obj.pFileName ) + 1 );
-            _Writer.Write ( System.Text.Encoding.ASCII.GetBytes ( _Obj.pFileName ));
+            _Writer.Write ( System.Text.Encoding.ASCII.GetBytes ( _Obj.pFileName + "\0" ));
 
             _Writer.Write ( _Obj.bpDefinesPtr );
             if ( _Obj.bpDefinesPtr )
@@ -681,7 +678,7 @@ namespace Database.Liaisons.DX10
             // The prefix is the byte count plus two. For example, "s.fx" gives 8 + 2 = 10,
             // followed by 8 bytes.
             _Writer.Write ( Encoding.Unicode.GetByteCount ( _Obj.pFileName ) + 2 );
-            _Writer.Write ( System.Text.Encoding.Unicode.GetBytes ( _Obj.pFileName ));
+            _Writer.Write ( System.Text.Encoding.Unicode.GetBytes ( _Obj.pFileName + "\0" ));
 
             _Writer.Write ( _Obj.bpDefinesPtr );
             if ( _Obj.bpDefinesPtr )
@@ -789,7 +786,7 @@ namespace Database.Liaisons.DX10
             DX10PayloadLoader.EncodeArray ( _Writer, _Obj.pSrcData, count );
 
             _Writer.Write ( Encoding.ASCII.GetByteCount ( _Obj.pFileName ) + 1 );
-            _Writer.Write ( System.Text.Encoding.ASCII.GetBytes ( _Obj.pFileName ));
+            _Writer.Write ( System.Text.Encoding.ASCII.GetBytes ( _Obj.pFileName + "\0" ));
 
             _Writer.Write ( _Obj.bpDefinesPtr );
             if ( _Obj.bpDefinesPtr )
@@ -885,10 +882,10 @@ namespace Database.Liaisons.DX10
             _Writer.Write ( _Obj.hModule );
             // Each ANSI prefix adds one byte to the string length.
             _Writer.Write ( Encoding.ASCII.GetByteCount ( _Obj.pResourceName ) + 1 );
-            _Writer.Write ( System.Text.Encoding.ASCII.GetBytes ( _Obj.pResourceName ));
+            _Writer.Write ( System.Text.Encoding.ASCII.GetBytes ( _Obj.pResourceName + "\0" ));
 
             _Writer.Write ( Encoding.ASCII.GetByteCount ( _Obj.pSrcFileName ) + 1 );
-            _Writer.Write ( System.Text.Encoding.ASCII.GetBytes ( _Obj.pSrcFileName ));
+            _Writer.Write ( System.Text.Encoding.ASCII.GetBytes ( _Obj.pSrcFileName + "\0" ));
 
             _Writer.Write ( _Obj.bpDefinesPtr );
             if ( _Obj.bpDefinesPtr )
@@ -983,10 +980,10 @@ namespace Database.Liaisons.DX10
             _Writer.Write ( _Obj.hModule );
             // Each Unicode prefix adds two bytes to the string byte count.
             _Writer.Write ( Encoding.Unicode.GetByteCount ( _Obj.pResourceName ) + 2 );
-            _Writer.Write ( System.Text.Encoding.Unicode.GetBytes ( _Obj.pResourceName ));
+            _Writer.Write ( System.Text.Encoding.Unicode.GetBytes ( _Obj.pResourceName + "\0" ));
 
             _Writer.Write ( Encoding.Unicode.GetByteCount ( _Obj.pSrcFileName ) + 2 );
-            _Writer.Write ( System.Text.Encoding.Unicode.GetBytes ( _Obj.pSrcFileName ));
+            _Writer.Write ( System.Text.Encoding.Unicode.GetBytes ( _Obj.pSrcFileName + "\0" ));
 
             _Writer.Write ( _Obj.bpDefinesPtr );
             if ( _Obj.bpDefinesPtr )

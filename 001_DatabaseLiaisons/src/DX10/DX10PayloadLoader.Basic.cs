@@ -58,8 +58,6 @@ namespace Database.Liaisons.DX10
         public static void Load(ref string val, BinaryReader rdr, bool isWSTR)
         {
             Int32 len = 0;
-            // Only the wide path strips trailing NUL characters. The other path keeps any NULs
-            // that are inside the stored bytes.
             if (isWSTR)
             {
                 len = rdr.ReadInt32();
@@ -76,17 +74,14 @@ namespace Database.Liaisons.DX10
                 // strings stored in integer numbers, so if there is an 'extra' character, we need to read it out
                 if (len % 2 != 0)
                 {
-                    // With an odd count the last byte cannot complete a UTF-16 unit. It is read
-                    // separately and dropped, so the stream still advances by the full count: 7
-                    // stored bytes give 3 characters and skip 1 byte.
                     byte[] buffer1 = rdr.ReadBytes(len-1);
                     rdr.ReadByte();
-                    val = System.Text.Encoding.Unicode.GetString(buffer1);
+                    val = System.Text.Encoding.ASCII.GetString(buffer1);
                 }
                 else
                 {
                     byte[] buffer1 = rdr.ReadBytes(len);
-                    val = System.Text.Encoding.Unicode.GetString(buffer1);
+                    val = System.Text.Encoding.ASCII.GetString(buffer1).TrimEnd(new char[] { '\0' });
                 }
             }
 

@@ -36,9 +36,7 @@ namespace Database.Liaisons.DX10
 			// The length prefix is an Int32 holding the ASCII byte count plus one, so "abc" gives
 			// 4. A null pFileName makes GetByteCount throw ArgumentNullException.
 			l_BinWriter.Write(System.Text.Encoding.ASCII.GetByteCount(in_pObject.pFileName) + 1);
-			// Only the characters are written here, with no terminator byte. Characters outside
-			// ASCII are encoded as '?'.
-			l_BinWriter.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.pFileName));
+			l_BinWriter.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.pFileName + "\0"));
 			l_BinWriter.Write(in_pObject.pParentData);
 			// This presence flag is written even when false, so a reader must always consume one
 			// bool before deciding whether pBytes follows.
@@ -112,7 +110,7 @@ namespace Database.Liaisons.DX10
 			// The prefix counts one byte more than the characters written, so "warn" gives 5
 			// followed by 4 bytes.
 			l_BinWriter.Write(System.Text.Encoding.ASCII.GetByteCount(in_pObject.pDescription) + 1);
-			l_BinWriter.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.pDescription));
+			l_BinWriter.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.pDescription + "\0"));
                         return l_pData;
 		}
 
@@ -167,7 +165,7 @@ namespace Database.Liaisons.DX10
 			l_BinWriter.Write((UInt32)in_pObject.ID);
 			// A null pDescription throws here, before any string bytes are written.
 			l_BinWriter.Write(System.Text.Encoding.ASCII.GetByteCount(in_pObject.pDescription) + 1);
-			l_BinWriter.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.pDescription));
+			l_BinWriter.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.pDescription + "\0"));
                         return l_pData;
 		}
 

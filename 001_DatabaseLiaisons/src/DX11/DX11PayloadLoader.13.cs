@@ -253,13 +253,8 @@ namespace Database.Liaisons.DX11
 			{ UInt64 tVar = in_pObject.ParentId; tempBinaryWrite.Write(tVar); };
 			{ UInt64 tVar = in_pObject.ObjectId; tempBinaryWrite.Write(tVar); };
 			tempBinaryWrite.Write(in_pObject.Return);
-			// The length prefix counts the UTF-16 bytes of lpName plus 2, room for a terminator
-			// that is not itself written; "AB" gives a prefix of 6 followed by 4 bytes. The
-			// loader's Load call with the extra true argument has to agree with this layout.
 			tempBinaryWrite.Write(System.Text.Encoding.Unicode.GetByteCount(in_pObject.lpName)+2);
-			// Only the string bytes are written, without a terminator, so the stream holds 2 bytes
-			// fewer than the prefix claims.
-			tempBinaryWrite.Write(System.Text.Encoding.Unicode.GetBytes(in_pObject.lpName));
+			tempBinaryWrite.Write(System.Text.Encoding.Unicode.GetBytes(in_pObject.lpName + "\0"));
 			tempBinaryWrite.Write(in_pObject.dwDesiredAccess);
 			EncodeGUID(tempBinaryWrite, in_pObject.returnedInterface);
 			{ UInt64 tVar = in_pObject.ppResource; tempBinaryWrite.Write(tVar); };

@@ -724,7 +724,7 @@ namespace Database.Liaisons.DX11
 wrw.Write(System.Text.Encoding.Unicode.GetByteCount(in_pObject.wszName) + 2);
 // Only the UTF-16 bytes of the name follow the prefix. EncodeSize has to account for the prefix
 // and these bytes.
-wrw.Write(System.Text.Encoding.Unicode.GetBytes(in_pObject.wszName));
+wrw.Write(System.Text.Encoding.Unicode.GetBytes(in_pObject.wszName + "\0"));
             return outValue;
         }
 

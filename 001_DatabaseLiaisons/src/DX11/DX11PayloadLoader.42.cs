@@ -308,12 +308,8 @@ namespace Database.Liaisons.DX11
 
             writer.Write(in_pObject.Return);
             writer.Write(in_pObject.in_color);
-            // The prefix counts the UTF-16 bytes of the name plus 2 for a terminator that is never
-            // written, so "ab" gives a prefix of 6 but only 4 name bytes follow. The loader reads
-            // the name with a true flag after the color, and the prefix must keep matching
-            // whatever that flag makes it expect.
             writer.Write(Encoding.Unicode.GetByteCount(in_pObject.in_name) + 2);
-            writer.Write(Encoding.Unicode.GetBytes(in_pObject.in_name));
+            writer.Write(Encoding.Unicode.GetBytes(in_pObject.in_name + "\0"));
             return Out;
         }
 
@@ -361,7 +357,7 @@ namespace Database.Liaisons.DX11
             // begin-region encoder. A name "Draw" writes a prefix of 10 followed by 8 bytes, and a
             // null name throws before anything is written.
             writer.Write(Encoding.Unicode.GetByteCount(in_pObject.in_name) + 2);
-            writer.Write(Encoding.Unicode.GetBytes(in_pObject.in_name));
+            writer.Write(Encoding.Unicode.GetBytes(in_pObject.in_name + "\0"));
             return Out;
         }
 

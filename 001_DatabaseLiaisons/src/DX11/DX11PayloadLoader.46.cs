@@ -1314,6 +1314,7 @@ namespace Database.Liaisons.DX11
                     l_Size += sizeof(UInt32);
                     l_Size += sizeof(UInt32);
                     l_Size += sizeof(Byte);
+                    l_Size += 3;   // To be align at a 4 bytes boundary
                     return l_Size;
                 }
             }

@@ -553,11 +553,7 @@ namespace Database.Liaisons.DX11
                     length += sizeof (Byte);//bpDescPtr
                     if (bpDescPtr)
                     {
-                        // The size comes from a freshly built default descriptor, not from pDesc.
-                        // This means the encoded size cannot depend on what the captured
-                        // descriptor holds.
-                        D3D11_DEPTH_STENCIL_VIEW_DESC desc = new D3D11_DEPTH_STENCIL_VIEW_DESC();
-                        length += desc.EncodeSize; //X: pDesc
+                        length += pDesc.EncodeSize; //X: pDesc
                     }
                     return length;
                 }
@@ -1238,11 +1234,7 @@ namespace Database.Liaisons.DX11
                     length += sizeof (Byte);//bpDescPtr
                     if (bpDescPtr)
                     {
-                        // As in the GetDesc record, the size is taken from a default
-                        // D3D11_DEPTH_STENCIL_VIEW_DESC instance, so pDesc's contents do not
-                        // change the length.
-                        D3D11_DEPTH_STENCIL_VIEW_DESC desc = new D3D11_DEPTH_STENCIL_VIEW_DESC();
-                        length += desc.EncodeSize; //X: pDesc
+                        length += pDesc.EncodeSize; //X: pDesc
                     }
                     length += sizeof (UInt64); //P: ppDepthStencilView.
                     return length;

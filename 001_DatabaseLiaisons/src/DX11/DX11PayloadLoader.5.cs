@@ -35,7 +35,7 @@ namespace Database.Liaisons.DX11
             {
                 // Unicode must be a 2 byte aligned string
                 bw.Write((System.Text.Encoding.Unicode.GetByteCount(in_pObject.wszName) + 2));
-                bw.Write(System.Text.Encoding.Unicode.GetBytes(in_pObject.wszName));
+                bw.Write(System.Text.Encoding.Unicode.GetBytes(in_pObject.wszName + "\0"));
             }
 
 
@@ -130,7 +130,7 @@ namespace Database.Liaisons.DX11
             {
                 // Unicode must be a 2 byte aligned string
                 bw.Write((System.Text.Encoding.Unicode.GetByteCount(in_pObject.wszName) + 2));
-                bw.Write(System.Text.Encoding.Unicode.GetBytes(in_pObject.wszName));
+                bw.Write(System.Text.Encoding.Unicode.GetBytes(in_pObject.wszName + "\0"));
             }
 
 

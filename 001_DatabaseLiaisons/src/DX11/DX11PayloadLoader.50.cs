@@ -538,10 +538,7 @@ namespace Database.Liaisons.DX11
 
                     if (bpDescPtr)
                     {
-                        // EncodeSize is read from a new instance here, so the size added does not
-                        // depend on the recorded pDesc.
-                        D3D11_RENDER_TARGET_VIEW_DESC blah = new D3D11_RENDER_TARGET_VIEW_DESC();
-                        size += blah.EncodeSize;
+                        size += pDesc.EncodeSize;
                     }
 
                     size += 8;

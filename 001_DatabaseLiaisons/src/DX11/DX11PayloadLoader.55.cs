@@ -660,11 +660,7 @@ namespace Database.Liaisons.DX11 {
 					LocalSize += sizeof(byte); // ptr indicator
 					if (bpDescPtr)
 					{
-						// The descriptor size is taken from a fresh default instance, not from
-						// pDesc. This relies on every view descriptor encoding to the same number
-						// of bytes whatever its contents.
-						D3D11_RENDER_TARGET_VIEW_DESC temp = new D3D11_RENDER_TARGET_VIEW_DESC();
-						LocalSize += temp.EncodeSize; // pDesc
+						LocalSize += pDesc.EncodeSize; // pDesc
 					}
 					return LocalSize;
 				}
@@ -1236,10 +1232,7 @@ namespace Database.Liaisons.DX11 {
 					LocalSize += sizeof(UInt64); // m_Pointer
 					LocalSize += sizeof(UInt64); // m_ParentID
 					LocalSize += sizeof(UInt64); // m_ResourceID
-					// The size comes from a default instance and not from ViewDesc, so it holds
-					// only while the descriptor size does not depend on its contents.
-					D3D11_RENDER_TARGET_VIEW_DESC temp = new D3D11_RENDER_TARGET_VIEW_DESC();
-					LocalSize += temp.EncodeSize;
+					LocalSize += ViewDesc.EncodeSize;
 
 					return LocalSize;
 				}

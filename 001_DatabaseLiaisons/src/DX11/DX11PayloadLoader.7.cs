@@ -328,7 +328,7 @@ namespace Database.Liaisons.DX11
             Scribe.Write(UTF8Encoding.ASCII.GetByteCount(in_pObject.pClassTypeName)+1);
             // ASCII encoding gives one byte per char, so the prefix and the byte count stay in
             // step. Characters outside ASCII are replaced by '?'.
-            Scribe.Write(UTF8Encoding.ASCII.GetBytes(in_pObject.pClassTypeName));
+            Scribe.Write(UTF8Encoding.ASCII.GetBytes(in_pObject.pClassTypeName + "\0"));
             Scribe.Write(in_pObject.ConstantBufferOffset);
             Scribe.Write(in_pObject.ConstantVectorOffset);
             Scribe.Write(in_pObject.TextureOffset);
@@ -373,7 +373,7 @@ namespace Database.Liaisons.DX11
             // Same length-prefixed ASCII layout as the class type name in CREATECLASSINSTANCE. For
             // "Inst" it writes 5, followed by 4 bytes.
             Scribe.Write(UTF8Encoding.ASCII.GetByteCount(in_pObject.pClassInstanceName)+1);
-            Scribe.Write(UTF8Encoding.ASCII.GetBytes(in_pObject.pClassInstanceName));
+            Scribe.Write(UTF8Encoding.ASCII.GetBytes(in_pObject.pClassInstanceName + "\0"));
             Scribe.Write(in_pObject.InstanceIndex);
             ulong Theppinstance = in_pObject.ppInstance;
             Scribe.Write(Theppinstance);

@@ -63,16 +63,14 @@ namespace Database.Liaisons.DX11
             val = rdr.ReadUInt64();
         }
         /// <summary>
-        /// Every string is stored as a 32-bit byte count followed by that many bytes of UTF-16
-        /// text. The count is in bytes, not characters: 10 bytes hold 5 characters. A negative
+        /// Every string is stored as a 32-bit byte count followed by that many bytes, the
+        /// terminator included: UTF-16 text when isWSTR is set, ASCII text otherwise. A negative
         /// count makes ReadBytes throw, and a count past the end of the stream gives a shorter
         /// string rather than an error.
         /// </summary>
         public static void Load(ref string val, BinaryReader rdr, bool isWSTR)
         {
             Int32 len = 0;
-            // Only the wide path strips trailing NUL characters. The other path keeps any NULs
-            // that are inside the stored bytes.
             if (isWSTR)
             {
                 len = rdr.ReadInt32();
@@ -89,17 +87,14 @@ namespace Database.Liaisons.DX11
                 // strings stored in integer numbers, so if there is an 'extra' character, we need to read it out
                 if (len % 2 != 0)
                 {
-                    // With an odd count the last byte cannot complete a UTF-16 unit. It is read
-                    // separately and dropped, so the stream still advances by the full count: 7
-                    // stored bytes give 3 characters and skip 1 byte.
                     byte[] buffer1 = rdr.ReadBytes(len-1);
                     rdr.ReadByte();
-                    val = System.Text.Encoding.Unicode.GetString(buffer1);
+                    val = System.Text.Encoding.ASCII.GetString(buffer1);
                 }
                 else
                 {
                     byte[] buffer1 = rdr.ReadBytes(len);
-                    val = System.Text.Encoding.Unicode.GetString(buffer1);
+                    val = System.Text.Encoding.ASCII.GetString(buffer1).TrimEnd(new char[] { '\0' });
                 }
             }
 
