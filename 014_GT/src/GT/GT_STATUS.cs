@@ -1,0 +1,9 @@
+namespace GT
+{
+	/// <summary>
+	/// Server status reported through rpc_stub.RpcStatusHandler.
+	/// </summary>
+	public enum GT_STATUS
+	{
+	}
+}
