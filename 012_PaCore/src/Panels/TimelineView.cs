@@ -1110,10 +1110,10 @@ namespace PaCore.Panels
 		{
 			switch (in_Mode)
 			{
-				case PaCore.PaObjectModel.TRACK_SORT_MODE.NAME:
+				case TRACK_SORT_MODE.NAME:
 					SortTracks(new TrackCompareByName());
 					break;
-				case PaCore.PaObjectModel.TRACK_SORT_MODE.START_TIME:
+				case TRACK_SORT_MODE.START_TIME:
 					SortTracks(new TrackCompareByStartTime());
 					break;
 			}
@@ -2532,6 +2532,7 @@ namespace PaCore.Panels
 		private ContextSwitchMode m_ContextSwitchMode;
 
 		private static object m_DrawLock = new object();
+		public const int kRectangleHeight = 15;
 		private static Dictionary<ObjectColors, BrushAndPenCollection> s_coloredCollections =
 			new Dictionary<ObjectColors, BrushAndPenCollection>();
 		private System.Windows.Forms.Timer m_SampleTimer = new System.Windows.Forms.Timer();
