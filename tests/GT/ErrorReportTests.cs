@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using System.Xml;
 using GT;
 using Xunit;
@@ -34,6 +36,21 @@ namespace Tests.GT
             finally
             {
                 File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void DialogListsTheChainWithClassAndCode()
+        {
+            var rpc = new ManagedException(7, 80, "Connection failed", "rpc_stub\\rpc_core.cpp", 108);
+            var top = new ManagedException(MANAGED_ERROR_CLASS.IO, MANAGED_RETURN.FILE_OPEN_FAILED, "File Open Failed.", "", rpc);
+            using (var dlg = new ErrorReportDialog(top, ErrorReportDialog.ERROR_TYPE.WARNING, false))
+            {
+                TreeView tree = dlg.Controls.OfType<TreeView>().Single();
+                Assert.Equal(new[] { "File Open Failed.", "Connection failed" }, tree.Nodes.Cast<TreeNode>().Select(n => n.Text));
+                Assert.Equal(new[] { "Error class: System", "Error code: 80" }, tree.Nodes[1].Nodes.Cast<TreeNode>().Select(n => n.Text));
+                Assert.Equal("File Open Failed.", dlg.Controls.OfType<TextBox>().Single().Text);
+                Assert.EndsWith("Warning", dlg.Text);
             }
         }
 
