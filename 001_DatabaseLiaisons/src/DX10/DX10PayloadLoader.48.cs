@@ -3,6 +3,7 @@ using System.IO;
 using System.Text;
 using System.Linq;
 using System.Windows.Forms;
+using ThreeD;
  
 namespace Database.Liaisons.DX10
 {

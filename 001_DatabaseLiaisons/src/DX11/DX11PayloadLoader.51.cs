@@ -1,4 +1,5 @@
 using System;
+using ThreeD;
 
 namespace Database.Liaisons.DX11
 {

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using System.Drawing.Imaging;
+using ThreeD;
 namespace Database.Liaisons.DXGI
 {
     public partial class DXGIPayloadLoader

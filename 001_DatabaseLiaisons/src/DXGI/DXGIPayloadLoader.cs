@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using ThreeD;
 
 namespace Database.Liaisons.DXGI {
   public partial class DXGIPayloadLoader {
