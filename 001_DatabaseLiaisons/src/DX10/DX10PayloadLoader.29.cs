@@ -4,6 +4,7 @@ using System.Text;
 using System.CodeDom.Compiler;
 using System.Resources;
 using System.IO;
+using ThreeD.Graphics;
 
 using FrameMemoryObjectID = System.UInt32;
 
