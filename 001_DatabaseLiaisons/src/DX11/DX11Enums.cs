@@ -20,7 +20,7 @@ namespace Database.Liaisons.DX11
         }
 
         /// <summary>
-        /// Follows the Direct3D 10 resource numbers (DX10PayloadLoader.RESINFO_TYPE); the Direct3D 11
+        /// Resource record ids, the names LoadResource and EncodeResource switch on. Their captured
         /// numbers are not in this code base, so they run in order.
         /// </summary>
         public enum RESINFO_TYPE
