@@ -308,6 +308,8 @@ namespace Infragistics.Win.UltraWinTabbedMdi
                     m_Strip.Items.Add(t.Button);
             }
             m_Strip.Visible = m_Tabs.Count > 0;
+            // Docked last of the parent's top bars, the strip lies just above the MDI client.
+            m_Strip.BringToFront();
         }
 
         /// <summary>
