@@ -487,7 +487,7 @@ namespace PaCore.PaRoot
             
             if (m_Filename != null)
             {
-                GT.Tal.Trace.ManagedFileReader reader = new GT.Tal.Trace.ManagedFileReader(m_Filename);
+                GT.TraceAnalysis.Trace.ManagedFileReader reader = new GT.TraceAnalysis.Trace.ManagedFileReader(m_Filename);
 
                 // If we were given a filepos into the file, seek there so we can find the image trace.
                 if(0 != pos)
@@ -496,7 +496,7 @@ namespace PaCore.PaRoot
                 }
 
                 // get the image data
-                GT.Tal.Trace.TraceBuffer buffer = reader.NextTrace(GT.Tal.Trace.MANAGED_READ_MODE.MANAGED_READ_BLOCKING);
+                GT.TraceAnalysis.Trace.TraceBuffer buffer = reader.NextTrace(GT.TraceAnalysis.Trace.MANAGED_READ_MODE.MANAGED_READ_BLOCKING);
 
                 int loop_count = 0;
                 while (buffer != null)
@@ -510,15 +510,15 @@ namespace PaCore.PaRoot
                         loop_count = 0;
                     }
 
-                    if (buffer is GT.Tal.Trace.DataTraceBuffer)
+                    if (buffer is GT.TraceAnalysis.Trace.DataTraceBuffer)
                     {
-                        GT.Tal.Trace.ManagedCommand c = (buffer.EscapeCommand);
+                        GT.TraceAnalysis.Trace.ManagedCommand c = (buffer.EscapeCommand);
                         // The escape opcode is taken from argument -1 of the command; only the
                         // user-image opcode stops the scan.
                         GT.Tal.TAL_ESCAPE_OPCODE opcode = (GT.Tal.TAL_ESCAPE_OPCODE)c.GetArgAsU8(-1);
                         if (opcode == GT.Tal.TAL_ESCAPE_OPCODE.GPA_ESC_USER_IMAGE)
                         {
-                            GT.Tal.Trace.DataTraceBuffer dbuffer = buffer as GT.Tal.Trace.DataTraceBuffer;
+                            GT.TraceAnalysis.Trace.DataTraceBuffer dbuffer = buffer as GT.TraceAnalysis.Trace.DataTraceBuffer;
 
                             // construct a MemoryStream from the data
                             System.IO.MemoryStream ms = new System.IO.MemoryStream(dbuffer.Buffer);
@@ -545,7 +545,7 @@ namespace PaCore.PaRoot
                         }
                     }
 
-                    buffer = reader.NextTrace(GT.Tal.Trace.MANAGED_READ_MODE.MANAGED_READ_BLOCKING);
+                    buffer = reader.NextTrace(GT.TraceAnalysis.Trace.MANAGED_READ_MODE.MANAGED_READ_BLOCKING);
                 }
 
                 reader.Dispose();

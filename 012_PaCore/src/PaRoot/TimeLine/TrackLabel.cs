@@ -111,7 +111,7 @@ namespace PaCore.PaRoot.TimeLine
             {
                 (this.ClientArea as Control).MouseMove += new MouseEventHandler(TrackLabel_MouseMoveHandler);
                 (this.ClientArea as Control).MouseUp += new MouseEventHandler(TrackLabel_MouseUpHandler);
-                m_ParentTrack.BorderStyle = BorderStyle.Fixed3D;
+                m_ParentTrack.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             }
         }
 
@@ -143,7 +143,7 @@ namespace PaCore.PaRoot.TimeLine
             {
                 (this.ClientArea as Control).MouseMove -= new MouseEventHandler(TrackLabel_MouseMoveHandler);
                 (this.ClientArea as Control).MouseUp -= new MouseEventHandler(TrackLabel_MouseUpHandler);
-                m_ParentTrack.BorderStyle = BorderStyle.FixedSingle;
+                m_ParentTrack.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             }
         }
 

@@ -1,7 +1,6 @@
 using PaCore.Common;
-using PaCore.Panels;
 
-namespace PaCore.PaRoot.TimeLine
+namespace PaCore.Panels
 {
     /// <summary>The settings key prefix of the timeline's options, and their check at start.</summary>
     public static class TimelineViewSettings
