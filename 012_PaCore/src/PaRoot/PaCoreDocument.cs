@@ -515,8 +515,8 @@ namespace PaCore.PaRoot
                         GT.TraceAnalysis.Trace.ManagedCommand c = (buffer.EscapeCommand);
                         // The escape opcode is taken from argument -1 of the command; only the
                         // user-image opcode stops the scan.
-                        GT.Tal.TAL_ESCAPE_OPCODE opcode = (GT.Tal.TAL_ESCAPE_OPCODE)c.GetArgAsU8(-1);
-                        if (opcode == GT.Tal.TAL_ESCAPE_OPCODE.GPA_ESC_USER_IMAGE)
+                        GT.TraceAnalysis.TAL_ESCAPE_OPCODE opcode = (GT.TraceAnalysis.TAL_ESCAPE_OPCODE)c.GetArgAsU8(-1);
+                        if (opcode == GT.TraceAnalysis.TAL_ESCAPE_OPCODE.GPA_ESC_USER_IMAGE)
                         {
                             GT.TraceAnalysis.Trace.DataTraceBuffer dbuffer = buffer as GT.TraceAnalysis.Trace.DataTraceBuffer;
 
