@@ -6,7 +6,6 @@ using System.Resources;
 using System.IO;
 using ThreeD.Graphics;
 
-using Database.Trace;
 using FrameMemoryObjectID = System.UInt32;
 
 namespace Database.Liaisons.DX10
@@ -347,7 +346,7 @@ public static byte[] EncodeID3D10EFFECTCONSTANTBUFFER_GETANNOTATIONBYNAME(ID3D10
 	// the encoder, and GetByteCount throws on a null Name.
 	int u0 = System.Text.Encoding.ASCII.GetByteCount(in_pObject.Name) + 1;
 	stream.Write((int)u0);
-	stream.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.Name));
+	stream.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.Name + "\0"));
 	return ret;
 }
 public static ID3D10EFFECTCONSTANTBUFFER_GETCONSTANTBUFFER LoadID3D10EFFECTCONSTANTBUFFER_GETCONSTANTBUFFER(byte[] in_Data)
@@ -543,7 +542,7 @@ public static byte[] EncodeID3D10EFFECTCONSTANTBUFFER_GETMEMBERBYNAME(ID3D10EFFE
 	// explicitly. A member name "abc" is stored as the int 4 followed by three bytes.
 	int u0 = System.Text.Encoding.ASCII.GetByteCount(in_pObject.Name) + 1;
 	stream.Write((int)u0);
-	stream.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.Name));
+	stream.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.Name + "\0"));
 	return ret;
 }
 public static ID3D10EFFECTCONSTANTBUFFER_GETMEMBERBYSEMANTIC LoadID3D10EFFECTCONSTANTBUFFER_GETMEMBERBYSEMANTIC(byte[] in_Data)
@@ -581,7 +580,7 @@ public static byte[] EncodeID3D10EFFECTCONSTANTBUFFER_GETMEMBERBYSEMANTIC(ID3D10
 	// relies on the zeroed tail of the array sized by EncodeSize.
 	int u0 = System.Text.Encoding.ASCII.GetByteCount(in_pObject.Semantic) + 1;
 	stream.Write((int)u0);
-	stream.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.Semantic));
+	stream.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.Semantic + "\0"));
 	return ret;
 }
 public static ID3D10EFFECTCONSTANTBUFFER_GETPARENTCONSTANTBUFFER LoadID3D10EFFECTCONSTANTBUFFER_GETPARENTCONSTANTBUFFER(byte[] in_Data)

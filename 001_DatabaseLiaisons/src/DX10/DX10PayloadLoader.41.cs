@@ -2,9 +2,6 @@ using System;
 using System.Text;
 using System.Runtime.CompilerServices;
 using System.IO;
-using Framework.Managers;
-using gpaDX10;
-using FrameUtil;
 
 namespace Database.Liaisons.DX10
 {
@@ -59,7 +56,7 @@ namespace Database.Liaisons.DX10
 			l_Writer.Write(Encoding.ASCII.GetByteCount(in_pObject.Semantic) + 1);
 			// Encoding.ASCII replaces non-ASCII characters with '?', so a semantic containing them
 			// does not round-trip unchanged.
-			l_Writer.Write(Encoding.ASCII.GetBytes(in_pObject.Semantic));
+			l_Writer.Write(Encoding.ASCII.GetBytes(in_pObject.Semantic + "\0"));
 			return l_Data;
 		}
 

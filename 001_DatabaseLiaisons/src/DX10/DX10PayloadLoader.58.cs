@@ -1,23 +1,9 @@
 using System;
-using Arrays;
-using F = Database.Liaisons.DX10.DX10B.Framework;
 using System.IO;
 using System.Text;
-using Collections;
-using FrameElements;
-using Math;
-using Utilities;
 using ThreeD;
-using DFont;
-using DShader;
-using DSceneNode;
-using DModels;
-using DModelObjects;
-using DModelGeoms;
-using DModelNodes;
 using Database;
 using Database.Liaisons;
-using Database.Liaisons.Utilities;
 
 namespace Database.Liaisons.DX10
 {
@@ -172,7 +158,7 @@ namespace Database.Liaisons.DX10
 						// throw ArgumentNullException, and non-ASCII characters are encoded as
 						// '?'.
 						writer.Write (Encoding.ASCII.GetByteCount(in_pObject.Name) + 1);
-						writer.Write (Encoding.ASCII.GetBytes(in_pObject.Name));
+						writer.Write (Encoding.ASCII.GetBytes(in_pObject.Name + "\0"));
 
 
 
@@ -345,7 +331,7 @@ namespace Database.Liaisons.DX10
 						// This uses the same prefix rule as the other name encoders: byte count
 						// plus one, followed by the raw ASCII bytes.
 						writer.Write (Encoding.ASCII.GetByteCount(in_pObject.Name) + 1);
-						writer.Write (Encoding.ASCII.GetBytes(in_pObject.Name));
+						writer.Write (Encoding.ASCII.GetBytes(in_pObject.Name + "\0"));
 
 
 
@@ -661,7 +647,7 @@ namespace Database.Liaisons.DX10
 						// A length prefix of 1 means an empty name, because GetByteCount returns 0
 						// for it.
 						writer.Write (Encoding.ASCII.GetByteCount(in_pObject.Name) + 1);
-						writer.Write (Encoding.ASCII.GetBytes(in_pObject.Name));
+						writer.Write (Encoding.ASCII.GetBytes(in_pObject.Name + "\0"));
 
 
 

@@ -1,6 +1,5 @@
 using System;
 
-using Framework;
 using Microsoft.Win32;
 
 namespace Database.Liaisons.DX11
@@ -81,6 +80,7 @@ namespace Database.Liaisons.DX11
         /// </summary>
         public class PayloadObject
         {
+            public virtual UInt32 EncodeSize { get { return 0; } }
         }
         public class Resource : PayloadObject
         {
@@ -1314,6 +1314,7 @@ namespace Database.Liaisons.DX11
                     l_Size += sizeof(UInt32);
                     l_Size += sizeof(UInt32);
                     l_Size += sizeof(Byte);
+                    l_Size += 3;   // To be align at a 4 bytes boundary
                     return l_Size;
                 }
             }

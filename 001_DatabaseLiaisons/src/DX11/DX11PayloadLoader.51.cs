@@ -1,6 +1,5 @@
 using System;
 using ThreeD;
-using FrameDataManagedWrappers;
 
 namespace Database.Liaisons.DX11
 {
