@@ -31,11 +31,6 @@ namespace Tests.PaCoreTests
 
         public TraceDatabase()
         {
-            // xunit shadow-copies the assemblies; Mono looks for the parser's native symbol server
-            // beside the copy of PaCore.dll.
-            string so = Path.Combine(Path.GetDirectoryName(typeof(DBMain).Assembly.Location), "libsymbolserver.so");
-            if (!File.Exists(so))
-                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "libsymbolserver.so"), so);
             Directory.CreateDirectory(Dir);
             using (var writer = new ManagedFileWriter(Trace))
             using (var b = new CommandTraceBuffer(TAL_ESCAPE_OPCODE.TAL_ESCAPE_OPCODE_COMMAND))
