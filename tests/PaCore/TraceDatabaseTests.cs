@@ -103,6 +103,12 @@ namespace Tests.PaCoreTests
             db = m_Trace.Open(false, out parsed);
             Assert.False(parsed);
             db.Close(false);
+
+            ulong otherDate = (ulong)File.GetLastWriteTimeUtc(m_Trace.Trace).ToFileTimeUtc() + 1;
+            db = DBFactory.openDatabase(m_Trace.Db, otherDate, out parsed, false, null);
+            Assert.True(parsed);
+            db.Close(true);
+            Assert.False(File.Exists(m_Trace.Db));
         }
     }
 }

@@ -1,0 +1,30 @@
+using System.IO;
+using System.Linq;
+using PaCore.Logging;
+using Xunit;
+
+namespace Tests.PaCoreTests
+{
+    public class LoggingTests
+    {
+        [Fact]
+        public void LogListsBySeverityAndContextAndSaves()
+        {
+            LoggingEngine.ILogger logger = LoggingEngine.Singleton.CreateLoggingContext("LogTest");
+            logger.CreateSubContext("Parse").Warning("ID {0} not alive", 7);
+            logger.Error("broken");
+            logger.Message("hello");
+
+            LoggingEngine.LogFilter filter = LoggingEngine.Singleton.GetLogFilter();
+            var mine = filter.GetMessages(0, filter.Count, LoggingEngine.Severity.Warning, "LogTest");
+            Assert.Equal(new[] { "ID 7 not alive", "broken" }, mine.Select(m => m.Value).ToArray());
+            Assert.Equal("LogTest.Parse", mine[0].Context);
+            Assert.Empty(filter.GetMessages(0, filter.Count, LoggingEngine.Severity.Never, "LogTest"));
+
+            LoggingEngine.Singleton.SaveLogFile(LoggingEngine.Severity.Error, "LogTest");
+            string saved = File.ReadAllText(LoggingEngine.Singleton.LogFileName);
+            Assert.Contains("broken", saved);
+            Assert.DoesNotContain("hello", saved);
+        }
+    }
+}
