@@ -1709,8 +1709,8 @@ namespace syvoZa
 
                 Array.Copy(src.m_buf, srcoff, m_buf, dstoff, numPairs * m_sizeTKeyValue);
 
-                // The copy adds to the destination's count, so the callers write only at the end,
-                // or into space already opened with shiftRightBy.
+                // The copy adds to the destination's count, so a caller copying into space
+                // already opened with shiftRightBy sets the count back with resize.
                 m_numElements += numPairs;
             }
 
