@@ -57,7 +57,7 @@ namespace Tests.PaCoreTests
         public void RangeQueriesFindTasksAndMarkersOverlappingTheWindow()
         {
             Assert.Equal(new[] { "Inner", "Outer" }, Names(Range(Tasks, 1050, 1150)));
-            Assert.Equal(new[] { "Later" }, Names(Range(Tasks, 2500, 4000)));
+            Assert.Equal(new[] { "Later" }, Names(Range(Tasks, 2500, 3900)));
             Assert.Equal(new[] { "Mark" }, Names(Range(new HashSet<PaObjectType> { PaObjectType.Marker }, 0, 5000)));
         }
 
@@ -94,7 +94,7 @@ namespace Tests.PaCoreTests
             int count = 0;
             foreach (uint track in m_Db.GetTrackIds())
                 m_Db.SubsampleQuery(ref rows, ref count, 0, new[] { PaObjectType.Task }, track, 0, 1, 1000);
-            Assert.Equal(new[] { "Inner", "Later", "Outer" }, rows.Take(count).Select(r => r.Name).OrderBy(n => n).ToArray());
+            Assert.Equal(new[] { "Inner", "Itt", "Later", "Outer" }, rows.Take(count).Select(r => r.Name).OrderBy(n => n).ToArray());
             SubsampleRow inner = rows.First(r => r.Name == "Inner");
             Assert.Equal(1u, inner.Depth);
             Assert.Equal(0.0004, inner.EndTime - inner.StartTime, 9);

@@ -14,7 +14,7 @@ namespace Tests.PaCoreTests
     /// <summary>
     /// A trace written with the trace writer: one process (pid 100, clock 1 MHz) with one thread,
     /// ids 1 and 2 created at 900, tasks Outer [1000,2000] holding Inner [1100,1500] (parameter count = 7), Later [3000,3500] with Later depending on
-    /// Inner, and marker Mark at 1200.
+    /// Inner, marker Mark at 1200, and the ITT task Itt [4000,4200] named by string handle 5.
     /// </summary>
     public class TraceDatabase : IDisposable
     {
@@ -51,6 +51,10 @@ namespace Tests.PaCoreTests
                 Add(b, TAL_OPCODE.TAL_OPCODE_BEGIN_NAMED_TASK_WITH_ID, c => { c.SetArgAsU64(0, 3000); c.SetArgAsId(1, Id(2)); c.SetArgAsString(2, "Later"); });
                 Add(b, TAL_OPCODE.TAL_OPCODE_ADD_RELATION, c => { c.SetArgAsU8(-1, (byte)TAL_RELATION.TAL_RELATION_IS_DEPENDENT_ON); c.SetArgAsU64(0, 3000); c.SetArgAsId(1, Id(2)); c.SetArgAsId(2, Id(1)); });
                 Add(b, TAL_OPCODE.TAL_OPCODE_END_TASK, c => c.SetArgAsU64(0, 3500));
+                Add(b, TAL_OPCODE.ITT_ANNOTE_DOMAIN, c => { c.SetArgAsU64(0, 1); c.SetArgAsString(1, "domain"); });
+                Add(b, TAL_OPCODE.ITT_ANNOTE_STRING_HANDLE, c => { c.SetArgAsU64(0, 5); c.SetArgAsString(1, "Itt"); });
+                Add(b, TAL_OPCODE.ITT_OPCODE_TASK_BEGIN, c => { c.SetArgAsU64(0, 1); c.SetArgAsU64(3, 5); c.SetArgAsU64(4, 4000); });
+                Add(b, TAL_OPCODE.ITT_OPCODE_TASK_END, c => { c.SetArgAsU64(0, 1); c.SetArgAsU64(1, 4200); });
                 b.UpdatePayloadSize();
                 writer.WriteTrace(b);
             }
@@ -95,7 +99,7 @@ namespace Tests.PaCoreTests
             Assert.True(File.Exists(m_Trace.Db));
             TraceInfo info;
             Assert.True(db.GetTraceInfo(out info));
-            Assert.Equal(3UL, info.NumSWTasks);
+            Assert.Equal(4UL, info.NumSWTasks);
             Assert.Equal(1UL, info.NumMarkers);
             Assert.Equal(1000000UL, info.RawFrequency);
             db.Close(false);
