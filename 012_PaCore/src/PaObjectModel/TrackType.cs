@@ -19,5 +19,7 @@ namespace PaCore.PaObjectModel
         ThreadContextSwitch,
         None,
         Custom,
+        HardwareThread,
+        StateVisualization,
     }
 }

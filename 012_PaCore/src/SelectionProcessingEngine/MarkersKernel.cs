@@ -1,12 +1,10 @@
 using System.Collections.Generic;
 
 using PaCore.PaObjectModel;
-using PaCore.PaRoot.MainWindow;
 using PaCore.PaRoot.TimeLine;
 
 using GT;
 
-using bvs = syvoZa.GPASerializationWrap;
 using PaCore.DataBase;
 using PaCore.Panels;
 

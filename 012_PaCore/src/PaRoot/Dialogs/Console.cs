@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using static PaCore.Logging.LoggingEngine;
+using Message = PaCore.Logging.LoggingEngine.Message;
 using PaCore.PaObjectModel;
 
 namespace PaCore.PaRoot.Dialogs
