@@ -106,7 +106,7 @@ namespace PlatformAnalyzer
         public MainForm()
         {
             Point loc = new Point();
-            Size size = new Size();
+            Size size = new Size(1280, 1024);
 
             // Runs before InitializeComponent, which fills the recent-file list that
             // UpdateRecentFilesMenu reads below. It returns false when Ctrl is held at startup,
