@@ -12,13 +12,17 @@ namespace PaCore.PaRoot.TimeLine
         /// <summary>Width of the label column left of every track.</summary>
         public const int TrackLabelWidth = 150;
 
-        /// <summary>What a render pass may reuse from the previous one.</summary>
+        /// <summary>
+        /// What a render pass may reuse from the previous one. A full recompute is Recompute to the
+        /// timeline, RecomputeAll to the nested-rectangle tracks, FromScratch to the aggregates and
+        /// ReuseBackground to the overlapping-rectangle tracks.
+        /// </summary>
         public enum RenderAction
         {
-            FromScratch,
             Recompute,
-            RecomputeAll,
-            ReuseBackground,
+            RecomputeAll = Recompute,
+            FromScratch = Recompute,
+            ReuseBackground = Recompute,
             ReuseBackgroundThenRecompute,
             ReuseDetail,
             ReuseDetailThenRecompute
