@@ -52,7 +52,18 @@ namespace Infragistics.Win.Misc
             m_ClientArea.Owner = this;
             m_ClientArea.Dock = DockStyle.Fill;
             m_ClientArea.Margin = Padding.Empty;
+            m_ClientArea.Bounds = DisplayRectangle;
             base.Controls.Add(m_ClientArea);
+        }
+
+        /// <summary>
+        /// The client area follows the panel's size at once, also while the panel's layout is
+        /// suspended, so controls anchored in it are placed against its real size.
+        /// </summary>
+        protected override void OnClientSizeChanged(EventArgs e)
+        {
+            base.OnClientSizeChanged(e);
+            m_ClientArea.Bounds = DisplayRectangle;
         }
 
         public UltraPanelClientArea ClientArea { get { return m_ClientArea; } }
