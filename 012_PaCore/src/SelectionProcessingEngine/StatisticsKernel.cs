@@ -7,10 +7,12 @@ using PaCore.PaObjectModel;
 namespace PaCore.SelectionProcessingEngine
 {
     /// <summary>
-    /// Statistics of the selected tasks and queue tasks for the StatisticsPanel: count, wall time
-    /// (first start to last end), parallelized traced time (time covered by at least one task) and
-    /// untraced time (the rest of the wall time), serialized traced time (the sum of the traced
-    /// durations), utilization, and the average, extremes, deviation and variation of durations.
+    /// Statistics of the selected top-level tasks and queue tasks for the StatisticsPanel: count,
+    /// wall time (first start to last end), parallelized traced time (time covered by at least one
+    /// task) and untraced time (the rest of the wall time), serialized traced time (the durations,
+    /// end minus start, added up) and untraced time (the wall time they leave), utilization (the
+    /// covered share of the wall time), the average, extremes, deviation and variation of the
+    /// durations, and the same for the active (running) time the trace recorded for the tasks.
     /// </summary>
     class StatisticsKernel : SelectionProcessingKernel
     {
@@ -19,6 +21,7 @@ namespace PaCore.SelectionProcessingEngine
             public double Start;
             public double End;
             public double Duration;
+            public double Active;
         }
 
         protected List<Interval> m_Tasks = new List<Interval>();
@@ -46,8 +49,9 @@ namespace PaCore.SelectionProcessingEngine
 
         protected override void DoElementProcessing(key_DETAIL_OBJECT in_Key, data_DETAIL_OBJECT in_Data, addendum_DETAIL_OBJECT in_Addendum)
         {
-            Interval interval = new Interval { Start = in_Addendum.StartTime, End = in_Addendum.EndTime, Duration = in_Addendum.Duration };
-            if (in_Key.OBJECT_TYPE == dbTypeConverter.PaType2DbType(PaObjectType.Task))
+            Interval interval = new Interval { Start = in_Addendum.StartTime, End = in_Addendum.EndTime,
+                Duration = in_Addendum.EndTime - in_Addendum.StartTime, Active = in_Addendum.Duration };
+            if (in_Key.OBJECT_TYPE == dbTypeConverter.PaType2DbType(PaObjectType.Task) && in_Key.SUBTASK_DEPTH == 0)
             {
                 m_Tasks.Add(interval);
             }
@@ -92,18 +96,28 @@ namespace PaCore.SelectionProcessingEngine
             out double average, out double min, out double max, out double stdDev, out double cv)
         {
             count = in_Intervals.Count;
-            wallTime = covered = serialized = average = min = max = stdDev = cv = 0;
-            if (count == 0)
+            wallTime = covered = 0;
+            if (count > 0)
+            {
+                wallTime = in_Intervals.Max(i => i.End) - in_Intervals.Min(i => i.Start);
+                covered = CoveredTime(in_Intervals);
+            }
+            Spread(in_Intervals.Select(i => i.Duration).ToList(), out serialized, out average, out min, out max, out stdDev, out cv);
+        }
+
+        /// <summary>Sum, mean, extremes, standard deviation and coefficient of variation (as fractions).</summary>
+        internal static void Spread(List<double> in_Values, out double sum, out double average, out double min, out double max, out double stdDev, out double cv)
+        {
+            sum = average = min = max = stdDev = cv = 0;
+            if (in_Values.Count == 0)
                 return;
-            wallTime = in_Intervals.Max(i => i.End) - in_Intervals.Min(i => i.Start);
-            covered = CoveredTime(in_Intervals);
-            serialized = in_Intervals.Sum(i => i.Duration);
-            average = serialized / count;
-            min = in_Intervals.Min(i => i.Duration);
-            max = in_Intervals.Max(i => i.Duration);
+            sum = in_Values.Sum();
+            average = sum / in_Values.Count;
+            min = in_Values.Min();
+            max = in_Values.Max();
             double mean = average;
-            stdDev = Math.Sqrt(in_Intervals.Sum(i => (i.Duration - mean) * (i.Duration - mean)) / count);
-            cv = average > 0 ? 100.0 * stdDev / average : 0;
+            stdDev = Math.Sqrt(in_Values.Sum(v => (v - mean) * (v - mean)) / in_Values.Count);
+            cv = average > 0 ? stdDev / average : 0;
         }
 
         protected virtual void PopulateView()
@@ -122,7 +136,10 @@ namespace PaCore.SelectionProcessingEngine
             double wallTime, covered, serialized, average, min, max, stdDev, cv;
             Summarize(m_Tasks, out count, out wallTime, out covered, out serialized, out average, out min, out max, out stdDev, out cv);
             panel.AddTopLevelTaskData(count, wallTime, covered, wallTime - covered, serialized, Math.Max(0, wallTime - serialized),
-                wallTime > 0 ? 100.0 * serialized / wallTime : 0, average, min, max, stdDev, cv);
+                wallTime > 0 ? covered / wallTime : 0, average, min, max, stdDev, cv);
+            double totalActive, averageActive, minActive, maxActive, stdDevActive, cvActive;
+            Spread(m_Tasks.Select(i => i.Active).ToList(), out totalActive, out averageActive, out minActive, out maxActive, out stdDevActive, out cvActive);
+            panel.AddTopLevelTaskActiveData(totalActive, serialized > 0 ? totalActive / serialized : 0, minActive, maxActive, stdDevActive, cvActive);
 
             Summarize(m_QueueTasks, out count, out wallTime, out covered, out serialized, out average, out min, out max, out stdDev, out cv);
             panel.AddQueueTaskData(count, wallTime, covered, wallTime - covered, average, min, max, stdDev, cv);
