@@ -1,16 +1,19 @@
 using System;
 using System.Collections.Generic;
 using PaCore.PaObjectModel;
+using PaCore.Panels;
 
 namespace PaCore.SelectionProcessingEngine
 {
     /// <summary>
-    /// Collects the relations of the selected objects (what each depends on, precedes, continues,
-    /// ...) and shows them in a RelationsPanel: one row per object with its related objects under it.
+    /// Lists, for each selected object, the objects it is related to, grouped by relation type.
     /// </summary>
     class RelationsKernel : SelectionProcessingKernel
     {
-        const int MAX_OBJECTS = 2000;
+        public RelationsKernel(SelectionProcessingEngine in_Engine)
+            : base(in_Engine)
+        {
+        }
 
         protected struct ObjectRelations
         {
@@ -19,40 +22,38 @@ namespace PaCore.SelectionProcessingEngine
             public Dictionary<RelationType, List<RelationItem>> Relations;
         }
 
-        protected List<ObjectRelations> m_Relations = new List<ObjectRelations>();
-
-        public RelationsKernel(SelectionProcessingEngine in_Engine) : base(in_Engine) { }
+        protected List<ObjectRelations> m_RelationData = new List<ObjectRelations>();
 
         public override void Clear()
         {
-            m_Relations.Clear();
-            PopulateView();
+            this.m_RelationData.Clear();
+            this.PopulateView();
         }
 
         public override void Start()
         {
-            Panels.RelationsPanel panel = View as Panels.RelationsPanel;
-            if (panel != null)
+            if (this.View is RelationsPanel)
             {
-                panel.SetBusyState(true);
+                (this.View as RelationsPanel).SetBusyState(true);
             }
-            m_Relations.Clear();
+            this.m_RelationData.Clear();
         }
 
-        protected override void DoElementProcessing(DataBase.key_DETAIL_OBJECT in_Key, DataBase.data_DETAIL_OBJECT in_Data, addendum_DETAIL_OBJECT in_Addendum)
+        protected override void DoElementProcessing(DataBase.key_DETAIL_OBJECT in_Key, DataBase.data_DETAIL_OBJECT in_Data, SelectionProcessingKernel.addendum_DETAIL_OBJECT in_Addendum)
         {
-            if (m_Relations.Count >= MAX_OBJECTS)
-                return;
+            const int MAX_OBJECTS = 2000;
 
-            ObjectRelations item = new ObjectRelations();
-            Id sourceId;
-            item.Name = in_Data.NAME;
-            item.Id = in_Addendum.Id;
-            m_Engine.GetAllRelations(in_Data.PARSE_ID, out sourceId, out item.Relations);
-            // Objects without relations add nothing to the panel.
-            if (item.Relations != null && item.Relations.Count > 0)
+            if (this.m_RelationData.Count < MAX_OBJECTS + 1)
             {
-                m_Relations.Add(item);
+                ObjectRelations item = new ObjectRelations();
+                item.Name = in_Data.NAME;
+                Id sourceId;
+                m_Engine.GetAllRelations(in_Data.PARSE_ID, out sourceId, out item.Relations);
+                item.Id = (sourceId != null) ? sourceId : in_Addendum.Id;
+                if (item.Relations.Count > 0)
+                {
+                    m_RelationData.Add(item);
+                }
             }
         }
 
@@ -66,37 +67,42 @@ namespace PaCore.SelectionProcessingEngine
 
         protected virtual void PopulateView()
         {
-            if (View.InvokeRequired)
+            if (this.View == null)
             {
-                View.BeginInvoke(new GT.VoidCallback(PopulateView));
+                return;
+            }
+            if (this.View.InvokeRequired)
+            {
+                this.View.BeginInvoke(new GT.VoidCallback(this.PopulateView));
                 return;
             }
 
-            Panels.RelationsPanel panel = View as Panels.RelationsPanel;
-            if (panel == null)
-                return;
-
-            panel.Start();
-            foreach (ObjectRelations item in m_Relations)
+            RelationsPanel panel = this.View as RelationsPanel;
+            if (panel != null)
             {
-                panel.BeginRow();
-                panel.AddDataRow(m_Engine.StringFromStringHandle(item.Name), "", 0, 0, 0, "", item.Id);
-                foreach (KeyValuePair<RelationType, List<RelationItem>> relation in item.Relations)
+                panel.Start();
+                foreach (ObjectRelations item in this.m_RelationData)
                 {
-                    foreach (RelationItem related in relation.Value)
+                    panel.BeginRow();
+                    panel.AddDataRow(m_Engine.StringFromStringHandle(item.Name), "", 0, 0, 0, "", item.Id);
+                    foreach (KeyValuePair<RelationType, List<RelationItem>> relation in item.Relations)
                     {
-                        panel.BeginRow();
-                        panel.AddDataRow(m_Engine.StringFromStringHandle(related.Name), relation.Key.ToString(),
-                            related.WallTime, related.Start, related.End,
-                            m_Engine.StringFromStringHandle(related.SourceLocation), related.Id);
-                        panel.EndRow();
+                        foreach (RelationItem related in relation.Value)
+                        {
+                            panel.BeginRow();
+                            panel.AddDataRow(m_Engine.StringFromStringHandle(related.Name), relation.Key.ToString(),
+                                related.WallTime, related.Start, related.End,
+                                m_Engine.StringFromStringHandle(related.SourceLocation) ?? "", related.Id);
+                            panel.EndRow();
+                        }
                     }
+                    panel.EndRow();
                 }
-                panel.EndRow();
+                panel.Finish();
+                panel.SetBusyState(false);
             }
-            panel.Finish();
-            m_Relations.Clear();
-            panel.SetBusyState(false);
+
+            this.m_RelationData.Clear();
         }
     }
 }

@@ -3,31 +3,34 @@ using System.Collections.Generic;
 using System.Linq;
 using PaCore.DataBase;
 using PaCore.PaObjectModel;
+using PaCore.Panels;
 
 namespace PaCore.SelectionProcessingEngine
 {
     /// <summary>
-    /// Statistics of the selected top-level tasks and queue tasks for the StatisticsPanel: count,
-    /// wall time (first start to last end), parallelized traced time (time covered by at least one
-    /// task) and untraced time (the rest of the wall time), serialized traced time (the durations,
-    /// end minus start, added up) and untraced time (the wall time they leave), utilization (the
-    /// covered share of the wall time), the average, extremes, deviation and variation of the
-    /// durations, and the same for the active (running) time the trace recorded for the tasks.
+    /// Statistics of the selected top-level tasks and queue tasks. Wall time spans the first start
+    /// to the last end; serialized traced time is the time at least one task runs and serialized
+    /// untraced the rest of the wall time; parallelized traced time sums the task durations and
+    /// parallelized untraced time is what the tracks with tasks leave idle over the wall time;
+    /// utilization is serialized traced over wall time.
     /// </summary>
     class StatisticsKernel : SelectionProcessingKernel
     {
-        internal struct Interval
+        protected struct Interval
         {
             public double Start;
             public double End;
-            public double Duration;
             public double Active;
+            public uint TrackId;
         }
 
         protected List<Interval> m_Tasks = new List<Interval>();
         protected List<Interval> m_QueueTasks = new List<Interval>();
 
-        public StatisticsKernel(SelectionProcessingEngine in_Engine) : base(in_Engine) { }
+        public StatisticsKernel(SelectionProcessingEngine in_Engine)
+            : base(in_Engine)
+        {
+        }
 
         public override void Clear()
         {
@@ -38,7 +41,7 @@ namespace PaCore.SelectionProcessingEngine
 
         public override void Start()
         {
-            Panels.StatisticsPanel panel = View as Panels.StatisticsPanel;
+            StatisticsPanel panel = View as StatisticsPanel;
             if (panel != null)
             {
                 panel.SetBusyState(true);
@@ -49,9 +52,13 @@ namespace PaCore.SelectionProcessingEngine
 
         protected override void DoElementProcessing(key_DETAIL_OBJECT in_Key, data_DETAIL_OBJECT in_Data, addendum_DETAIL_OBJECT in_Addendum)
         {
-            Interval interval = new Interval { Start = in_Addendum.StartTime, End = in_Addendum.EndTime,
-                Duration = in_Addendum.EndTime - in_Addendum.StartTime, Active = in_Addendum.Duration };
-            if (in_Key.OBJECT_TYPE == dbTypeConverter.PaType2DbType(PaObjectType.Task) && in_Key.SUBTASK_DEPTH == 0)
+            Interval interval = new Interval();
+            interval.Start = in_Addendum.StartTime;
+            interval.End = in_Addendum.EndTime;
+            interval.Active = in_Addendum.Duration;
+            interval.TrackId = dbUtils.TrackId(in_Key.PID8, in_Key.TID8);
+
+            if (in_Key.OBJECT_TYPE == dbTypeConverter.PaType2DbType(PaObjectType.Task) && 0 == in_Key.SUBTASK_DEPTH)
             {
                 m_Tasks.Add(interval);
             }
@@ -69,80 +76,73 @@ namespace PaCore.SelectionProcessingEngine
             }
         }
 
-        /// <summary>Length of the union of the intervals.</summary>
-        internal static double CoveredTime(List<Interval> in_Intervals)
+        /// <summary>
+        /// Wall, serialized (union) and parallelized (summed) time of the intervals.
+        /// </summary>
+        protected static void Times(List<Interval> in_Intervals, out double wall, out double serialized, out double parallel, out double idle)
         {
-            double covered = 0, runStart = 0, runEnd = double.MinValue;
-            foreach (Interval i in in_Intervals.OrderBy(x => x.Start))
+            wall = serialized = parallel = idle = 0;
+            if (in_Intervals.Count == 0)
             {
-                if (i.Start > runEnd)
-                {
-                    if (runEnd > runStart)
-                        covered += runEnd - runStart;
-                    runStart = i.Start;
-                    runEnd = i.End;
-                }
-                else if (i.End > runEnd)
-                {
-                    runEnd = i.End;
-                }
-            }
-            if (runEnd > runStart)
-                covered += runEnd - runStart;
-            return covered;
-        }
-
-        internal static void Summarize(List<Interval> in_Intervals, out int count, out double wallTime, out double covered, out double serialized,
-            out double average, out double min, out double max, out double stdDev, out double cv)
-        {
-            count = in_Intervals.Count;
-            wallTime = covered = 0;
-            if (count > 0)
-            {
-                wallTime = in_Intervals.Max(i => i.End) - in_Intervals.Min(i => i.Start);
-                covered = CoveredTime(in_Intervals);
-            }
-            Spread(in_Intervals.Select(i => i.Duration).ToList(), out serialized, out average, out min, out max, out stdDev, out cv);
-        }
-
-        /// <summary>Sum, mean, extremes, standard deviation and coefficient of variation (as fractions).</summary>
-        internal static void Spread(List<double> in_Values, out double sum, out double average, out double min, out double max, out double stdDev, out double cv)
-        {
-            sum = average = min = max = stdDev = cv = 0;
-            if (in_Values.Count == 0)
                 return;
-            sum = in_Values.Sum();
-            average = sum / in_Values.Count;
-            min = in_Values.Min();
-            max = in_Values.Max();
+            }
+            wall = in_Intervals.Max(i => i.End) - in_Intervals.Min(i => i.Start);
+            double coveredEnd = double.MinValue;
+            foreach (Interval i in in_Intervals.OrderBy(i => i.Start))
+            {
+                parallel += i.End - i.Start;
+                if (i.End > coveredEnd)
+                {
+                    serialized += i.End - Math.Max(i.Start, coveredEnd);
+                    coveredEnd = i.End;
+                }
+            }
+            int tracks = in_Intervals.Select(i => i.TrackId).Distinct().Count();
+            idle = Math.Max(0, tracks * wall - parallel);
+        }
+
+        protected static void Spread(IEnumerable<double> in_Values, out double average, out double min, out double max, out double stdDev, out double cv)
+        {
+            List<double> values = in_Values.ToList();
+            average = min = max = stdDev = cv = 0;
+            if (values.Count == 0)
+            {
+                return;
+            }
+            average = values.Average();
+            min = values.Min();
+            max = values.Max();
             double mean = average;
-            stdDev = Math.Sqrt(in_Values.Sum(v => (v - mean) * (v - mean)) / in_Values.Count);
-            cv = average > 0 ? stdDev / average : 0;
+            stdDev = Math.Sqrt(values.Sum(v => (v - mean) * (v - mean)) / values.Count);
+            cv = (average > 0) ? stdDev / average : 0;
         }
 
         protected virtual void PopulateView()
         {
-            if (View.InvokeRequired)
+            StatisticsPanel panel = View as StatisticsPanel;
+            if (panel == null)
             {
-                View.BeginInvoke(new GT.VoidCallback(PopulateView));
+                return;
+            }
+            if (panel.InvokeRequired)
+            {
+                panel.BeginInvoke(new GT.VoidCallback(this.PopulateView));
                 return;
             }
 
-            Panels.StatisticsPanel panel = View as Panels.StatisticsPanel;
-            if (panel == null)
-                return;
+            double wall, serialized, parallel, idle, average, min, max, stdDev, cv;
+            Times(m_Tasks, out wall, out serialized, out parallel, out idle);
+            Spread(m_Tasks.Select(t => t.End - t.Start), out average, out min, out max, out stdDev, out cv);
+            panel.AddTopLevelTaskData(m_Tasks.Count, wall, parallel, idle, serialized, wall - serialized,
+                                      (wall > 0) ? serialized / wall : 0, average, min, max, stdDev, cv);
 
-            int count;
-            double wallTime, covered, serialized, average, min, max, stdDev, cv;
-            Summarize(m_Tasks, out count, out wallTime, out covered, out serialized, out average, out min, out max, out stdDev, out cv);
-            panel.AddTopLevelTaskData(count, wallTime, covered, wallTime - covered, serialized, Math.Max(0, wallTime - serialized),
-                wallTime > 0 ? covered / wallTime : 0, average, min, max, stdDev, cv);
-            double totalActive, averageActive, minActive, maxActive, stdDevActive, cvActive;
-            Spread(m_Tasks.Select(i => i.Active).ToList(), out totalActive, out averageActive, out minActive, out maxActive, out stdDevActive, out cvActive);
-            panel.AddTopLevelTaskActiveData(totalActive, serialized > 0 ? totalActive / serialized : 0, minActive, maxActive, stdDevActive, cvActive);
+            double totalActive = m_Tasks.Sum(t => t.Active);
+            Spread(m_Tasks.Select(t => t.Active), out average, out min, out max, out stdDev, out cv);
+            panel.AddTopLevelTaskActiveData(totalActive, (parallel > 0) ? totalActive / parallel : 0, min, max, stdDev, cv);
 
-            Summarize(m_QueueTasks, out count, out wallTime, out covered, out serialized, out average, out min, out max, out stdDev, out cv);
-            panel.AddQueueTaskData(count, wallTime, covered, wallTime - covered, average, min, max, stdDev, cv);
+            Times(m_QueueTasks, out wall, out serialized, out parallel, out idle);
+            Spread(m_QueueTasks.Select(t => t.End - t.Start), out average, out min, out max, out stdDev, out cv);
+            panel.AddQueueTaskData(m_QueueTasks.Count, wall, parallel, idle, average, min, max, stdDev, cv);
 
             panel.Clear();
             panel.DisplayStats();

@@ -1,58 +1,66 @@
+using PaCore.Panels;
+
 namespace PaCore.SelectionProcessingEngine
 {
     /// <summary>
-    /// Keeps the task group chart's highlighted bars in step with the selection: cleared while the
-    /// engine works, then set to the task groups the engine holds as selected.
+    /// Keeps the task group bar chart's selection in step with the engine: the chart clears its
+    /// selection when processing starts and asks the engine which groups are selected when it
+    /// ends.
     /// </summary>
     class TaskGroupBarsKernel : SelectionProcessingKernel
     {
-        public TaskGroupBarsKernel(SelectionProcessingEngine in_Engine) : base(in_Engine) { }
+        public TaskGroupBarsKernel(SelectionProcessingEngine in_Engine)
+            : base(in_Engine)
+        {
+        }
 
         public override void Clear()
         {
-            if (View.InvokeRequired)
+            BarChartPanel panel = this.View as BarChartPanel;
+            if (panel == null)
             {
-                View.BeginInvoke(new GT.VoidCallback(Clear));
                 return;
             }
-            Panels.BarChartPanel panel = View as Panels.BarChartPanel;
-            if (panel != null)
+            if (panel.InvokeRequired)
             {
-                panel.ResetSelection();
+                panel.BeginInvoke(new GT.VoidCallback(this.Clear));
+                return;
             }
+            panel.ResetSelection();
         }
 
         public override void Start()
         {
-            if (View.InvokeRequired)
+            BarChartPanel panel = this.View as BarChartPanel;
+            if (panel == null)
             {
-                View.BeginInvoke(new GT.VoidCallback(Start));
                 return;
             }
-            Panels.BarChartPanel panel = View as Panels.BarChartPanel;
-            if (panel != null)
+            if (panel.InvokeRequired)
             {
-                panel.SelectionProcessingStarted();
+                panel.BeginInvoke(new GT.VoidCallback(this.Start));
+                return;
             }
+            panel.SelectionProcessingStarted();
         }
 
-        protected override void DoElementProcessing(DataBase.key_DETAIL_OBJECT in_Key, DataBase.data_DETAIL_OBJECT in_Data, addendum_DETAIL_OBJECT in_Addendum)
+        protected override void DoElementProcessing(DataBase.key_DETAIL_OBJECT in_Key, DataBase.data_DETAIL_OBJECT in_Data, SelectionProcessingKernel.addendum_DETAIL_OBJECT in_Addendum)
         {
-            // The chart asks the engine about each of its groups when processing stops.
         }
 
         public override void Stop(bool in_RanToCompletion)
         {
-            if (View.InvokeRequired)
+            BarChartPanel panel = this.View as BarChartPanel;
+            if (panel == null || !in_RanToCompletion)
             {
-                View.BeginInvoke(new System.Action<bool>(Stop), in_RanToCompletion);
                 return;
             }
-            Panels.BarChartPanel panel = View as Panels.BarChartPanel;
-            if (panel != null)
+            if (panel.InvokeRequired)
             {
-                panel.SelectionProcessingStopped();
+                panel.BeginInvoke(new PAPanelView.VoidBoolDelegate(this.Stop), in_RanToCompletion);
+                return;
             }
+            panel.SelectionProcessingStopped();
         }
     }
 }
