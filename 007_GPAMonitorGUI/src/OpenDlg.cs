@@ -380,7 +380,7 @@ namespace GPAMonitorGUI
         {
             // Update checks are skipped in test mode so no dialogs appear during automated runs.
             if (s_testMode) return;
-            Program.m_SWUpdate.CheckForUpdates(SoftwareUpdate.GPA_APP.GPA_APP_Monitor, new SoftwareUpdate.NewVersionCheckCallback(SoftwareUpdateCallback));
+            Program.m_SWUpdate.CheckForUpdates(SoftwareUpdate.GPA_APP.MONITOR, new SoftwareUpdate.NewVersionCheckCallback(SoftwareUpdateCallback));
             Program.m_SWUpdate.CheckForDriverUpdates(new SoftwareUpdate.NewDriverVersionCheckCallback(DriverUpdateCallback));
 
             base.OnShown(e);
@@ -938,8 +938,8 @@ namespace GPAMonitorGUI
                 e.Graphics.DrawIcon(app_remove_img, e.Bounds);
                 return;
             }
-            e.SubItem.ForeColor = e.Item.ForeColor;
-            e.SubItem.Font = e.Item.Font;
+            if (e.SubItem.ForeColor != e.Item.ForeColor) e.SubItem.ForeColor = e.Item.ForeColor;
+            if (e.SubItem.Font != e.Item.Font) e.SubItem.Font = e.Item.Font;
             e.DrawDefault = true;
         }
 

@@ -64,3 +64,38 @@ int GlobalMemoryStatusEx(MEMORYSTATUSEX *status)
     status->ullAvailExtendedVirtual = 0;
     return 1;
 }
+
+/* user32: windows of other processes are not reachable from here; a null handle fails as on Windows. */
+int SetForegroundWindow(void *hWnd)
+{
+    return hWnd != NULL;
+}
+
+/* shell32: no shell icons here, so no icon handle is returned for any path (the caller then keeps
+   its default icon); user32 DestroyIcon accepts only a handle it could have made. */
+void *ExtractAssociatedIcon(void *hInst, const char *iconPath, uint16_t *iconIndex)
+{
+    (void)hInst;
+    (void)iconPath;
+    if (iconIndex != NULL)
+        *iconIndex = 0;
+    return NULL;
+}
+
+int DestroyIcon(void *hIcon)
+{
+    return hIcon != NULL;
+}
+
+/* WtsApi32: there are no terminal-services sessions to report; registering a window succeeds and
+   it simply never receives WM_WTSSESSION_CHANGE. */
+int WTSRegisterSessionNotification(void *hWnd, uint32_t dwFlags)
+{
+    (void)dwFlags;
+    return hWnd != NULL;
+}
+
+int WTSUnRegisterSessionNotification(void *hWnd)
+{
+    return hWnd != NULL;
+}
