@@ -1,0 +1,135 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using PaCore.DataBase;
+using PaCore.Panels;
+using PaCore.SelectionProcessingEngine;
+using PaCore.PaObjectModel;
+using PaCore.PaRoot;
+using RicherComponents.ControlsV4.RichTreeListNS;
+using Xunit;
+
+namespace Tests.PaCoreTests
+{
+    public class KernelTests : IClassFixture<TraceDatabase>
+    {
+        readonly TraceDatabase m_Trace;
+
+        public KernelTests(TraceDatabase trace)
+        {
+            m_Trace = trace;
+        }
+
+        static void Pump(Func<bool> done)
+        {
+            DateTime end = DateTime.Now.AddSeconds(15);
+            while (!done() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            Application.DoEvents();
+        }
+
+        static IEnumerable<Control> All(Control c)
+        {
+            return new[] { c }.Concat(c.Controls.Cast<Control>().SelectMany(All));
+        }
+
+        static void Rows(RTLTreeNodeCollection nodes, string indent, List<string> rows)
+        {
+            foreach (RTLTreeNode node in nodes)
+            {
+                rows.Add(indent + string.Join("|", node.SubItems.Cast<RTLSubItem>().Select(s => s.Text)));
+                Rows(node.Nodes, indent + " ", rows);
+            }
+        }
+
+        /// <summary>
+        /// What a panel shows: tree rows (indented one space per level) or list rows, cells joined by '|'.
+        /// </summary>
+        static List<string> Shown(PAPanelView view)
+        {
+            var rows = new List<string>();
+            foreach (Control c in All(view))
+            {
+                var tree = c as RichTreeList;
+                if (tree != null)
+                    Rows(tree.Nodes, "", rows);
+                else if (c is ListView)
+                    rows.AddRange(((ListView)c).Items.Cast<ListViewItem>().Select(i => string.Join("|", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text))));
+            }
+            return rows;
+        }
+
+        static string[] Panel(PaCoreDocument doc, string key, params string[] expected)
+        {
+            PAPanelView view = doc.PanelManager.GetPanelsList().Single(p => p.Key == key).View;
+            Pump(() => expected == null ? Shown(view).Count > 0 : Shown(view).SequenceEqual(expected));
+            return Shown(view).ToArray();
+        }
+
+        [Fact]
+        public void EachKernelFillsItsPanelWithTheSelectedItems()
+        {
+            bool parsed;
+            m_Trace.Open(false, out parsed).Close(false);
+
+            PaRoot.Startup(e => { throw e; }, true);
+            var form = new Form { IsMdiContainer = true, Size = new Size(1200, 900) };
+            form.CreateControl();
+            var root = new PaRoot { RootControl = form, MenuStrip = new MenuStrip(), ToolStrip = new ToolStrip() };
+            root.CreateCoreDocumentManager();
+            PaCoreDocument doc = null;
+            try
+            {
+                Assert.True(root.DocumentManager.CreateNewDocument(m_Trace.Trace));
+                doc = root.DocumentManager.CurrentDocument;
+                foreach (PAPanel panel in doc.PanelManager.GetPanelsList())
+                    panel.View.InitializeView();
+                TimelineView timeline = All(doc.MdiForm).OfType<TimelineView>().Single();
+
+                doc.SelectionProcessingEngine.SelectionSetAll();
+                string[] summary = { "Task|1.7000|100.00|0.00|4|", " Outer|1.0000|58.82|0.00|1|", "  Inner|0.4000|23.53|0.00|1|", " Later|0.5000|29.41|0.00|1|", " Itt|0.2000|11.76|0.00|1|",
+                                     "Marker|0.0000|100.00|0.00|1|", " Mark|0.0000|0.00|0.00|1|" };
+                Assert.Equal(summary, Panel(doc, "PAViewSummary", summary));
+                string[] tasks = { "Outer|0.0000|1.0000|1.0000|0.0000|", " Inner|0.1000|0.5000|0.4000|0.0000|", "Later|2.0000|2.5000|0.5000|0.0000|", "Itt|3.0000|3.2000|0.2000|0.0000|" };
+                Assert.Equal(tasks, Panel(doc, "PAViewTasks", tasks));
+                Assert.Equal(new[] { "Mark|0.2000" }, Panel(doc, "PAViewMarkers", "Mark|0.2000"));
+                string[] stats = Panel(doc, "PAViewStatistics", null);
+                Assert.Contains("Count|3|tasks", stats);
+                Assert.Contains("Wall Time:|3.2000|ms", stats);
+                Assert.Contains("Serialized Untraced Time:|1.5000|ms", stats);
+                Assert.Contains("Utilization:|53.13|%", stats);
+                double min, max;
+                Assert.True(timeline.SelectionExists(out min, out max));
+                Assert.Equal(0.0032, max - min, 9);
+
+                var ranges = ((DBMain)doc.Database).GetTrackIds().Select(t => new RectangleSelectionRange { TrackId = t, StartTime = 0.0001, EndTime = 0.0021, MinDepth = 0, MaxDepth = 10 }).ToList();
+                doc.SelectionProcessingEngine.SelectionSet(ranges, ranges.Select(r => new HashSet<PaObjectType> { PaObjectType.Task }).ToList(), true);
+                string[] relations = { "Inner||0.0000|0.0000|0.0000|", " Later|IsPredecessorTo|0.5000|2.0000|2.5000|" };
+                Assert.Equal(relations, Panel(doc, "PAViewRelations", relations));
+                Assert.Equal(new[] { "Inner|", " count|7" }, Panel(doc, "PAViewMetadata", "Inner|", " count|7"));
+                Assert.Empty(Panel(doc, "PAViewMarkers"));
+                Assert.True(timeline.SelectionExists(out min, out max));
+                Assert.Equal(0.0004, max - min, 9);
+
+                object find = typeof(PanelManager).GetMethod("GetFindPanel", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(doc.PanelManager, null);
+                string later = "Later|2.0000|2.5000|0.5000|0.0000|";
+                foreach (string[] found in new[] { new[] { later }, new string[0], new[] { later } })
+                {
+                    find.GetType().GetMethod("FindNext").Invoke(find, new object[] { "Later" });
+                    Assert.Equal(found, Panel(doc, "PAViewTasks", found));
+                }
+            }
+            finally
+            {
+                if (doc != null)
+                    root.DocumentManager.DestroyCurrentDocument();
+                form.Dispose();
+            }
+        }
+    }
+}
