@@ -336,7 +336,7 @@ namespace PlatformAnalyzer
             SoftwareUpdate update = new SoftwareUpdate();
             // The callback may run off the UI thread, so showing the update list is marshalled
             // back with BeginInvoke.
-            update.CheckForUpdates(SoftwareUpdate.GPA_APP.PA, delegate(bool found) 
+            update.CheckForUpdates(SoftwareUpdate.GPA_APP.PLATFORM_ANALYZER, delegate(bool found) 
                 {
                     if (found)
                     {

@@ -1,0 +1,128 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using PaCore.PaObjectModel;
+using PaCore.Panels;
+using PaCore.PaRoot;
+using Xunit;
+using PaRootClass = PaCore.PaRoot.PaRoot;
+
+namespace Tests.PlatformAnalyzer
+{
+    /// <summary>The program's main window driven in this process, as its menus drive it.</summary>
+    public class MainFormTests
+    {
+        static Exception s_Unhandled;
+        static readonly Type MainFormType = typeof(global::PlatformAnalyzer.AboutDialog).Assembly.GetType("PlatformAnalyzer.MainForm");
+
+        internal static Form NewMainForm()
+        {
+            // As Program.Main does before it builds the window; smoke-test mode keeps prompts away.
+            // The handlers are process-wide; only failures of the program's own code are kept.
+            PaRootClass.Startup(ex => { if (ex.ToString().Contains("PaCore.") || ex.ToString().Contains("PlatformAnalyzer.")) s_Unhandled = ex; }, true);
+            var form = (Form)Activator.CreateInstance(MainFormType);
+            form.Show();
+            return form;
+        }
+
+        internal static PaRootClass Root(Form form)
+        {
+            return (PaRootClass)MainFormType.GetField("m_PA", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        internal static void Click(Form form, string handler)
+        {
+            MainFormType.GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
+        }
+
+        internal static bool PumpUntil(Func<bool> done, int milliseconds = 20000)
+        {
+            var watch = Stopwatch.StartNew();
+            while (!done() && watch.ElapsedMilliseconds < milliseconds)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            return done();
+        }
+
+        internal static PAPanelView Panel(PaRootClass pa, string name)
+        {
+            foreach (PAPanel panel in pa.DocumentManager.CurrentDocument.PanelManager.GetPanelsList())
+            {
+                if (panel.View.Name == name)
+                    return panel.View;
+            }
+            return null;
+        }
+
+        internal static int Rows(PAPanelView panel)
+        {
+            object tree = typeof(DataTreePanel).GetField("m_PATree", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(panel);
+            Control list = ((PATree)tree).GetControl();
+            return ((RicherComponents.ControlsV4.RichTreeListNS.RichTreeList)list).AllNodes.Count;
+        }
+
+        [Fact]
+        public void ATraceOpensIntoTheTimelineAndTheSelectionFillsThePanels()
+        {
+            using (var trace = new DemoTrace())
+            using (Form form = NewMainForm())
+            {
+                MainFormType.GetMethod("LoadFile").Invoke(form, new object[] { trace.Path });
+                PaRootClass pa = Root(form);
+                Assert.Equal(1, pa.DocumentManager.NumDocuments());
+
+                var timeline = (TimelineView)pa.DocumentManager.CurrentDocument.PanelManager.CenterStagePanel.Controls[0];
+                // The aggregate track and one track per thread.
+                Assert.Equal(3, timeline.NumTracks);
+                Assert.True(PumpUntil(() => timeline.RenderComplete));
+
+                PAPanelView summary = Panel(pa, "Summary");
+                Assert.Equal(0, Rows(summary));
+                // What a drag over the whole trace selects: every task and marker of every track.
+                var ranges = timeline.GetTimeBoundedRanges(timeline.StartTime, timeline.EndTime);
+                var types = new List<HashSet<PaObjectType>>();
+                foreach (var range in ranges)
+                    types.Add(new HashSet<PaObjectType> { PaObjectType.Task, PaObjectType.Marker });
+                pa.DocumentManager.CurrentDocument.SelectionProcessingEngine.SelectionSet(ranges, types, false);
+                // Task (Frame: Update, Render; Worker: Job, Render) and Marker (Mark).
+                Assert.True(PumpUntil(() => Rows(summary) == 9));
+                var statistics = (ListView)Panel(pa, "Statistics").Controls[0];
+                Assert.True(PumpUntil(() => statistics.Items.Count > 0));
+                Assert.Equal("Top Level Tasks", statistics.Items[0].Text);
+                Assert.Equal("16", statistics.Items[1].SubItems[1].Text);
+
+                Click(form, "closeToolStripMenuItem_Click");
+                Assert.Equal(0, pa.DocumentManager.NumDocuments());
+                Assert.Null(s_Unhandled);
+            }
+        }
+
+        [Fact]
+        public void AClosedPanelIsKeptInTheSavedLayoutAndResetLayoutBringsItBack()
+        {
+            using (var trace = new DemoTrace())
+            using (Form form = NewMainForm())
+            {
+                MainFormType.GetMethod("LoadFile").Invoke(form, new object[] { trace.Path });
+                PanelManager manager = Root(form).DocumentManager.CurrentDocument.PanelManager;
+                PAPanel markers = manager.GetPanelsList().Find(p => p.View.Name == "Markers");
+                Assert.NotNull(((TabPage)markers.View.Parent).Parent);
+
+                // As the Panels menu hides it; the dock manager saves the layout when a pane closes.
+                typeof(PanelManager).GetMethod("HidePanel", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(manager, new object[] { markers });
+                Assert.Null(((TabPage)markers.View.Parent).Parent);
+                string layout = File.ReadAllText(global::GT.Utility.GetIGPADocsPath() + "\\PA_docksetting.xml");
+                Assert.Contains("key=\"PAViewMarkers\" type=\"DockableControlPane\" width=\"0\" height=\"0\" closed=\"true\"", layout);
+
+                manager.ResetLayout();
+                Assert.NotNull(((TabPage)markers.View.Parent).Parent);
+                Click(form, "closeToolStripMenuItem_Click");
+            }
+        }
+    }
+}

@@ -1,0 +1,91 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Threading;
+using Xunit;
+
+namespace Tests.PlatformAnalyzer
+{
+    /// <summary>The program run as a person runs it: mono PlatformAnalyzer.exe [switches] [trace].</summary>
+    public class ProgramTests
+    {
+        static Process Start(string args)
+        {
+            var psi = new ProcessStartInfo("mono", "PlatformAnalyzer.exe " + args)
+            {
+                WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory,
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+                RedirectStandardError = true,
+            };
+            psi.EnvironmentVariables["MONO_IOMAP"] = "all";
+            return Process.Start(psi);
+        }
+
+        static int Run(string args, out string output)
+        {
+            using (Process p = Start(args))
+            {
+                output = p.StandardOutput.ReadToEnd();
+                Assert.True(p.WaitForExit(60000));
+                return p.ExitCode;
+            }
+        }
+
+        static bool WaitFor(Func<bool> done, int milliseconds)
+        {
+            var watch = Stopwatch.StartNew();
+            while (!done() && watch.ElapsedMilliseconds < milliseconds)
+                Thread.Sleep(100);
+            return done();
+        }
+
+        [Fact]
+        public void HelpListsTheSwitchesAndABadSwitchFails()
+        {
+            string output;
+            Assert.Equal(0, Run("-help", out output));
+            Assert.Contains("-smoke_test", output);
+            Assert.Contains("-help", output);
+
+            Assert.Equal(255, Run("-no_such_switch", out output));
+            Assert.Contains("-no_such_switch", output);
+        }
+
+        [Fact]
+        public void SmokeTestOpensTheTraceAndExits()
+        {
+            using (var trace = new DemoTrace())
+            {
+                string output;
+                Assert.Equal(0, Run("-smoke_test \"" + trace.Path + "\"", out output));
+                Assert.True(File.Exists(Path.ChangeExtension(trace.Path, ".gpa_trace_db")));
+            }
+        }
+
+        [Fact]
+        public void ASecondStartHandsItsTraceToTheRunningCopy()
+        {
+            using (var first = new DemoTrace())
+            using (var second = new DemoTrace())
+            using (Process running = Start("\"" + first.Path + "\""))
+            {
+                try
+                {
+                    Assert.True(WaitFor(() => File.Exists(Path.ChangeExtension(first.Path, ".gpa_trace_db")), 30000));
+                    string output;
+                    Assert.Equal(0, Run("\"" + second.Path + "\"", out output));
+                    // Only the running copy opens traces, and it builds the second one's database.
+                    Assert.True(WaitFor(() => File.Exists(Path.ChangeExtension(second.Path, ".gpa_trace_db")), 30000));
+                    Assert.False(running.HasExited);
+                }
+                finally
+                {
+                    if (!running.HasExited)
+                        running.Kill();
+                    running.WaitForExit(10000);
+                }
+            }
+        }
+    }
+}
