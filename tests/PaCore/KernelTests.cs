@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using GT.TraceAnalysis;
+using GT.TraceAnalysis.Trace;
 using PaCore.DataBase;
 using PaCore.Panels;
 using PaCore.SelectionProcessingEngine;
@@ -22,7 +24,7 @@ namespace Tests.PaCoreTests
             m_Trace = trace;
         }
 
-        static void Pump(Func<bool> done)
+        internal static void Pump(Func<bool> done)
         {
             DateTime end = DateTime.Now.AddSeconds(15);
             while (!done() && DateTime.Now < end)
@@ -33,7 +35,7 @@ namespace Tests.PaCoreTests
             Application.DoEvents();
         }
 
-        static IEnumerable<Control> All(Control c)
+        internal static IEnumerable<Control> All(Control c)
         {
             return new[] { c }.Concat(c.Controls.Cast<Control>().SelectMany(All));
         }
@@ -71,24 +73,40 @@ namespace Tests.PaCoreTests
             return Shown(view).ToArray();
         }
 
-        [Fact]
-        public void EachKernelFillsItsPanelWithTheSelectedItems()
+        /// <summary>
+        /// Opens the trace as the program does (its database is built and current, so no progress dialog shows)
+        /// and initializes the panel views; the kernels join the engine when their panels are created.
+        /// </summary>
+        internal static PaCoreDocument Document(TraceDatabase trace)
         {
             bool parsed;
-            m_Trace.Open(false, out parsed).Close(false);
+            trace.Open(false, out parsed).Close(false);
 
             PaRoot.Startup(e => { throw e; }, true);
             var form = new Form { IsMdiContainer = true, Size = new Size(1200, 900) };
             form.CreateControl();
             var root = new PaRoot { RootControl = form, MenuStrip = new MenuStrip(), ToolStrip = new ToolStrip() };
             root.CreateCoreDocumentManager();
-            PaCoreDocument doc = null;
+            Assert.True(root.DocumentManager.CreateNewDocument(trace.Trace));
+            PaCoreDocument doc = root.DocumentManager.CurrentDocument;
+            foreach (PAPanel panel in doc.PanelManager.GetPanelsList())
+                panel.View.InitializeView();
+            return doc;
+        }
+
+        internal static void Close(PaCoreDocument doc)
+        {
+            Form form = doc.RootContainer;
+            doc.Exit();
+            form.Dispose();
+        }
+
+        [Fact]
+        public void EachKernelFillsItsPanelWithTheSelectedItems()
+        {
+            PaCoreDocument doc = Document(m_Trace);
             try
             {
-                Assert.True(root.DocumentManager.CreateNewDocument(m_Trace.Trace));
-                doc = root.DocumentManager.CurrentDocument;
-                foreach (PAPanel panel in doc.PanelManager.GetPanelsList())
-                    panel.View.InitializeView();
                 TimelineView timeline = All(doc.MdiForm).OfType<TimelineView>().Single();
 
                 doc.SelectionProcessingEngine.SelectionSetAll();
@@ -126,9 +144,81 @@ namespace Tests.PaCoreTests
             }
             finally
             {
-                if (doc != null)
-                    root.DocumentManager.DestroyCurrentDocument();
-                form.Dispose();
+                Close(doc);
+            }
+        }
+    }
+
+    /// <summary>
+    /// The fixture's trace rewritten with two task groups (virtual tasks) each holding one task:
+    /// GroupA [1000,2000] holds WorkA [1100,1500], GroupB [3000,4000] holds WorkB [3100,3500].
+    /// </summary>
+    public class GroupTrace : TraceDatabase
+    {
+        static void Add(CommandTraceBuffer b, TAL_OPCODE op, Action<ManagedCommand> args)
+        {
+            using (var c = new ManagedCommand(op)) { args(c); b.AddCommand(c); }
+        }
+
+        static ID Id(ulong lo) { var id = new ID(); id.lo = lo; return id; }
+
+        public GroupTrace()
+        {
+            using (var writer = new ManagedFileWriter(Trace))
+            using (var b = new CommandTraceBuffer(TAL_ESCAPE_OPCODE.TAL_ESCAPE_OPCODE_COMMAND))
+            {
+                Add(b, TAL_OPCODE.TAL_ANNOTE_VERSION, c => c.SetArgAsU32(0, 10));
+                Add(b, TAL_OPCODE.TAL_ANNOTE_MASTERPROCESS, c => c.SetArgAsU64(0, 100));
+                Add(b, TAL_OPCODE.TAL_ANNOTE_CLOCKPARAMS_ID, c => { c.SetArgAsU64(0, 100); c.SetArgAsU64(1, 0); c.SetArgAsU64(2, 1000000); c.SetArgAsString(3, "tsc"); });
+                Add(b, TAL_OPCODE.TAL_ANNOTE_THREADID, c => c.SetArgAsU64(0, 1));
+                foreach (ulong g in new ulong[] { 0, 2000 })
+                {
+                    string n = g == 0 ? "A" : "B";
+                    ulong group = 10 + g, task = 11 + g;
+                    Add(b, TAL_OPCODE.TAL_OPCODE_ID_CREATED, c => { c.SetArgAsU64(0, 900 + g); c.SetArgAsId(1, Id(group)); });
+                    Add(b, TAL_OPCODE.TAL_OPCODE_ID_CREATED, c => { c.SetArgAsU64(0, 900 + g); c.SetArgAsId(1, Id(task)); });
+                    Add(b, TAL_OPCODE.TAL_OPCODE_BEGIN_NAMED_VIRTUAL_TASK_WITH_ID, c => { c.SetArgAsU64(0, 1000 + g); c.SetArgAsId(1, Id(group)); c.SetArgAsString(2, "Group" + n); });
+                    Add(b, TAL_OPCODE.TAL_OPCODE_BEGIN_NAMED_TASK_WITH_ID, c => { c.SetArgAsU64(0, 1100 + g); c.SetArgAsId(1, Id(task)); c.SetArgAsString(2, "Work" + n); });
+                    Add(b, TAL_OPCODE.TAL_OPCODE_ADD_RELATION, c => { c.SetArgAsU8(-1, (byte)TAL_RELATION.TAL_RELATION_IS_CHILD_OF); c.SetArgAsU64(0, 1100 + g); c.SetArgAsId(1, Id(task)); c.SetArgAsId(2, Id(group)); });
+                    Add(b, TAL_OPCODE.TAL_OPCODE_END_TASK, c => c.SetArgAsU64(0, 1500 + g));
+                    Add(b, TAL_OPCODE.TAL_OPCODE_END_VIRTUAL_TASK, c => { c.SetArgAsU64(0, 2000 + g); c.SetArgAsId(1, Id(group)); });
+                }
+                b.UpdatePayloadSize();
+                writer.WriteTrace(b);
+            }
+        }
+    }
+
+    public class TaskGroupBarsTests : IClassFixture<GroupTrace>
+    {
+        readonly GroupTrace m_Trace;
+
+        public TaskGroupBarsTests(GroupTrace trace)
+        {
+            m_Trace = trace;
+        }
+
+        [Fact]
+        public void TaskGroupBarsMarkTheSelectedGroups()
+        {
+            PaCoreDocument doc = KernelTests.Document(m_Trace);
+            try
+            {
+                var chart = (BarChartPanel)doc.PanelManager.GetPanelsList().Single(p => p.Key == "PAViewTaskGroupBars").View;
+                TaskGroups bars = KernelTests.All(chart).OfType<TaskGroups>().Single();
+                Func<string[]> selected = () => (bars.Selection ?? new List<int>()).Select(i => chart.GetToolTipData(i).Name).ToArray();
+
+                doc.SelectionProcessingEngine.SelectionSet("GroupB", new HashSet<PaObjectType> { PaObjectType.TaskGroup }, false);
+                KernelTests.Pump(() => selected().Length > 0);
+                Assert.Equal(new[] { "GroupB" }, selected());
+
+                doc.SelectionProcessingEngine.SelectionSetAll();
+                KernelTests.Pump(() => selected().Length > 1);
+                Assert.Equal(new[] { "GroupA", "GroupB" }, selected().OrderBy(n => n));
+            }
+            finally
+            {
+                KernelTests.Close(doc);
             }
         }
     }
