@@ -38,6 +38,7 @@ namespace RicherComponents.ControlsV4.RichTreeListNS
         private bool m_Syncing;
         private bool m_Snapping;
         private bool m_SnapLastColumn;
+        private const int CellPadding = 4;
         private RTLColumn m_SortColumn;
         private GSortDirectionTypes m_SortDirection;
 
@@ -505,6 +506,7 @@ namespace RicherComponents.ControlsV4.RichTreeListNS
 
             if ( !string.IsNullOrEmpty( cell.Text ) )
             {
+                r = Rectangle.FromLTRB( r.Left + CellPadding, r.Top, Math.Max( r.Left + CellPadding, r.Right - CellPadding ), r.Bottom );
                 g.TextRenderingHint = TextRenderingHint;
                 using ( StringFormat format = Format( cell.m_ContentAlignment ?? column.TextAlignment ) )
                 using ( Brush b = new SolidBrush( fore ) )
