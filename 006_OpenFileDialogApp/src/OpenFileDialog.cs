@@ -55,7 +55,7 @@ namespace OpenFileDialogApp
                 Process cp = System.Diagnostics.Process.GetCurrentProcess();
                 // The relative paths built in getLaunchParameters resolve against the current
                 // directory, so it is pinned to this executable's folder first.
-                System.IO.Directory.SetCurrentDirectory(System.IO.Path.GetDirectoryName(cp.MainModule.FileName));
+                System.IO.Directory.SetCurrentDirectory(System.IO.Path.GetDirectoryName(Application.ExecutablePath));
 
                 ProcessStartInfo psi = new ProcessStartInfo();
                 psi.CreateNoWindow = false;
@@ -126,8 +126,8 @@ namespace OpenFileDialogApp
             else
             {
                 // This is generic file, open it with PlatformAnalyzer
-                out_WorkDir = ".\\";
-                out_ExePath = ".\\PlatformAnalyzer.exe";
+                out_WorkDir = "." + System.IO.Path.DirectorySeparatorChar;
+                out_ExePath = System.IO.Path.Combine(".", "PlatformAnalyzer.exe");
                 out_Params = "\"" + in_File + "\"";
             }
         }

@@ -3390,7 +3390,7 @@ namespace GPAMonitorGUI
                     ProcessStartInfo tmp_startInfo = new ProcessStartInfo();
                     // Resolved against the current directory, so it depends on the folder the
                     // monitor was started from.
-                    string AppFullPath = ".\\" + in_name + ".exe";
+                    string AppFullPath = Path.Combine(".", in_name + ".exe");
                     if (File.Exists(AppFullPath))
                     {
                         tmp_startInfo.FileName = AppFullPath;
