@@ -34,7 +34,8 @@ namespace Tests.GPAMonitorGUITests
             using (ManualResetEvent done = new ManualResetEvent(false))
             {
                 s_work.Add(() => { try { body(); } catch (Exception e) { failure = e; } finally { done.Set(); } });
-                done.WaitOne();
+                if (!done.WaitOne(120000))
+                    throw new TimeoutException("the monitor's window thread did not finish the test");
             }
             if (failure != null)
                 System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(failure).Throw();
