@@ -28,6 +28,7 @@ namespace GPAMonitorGUI
             buttonClose.Click += delegate { Hide(); };
             Controls.Add(textBoxLog);
             Controls.Add(buttonClose);
+            ActiveControl = buttonClose;
             Text = "Log";
             Name = "Log";
             ClientSize = new Size(520, 320);
