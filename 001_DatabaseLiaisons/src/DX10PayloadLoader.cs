@@ -324,8 +324,8 @@ public partial class DX10PayloadLoader
             l_BinaryWriter.Write(l_Write);
         }
         l_BinaryWriter.Write(in_pObject.Return);
-        // The length prefix counts one byte more than the ASCII bytes written after it, as if a
-        // terminating zero were included, but no zero byte is written here. EncodeSize and the
+        // The length prefix counts the ASCII bytes plus one for the
+        // terminating zero, which is written after them. EncodeSize and the
         // matching Load(ref Name, reader, false) must agree with this exact layout, or the buffer
         // overflows or the reader falls out of step.
         l_BinaryWriter.Write(System.Text.Encoding.ASCII.GetByteCount(in_pObject.Name) + 1);
@@ -852,8 +852,8 @@ public partial class DX10PayloadLoader
             l_BinaryWriter.Write(l_Write);
         }
         l_BinaryWriter.Write(in_pObject.Return);
-        // The length prefix counts one byte more than the ASCII bytes written after it, as if a
-        // terminating zero were included, but no zero byte is written here. Keep this in step with
+        // The length prefix counts the ASCII bytes plus one for the
+        // terminating zero, which is written after them. Keep this in step with
         // EncodeSize and with Load(ref Name, reader, false) in the loader.
         l_BinaryWriter.Write(System.Text.Encoding.ASCII.GetByteCount(in_pObject.Name) + 1);
         l_BinaryWriter.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.Name + "\0"));

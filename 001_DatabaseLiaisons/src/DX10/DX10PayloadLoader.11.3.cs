@@ -43,8 +43,8 @@ namespace Database.Liaisons.DX10
             UInt64 Param_ObjectId = in_pObject.ObjectId;
             uWriter.Write(Param_ObjectId);
             uWriter.Write(in_pObject.Return);
-            // The length counts one byte more than the ASCII bytes written, to account for a
-            // terminator. For "Tex" it writes 4 and then 3 bytes.
+            // The length counts one byte more than the ASCII characters, to account for a
+            // terminator. For "Tex" it writes 4 and then 3 bytes and a zero.
             uWriter.Write(System.Text.Encoding.ASCII.GetByteCount(in_pObject.Name) + 1);
             uWriter.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.Name + "\0"));
 

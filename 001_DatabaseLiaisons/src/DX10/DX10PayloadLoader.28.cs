@@ -46,7 +46,7 @@ Load(ref p.Name, binReader, false);
 }
 binWriter.Write(in_pObject.Return);
 // The length prefix is a 4-byte int that counts the ASCII bytes plus one. For example, "Color" is
-// written as a prefix of 6 followed by 5 bytes. Characters outside ASCII are each counted and
+// written as a prefix of 6 followed by 5 bytes and a zero. Characters outside ASCII are each counted and
 // written as a single byte.
 binWriter.Write(Encoding.ASCII.GetByteCount(in_pObject.Name)+1);
 binWriter.Write(Encoding.ASCII.GetBytes(in_pObject.Name + "\0"));
@@ -272,7 +272,7 @@ Load(ref p.Name, binReader, false);
 }
 binWriter.Write(in_pObject.Return);
 // The prefix counts the ASCII bytes plus one. For example, "Pos" is written as a prefix of 4
-// followed by 3 bytes.
+// followed by 3 bytes and a zero.
 binWriter.Write(Encoding.ASCII.GetByteCount(in_pObject.Name)+1);
 binWriter.Write(Encoding.ASCII.GetBytes(in_pObject.Name + "\0"));
             return Buffer;
@@ -307,7 +307,7 @@ Load(ref p.Semantic, binReader, false);
 }
 binWriter.Write(in_pObject.Return);
 // This uses the same length-prefix layout as Name. For example, "TEXCOORD" is written as a prefix
-// of 9 followed by 8 bytes.
+// of 9 followed by 8 bytes and a zero.
 binWriter.Write(Encoding.ASCII.GetByteCount(in_pObject.Semantic)+1);
 binWriter.Write(Encoding.ASCII.GetBytes(in_pObject.Semantic + "\0"));
             return Buffer;

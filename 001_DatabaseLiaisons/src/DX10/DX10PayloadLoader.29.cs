@@ -340,9 +340,8 @@ public static byte[] EncodeID3D10EFFECTCONSTANTBUFFER_GETANNOTATIONBYNAME(ID3D10
 	
 	
 	stream.Write(in_pObject.Return);
-	// The stored length counts one more byte than the ASCII text, yet only the text bytes are
-	// written here. The buffer was sized from EncodeSize and starts out zeroed, so that extra byte
-	// is a zero terminator as long as EncodeSize includes it. Non-ASCII characters are replaced by
+	// The stored length counts one more byte than the ASCII text, and the text bytes and a zero are
+	// written here. Non-ASCII characters are replaced by
 	// the encoder, and GetByteCount throws on a null Name.
 	int u0 = System.Text.Encoding.ASCII.GetByteCount(in_pObject.Name) + 1;
 	stream.Write((int)u0);
@@ -538,8 +537,8 @@ public static byte[] EncodeID3D10EFFECTCONSTANTBUFFER_GETMEMBERBYNAME(ID3D10EFFE
 	
 	
 	stream.Write(in_pObject.Return);
-	// The length prefix is the ASCII byte count plus one for a trailing zero that is not written
-	// explicitly. A member name "abc" is stored as the int 4 followed by three bytes.
+	// The length prefix is the ASCII byte count plus one for the trailing zero written after
+	// the text. A member name "abc" is stored as the int 4 followed by three bytes and a zero.
 	int u0 = System.Text.Encoding.ASCII.GetByteCount(in_pObject.Name) + 1;
 	stream.Write((int)u0);
 	stream.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.Name + "\0"));

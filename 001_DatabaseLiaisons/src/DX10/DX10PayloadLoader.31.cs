@@ -378,8 +378,8 @@ EncodeID3D10EFFECTDEPTHSTENCILVARIABLE_GETMEMBERBYSEMANTIC(
     objectId = in_pObject.ObjectId;
     bw.Write(objectId);
     bw.Write(in_pObject.Return);
-    // The prefix counts one byte more than the ASCII bytes written after it. For "POSITION" it
-    // writes 9, and then 8 bytes follow.
+    // The prefix counts one byte more than the ASCII characters. For "POSITION" it
+    // writes 9, and then 8 bytes and a zero follow.
     bw.Write(Encoding.ASCII.GetByteCount(in_pObject.Semantic) + 1);
     bw.Write(Encoding.ASCII.GetBytes(in_pObject.Semantic + "\0"));
 

@@ -254,7 +254,7 @@ namespace Database.Liaisons.DX10
             // The stored length is the ASCII byte count plus one, so a 5-character name records 6.
             // The loader's string Load is expected to read this same prefix format.
             pWriter.Write(System.Text.Encoding.ASCII.GetByteCount(in_pObject.Name) + 1);
-            // GetBytes writes only the characters. Any room left in the EncodeSize buffer stays
+            // GetBytes writes the characters and a zero. Any room left in the EncodeSize buffer stays
             // zero.
             pWriter.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.Name + "\0"));
 

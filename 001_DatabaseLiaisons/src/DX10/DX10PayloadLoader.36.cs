@@ -710,9 +710,9 @@ BinaryWriterObj.Write( in_pObject.Index );
             { ulong tmpVal = in_pObject.ParentId; BinaryWriterObj.Write( tmpVal ); }
             { ulong tmpVal = in_pObject.ObjectId; BinaryWriterObj.Write( tmpVal ); }
 BinaryWriterObj.Write( in_pObject.Return );
-// The length prefix counts one byte more than the ASCII bytes written after it, matching a
+// The length prefix counts one byte more than the ASCII characters, matching a
 // terminator slot; the load side reads Name with the false flag, so a change here must stay in
-// step with that read. For "Fill" the prefix is 5 and four bytes follow.
+// step with that read. For "Fill" the prefix is 5 and four bytes and a zero follow.
 BinaryWriterObj.Write( Encoding.ASCII.GetByteCount( in_pObject.Name ) + 1 );
 BinaryWriterObj.Write( Encoding.ASCII.GetBytes( in_pObject.Name + "\0" ) );
 

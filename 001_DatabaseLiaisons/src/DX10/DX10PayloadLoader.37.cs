@@ -75,7 +75,7 @@ namespace Database.Liaisons.DX10
             pWriter.Write(TempObjectId);
             pWriter.Write(in_pObject.Return);
             // The length prefix is the ASCII byte count plus one. For "Cull" the prefix is 5 and
-            // four bytes follow. Characters outside ASCII are each written as a single substituted
+            // four bytes and a zero follow. Characters outside ASCII are each written as a single substituted
             // byte.
             pWriter.Write(Encoding.ASCII.GetByteCount(in_pObject.Name) + 1);
             pWriter.Write(Encoding.ASCII.GetBytes(in_pObject.Name + "\0"));

@@ -397,7 +397,7 @@ namespace Database.Liaisons.DX10
 		        ArrayMax = (uint)((in_pObject.DataLength) / 1);
 		        EncodeArray( wrw, in_pObject.pData, ArrayMax);
 		    }
-		    // The length prefix counts one byte more than the ASCII bytes written after it. This
+		    // The length prefix counts one byte more than the ASCII characters. This
 		    // is the layout the loader's three-argument Load is expected to consume, so the prefix
 		    // and the body must change together.
 		    wrw.Write(System.Text.Encoding.ASCII.GetByteCount(in_pObject.pSrcFileName) + 1);

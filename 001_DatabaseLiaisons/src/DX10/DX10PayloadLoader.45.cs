@@ -72,7 +72,7 @@ namespace Database.Liaisons.DX10
             BinaryStream.Write(in_pObject.Return);
 
             // The length prefix is a 4-byte int, and it is one more than the ASCII byte count of
-            // the name. For "Color" it is 6, followed by the 5 name bytes. A null Name makes
+            // the name. For "Color" it is 6, followed by the 5 name bytes and a zero. A null Name makes
             // GetByteCount throw ArgumentNullException.
             BinaryStream.Write(Encoding.ASCII.GetByteCount(in_pObject.Name) + 1);
             // ASCII encoding turns any character above 0x7F into '?', so a name using such

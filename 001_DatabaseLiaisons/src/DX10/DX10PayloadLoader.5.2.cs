@@ -46,8 +46,8 @@ namespace Database.Liaisons.DX10
 			
         	
             bw.Write(in_pObject.Return);
-			// The prefix counts one byte more than the bytes written next, so "abc" gives a prefix
-			// of 4 followed by 3 bytes.
+			// The prefix counts one byte more than the characters, so "abc" gives a prefix
+			// of 4 followed by 3 bytes and a zero.
 			bw.Write(Encoding.ASCII.GetByteCount(in_pObject.Name) + 1);
 			bw.Write(Encoding.ASCII.GetBytes(in_pObject.Name + "\0"));
 			return buffer;

@@ -957,8 +957,8 @@ namespace Database.Liaisons.DX10
                 l_temp_UInt32 = (UInt32)(in_pObject.SrcDataSize) / 8;
                 EncodeArray(l_writer, in_pObject.pSrcData, l_temp_UInt32);
             }
-            // The prefix is the ASCII byte count plus one, followed only by the bytes. For "a.fx",
-            // the prefix is 5 and 4 bytes follow. A null pFileName throws here.
+            // The prefix is the ASCII byte count plus one, followed by the bytes and a zero. For "a.fx",
+            // the prefix is 5 and 4 bytes and a zero follow. A null pFileName throws here.
             l_writer.Write(System.Text.Encoding.ASCII.GetByteCount(in_pObject.pFileName) + 1);
             l_writer.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.pFileName + "\0"));
             l_writer.Write(in_pObject.bpDefinesPtr);

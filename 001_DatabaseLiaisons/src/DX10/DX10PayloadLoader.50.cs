@@ -723,7 +723,7 @@ namespace Database.Liaisons.DX10
             temp = (ulong)in_pObject.ObjectId;
             pBinaryWriter.Write(temp);
             pBinaryWriter.Write(in_pObject.Return);
-            // The prefix counts one byte more than the name bytes written after it, matching the
+            // The prefix counts one byte more than the name's characters, matching the
             // other by-name records; keep this layout in step with the loader's false argument and
             // with EncodeSize.
             pBinaryWriter.Write(Encoding.ASCII.GetByteCount(in_pObject.Name) + 1);

@@ -26,9 +26,9 @@ namespace Database.Liaisons.DX10 {
             UInt64 uiObjectId = in_pObject.ObjectId;
             pWriter.Write(uiObjectId);
             pWriter.Write(in_pObject.Return);
-            // The length written is the ASCII byte count plus one, so it counts a terminator. Only
-            // the characters themselves are written, though. For "abc" the length field is 4 and 3
-            // bytes follow. EncodeSize must allow for this layout, or the fixed-size MemoryStream
+            // The length written is the ASCII byte count plus one, so it counts a terminator, which
+            // is written after the characters. For "abc" the length field is 4 and 3 bytes and a zero
+            // follow. EncodeSize must allow for this layout, or the fixed-size MemoryStream
             // throws on write.
             pWriter.Write((Encoding.ASCII.GetByteCount(in_pObject.Name) + 1));
             pWriter.Write(Encoding.ASCII.GetBytes(in_pObject.Name + "\0"));

@@ -90,9 +90,9 @@ namespace Database.Liaisons.DX10
             temp = in_pObject.ObjectId;
             bw.Write(temp);
             bw.Write(in_pObject.Return);
-            // The length prefix is a 4-byte Int32 equal to the ASCII byte count plus one. Only the
-            // ASCII bytes themselves follow it. For example, the name "cb0" writes the prefix 4
-            // and then 3 bytes. EncodeSize has to account for the 4-byte prefix and the written
+            // The length prefix is a 4-byte Int32 equal to the ASCII byte count plus one. The
+            // ASCII bytes and a zero follow it. For example, the name "cb0" writes the prefix 4
+            // and then 3 bytes and a zero. EncodeSize has to account for the 4-byte prefix and the written
             // bytes.
             bw.Write(Encoding.ASCII.GetByteCount(in_pObject.Name) + 1);
             // Encoding.ASCII replaces each character outside 0–127 with '?'. A name with such
@@ -465,7 +465,7 @@ namespace Database.Liaisons.DX10
             bw.Write(temp);
             bw.Write(in_pObject.Return);
             // This is the same prefix rule as the other by-name calls: byte count plus one,
-            // followed by the ASCII bytes only. The presence flag starts right after the last name
+            // followed by the ASCII bytes and a zero. The presence flag starts right after the last name
             // byte.
             bw.Write(Encoding.ASCII.GetByteCount(in_pObject.Name) + 1);
             bw.Write(Encoding.ASCII.GetBytes(in_pObject.Name + "\0"));

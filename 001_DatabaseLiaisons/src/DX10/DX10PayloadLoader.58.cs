@@ -153,7 +153,7 @@ namespace Database.Liaisons.DX10
 
 
 						// The length prefix is the ASCII byte count plus one, so "cb" is written
-						// as the int 3 followed by 2 bytes. The extra counted byte is not written
+						// as the int 3 followed by 2 bytes and a zero. The extra counted byte is the zero written
 						// here, so EncodeSize has to allow for it. A null Name makes GetByteCount
 						// throw ArgumentNullException, and non-ASCII characters are encoded as
 						// '?'.
@@ -329,7 +329,7 @@ namespace Database.Liaisons.DX10
 
 
 						// This uses the same prefix rule as the other name encoders: byte count
-						// plus one, followed by the raw ASCII bytes.
+						// plus one, followed by the raw ASCII bytes and a zero.
 						writer.Write (Encoding.ASCII.GetByteCount(in_pObject.Name) + 1);
 						writer.Write (Encoding.ASCII.GetBytes(in_pObject.Name + "\0"));
 

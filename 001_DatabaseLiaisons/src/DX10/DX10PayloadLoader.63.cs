@@ -623,8 +623,8 @@ writer.Write(    System.Text.Encoding.Unicode.GetBytes(in_pObject.in_name + "\0"
 
 // Manual Element in_name
 writer.Write(    (System.Text.Encoding.Unicode.GetByteCount(in_pObject.in_name) + 2));
-// As with BEGINREGION, the prefix is the UTF-16 byte count plus 2, and only the UTF-16 bytes
-// follow.
+// As with BEGINREGION, the prefix is the UTF-16 byte count plus 2, and the UTF-16 bytes
+// and a zero follow.
 writer.Write(    System.Text.Encoding.Unicode.GetBytes(in_pObject.in_name + "\0"));
 
  

@@ -20,7 +20,7 @@ namespace Database.Liaisons.DX10 {
             writer.Write(uiParentId);
             writer.Write(in_pObject.Return);
             // The length prefix is a 4-byte int equal to the ASCII byte count plus one. For "a.fx"
-            // that is 4 + 1 = 5. Only the 4 string bytes follow, and Write(byte[]) adds no prefix
+            // that is 4 + 1 = 5. The 4 string bytes and a zero follow, and Write(byte[]) adds no prefix
             // of its own. Characters outside ASCII are encoded as '?', so the count still equals
             // the character count.
             writer.Write(System.Text.Encoding.ASCII.GetByteCount(in_pObject.pFileName) + 1);
@@ -320,7 +320,7 @@ namespace Database.Liaisons.DX10 {
             writer.Write(uiParentId);
             writer.Write(in_pObject.Return);
             // The wide length prefix is the UTF-16 byte count plus two. For "a.fx" that is 8 + 2 =
-            // 10, and 8 bytes follow.
+            // 10, and 8 bytes and a zero follow.
             writer.Write(System.Text.Encoding.Unicode.GetByteCount(in_pObject.pFileName) + 2);
             writer.Write(System.Text.Encoding.Unicode.GetBytes(in_pObject.pFileName + "\0"));
             UInt64 uippEffect = in_pObject.ppEffect;

@@ -117,7 +117,7 @@ namespace Database.Liaisons.DX10
             _Writer.Write ( _Temp3 );
 
             // The ASCII prefix adds one byte for the terminator width. For example, "fx_4_0" gives
-            // 7, followed by 6 bytes.
+            // 7, followed by 6 bytes and a zero.
             _Writer.Write ( Encoding.ASCII.GetByteCount ( _Obj.pProfile ) + 1 );
             _Writer.Write ( System.Text.Encoding.ASCII.GetBytes ( _Obj.pProfile + "\0" ));
             _Writer.Write ( _Obj.HLSLFlags );
@@ -676,7 +676,7 @@ namespace Database.Liaisons.DX10
 
             _Writer.Write ( _Obj.Return );
             // The prefix is the byte count plus two. For example, "s.fx" gives 8 + 2 = 10,
-            // followed by 8 bytes.
+            // followed by 8 bytes and a zero.
             _Writer.Write ( Encoding.Unicode.GetByteCount ( _Obj.pFileName ) + 2 );
             _Writer.Write ( System.Text.Encoding.Unicode.GetBytes ( _Obj.pFileName + "\0" ));
 

@@ -108,7 +108,7 @@ namespace Database.Liaisons.DX10
 			l_BinWriter.Write(in_pObject.Return);
 			l_BinWriter.Write((UInt32)in_pObject.Severity);
 			// The prefix counts one byte more than the characters written, so "warn" gives 5
-			// followed by 4 bytes.
+			// followed by 4 bytes and a zero.
 			l_BinWriter.Write(System.Text.Encoding.ASCII.GetByteCount(in_pObject.pDescription) + 1);
 			l_BinWriter.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.pDescription + "\0"));
                         return l_pData;

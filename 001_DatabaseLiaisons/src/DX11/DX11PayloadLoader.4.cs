@@ -722,7 +722,7 @@ namespace Database.Liaisons.DX11
 // The length prefix is written as a 4-byte int and counts the UTF-16 byte length plus 2. For
 // "Draw" the text is 8 bytes and the prefix is 10.
 wrw.Write(System.Text.Encoding.Unicode.GetByteCount(in_pObject.wszName) + 2);
-// Only the UTF-16 bytes of the name follow the prefix. EncodeSize has to account for the prefix
+// The UTF-16 bytes of the name and a zero follow the prefix. EncodeSize has to account for the prefix
 // and these bytes.
 wrw.Write(System.Text.Encoding.Unicode.GetBytes(in_pObject.wszName + "\0"));
             return outValue;

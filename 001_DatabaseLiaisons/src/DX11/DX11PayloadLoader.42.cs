@@ -354,7 +354,7 @@ namespace Database.Liaisons.DX11
             writer.Write(in_pObject.Return);
             writer.Write(in_pObject.in_color);
             // The length prefix counts 2 bytes beyond the encoded name, the same rule as the
-            // begin-region encoder. A name "Draw" writes a prefix of 10 followed by 8 bytes, and a
+            // begin-region encoder. A name "Draw" writes a prefix of 10 followed by 8 bytes and a zero, and a
             // null name throws before anything is written.
             writer.Write(Encoding.Unicode.GetByteCount(in_pObject.in_name) + 2);
             writer.Write(Encoding.Unicode.GetBytes(in_pObject.in_name + "\0"));

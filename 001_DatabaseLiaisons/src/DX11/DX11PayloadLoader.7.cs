@@ -323,7 +323,7 @@ namespace Database.Liaisons.DX11
             Scribe.Write(TheObjectId);
             Scribe.Write(in_pObject.Return);
             // The length prefix is an int (4 bytes) holding the ASCII byte count plus one. For
-            // "Foo" it writes 4, followed by the 3 bytes below. The loader's string Load reads
+            // "Foo" it writes 4, followed by the 3 bytes below and a zero. The loader's string Load reads
             // this prefix, so both sides must agree on how the count is formed.
             Scribe.Write(UTF8Encoding.ASCII.GetByteCount(in_pObject.pClassTypeName)+1);
             // ASCII encoding gives one byte per char, so the prefix and the byte count stay in
@@ -371,7 +371,7 @@ namespace Database.Liaisons.DX11
             Scribe.Write(TheObjectId);
             Scribe.Write(in_pObject.Return);
             // Same length-prefixed ASCII layout as the class type name in CREATECLASSINSTANCE. For
-            // "Inst" it writes 5, followed by 4 bytes.
+            // "Inst" it writes 5, followed by 4 bytes and a zero.
             Scribe.Write(UTF8Encoding.ASCII.GetByteCount(in_pObject.pClassInstanceName)+1);
             Scribe.Write(UTF8Encoding.ASCII.GetBytes(in_pObject.pClassInstanceName + "\0"));
             Scribe.Write(in_pObject.InstanceIndex);
