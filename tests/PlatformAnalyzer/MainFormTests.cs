@@ -103,6 +103,58 @@ namespace Tests.PlatformAnalyzer
         }
 
         [Fact]
+        public void TheToolbarFitsTheViewToTheSelectionAndResetsTheZoom()
+        {
+            using (var trace = new DemoTrace())
+            using (Form form = NewMainForm())
+            {
+                MainFormType.GetMethod("LoadFile").Invoke(form, new object[] { trace.Path });
+                PaRootClass pa = Root(form);
+                var timeline = (TimelineView)pa.DocumentManager.CurrentDocument.PanelManager.CenterStagePanel.Controls[0];
+                Assert.True(PumpUntil(() => timeline.RenderComplete));
+                var ranges = timeline.GetTimeBoundedRanges(0.030, 0.035);
+                var types = ranges.ConvertAll(r => new HashSet<PaObjectType> { PaObjectType.Task });
+                pa.DocumentManager.CurrentDocument.SelectionProcessingEngine.SelectionSet(ranges, types, false);
+                double start = 0, end = 0;
+                Assert.True(PumpUntil(() => timeline.SelectionExists(out start, out end)));
+
+                pa.ToolStrip.Items["ToolStripFitSelectionToScreenButton"].PerformClick();
+                PumpUntil(() => false, 2000);
+                Assert.True(timeline.WindowLeftTS < start && start < end && end < timeline.WindowRightTS);
+                Assert.True(timeline.WindowRightTS - timeline.WindowLeftTS < (timeline.EndTime - timeline.StartTime) / 2);
+
+                pa.ToolStrip.Items["ToolStripResetZoomButton"].PerformClick();
+                PumpUntil(() => false, 2000);
+                Assert.Equal(timeline.StartTime, timeline.WindowLeftTS);
+                Assert.Equal(timeline.EndTime, timeline.WindowRightTS);
+                Click(form, "closeToolStripMenuItem_Click");
+            }
+        }
+
+        [Fact]
+        public void ADroppedTraceOpensAndAnyOtherFileIsRefused()
+        {
+            using (var trace = new DemoTrace())
+            using (Form form = NewMainForm())
+            {
+                MethodInfo enter = typeof(Control).GetMethod("OnDragEnter", BindingFlags.NonPublic | BindingFlags.Instance);
+                MethodInfo drop = typeof(Control).GetMethod("OnDragDrop", BindingFlags.NonPublic | BindingFlags.Instance);
+                Func<string, DragEventArgs> dragOf = file => new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { file }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.None);
+
+                DragEventArgs text = dragOf(Path.ChangeExtension(trace.Path, ".txt"));
+                enter.Invoke(form, new object[] { text });
+                Assert.Equal(DragDropEffects.None, text.Effect);
+
+                DragEventArgs drag = dragOf(trace.Path);
+                enter.Invoke(form, new object[] { drag });
+                Assert.Equal(DragDropEffects.Copy, drag.Effect);
+                drop.Invoke(form, new object[] { drag });
+                Assert.Equal(1, Root(form).DocumentManager.NumDocuments());
+                Click(form, "closeToolStripMenuItem_Click");
+            }
+        }
+
+        [Fact]
         public void AClosedPanelIsKeptInTheSavedLayoutAndResetLayoutBringsItBack()
         {
             using (var trace = new DemoTrace())

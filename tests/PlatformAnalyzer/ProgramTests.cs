@@ -1,6 +1,8 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
+using System.Runtime.InteropServices;
 using System.Threading;
 using Xunit;
 
@@ -38,6 +40,41 @@ namespace Tests.PlatformAnalyzer
             while (!done() && watch.ElapsedMilliseconds < milliseconds)
                 Thread.Sleep(100);
             return done();
+        }
+
+        [DllImport("libX11")]
+        static extern IntPtr XOpenDisplay(IntPtr name);
+        [DllImport("libX11")]
+        static extern IntPtr XDefaultRootWindow(IntPtr display);
+        [DllImport("libX11")]
+        static extern int XQueryTree(IntPtr display, IntPtr window, out IntPtr root, out IntPtr parent, out IntPtr children, out int count);
+        [DllImport("libX11")]
+        static extern int XFetchName(IntPtr display, IntPtr window, out IntPtr name);
+        [DllImport("libX11")]
+        static extern int XCloseDisplay(IntPtr display);
+
+        /// <summary>The titles of the display's top-level windows, whichever process owns them.</summary>
+        static string[] WindowTitles()
+        {
+            IntPtr display = XOpenDisplay(IntPtr.Zero);
+            try
+            {
+                IntPtr root, parent, children;
+                int count;
+                XQueryTree(display, XDefaultRootWindow(display), out root, out parent, out children, out count);
+                var titles = new string[count];
+                for (int i = 0; i < count; i++)
+                {
+                    IntPtr name;
+                    if (XFetchName(display, Marshal.ReadIntPtr(children, i * IntPtr.Size), out name) != 0)
+                        titles[i] = Marshal.PtrToStringAnsi(name);
+                }
+                return titles;
+            }
+            finally
+            {
+                XCloseDisplay(display);
+            }
         }
 
         [Fact]
@@ -78,6 +115,29 @@ namespace Tests.PlatformAnalyzer
                     // Only the running copy opens traces, and it builds the second one's database.
                     Assert.True(WaitFor(() => File.Exists(Path.ChangeExtension(second.Path, ".gpa_trace_db")), 30000));
                     Assert.False(running.HasExited);
+                }
+                finally
+                {
+                    if (!running.HasExited)
+                        running.Kill();
+                    running.WaitForExit(10000);
+                }
+            }
+        }
+
+        [Fact]
+        public void AFaultInTheRunningCopyShowsTheErrorReport()
+        {
+            using (var trace = new DemoTrace())
+            using (Process running = Start("\"" + trace.Path + "\""))
+            {
+                try
+                {
+                    Assert.True(WaitFor(() => File.Exists(Path.ChangeExtension(trace.Path, ".gpa_trace_db")), 30000));
+                    // The running copy's pipe listener reads 2048 bytes at most; the cut message fails to decode there.
+                    string output;
+                    Assert.Equal(0, Run(new string('x', 2100) + ".gpa_trace", out output));
+                    Assert.True(WaitFor(() => WindowTitles().Any(t => t != null && t.Contains("GPA - Error")), 30000));
                 }
                 finally
                 {

@@ -673,6 +673,7 @@ namespace PaCore.Panels
             
 				//NOTE: The horizontal scroll bar is visible when the duration < the total duration of the trace.
 				m_HScroll.Visible = (lclEstTicks != m_PaCoreDocument.TraceInformation.Duration);
+				m_HScroll.ValueChanged -= new System.EventHandler(this.HScroll_ValueChanged);
 				m_HScroll.Minimum = 0;
 				// The scroll range is WindowWidth * largess. Example: WindowWidth 800 gives
 				// Maximum 8000. A view covering a quarter of the trace gives LargeChange 2000 (the
@@ -687,7 +688,6 @@ namespace PaCore.Panels
 				m_HScroll.SmallChange = Math.Max(1, (int) (m_LargeChangeScroll/10.0f));
             
 				//cache relevent the values and set the resource bounds according to the zoom out factor.
-				m_HScroll.ValueChanged -= new System.EventHandler(this.HScroll_ValueChanged);
 				// The thumb is placed at Maximum * in_LeftTS / Duration, passed as a delta so
 				// UpdateHScrollValue applies its clamping.
 				UpdateHScrollValue((int)(m_HScroll.Maximum * in_LeftTS / m_PaCoreDocument.TraceInformation.Duration) - m_HScroll.Value);
