@@ -69,7 +69,12 @@ namespace Tests.PaCoreTests
         static string[] Panel(PaCoreDocument doc, string key, params string[] expected)
         {
             PAPanelView view = doc.PanelManager.GetPanelsList().Single(p => p.Key == key).View;
-            Pump(() => expected == null ? Shown(view).Count > 0 : Shown(view).SequenceEqual(expected));
+            // The kernels may still be adding nodes while the panel is read; such a read counts as not done yet.
+            Pump(() =>
+            {
+                try { return expected == null ? Shown(view).Count > 0 : Shown(view).SequenceEqual(expected); }
+                catch (InvalidOperationException) { return false; }
+            });
             return Shown(view).ToArray();
         }
 

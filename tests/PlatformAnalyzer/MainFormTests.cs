@@ -150,6 +150,8 @@ namespace Tests.PlatformAnalyzer
                 Assert.Equal(DragDropEffects.Copy, drag.Effect);
                 drop.Invoke(form, new object[] { drag });
                 Assert.Equal(1, Root(form).DocumentManager.NumDocuments());
+                var timeline = (TimelineView)Root(form).DocumentManager.CurrentDocument.PanelManager.CenterStagePanel.Controls[0];
+                Assert.True(PumpUntil(() => timeline.RenderComplete));
                 Click(form, "closeToolStripMenuItem_Click");
             }
         }
