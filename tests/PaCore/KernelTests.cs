@@ -1,7 +1,9 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using GT.TraceAnalysis;
 using GT.TraceAnalysis.Trace;
@@ -33,6 +35,17 @@ namespace Tests.PaCoreTests
                 System.Threading.Thread.Sleep(20);
             }
             Application.DoEvents();
+        }
+
+        /// <summary>
+        /// Waits until the engine holds no selection task. An operation that adds to the selection schedules every
+        /// task still held, so one started before the last traversal has let go runs that traversal again.
+        /// </summary>
+        internal static void Idle(PaCore.SelectionProcessingEngine.SelectionProcessingEngine engine)
+        {
+            var running = (IEnumerable)engine.GetType().GetField("m_TasksRunning", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(engine);
+            Pump(() => { lock (running) return !running.Cast<object>().Any(); });
+            lock (running) Assert.Empty(running);
         }
 
         internal static IEnumerable<Control> All(Control c)
@@ -89,13 +102,18 @@ namespace Tests.PaCoreTests
 
             PaRoot.Startup(e => { throw e; }, true);
             var form = new Form { IsMdiContainer = true, Size = new Size(1200, 900) };
-            form.CreateControl();
+            form.Show();
             var root = new PaRoot { RootControl = form, MenuStrip = new MenuStrip(), ToolStrip = new ToolStrip() };
             root.CreateCoreDocumentManager();
             Assert.True(root.DocumentManager.CreateNewDocument(trace.Trace));
             PaCoreDocument doc = root.DocumentManager.CurrentDocument;
+            // Each panel takes part as if it were on screen; one behind another tab or closed (the chart, until the
+            // Panels menu opens it) is left out of the selection, and whether it is depends on the saved layout.
             foreach (PAPanel panel in doc.PanelManager.GetPanelsList())
+            {
                 panel.View.InitializeView();
+                panel.RaiseTabActivated();
+            }
             return doc;
         }
 
@@ -126,9 +144,10 @@ namespace Tests.PaCoreTests
                 Assert.Contains("Wall Time:|3.2000|ms", stats);
                 Assert.Contains("Serialized Untraced Time:|1.5000|ms", stats);
                 Assert.Contains("Utilization:|53.13|%", stats);
-                double min, max;
-                Assert.True(timeline.SelectionExists(out min, out max));
-                Assert.Equal(0.0032, max - min, 9);
+                // The timeline learns of the selection on the UI thread after the panels may have.
+                Func<double, bool> selectionSpans = length => { double min, max; return timeline.SelectionExists(out min, out max) && Math.Abs(max - min - length) < 1e-9; };
+                Pump(() => selectionSpans(0.0032));
+                Assert.True(selectionSpans(0.0032));
 
                 var ranges = ((DBMain)doc.Database).GetTrackIds().Select(t => new RectangleSelectionRange { TrackId = t, StartTime = 0.0001, EndTime = 0.0021, MinDepth = 0, MaxDepth = 10 }).ToList();
                 doc.SelectionProcessingEngine.SelectionSet(ranges, ranges.Select(r => new HashSet<PaObjectType> { PaObjectType.Task }).ToList(), true);
@@ -136,13 +155,14 @@ namespace Tests.PaCoreTests
                 Assert.Equal(relations, Panel(doc, "PAViewRelations", relations));
                 Assert.Equal(new[] { "Inner|", " count|7" }, Panel(doc, "PAViewMetadata", "Inner|", " count|7"));
                 Assert.Empty(Panel(doc, "PAViewMarkers"));
-                Assert.True(timeline.SelectionExists(out min, out max));
-                Assert.Equal(0.0004, max - min, 9);
+                Pump(() => selectionSpans(0.0004));
+                Assert.True(selectionSpans(0.0004));
 
                 object find = typeof(PanelManager).GetMethod("GetFindPanel", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(doc.PanelManager, null);
                 string later = "Later|2.0000|2.5000|0.5000|0.0000|";
                 foreach (string[] found in new[] { new[] { later }, new string[0], new[] { later } })
                 {
+                    Idle(doc.SelectionProcessingEngine);
                     find.GetType().GetMethod("FindNext").Invoke(find, new object[] { "Later" });
                     Assert.Equal(found, Panel(doc, "PAViewTasks", found));
                 }
@@ -206,12 +226,16 @@ namespace Tests.PaCoreTests
         [Fact]
         public void TaskGroupBarsMarkTheSelectedGroups()
         {
+            // As after Panels > Task Groups: the chart opens with the document.
+            PaCore.Common.SettingsManager.Singleton.Set<bool>(PaRoot.AssemblyQualifiedName + PaRoot.ShowTaskGroupChart, true);
             PaCoreDocument doc = KernelTests.Document(m_Trace);
             try
             {
                 var chart = (BarChartPanel)doc.PanelManager.GetPanelsList().Single(p => p.Key == "PAViewTaskGroupBars").View;
                 TaskGroups bars = KernelTests.All(chart).OfType<TaskGroups>().Single();
                 Func<string[]> selected = () => (bars.Selection ?? new List<int>()).Select(i => chart.GetToolTipData(i).Name).ToArray();
+                // The chart asks for its groups when it is created; a selection made before they arrive marks nothing.
+                KernelTests.Pump(() => { try { return chart.GetToolTipData(1).Name != null; } catch (ArgumentOutOfRangeException) { return false; } });
 
                 doc.SelectionProcessingEngine.SelectionSet("GroupB", new HashSet<PaObjectType> { PaObjectType.TaskGroup }, false);
                 KernelTests.Pump(() => selected().Length > 0);

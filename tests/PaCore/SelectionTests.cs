@@ -38,6 +38,7 @@ namespace Tests.PaCoreTests
             public string[] Wait()
             {
                 Assert.True(Stopped.WaitOne(10000));
+                KernelTests.Idle(m_Engine);
                 return Names.OrderBy(n => n).ToArray();
             }
         }

@@ -33,9 +33,12 @@ namespace Tests.PlatformAnalyzer
         static void Menu(SelectableRenderPanel panel, string handler)
         {
             // The selection the item works on is processed first.
+            var engine = ((Track)panel.Parent).Document.SelectionProcessingEngine;
             MainFormTests.PumpUntil(() => false, 2000);
+            Tests.PaCoreTests.KernelTests.Idle(engine);
             typeof(SelectableRenderPanel).GetMethod(handler, Any).Invoke(panel, new object[] { panel, EventArgs.Empty });
             MainFormTests.PumpUntil(() => false, 2000);
+            Tests.PaCoreTests.KernelTests.Idle(engine);
         }
 
         [Fact]
@@ -69,7 +72,7 @@ namespace Tests.PlatformAnalyzer
                 Assert.Equal(6, rows("Frame"));
                 Menu(panel, "SelectIntersectedRange_Click");
                 Assert.Equal(8, rows("Frame"));
-                MainFormTests.Click(form, "closeToolStripMenuItem_Click");
+                MainFormTests.CloseDocument(form);
             }
         }
     }

@@ -22,7 +22,7 @@ namespace Tests.PlatformAnalyzer
                 Assert.Equal(trace.Path, Field(form, "m_RecentFiles")[0]);
                 Assert.Equal(new[] { trace.Path }, Field(form, "m_OpenFileList"));
 
-                MainFormTests.Click(form, "closeToolStripMenuItem_Click");
+                MainFormTests.CloseDocument(form);
                 Assert.Empty(Field(form, "m_OpenFileList"));
             }
         }

@@ -22,6 +22,7 @@ namespace Tests.PlatformAnalyzer
         {
             // As Program.Main does before it builds the window; smoke-test mode keeps prompts away.
             // The handlers are process-wide; only failures of the program's own code are kept.
+            s_Unhandled = null;
             PaRootClass.Startup(ex => { if (ex.ToString().Contains("PaCore.") || ex.ToString().Contains("PlatformAnalyzer.")) s_Unhandled = ex; }, true);
             var form = (Form)Activator.CreateInstance(MainFormType);
             form.Show();
@@ -47,6 +48,26 @@ namespace Tests.PlatformAnalyzer
                 System.Threading.Thread.Sleep(20);
             }
             return done();
+        }
+
+        /// <summary>
+        /// Pumps until the timeline has drawn all it was asked for, the recompute that follows a reused picture included,
+        /// as a person waits for the picture before the next click.
+        /// </summary>
+        internal static void Rendered(TimelineView timeline)
+        {
+            var sampleTimer = (Timer)typeof(TimelineView).GetField("m_SampleTimer", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(timeline);
+            FieldInfo renderCalls = typeof(TimelineView).GetField("m_NumRenderCalls", BindingFlags.NonPublic | BindingFlags.Instance);
+            Assert.True(PumpUntil(() => timeline.RenderComplete && !sampleTimer.Enabled && (int)renderCalls.GetValue(timeline) == 0));
+        }
+
+        /// <summary>File > Close once the current document's timeline has drawn what it was asked for.</summary>
+        internal static void CloseDocument(Form form)
+        {
+            Rendered((TimelineView)Root(form).DocumentManager.CurrentDocument.PanelManager.CenterStagePanel.Controls[0]);
+            // A render task that died would keep the close waiting for it.
+            Assert.Null(s_Unhandled);
+            Click(form, "closeToolStripMenuItem_Click");
         }
 
         internal static PAPanelView Panel(PaRootClass pa, string name)
@@ -79,7 +100,7 @@ namespace Tests.PlatformAnalyzer
                 var timeline = (TimelineView)pa.DocumentManager.CurrentDocument.PanelManager.CenterStagePanel.Controls[0];
                 // The aggregate track and one track per thread.
                 Assert.Equal(3, timeline.NumTracks);
-                Assert.True(PumpUntil(() => timeline.RenderComplete));
+                Rendered(timeline);
 
                 PAPanelView summary = Panel(pa, "Summary");
                 Assert.Equal(0, Rows(summary));
@@ -96,7 +117,7 @@ namespace Tests.PlatformAnalyzer
                 Assert.Equal("Top Level Tasks", statistics.Items[0].Text);
                 Assert.Equal("16", statistics.Items[1].SubItems[1].Text);
 
-                Click(form, "closeToolStripMenuItem_Click");
+                CloseDocument(form);
                 Assert.Equal(0, pa.DocumentManager.NumDocuments());
                 Assert.Null(s_Unhandled);
             }
@@ -111,7 +132,7 @@ namespace Tests.PlatformAnalyzer
                 MainFormType.GetMethod("LoadFile").Invoke(form, new object[] { trace.Path });
                 PaRootClass pa = Root(form);
                 var timeline = (TimelineView)pa.DocumentManager.CurrentDocument.PanelManager.CenterStagePanel.Controls[0];
-                Assert.True(PumpUntil(() => timeline.RenderComplete));
+                Rendered(timeline);
                 var ranges = timeline.GetTimeBoundedRanges(0.030, 0.035);
                 var types = ranges.ConvertAll(r => new HashSet<PaObjectType> { PaObjectType.Task });
                 pa.DocumentManager.CurrentDocument.SelectionProcessingEngine.SelectionSet(ranges, types, false);
@@ -119,15 +140,15 @@ namespace Tests.PlatformAnalyzer
                 Assert.True(PumpUntil(() => timeline.SelectionExists(out start, out end)));
 
                 pa.ToolStrip.Items["ToolStripFitSelectionToScreenButton"].PerformClick();
-                PumpUntil(() => false, 2000);
+                Rendered(timeline);
                 Assert.True(timeline.WindowLeftTS < start && start < end && end < timeline.WindowRightTS);
                 Assert.True(timeline.WindowRightTS - timeline.WindowLeftTS < (timeline.EndTime - timeline.StartTime) / 2);
 
                 pa.ToolStrip.Items["ToolStripResetZoomButton"].PerformClick();
-                PumpUntil(() => false, 2000);
+                Rendered(timeline);
                 Assert.Equal(timeline.StartTime, timeline.WindowLeftTS);
                 Assert.Equal(timeline.EndTime, timeline.WindowRightTS);
-                Click(form, "closeToolStripMenuItem_Click");
+                CloseDocument(form);
             }
         }
 
@@ -150,9 +171,7 @@ namespace Tests.PlatformAnalyzer
                 Assert.Equal(DragDropEffects.Copy, drag.Effect);
                 drop.Invoke(form, new object[] { drag });
                 Assert.Equal(1, Root(form).DocumentManager.NumDocuments());
-                var timeline = (TimelineView)Root(form).DocumentManager.CurrentDocument.PanelManager.CenterStagePanel.Controls[0];
-                Assert.True(PumpUntil(() => timeline.RenderComplete));
-                Click(form, "closeToolStripMenuItem_Click");
+                CloseDocument(form);
             }
         }
 
@@ -175,7 +194,7 @@ namespace Tests.PlatformAnalyzer
 
                 manager.ResetLayout();
                 Assert.NotNull(((TabPage)markers.View.Parent).Parent);
-                Click(form, "closeToolStripMenuItem_Click");
+                CloseDocument(form);
             }
         }
     }

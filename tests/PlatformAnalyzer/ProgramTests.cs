@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Threading;
+using System.Threading.Tasks;
 using Xunit;
 
 namespace Tests.PlatformAnalyzer
@@ -11,7 +12,8 @@ namespace Tests.PlatformAnalyzer
     /// <summary>The program run as a person runs it: mono PlatformAnalyzer.exe [switches] [trace].</summary>
     public class ProgramTests
     {
-        static Process Start(string args)
+        /// <summary>Starts the program; its output is read as it comes, so a full pipe never stops it.</summary>
+        static Process Start(string args, out Task<string> output)
         {
             var psi = new ProcessStartInfo("mono", "PlatformAnalyzer.exe " + args)
             {
@@ -21,15 +23,23 @@ namespace Tests.PlatformAnalyzer
                 RedirectStandardError = true,
             };
             psi.EnvironmentVariables["MONO_IOMAP"] = "all";
-            return Process.Start(psi);
+            Process p = Process.Start(psi);
+            output = p.StandardOutput.ReadToEndAsync();
+            p.StandardError.ReadToEndAsync();
+            return p;
         }
 
         static int Run(string args, out string output)
         {
-            using (Process p = Start(args))
+            Task<string> read;
+            using (Process p = Start(args, out read))
             {
-                output = p.StandardOutput.ReadToEnd();
-                Assert.True(p.WaitForExit(60000));
+                bool exited = p.WaitForExit(60000);
+                if (!exited)
+                    p.Kill();
+                Assert.True(exited, "PlatformAnalyzer " + args + " did not end");
+                Assert.True(read.Wait(10000));
+                output = read.Result;
                 return p.ExitCode;
             }
         }
@@ -105,7 +115,7 @@ namespace Tests.PlatformAnalyzer
         {
             using (var first = new DemoTrace())
             using (var second = new DemoTrace())
-            using (Process running = Start("\"" + first.Path + "\""))
+            using (Process running = Start("\"" + first.Path + "\"", out _))
             {
                 try
                 {
@@ -129,7 +139,7 @@ namespace Tests.PlatformAnalyzer
         public void AFaultInTheRunningCopyShowsTheErrorReport()
         {
             using (var trace = new DemoTrace())
-            using (Process running = Start("\"" + trace.Path + "\""))
+            using (Process running = Start("\"" + trace.Path + "\"", out _))
             {
                 try
                 {

@@ -25,13 +25,14 @@ namespace PaCore.PaRoot.TimeLine
 
         /// <summary>
         /// Takes the pass's time window and reports back to the timeline, which refreshes the ruler
-        /// with the tracks once they are all done.
+        /// with the tracks once they are all done. The report is posted, so it arrives after the
+        /// timeline has dispatched the pass's tracks, as a render finished on a worker would.
         /// </summary>
         public void Render(TimelineConsts.RenderDispatchInfo in_RenderDispatchInfo)
         {
             m_LeftTS = in_RenderDispatchInfo.StartTime;
             m_RightTS = in_RenderDispatchInfo.EndTime;
-            m_Timeline.BackgroundUpdateProcessingComplete(this, in_RenderDispatchInfo);
+            m_Timeline.BeginInvoke(new Action(() => m_Timeline.BackgroundUpdateProcessingComplete(this, in_RenderDispatchInfo)));
         }
 
         /// <summary>A tick step of 1, 2 or 5 times a power of ten giving about one tick per 100 pixels.</summary>
