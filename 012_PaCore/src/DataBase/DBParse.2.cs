@@ -600,6 +600,9 @@ namespace PaCore.DataBase
             ulong captureDate = (ulong)dbUtils.GetTraceFileDate(m_traceFileName).ToFileTimeUtc();
             m_TraceInfo.SetMetaData(MetaDataType.CaptureDate, captureDate);
 
+            // Both passes below read objects back from the database, so the last queued write lands first.
+            m_DBW.Flush();
+
             //process our buffered relations and id retirement commands that should now be valid.
             ProcessRelations();
 
