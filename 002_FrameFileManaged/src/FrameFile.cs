@@ -272,13 +272,11 @@ namespace FrameFileManaged
             // Colors are stored increasingly as BGR, and rows are inverted also
             byte swap;
             int pixelIndex;
-            for (int i = 5; i < width*height; ++i)
+            for (int i = 6; i < width*height + 6; ++i)
             {
                 pixelIndex = 4 * i;
                 swap = image[pixelIndex +0];
                 image[pixelIndex+0] = image[pixelIndex+2];
-
-                image[pixelIndex+1] = image[pixelIndex+3];
                 image[pixelIndex+2] = swap;
             }
 
@@ -294,6 +292,9 @@ namespace FrameFileManaged
                 using (Bitmap view = new Bitmap(width, height, width * 4, System.Drawing.Imaging.PixelFormat.Format32bppRgb, 
                     arrayAddress + 24))
                 {
+                    // Rotating by 180 degrees and then flipping on X amounts to a vertical flip, which
+                    // puts the inverted rows back top-down.
+                    view.RotateFlip(RotateFlipType.Rotate180FlipX);
                     // This copies the pixels into a bitmap that owns its own memory, so the array
                     // can be unpinned and the view disposed afterwards.
                     bitmap = new Bitmap(view);
@@ -306,10 +307,6 @@ namespace FrameFileManaged
                 pinfo.Free();
             }
             
-            // Rotating by 180 degrees and then flipping on X amounts to a vertical flip, which
-            // puts the inverted rows back top-down.
-            bitmap.RotateFlip(RotateFlipType.Rotate180FlipX);
-
             return bitmap;
         }
 
