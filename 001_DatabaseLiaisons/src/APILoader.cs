@@ -4,14 +4,14 @@ namespace Database.Liaisons
     /// Empty base of the Direct3D 10 payload loader; the loaders are used through their static
     /// members only.
     /// </summary>
-    public class APILoader
+    public class APILoader : PayloadLoaderBase
     {
     }
 
     /// <summary>
     /// Empty base of the Direct3D 11 payload loader.
     /// </summary>
-    public class RenderPayloadLoader
+    public class RenderPayloadLoader : PayloadLoaderBase
     {
     }
 }

@@ -1,6 +1,4 @@
 using System;
-using System.IO;
-using System.Runtime.InteropServices;
 
 namespace Database.Liaisons.DX11
 {
@@ -13,26 +11,5 @@ namespace Database.Liaisons.DX11
         /// Byte offset of a view description in a view record: Pointer and the two 8-byte ids.
         /// </summary>
         public const int D3DSP_SRCMOD_SHIFT = 24;
-
-        /// <summary>
-        /// Reads size primitive values of T, little-endian, into the preallocated val.
-        /// </summary>
-        public static void LoadArray<T>(ref T[] val, UInt32 size, BinaryReader rdr) where T : struct
-        {
-            int count = (int)size * Marshal.SizeOf(typeof(T));
-            byte[] bytes = rdr.ReadBytes(count);
-            if (bytes.Length < count)
-            {
-                throw new EndOfStreamException();
-            }
-            Buffer.BlockCopy(bytes, 0, val, 0, count);
-        }
-
-        public static void EncodeArray<T>(BinaryWriter wrw, T[] val, UInt32 size) where T : struct
-        {
-            byte[] bytes = new byte[(int)size * Marshal.SizeOf(typeof(T))];
-            Buffer.BlockCopy(val, 0, bytes, 0, bytes.Length);
-            wrw.Write(bytes);
-        }
     }
 }
