@@ -3,7 +3,7 @@ using System;
 using Database;
 using Database.Elements;
 using DBCommon;
-using DX9PayloadLoader;
+using static DX9PayloadLoader;
 
 namespace Database.Liaisons.DX9
 {

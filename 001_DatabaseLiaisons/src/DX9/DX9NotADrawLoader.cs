@@ -5,7 +5,7 @@ using Database;
 using Database.Elements;
 using Database.IO;
 using DBCommon;
-using DX9PayloadLoader;
+using static DX9PayloadLoader;
 using GT;
 
 namespace Database.Liaisons.DX9

@@ -4,7 +4,7 @@ using ThreeD;
 using Database;
 using Database.Elements;
 using Database.CallbackHandlers;
-using DX9PayloadLoader;
+using static DX9PayloadLoader;
 
 namespace Database.Liaisons.DX9
 {

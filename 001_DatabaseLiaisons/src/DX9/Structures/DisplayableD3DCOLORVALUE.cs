@@ -1,6 +1,6 @@
 using System;
 using System.ComponentModel;
-using DX9PayloadLoader;
+using static DX9PayloadLoader;
 
 
 namespace Database.Liaisons.DX9.Structures
