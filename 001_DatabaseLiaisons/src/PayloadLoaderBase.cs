@@ -252,7 +252,6 @@ namespace Database.Liaisons
             }
         }
 
-
         /// <summary>
         /// Reads size primitive values of T, little-endian, into the preallocated val.
         /// </summary>
