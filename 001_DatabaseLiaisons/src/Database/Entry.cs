@@ -93,7 +93,7 @@ namespace Database
             MS.Close();
         }
 
-        public Entry(Playback.Entry rh)
+        public Entry(Entry rh)
         {
             Id = (ID)rh.Id;
             Type = rh.Type;
@@ -114,15 +114,16 @@ namespace Database
         /// This function creates an the native C Library Video.Entry array
         /// for interfacing with the C Library back end.
         /// </summary>
-        public static Playback.Entry[] ConvertToArray(List<Entry> entries)
+        public static Entry[] ConvertToArray(List<Entry> entries)
         {
             // Only Id, Size, Type, Subtype and Present are copied. Offset and Temporary do not
             // reach the native array.
             int index = 0;
-            Playback.Entry[] output = new Playback.Entry[entries.Count];
+            Entry[] output = new Entry[entries.Count];
 
             foreach (Entry entry in entries)
             {
+                output[index] = new Entry();
                 output[index].Id = (uint)entry.Id;
                 output[index].Size = entry.Size;
                 output[index].Type = entry.Type;

@@ -12,10 +12,10 @@ namespace Database.IO
         public delegate void DataSentCallback(DBCommon.ID id);
 
         GT.FILE_INFO m_header;
-        List<Database.Elements.Entry> m_entries;
+        List<Database.Entry> m_entries;
         FileManagerSetSkeleton.DataSentCallback m_callback;
 
-        public FileManagerSetSkeleton(GT.FILE_INFO in_header, List<Database.Elements.Entry> in_entries, FileManagerSetSkeleton.DataSentCallback in_callback)
+        public FileManagerSetSkeleton(GT.FILE_INFO in_header, List<Database.Entry> in_entries, FileManagerSetSkeleton.DataSentCallback in_callback)
         {
             m_header = in_header;
             // The list is stored as a reference, not copied, so later changes by the caller show
@@ -29,7 +29,7 @@ namespace Database.IO
             get { return m_header; }
         }
 
-        public List<Database.Elements.Entry> Entries
+        public List<Database.Entry> Entries
         {
             get { return m_entries; }
         }
