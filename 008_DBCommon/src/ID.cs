@@ -16,6 +16,8 @@ namespace DBCommon
     {
         public uint value;
 
+        public static readonly ID Zero = 0u;
+
         public static implicit operator uint(ID id)
         {
             return id.value;

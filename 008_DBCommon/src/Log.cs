@@ -41,6 +41,14 @@ namespace DBCommon
         /// <summary>
         /// One past the last real kind, so it can size arrays indexed by CALL_TYPE.
         /// </summary>
-        CALL_TYPE_COUNT = 0x00000008
+        CALL_TYPE_COUNT = 0x00000008,
+        CALL_ERG = ERG,
+        CALL_TYPE_draw = ERG,
+        CT_MARKER = MARKER,
+        CALL_TYPE_reference = MARKER,
+        REGION_BOUNDARY = REGIONBEGIN,
+        CALL_TYPE_present = REGIONBEGIN,
+        CALL_TYPE_presentEnd = REGIONEND,
+        CALL_TYPE_assertLogEntry = OTHER
     }
 }
