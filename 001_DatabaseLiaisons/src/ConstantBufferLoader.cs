@@ -1,8 +1,6 @@
 using System;
 using DBCommon;
 using GT;
-using FrameElements;
-using rmt;
 
 /* ConstantBufferLoader.cs - Contains the constructs used to load a constant buffer.
  */

@@ -1,5 +1,4 @@
 using System.Linq;
-using Database.Progress;
 using ThreeD;
 using DBCommon;
 

@@ -236,17 +236,11 @@ namespace Database.Liaisons
 	#endregion
 
 	#region Loader Delegates
-	public delegate void ConstantBufferLoaderCallback(ConstantBufferLoader loaderObject);
-
 	public delegate void FinalRenderTargetLoaderCallback(FinalRenderTargetLoader loaderObject);
-
-	public delegate void GeometryLoaderCallback(GeometryLoader loaderObject);
 
     public delegate void PipelineGeometryLoaderCallback(PipelineGeometryLoader loaderObject);
 	
 	public delegate void IntermediateRenderTargetLoaderCallback(IntermediateRenderTargetLoader loaderObject);
-
-	public delegate void TextureLoaderCallback(TextureLoader loaderObject);
 
 	public delegate void ShaderLoaderCallback(ShaderLoader loaderObject, int stage);
 

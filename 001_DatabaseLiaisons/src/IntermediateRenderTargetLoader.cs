@@ -25,7 +25,7 @@ namespace Database.Liaisons
         protected HashSet<ID> m_DataBlockIdOfRTID = new HashSet<ID>();
         protected Dictionary<ID /*dataBlockId*/, ushort> m_dbSubType = new Dictionary<ID, ushort>();
         protected Dictionary<ID /*dataBlockId*/, uint> m_dbInitializationBufferSize = new Dictionary<ID, uint>();
-        protected Dictionary<ID /*RT ID*/, Resource> m_ResourceOfRTID = new Dictionary<ID, Resource>();
+        protected Dictionary<ID /*RT ID*/, Elements.Resource> m_ResourceOfRTID = new Dictionary<ID, Elements.Resource>();
 
         /// <summary>
         /// Ids of data blocks already delivered, in arrival order; playback completion destroys
@@ -41,7 +41,7 @@ namespace Database.Liaisons
         Dictionary<ID, bool> m_dataBlockIdToIndexIntoScaled = new Dictionary<ID, bool>();
 
         public IntermediateRenderTargetLoader(
-            List<ID> RTIds, List<Resource> RTResources, VERSION version,
+            List<ID> RTIds, List<Elements.Resource> RTResources, VERSION version,
             IntermediateRenderTargetLoaderCallback loadCompleteCallback
         ) : base(0) {
             m_renderTargetLoadCompleteCallback = loadCompleteCallback;
@@ -325,7 +325,7 @@ namespace Database.Liaisons
                     rt_ID = m_RenderTargetRequestInfo.RT_View_IDs[index];
                     erg_ID = m_RenderTargetRequestInfo.Erg_IDs[index];
 
-                    Resource textureResource;
+                    Elements.Resource textureResource;
                     if (!m_ResourceOfRTID.TryGetValue(RTdataBlockId, out textureResource) || null == textureResource)
                     {
                         throw new ManagedException(MANAGED_ERROR_CLASS.DB_RENDER_TARGETS, MANAGED_RETURN.KEY_NOT_FOUND, "LoadRTCallback unable to find RTId");

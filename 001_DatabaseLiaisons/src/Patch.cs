@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using DBCommon;
 
@@ -67,6 +68,118 @@ namespace Database.Liaisons
         public ID DataBlockID
         {
             get { return m_dataBlockId; }
+        }
+    }
+
+    /// <summary>
+    /// Builds the contents of a data block as seen at an erg: the block's own data from offset
+    /// (at most maxSize bytes when maxSize is not negative), with the buffer locks and maps of
+    /// referenceId logged before the erg applied over it in log order.
+    /// </summary>
+    public class Medic
+    {
+        private readonly ID m_ergId;
+        private readonly ID m_dataBlockId;
+        private readonly ID m_referenceId;
+        private readonly uint m_offset;
+        private readonly int m_maxSize;
+        private readonly MedicCallback m_callback;
+        private readonly object m_param;
+        private readonly List<Patch> m_patches = new List<Patch>();
+        private List<ID> m_dataBlockIds;
+        private Database.AsyncResult m_currentOperation;
+        private bool m_cancelled;
+
+        public Medic(ID ergId, ID dataBlockId, ID referenceId, uint offset, int maxSize, MedicCallback callback, object param)
+        {
+            m_ergId = ergId;
+            m_dataBlockId = dataBlockId;
+            m_referenceId = referenceId;
+            m_offset = offset;
+            m_maxSize = maxSize;
+            m_callback = callback;
+            m_param = param;
+            FrameDB.MrsCutie.GetLogEntriesIDList(GotTheLogEntryIds);
+        }
+
+        public void Cancel()
+        {
+            lock (m_patches)
+            {
+                m_cancelled = true;
+                if (m_currentOperation != null)
+                    m_currentOperation.Cancel();
+            }
+        }
+
+        private void GotTheLogEntryIds(List<ID> ids)
+        {
+            int end = ids.IndexOf(m_ergId);
+            List<ID> before = ids.GetRange(0, Math.Max(end, 0));
+            lock (m_patches)
+            {
+                if (!m_cancelled)
+                    Track(FrameDB.MrsCutie.GetLogEntries(before, GotTheLogEntries));
+            }
+        }
+
+        private void GotTheLogEntries(List<Database.Elements.LogEntry> logs)
+        {
+            List<ID> logIds = new List<ID>(logs.Count);
+            m_dataBlockIds = new List<ID> { m_dataBlockId };
+            foreach (Database.Elements.LogEntry log in logs)
+            {
+                ID bufferId, dataBlockId;
+                uint offset;
+                int size;
+                logIds.Add(log.Id);
+                if (log.MyLiaison.IsBufferLockCall(out bufferId, out dataBlockId, out offset, out size) && bufferId == m_referenceId && dataBlockId != 0u)
+                {
+                    m_patches.Add(new Patch(dataBlockId, offset, size));
+                    m_dataBlockIds.Add(dataBlockId);
+                }
+            }
+            FrameDB.MrsCutie.AllDone(logIds);
+            lock (m_patches)
+            {
+                if (!m_cancelled)
+                    Track(FrameDB.MrsCutie.GetDataBlocks(new List<ID>(new HashSet<ID>(m_dataBlockIds)), GotTheDataBlocks));
+            }
+        }
+
+        /// <summary>
+        /// A request answered at once has already started the next one, which stays the current.
+        /// </summary>
+        private void Track(Database.AsyncResult operation)
+        {
+            if (!operation.Done)
+                m_currentOperation = operation;
+        }
+
+        private void GotTheDataBlocks(List<Database.Elements.DataBlock> dataBlocks)
+        {
+            Dictionary<ID, Database.Elements.DataBlock> byId = new Dictionary<ID, Database.Elements.DataBlock>();
+            foreach (Database.Elements.DataBlock db in dataBlocks)
+                byId[db.Id] = db;
+
+            Patch original = new Patch(m_dataBlockId, 0, -1);
+            original.SetData(byId[m_dataBlockId]);
+            int length = 0;
+            foreach (PatchPiece piece in byId[m_dataBlockId].MyLiaison.ConvertToPatches() ?? new List<PatchPiece>())
+                length = Math.Max(length, piece.End - (int)m_offset);
+            if (m_maxSize >= 0)
+                length = Math.Min(length, m_maxSize);
+
+            byte[] buffer = new byte[length];
+            original.Apply(buffer, m_offset);
+            foreach (Patch patch in m_patches)
+            {
+                patch.SetData(byId[patch.DataBlockID]);
+                patch.Apply(buffer, m_offset);
+            }
+            FrameDB.MrsCutie.AllDone(new List<ID>(byId.Keys));
+            if (!m_cancelled)
+                m_callback(this, buffer, m_param);
         }
     }
 }

@@ -18,6 +18,11 @@ namespace Database.Liaisons
             this.m_offsetFromPatchBegin = offsetFromPatchBegin;
         }
 
+        public int End
+        {
+            get { return m_offsetFromPatchBegin + m_data.Length; }
+        }
+
 
         /// <summary>
         /// Copies this piece into the target, clipped to the front of the target, the patch cutoff

@@ -6,7 +6,6 @@ using System.Drawing;
 using DBCommon;
 using Database.Elements;
 using Database.IO;
-using Database.InterProcess;
 using GT;
 
 namespace Database.Liaisons
@@ -26,11 +25,11 @@ namespace Database.Liaisons
 
         // Depth-stencil ID associated with render target(s)
         protected ID m_depthStencilBufferID;
-        protected Resource m_depthStencilBufferResource;
+        protected Elements.Resource m_depthStencilBufferResource;
 
         // Render target resources associated with the render target(s)
-        protected List<Resource> m_renderTargetResources;
-        private List<Resource> m_renderTargetViewResources;
+        protected List<Elements.Resource> m_renderTargetResources;
+        private List<Elements.Resource> m_renderTargetViewResources;
 
         protected List<ID> m_ergIdList;             // Erg ids from which the viz requests were made
         protected List<ID> m_renderTargetIdList;    // Render target resources ids (id to data block) associated with the erg ids
@@ -214,9 +213,9 @@ namespace Database.Liaisons
             apiLogEntries.RemoveRange(logEntryIndex, apiLogEntries.Count - logEntryIndex);
 
             // and retrieve them
-            List<LogEntry> logEntries = new List<LogEntry>();
+            List<Elements.LogEntry> logEntries = new List<Elements.LogEntry>();
             LogEntriesCallback OnLogEntriesReceived =
-                (List<LogEntry> entries) =>
+                (List<Elements.LogEntry> entries) =>
                 {
                     logEntries = entries;
                     m_resetEvent.Set();
@@ -228,7 +227,7 @@ namespace Database.Liaisons
             //
             // if there's a SET_RENDER_TARGET call, extract render targets in bound set and depthstencil
             //
-            foreach (LogEntry logEntry in logEntries)
+            foreach (Elements.LogEntry logEntry in logEntries)
             {
                 if (logEntry.MyLiaison.GetCallSubType() == CALL_SUB_TYPE.SET_RENDER_TARGET)
                 {
@@ -241,7 +240,7 @@ namespace Database.Liaisons
             //
             if (depthStencil != (ID)0)
             {
-                Resource resource = FrameDB.MrsCutie.GetResourceElementByIdButNotNecessarilyTheContents(depthStencil);
+                Elements.Resource resource = FrameDB.MrsCutie.GetResourceElementByIdButNotNecessarilyTheContents(depthStencil);
                 if (resource == null) depthStencil = (ID)0;
 
             }
@@ -268,7 +267,7 @@ namespace Database.Liaisons
         }
 
 
-        private void GotDepthStencilResource(List<Resource> depthBufferResources)
+        private void GotDepthStencilResource(List<Elements.Resource> depthBufferResources)
         {
             // Only one id was requested, so only the first resource is used.
             m_depthStencilBufferResource = depthBufferResources[0];   
@@ -278,9 +277,9 @@ namespace Database.Liaisons
 
         // Handles return data / resource info from playback engine for colors, executes inherited
         // executes inherited defined methods which cannot be defined in here.
-        private void ResourcesCallback(List<Resource> renderTargetResources)
+        private void ResourcesCallback(List<Elements.Resource> renderTargetResources)
         {
-            m_renderTargetResources = new List<Resource>(renderTargetResources);
+            m_renderTargetResources = new List<Elements.Resource>(renderTargetResources);
             
             // Every render target is paired with the last selected erg.
             ID ergId = m_desiredErgIDs[m_desiredErgIDs.Count - 1];
@@ -310,7 +309,7 @@ namespace Database.Liaisons
                     {
                         // no data backing; either a dynamic/staging resource, or a view to one associated with a render target view
                         // if it's a render target view, we want to PLAY IT SAFE and avoid rendering it.
-                        Resource returnedResource = renderTargetResources[i];
+                        Elements.Resource returnedResource = renderTargetResources[i];
                         // Looking up the index in m_renderTargetResources, rather than using i,
                         // keeps the view id list lined up with the list that is shrinking. The
                         // loop itself still walks the original list passed in.
@@ -360,7 +359,7 @@ namespace Database.Liaisons
         /// <summary>
         /// Retrieves the render target resources
         /// </summary>
-        public List<Resource> RenderTargetViewResources
+        public List<Elements.Resource> RenderTargetViewResources
         {
             get{return m_renderTargetViewResources;}
         }

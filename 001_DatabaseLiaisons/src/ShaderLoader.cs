@@ -4,7 +4,6 @@ using System.Linq;
 using DBCommon;
 using Database.Elements;
 using ThreeD;
-using gpa.utils;
 using Response = System.String;
 
 namespace Database.Liaisons

@@ -173,7 +173,7 @@ namespace Database.Liaisons
 
                 // When the local simple color shader is on, its color index replaces the merged
                 // one, and local shader assembly is cleared because the two conflict.
-                if ((m_playbackOverrides & (1 << ((int)PLAYBACK_OVERRIDE_BITPOS.SIMPLE_COLOR_SHADER))) != 0)
+                if ((m_playbackOverrides & (1 << ((int)PLAYBACK_OVERRIDE_BITPOS.SIMPLESHADER))) != 0)
                 {
 				    int flag = (7 << 29);
 				    oflags &= (uint)~flag;

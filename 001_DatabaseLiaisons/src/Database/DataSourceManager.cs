@@ -5,7 +5,7 @@ using Database.Liaisons;
 using Database.IO;
 using Database.Elements;
 using GT;
-using FrameFile;
+using FrameFileManaged;
 using DBCommon;
 
 namespace Database
@@ -269,7 +269,7 @@ namespace Database
                     }
                     else
                     {
-                        if (GRAPHICS_API.DIRECTX == FrameDB.MrsCutie.GraphicsApi && DIRECTX_VERSION.DIRECTX9 == FrameDB.MrsCutie.GraphicsDXVersion)
+                        if (GRAPHICS_API.DIRECTX == FrameDB.MrsCutie.GraphicsApi && GRAPHICS_DX_VERSION.DX9 == FrameDB.MrsCutie.GraphicsDXVersion)
                         {
                             disambiguatedRTid = RTRequestInfo.RT_IDs[i];
                         }

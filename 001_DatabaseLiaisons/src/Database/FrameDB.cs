@@ -10,12 +10,13 @@ using Database.CallbackHandlers;
 using DBCommon;
 using GT;
 using FrameElementsManaged;
-using Database.Playback.Metrics;
+using static Database.Playback.Metrics;
 using Database.Liaisons;
 using Database.Playback;
 using Database.Elements;
-using Database.Utilities;
 using Database.IO;
+using LogEntry = Database.Elements.LogEntry;
+using Resource = Database.Elements.Resource;
 using System.IO;
 using System.Net;
 

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 
 using DBCommon;
-using Database.Playback.Metrics;
+using static Database.Playback.Metrics;
 
 namespace Database
 {
@@ -55,6 +55,7 @@ public enum PLAYBACK_OVERRIDE_BITPOS
     TRIVIAL_CS = 11,
     DS_EXTRACTION = 12,
     WIREFRAME = 13,
+    LOCAL_SHADER_ASSEMBLY = 14,
     COLOR_DATA = 29,
     COLOR_DATA_BITS = 3,
     /// <summary>

@@ -333,7 +333,7 @@ namespace Database
                 }
                 // An ID of 0 means no depth-stencil buffer is bound, so it is not recorded as an
                 // output.
-                if (currentDepthStencil != new DBCommon.ID(0))
+                if (currentDepthStencil != (DBCommon.ID)0u)
                     RTFoundOutputTextures[rtregion].Add(currentDepthStencil);
                 foreach (DBCommon.ID input in currentInputs)
                 {
@@ -354,7 +354,7 @@ namespace Database
                 DBCommon.ID assocStateBlock = erg.MyLiaison.GetStateBlockAssociation();
                 // Only ergs with no state block are counted here; ergs that have one were handled
                 // in the loop above.
-                if (assocStateBlock == new DBCommon.ID(0))
+                if (assocStateBlock == (DBCommon.ID)0u)
                 {
                     uint inputRef = (uint)erg.MyLiaison.GetResourceReference(true);
                     uint outputRef = (uint)erg.MyLiaison.GetResourceReference(false);

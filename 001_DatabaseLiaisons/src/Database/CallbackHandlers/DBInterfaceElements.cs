@@ -31,12 +31,12 @@ namespace Database.CallbackHandlers
         /// <param name="mvs"></param>
         public override void Complete(MetricValueSet mvs)
         {
-            // FINAL and MODIFIED sets are passed to the caller only if the fill-up step reports
+            // ORIGINAL and MODIFIED sets are passed to the caller only if the fill-up step reports
             // success; any other version goes straight through.
             bool doIt = false;
             // for temporal query and region status, the final results are the same except for the Linker and
             // we can do the work here
-            if (mvs.Version == VERSION.FINAL || mvs.Version == VERSION.MODIFIED)
+            if (mvs.Version == VERSION.ORIGINAL || mvs.Version == VERSION.MODIFIED)
             {
                 if (m_ergRequest)
                     doIt = FrameDB.MrsCutie.FillUpThoseErgMetricsPlease(mvs);
@@ -60,7 +60,7 @@ namespace Database.CallbackHandlers
             {
                 // for temporal query and region status, the final results are the same except for the Linker and
                 // we can do the work here
-                if (mvs.Version == VERSION.FINAL || mvs.Version == VERSION.MODIFIED)
+                if (mvs.Version == VERSION.ORIGINAL || mvs.Version == VERSION.MODIFIED)
                 {
                     if (metricsToComplete != null)
                     {

@@ -46,6 +46,32 @@ namespace Database.IO
 
     #region Common Data Structures
 
+    public enum PlayerType
+    {
+    }
+
+    public enum PlayerMgrStatus
+    {
+        PLAYER_MANAGER_STATUS_OK,
+        PLAYER_MANAGER_STATUS_ERROR
+    }
+
+    public enum PB_PLAYBACK_TYPE
+    {
+        LOCAL_GLES_WRAP
+    }
+
+    public enum PB_STATE_TYPE
+    {
+    }
+
+    [StructLayout(LayoutKind.Sequential)]
+    public struct PBIDsList
+    {
+        public uint IDsNumber;
+        public IntPtr IDsArray;
+    };
+
     /// <summary>
     /// Pack = 1 removes padding, so the field order and sizes must match the native struct byte for
     /// byte.
@@ -181,7 +207,7 @@ namespace Database.IO
         /// <summary>
         /// Embedded by value, so its layout must match the native result header.
         /// </summary>
-        public RTCaptureInfo RTRequest;
+        public RTCaptureInfo_cs RTRequest;
         public UInt32 ReturnedDataSize;
         public IntPtr Data;
     };

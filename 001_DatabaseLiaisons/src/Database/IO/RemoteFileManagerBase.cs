@@ -2,8 +2,7 @@ using System.Collections.Generic;
 using DBCommon;
 
 using Database.Liaisons;
-using Database.Playback.Metrics;
-using TxProcesses;
+using static Database.Playback.Metrics;
 using GT;
 
 

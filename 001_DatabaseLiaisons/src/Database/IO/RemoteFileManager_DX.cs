@@ -6,14 +6,12 @@ using System.Text;
 
 using Database.Liaisons;
 using Database.Playback;
-using Database.Playback.Metrics;
+using static Database.Playback.Metrics;
 using DBCommon;
 using GT;
 using rpc_stub;
-using Database.Playback.RenderTargets;
 
 using PLAYBACK_CALLBACK_RESULT = global::Playback.PLAYBACK_CALLBACK_RESULT;
-using External;
 #endregion Using Declarations
 
 
@@ -1694,7 +1692,7 @@ namespace Database.IO
             protected int m_ErgIndex;
             protected ProfileResult m_result;
             protected UInt32 m_erg;
-            protected List<Database.ID>	m_ergIDs;
+            protected List<ID>	m_ergIDs;
             protected List<UInt32> m_overrideFlags;
             protected ProfileStage m_stage;
             protected UInt32 m_spModeFlags;
@@ -1703,7 +1701,7 @@ namespace Database.IO
                                           VERSION version,
                                           ProfileStage stage,
                                           UInt32 erg,
-                                          List<Database.ID> ergs,
+                                          List<ID> ergs,
                                           List<UInt32> overrideFlags,
                                           Boolean bGetIsa,
                                           ProfileResult result)
@@ -1729,7 +1727,7 @@ namespace Database.IO
             /// <summary>
             /// Any override makes a profile stale, the original version included.
             /// </summary>
-            public override bool InvalidatedByOverrideRequest(Database.ID overrideId)
+            public override bool InvalidatedByOverrideRequest(ID overrideId)
             {
                 return true;
             }

@@ -1,8 +1,8 @@
 using DBCommon;
-using Database.Playback.Metrics;
+using static Database.Playback.Metrics;
 using Database.Liaisons;
 using Database.Elements;
-using FrameDB;
+using static Database.FrameDB;
 using System;
 using System.Text;
 using System.Runtime.InteropServices;
@@ -917,6 +917,15 @@ namespace Database.IO
         }
 
         public override bool IsConnected { get { return (IntPtr.Zero != m_playbackHandle); } }
+
+        public override bool IsSupportedDevice() { return IsConnected; }
+
+        public override bool HandlePutRequest(ElementRequest request)
+        {
+            throw new GT.ManagedException(GT.MANAGED_ERROR_CLASS.FILE_MANAGER,
+                                          GT.MANAGED_RETURN.INVALID_OPERATION,
+                                          "GL playback takes no element data.");
+        }
 
         public override GT_DEVICE_CONFIG GetDeviceInfo()
         {

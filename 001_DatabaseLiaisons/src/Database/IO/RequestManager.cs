@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Threading;
 
 namespace Database.IO
@@ -190,4 +191,151 @@ namespace Database.IO
       return m_HandleRequest(request);
     }
   }
+
+  /// <summary>
+  /// A job on a RequestManager's queue. InvokeRequest runs on the manager's thread and returns true
+  /// when the job is finished; a job that returns false is invoked again.
+  /// </summary>
+  public abstract class Request
+  {
+    public abstract bool InvokeRequest(AutoResetEvent waitEvent);
+
+    public virtual bool Cancel() { return true; }
+
+    public virtual bool JustCancel() { return false; }
+
+    public virtual bool InvalidatedByOverrideRequest(DBCommon.ID overrideId) { return false; }
+
+    public virtual VERSION Version { get { return VERSION.ORIGINAL; } }
+  }
+
+  /// <summary>
+  /// Moves the data of one element; the handler moves what it can and advances CurrentOffset.
+  /// </summary>
+  public abstract class ElementRequest : Request
+  {
+    public DBCommon.ID Id;
+    public byte[] Data;
+    public uint TotalSize;
+    public uint CurrentOffset;
+    protected HandleRequestCallback m_handleRequest;
+    protected TransferProgressCallback m_transferProgress;
+    protected CancelCallback m_cancelCallback;
+
+    protected ElementRequest(DBCommon.ID id, uint size, ref byte[] data, HandleRequestCallback handleRequest, TransferProgressCallback transferProgress, CancelCallback cancelCallback)
+    {
+      Id = id;
+      TotalSize = size;
+      Data = data;
+      m_handleRequest = handleRequest;
+      m_transferProgress = transferProgress;
+      m_cancelCallback = cancelCallback;
+    }
+
+    protected abstract bool IsGetRequest { get; }
+
+    protected abstract void Completed();
+
+    public override bool InvokeRequest(AutoResetEvent waitEvent)
+    {
+      bool done = m_handleRequest(this);
+      if (m_transferProgress != null)
+        m_transferProgress(Id, CurrentOffset, IsGetRequest);
+      if (done)
+        Completed();
+      return done;
+    }
+
+    public override bool Cancel()
+    {
+      if (m_cancelCallback != null)
+        m_cancelCallback(Id, IsGetRequest);
+      return true;
+    }
+  }
+
+  public class GetRequest : ElementRequest
+  {
+    private RequestManager.DataReceivedCallback m_callback;
+
+    public GetRequest(DBCommon.ID id, uint size, ref byte[] data, RequestManager.DataReceivedCallback callback, HandleRequestCallback handleRequest, TransferProgressCallback transferProgress, CancelCallback cancelCallback)
+      : base(id, size, ref data, handleRequest, transferProgress, cancelCallback)
+    {
+      m_callback = callback;
+    }
+
+    protected override bool IsGetRequest { get { return true; } }
+
+    protected override void Completed()
+    {
+      if (m_callback != null)
+        m_callback(Id, Data);
+    }
+  }
+
+  public class PutRequest : ElementRequest
+  {
+    private RequestManager.DataSentCallback m_callback;
+    private VERSION m_version;
+    private PutRequestCompleteCallback m_requestComplete;
+    private ElementResult m_result;
+
+    public PutRequest(DBCommon.ID id, uint size, ref byte[] data, RequestManager.DataSentCallback callback, VERSION version, HandleRequestCallback handleRequest, TransferProgressCallback transferProgress, CancelCallback cancelCallback, PutRequestCompleteCallback requestComplete, ElementResult result)
+      : base(id, size, ref data, handleRequest, transferProgress, cancelCallback)
+    {
+      m_callback = callback;
+      m_version = version;
+      m_requestComplete = requestComplete;
+      m_result = result;
+    }
+
+    public override VERSION Version { get { return m_version; } }
+
+    protected override bool IsGetRequest { get { return false; } }
+
+    public override bool JustCancel() { return m_result != null && m_result.IsCancelled(); }
+
+    protected override void Completed()
+    {
+      if (m_callback != null)
+        m_callback(Id);
+      if (m_requestComplete != null)
+        m_requestComplete(this);
+    }
+  }
+
+  /// <summary>
+  /// First in, first out; the head stays queued while it runs. Callers hold the manager's lock.
+  /// </summary>
+  public class RequestQueue
+  {
+    private LinkedList<Request> m_requests = new LinkedList<Request>();
+
+    public int Size { get { return m_requests.Count; } }
+
+    public void Enqueue(Request r) { m_requests.AddLast(r); }
+
+    public void Dequeue() { m_requests.RemoveFirst(); }
+
+    public Request CurrentRequest() { return m_requests.Count == 0 ? null : m_requests.First.Value; }
+
+    /// <summary>
+    /// True for the request itself, or for a queued element request that moves the same element.
+    /// </summary>
+    public bool IsRequestPending(Request r)
+    {
+      ElementRequest er = r as ElementRequest;
+      foreach (Request q in m_requests)
+      {
+        ElementRequest eq = q as ElementRequest;
+        if (q == r || (er != null && eq != null && eq.Id == er.Id && eq.GetType() == er.GetType()))
+          return true;
+      }
+      return false;
+    }
+  }
+
+  public class GetRequestQueue : RequestQueue { }
+
+  public class PutRequestQueue : RequestQueue { }
 }

@@ -8,9 +8,6 @@ using GT;
 
 namespace Database.Playback
 {
-    using O = Database.FrameDB.MinistryOfficer;
-    using U = Database.Unity;
-    using FDBG = Database.Schematic;
 
     public class Metrics
     {
