@@ -847,7 +847,7 @@ namespace Database
                 else
                 {
                     log = new LogEntry(id, CALL_TYPE.CALL_TYPE_assertLogEntry);
-                    AddToMaps(id, m_log.Count - 1, log);
+                    AddToMaps(id, m_log.Count, log);
                 }
 
                 m_log.Add(log);
