@@ -10,12 +10,13 @@ using Database.CallbackHandlers;
 using DBCommon;
 using GT;
 using FrameElementsManaged;
-using Database.Playback.Metrics;
+using static Database.Playback.Metrics;
 using Database.Liaisons;
 using Database.Playback;
 using Database.Elements;
-using Database.Utilities;
 using Database.IO;
+using LogEntry = Database.Elements.LogEntry;
+using Resource = Database.Elements.Resource;
 using System.IO;
 using System.Net;
 
@@ -846,7 +847,7 @@ namespace Database
                 else
                 {
                     log = new LogEntry(id, CALL_TYPE.CALL_TYPE_assertLogEntry);
-                    AddToMaps(id, m_log.Count - 1, log);
+                    AddToMaps(id, m_log.Count, log);
                 }
 
                 m_log.Add(log);
