@@ -7,5 +7,7 @@ namespace Playback
 	{
 		PBCR_CONTINUE = 0,
 		PBCR_ABORT = 1,
+		PLAYBACK_OK = PBCR_CONTINUE,
+		PLAYBACK_ERROR = PBCR_ABORT,
 	}
 }

@@ -20,18 +20,17 @@ namespace rpc_stub
         /// </summary>
         private Stack<double[]> m_sampleBufferPool;
 
-        private unsafe SimpleBuffer* m_rxBuffer;
         private Thread m_thread;
         private AutoResetEvent m_killEvent;
         private AutoResetEvent m_keepAliveKillEvent;
-        private unsafe RPCSocket* m_socket;
-        private unsafe CSocket* m_keepAliveSocket;
+        private RPCSocket m_socket;
+        private CSocket m_keepAliveSocket;
         private BufferedMetricsHandler m_metricsHandler;
         private UInt32 m_numMetricsPerSample;
 
-        private unsafe CMutex* m_handlerMutex;
+        private Mutex m_handlerMutex;
 
-        private unsafe CMutex* m_playbackDelegateMutex;
+        private Mutex m_playbackDelegateMutex;
         private struct PlaybackDelegateSet
 {
             public PlaybackMetricHandler metricHandler;
@@ -88,47 +87,12 @@ namespace rpc_stub
             }
         }
 
-        protected virtual unsafe void Dispose(Boolean i)
+        protected virtual void Dispose(Boolean i)
         {
             if (i)
             {
-                SimpleBuffer* l_rxBuffer = m_rxBuffer;
-                if (null != l_rxBuffer)
-                {
-                    // The first 32-bit field of the native buffer is read as its data handle; zero
-                    // means nothing was allocated.
-                    UInt32 l_unmanaged = (UInt32)(*((Int32*)l_rxBuffer));
-                    if (0 != l_unmanaged)
-                    {
-                        Module1.PMU_Free(l_unmanaged);
-                        *((Int32*)l_rxBuffer) = 0;
-                    }
-                    Module1.delete(l_rxBuffer);
-                }
-
-                CMutex* l_handlerMutex = m_handlerMutex;
-                if (null != l_handlerMutex)
-                {
-                    // The first 32-bit field of CMutex is treated as the OS handle; zero means no
-                    // handle to close.
-                    UInt32 v = (UInt32)(*((Int32*)l_handlerMutex));
-                    if (0 != v)
-                    {
-                        Module1.CloseHandle(v);
-                    }
-                    Module1.delete(l_handlerMutex);
-                }
-
-                CMutex* l_playbackDelegateMutex = m_playbackDelegateMutex;
-                if (null != l_playbackDelegateMutex)
-                {
-                    UInt32 v = (UInt32)(*((Int32*)l_playbackDelegateMutex));
-                    if (0 != v)
-                    {
-                        Module1.CloseHandle(v);
-                    }
-                    Module1.delete(l_playbackDelegateMutex);
-                }
+                m_handlerMutex.Close();
+                m_playbackDelegateMutex.Close();
             }
         }
 
@@ -246,16 +210,15 @@ namespace rpc_stub
             set { m_AppConsoleHandler = value; }
         }
 
-        public unsafe UInt32 RegisterDelegateContext(PlaybackMetricHandler metricHandler,
+        public UInt32 RegisterDelegateContext(PlaybackMetricHandler metricHandler,
                                                      PlaybackEntryDataHandler entryDataHandler,
                                                      PlaybackPixelHistoryHandler pixelHistoryHandler,
                                                      PlaybackShaderProfileHandler shaderProfileHandler,
                                                      PlaybackProcessedDataHandler shaderProfilerProcessedHandler,
                                                      PlaybackErrorHandler errorHandler)
         {
-            // A timeout of -1 waits without limit; the dictionary and key counter are only touched
-            // while this mutex is held.
-            Module1.LockMutex(m_playbackDelegateMutex, -1);
+            // The dictionary and key counter are only touched while this mutex is held.
+            m_playbackDelegateMutex.WaitOne();
 
             uint key = 0;
             bool found = false;
@@ -296,18 +259,12 @@ namespace rpc_stub
                 m_playbackDelegateContexts[key] = value;
             }
 
-            // Release uses the same raw handle read as Dispose; with a zero handle the mutex is
-            // left as it is.
-            UInt32 l_mutexHandle = (UInt32)(*((Int32*)m_playbackDelegateMutex));
-            if (0 != l_mutexHandle)
-            {
-                Module1.ReleaseMutex(l_mutexHandle);
-            }
+            m_playbackDelegateMutex.ReleaseMutex();
 
             return key;
         }
 
-        public unsafe void Start(RPCSocket* in_socket, CSocket* in_keepAliveSocket,
+        public void Start(RPCSocket in_socket, CSocket in_keepAliveSocket,
                                   AutoResetEvent in_keepAliveKillEvent)
         {
             // Only one receive thread per target; calling Start a second time throws instead of

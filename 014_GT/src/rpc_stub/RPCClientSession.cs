@@ -90,12 +90,7 @@ namespace rpc_stub
         {
             get
             {
-                unsafe
-                {
-                    // Dereferences the native API socket, so this must not be read after that
-                    // socket has been freed.
-                    return RPCClientSession.m_session.m_pApiSocket->m_connected;
-                }
+                return RPCClientSession.m_session.m_pApiSocket != null && RPCClientSession.m_session.m_pApiSocket.m_connected;
             }
         }
 
@@ -106,12 +101,7 @@ namespace rpc_stub
         {
             get
             {
-                unsafe
-                {
-                    // Dereferences the native callback socket; the same lifetime rule as
-                    // IsConnected applies.
-                    return RPCClientSession.m_session.m_pCallbackSocket->m_connected;
-                }
+                return RPCClientSession.m_session.m_pCallbackSocket != null && RPCClientSession.m_session.m_pCallbackSocket.m_connected;
             }
         }
 
@@ -205,7 +195,7 @@ namespace rpc_stub
         /// Holds Core Services state as a private singleton; other members of this nested class
         /// live in other parts of the program.
         /// </summary>
-        public class CoreServicesAPIImpl
+        public partial class CoreServicesAPIImpl
         {
             CoreServicesAPIImpl()
             {
@@ -227,7 +217,7 @@ namespace rpc_stub
             static Int32 m_defaultMaxHardwareMultiplexingRatio = 2;
         }
 
-        public class CacheManagerAPIImpl
+        public partial class CacheManagerAPIImpl
         {
             CacheManagerAPIImpl()
             {
@@ -300,8 +290,8 @@ namespace rpc_stub
             }
 
             /// <summary>
-            /// Queues the data instead of sending it; it is sent only once the queued total reaches
-            /// the batch limit.
+            /// Queues the data instead of sending it; it is sent once the queued total reaches the
+            /// batch limit, or before the next playback call.
             /// </summary>
             public void SetEntryData(UInt32 in_Id, UInt32 in_Version, UInt32 in_offset, byte[] in_data)
             {
@@ -356,9 +346,9 @@ namespace rpc_stub
         }
 
         int m_session_id;
-        unsafe RPCClientSocket* m_pApiSocket;
-        unsafe RPCClientSocket* m_pCallbackSocket;
-        unsafe CSocket* m_pKeepAliveSocket;
+        RPCClientSocket m_pApiSocket;
+        RPCClientSocket m_pCallbackSocket;
+        CSocket m_pKeepAliveSocket;
         ManagedRPCCallbackTarget m_callbackTarget;
         Thread m_keepAliveThread;
         AutoResetEvent m_killEvent;
