@@ -9,7 +9,8 @@
  *   deletes them.
  * - Playback itself is a renderer on a GPU and is not rebuilt: metrics, render targets, pixel history and shader
  *   profiles are plain answers of the right shape, computed from the request and the capture's entries.
- * Usage: mono PlaybackServer.exe PORT FOLDER   (runs until killed)
+ * With a third argument, the file-server stand-in (FileServer.cs) serves the same folder on that port.
+ * Usage: mono PlaybackServer.exe PORT FOLDER [FILE_SERVER_PORT]   (runs until killed)
  */
 using System;
 using System.Collections.Generic;
@@ -49,14 +50,20 @@ namespace PlaybackServer
 
         public static int Main(string[] args)
         {
-            if (args.Length != 2)
+            if (args.Length != 2 && args.Length != 3)
             {
-                Console.Error.WriteLine("Usage: PlaybackServer.exe PORT FOLDER");
+                Console.Error.WriteLine("Usage: PlaybackServer.exe PORT FOLDER [FILE_SERVER_PORT]");
                 return 2;
             }
             Server server = new Server(int.Parse(args[0]), args[1]);
             server.Start();
             Console.WriteLine("Playback server on 127.0.0.1:" + server.Port + ", cache " + server.Folder);
+            if (args.Length == 3)
+            {
+                FileServer files = new FileServer(int.Parse(args[2]), args[1]);
+                files.Start();
+                Console.WriteLine("File server on 127.0.0.1:" + files.Port);
+            }
             Thread.Sleep(Timeout.Infinite);
             return 0;
         }
