@@ -87,18 +87,20 @@ namespace rpc_stub
 
             void SetEntryDataBatch(global::Playback.EntryInfo[] in_entries, byte[] in_data)
             {
-                Call(RpcOp.SetEntryDataBatch, w =>
+                Call(RpcOp.SetEntryDataBatch, w => WriteBatch(w, in_entries, in_data));
+            }
+
+            internal static void WriteBatch(BinaryWriter w, global::Playback.EntryInfo[] in_entries, byte[] in_data)
+            {
+                w.Write(in_entries.Length);
+                foreach (global::Playback.EntryInfo info in in_entries)
                 {
-                    w.Write(in_entries.Length);
-                    foreach (global::Playback.EntryInfo info in in_entries)
-                    {
-                        w.Write(info.id);
-                        w.Write(info.version);
-                        w.Write(info.offset);
-                        w.Write(info.size);
-                    }
-                    w.WriteBytes(in_data);
-                });
+                    w.Write(info.id);
+                    w.Write(info.version);
+                    w.Write(info.offset);
+                    w.Write(info.size);
+                }
+                w.WriteBytes(in_data);
             }
 
             public void CreateEntryDataVersion(UInt32 in_baseVersion, UInt32 in_newVersion)

@@ -10,10 +10,10 @@ namespace rpc_stub
 		private partial class ThreadData : IDisposable
         {
             public RPCClientFactory sf_Data;
-		    public unsafe RPCClientSocket* acceptedSocket;
+		    public RPCClientSocket acceptedSocket;
 		    public Int32 handle_pos;
 
-		    public unsafe ThreadData()
+		    public ThreadData()
 		    {
 		         sf_Data = null;
 		         acceptedSocket = null;
@@ -37,12 +37,12 @@ namespace rpc_stub
 		private partial class Session : IDisposable
 		{
             public Int32 session_id;
-            public unsafe RPCClientSocket* keepAliveSocket;
-            public unsafe RPCClientSocket* APISocket;
-            public unsafe RPCClientSocket* CallbackSocket;
+            public RPCClientSocket keepAliveSocket;
+            public RPCClientSocket APISocket;
+            public RPCClientSocket CallbackSocket;
             public Boolean error_info;
 
-            public unsafe Session()
+            public Session()
             {
                 session_id = -1;
                 keepAliveSocket = null;
@@ -122,7 +122,7 @@ namespace rpc_stub
         /// Tears down every session and the listener, then waits for the factory thread to exit.
         /// The mutex is released on every path, success or exception, before the join.
         /// </summary>
-        private unsafe void TimeOutSession()
+        private void TimeOutSession()
         {
             ManagedException l_ManagedException = null;
             Exception l_Exception = null;
@@ -153,7 +153,7 @@ namespace rpc_stub
                 // re-enter this teardown while the lock is held.
                 ThreadPool.QueueUserWorkItem(ManagedRPCCallbackTarget.TimeOutProc, m_callbackTarget);
                 if (s_listenSocket != null)
-			        Module1.CloseSocket(s_listenSocket);
+			        s_listenSocket.Stop();
 
                 /*
                 First, we need close the socket. If the FactoryThread is blocked on calling accept function, 
@@ -271,7 +271,7 @@ namespace rpc_stub
         private UInt32 m_ServerResponseTimeout;
         private UInt16 m_port;
         private Thread m_factoryThread;
-        private static unsafe CSocket* s_listenSocket;
+        private static System.Net.Sockets.TcpListener s_listenSocket;
         private Int32 m_session_id;
         private static Int32 m_CurSession_id;
         private Mutex m_SessionHandlerLock;
