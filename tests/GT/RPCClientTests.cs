@@ -158,17 +158,41 @@ namespace Tests.GT
             }
         }
 
-        [Fact]
-        public void ServerThatIsNotRunningGivesTheConnectionError()
+        static int FreePort()
         {
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
             int port = ((IPEndPoint)listener.LocalEndpoint).Port;
             listener.Stop();
+            return port;
+        }
 
-            ManagedException ex = Assert.Throws<ManagedException>(() => m_session.Connect("127.0.0.1:" + port));
+        [Fact]
+        public void ServerThatIsNotRunningGivesTheConnectionError()
+        {
+            ManagedException ex = Assert.Throws<ManagedException>(() => m_session.Connect("127.0.0.1:" + FreePort()));
             Assert.Equal(MANAGED_RETURN.CONNECTION_FAILED, ex.GetErrCodeType());
             Assert.False(m_session.IsConnected);
+        }
+
+        [Fact]
+        public void FactoryStartsASessionThatConnectsToItsPort()
+        {
+            int port = FreePort();
+            RPCClientFactory.Instance.Start((ushort)port);
+            DateTime deadline = DateTime.Now.AddSeconds(10);
+            while (!m_session.IsConnected)
+            {
+                try
+                {
+                    m_session.Connect("127.0.0.1:" + port);
+                }
+                catch (ManagedException) when (DateTime.Now < deadline)
+                {
+                    Thread.Sleep(50);
+                }
+            }
+            Assert.True(RPCClientFactory.Instance.ReturnSessionStartState(10000));
         }
 
         [Fact]
