@@ -196,13 +196,43 @@ namespace Tests.GT
         }
 
         [Fact]
-        public void ServerShutdownReachesTheShutdownHandler()
+        public void PixelHistoryAndShaderProfileAreAnsweredOnTheCallbackThread()
+        {
+            WriteCapture(Path.Combine(m_folder, "one.gpa_frame"), new byte[] { 1, 2, 3 });
+            Connect();
+            m_session.PlaybackAPI.Open("one.gpa_frame", null);
+            uint[] history = null;
+            byte[] profile = null;
+            var done = new CountdownEvent(2);
+            m_session.PlaybackAPI.PlaybackPixelHistory(0, new uint[] { 1 }, new uint[0], 9, 4, 5, (ergs, colors, counts, rejects) =>
+            {
+                history = counts;
+                done.Signal();
+                return global::Playback.PLAYBACK_CALLBACK_RESULT.PLAYBACK_OK;
+            }, null);
+            m_session.PlaybackAPI.PlaybackShaderProfile(0, 1, 1, new uint[] { 1 }, new uint[0], data =>
+            {
+                profile = data;
+                done.Signal();
+                return global::Playback.PLAYBACK_CALLBACK_RESULT.PLAYBACK_OK;
+            }, pct => global::Playback.PLAYBACK_CALLBACK_RESULT.PLAYBACK_OK, null, 4);
+            Assert.True(done.Wait(10000));
+            Assert.Equal(new uint[] { 1 }, history);
+            Assert.Equal(3, BitConverter.ToInt32(profile, 8));
+        }
+
+        [Fact]
+        public void ServerShutdownReachesTheShutdownAndTimeoutHandlers()
         {
             Connect();
             var shutdown = new ManualResetEvent(false);
+            var timeout = new ManualResetEvent(false);
             m_session.ShutdownCallback(() => shutdown.Set());
+            m_session.TimeOutCallback(() => timeout.Set());
             m_server.Stop();
             Assert.True(shutdown.WaitOne(10000));
+            Assert.True(timeout.WaitOne(10000));
+            Assert.False(m_session.IsConnected);
         }
     }
 }
