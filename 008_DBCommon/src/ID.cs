@@ -18,6 +18,13 @@ namespace DBCommon
 
         public static readonly ID Zero = 0u;
 
+        public static readonly ID nullid = Zero;
+
+        public ID(uint value)
+        {
+            this.value = value;
+        }
+
         public static implicit operator uint(ID id)
         {
             return id.value;

@@ -49,6 +49,43 @@ namespace DBCommon
         REGION_BOUNDARY = REGIONBEGIN,
         CALL_TYPE_present = REGIONBEGIN,
         CALL_TYPE_presentEnd = REGIONEND,
-        CALL_TYPE_assertLogEntry = OTHER
+        CALL_TYPE_assertLogEntry = OTHER,
+        DRAW = ERG,
+        CT_NORMAL = ERG,
+        ANNOTATION_API = ERG,
+        CALL_TYPE_DIRECTX = ERG,
+        GRAPHICS_API = OTHER,
+        API_TYPE_DX1x = OTHER,
+        CALL_D3D11 = OTHER,
+        COM = OTHER,
+        CALL_TYPE_COLORFILL = OTHER,
+        CLEAR = OTHER,
+        PERF_HINT = MARKER,
+        CALL_TYPE_SET_MARKER = MARKER,
+        BEGIN_REGION = REGIONBEGIN,
+        CT_REGION_BEGIN = REGIONBEGIN,
+        CALL_TYPE_BEGIN_MARKER = REGIONBEGIN,
+        PRESENT = REGIONBEGIN,
+        END_REGION = REGIONEND,
+        CT_REGION_END = REGIONEND,
+        CALL_TYPE_END_MARKER = REGIONEND,
+        INSTANCE_MARKER = INSTANCING,
+        CALL_TYPE_SET_STREAM_SOURCE_FREQ = INSTANCING,
+        NULL_TYPE = UNKNOWN,
+        CT_UNKNOWN = UNKNOWN,
+        CALL_TYPE_UNKNOWN = UNKNOWN
+    }
+
+    /// <summary>
+    /// Record types of the Direct3D 10 data and resource sections a liaison creates; the numbers are the
+    /// DX10 payload loader's DATA_TYPE and RESINFO_TYPE values of the same records.
+    /// </summary>
+    public enum FILE_SECTION_TYPE
+    {
+        FST_DATA_SHADER_3D10 = 5,
+        FST_DATA_SHADER_PRE_PROCESSOR_DEFINE = 7,
+        FST_RESRC_SHADER_VERTEX_3D10 = 64,
+        FST_RESRC_SHADER_GEOMETRY_3D10 = 65,
+        FST_RESRC_SHADER_PIXEL_3D10 = 66
     }
 }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 
 using DBCommon;
+using GT;
 using static Database.Playback.Metrics;
 
 namespace Database

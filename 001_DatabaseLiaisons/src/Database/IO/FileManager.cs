@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.Drawing.Design;
 
 using Database.Elements;
+using GT;
 
 namespace Database.IO
 {

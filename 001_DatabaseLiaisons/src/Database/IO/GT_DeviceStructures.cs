@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Runtime.InteropServices;
 
 using DBCommon;
+using GT;
 
 namespace Database.IO
 {

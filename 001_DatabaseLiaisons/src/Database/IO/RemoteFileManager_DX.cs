@@ -132,12 +132,12 @@ namespace Database.IO
             {
                 // A file-open error means the target has no cached copy, which is the normal path
                 // for a first upload rather than a failure.
-                if( ex.GetErrCode() == MANAGED_RETURN.GTERR_FILE_OPEN_ERROR )
+                if( ex.GetErrCodeType() == MANAGED_RETURN.GTERR_FILE_OPEN_ERROR )
                 {
                     // file doesn't exist on target
                     fExistsOnTarget = false;
                 }
-                else if( ex.GetErrCode() == MANAGED_RETURN.GTERR_INVALID_CHUNK_SIZE)
+                else if( ex.GetErrCodeType() == MANAGED_RETURN.GTERR_INVALID_CHUNK_SIZE)
                 {
                     ManagedException exNew = new ManagedException( MANAGED_ERROR_CLASS.GT_ERROR_CLASS_MANAGED,
                                                 MANAGED_RETURN.GTERR_QUESTION_FILE_CACHE_INVALID,
@@ -159,7 +159,7 @@ namespace Database.IO
                     m_session.CacheManagerAPI.DeleteCachedFile( info.Name );
                     fExistsOnTarget = false;
                 }
-                else if (ex.GetErrCode() == MANAGED_RETURN.GTERR_SHARING_VIOLATION)
+                else if (ex.GetErrCodeType() == MANAGED_RETURN.GTERR_SHARING_VIOLATION)
                 {
                     throw new ManagedException(MANAGED_ERROR_CLASS.GT_ERROR_CLASS_MANAGED,
                                                MANAGED_RETURN.GTERR_SHARING_VIOLATION,
@@ -389,11 +389,11 @@ namespace Database.IO
             // Let's retrieve all entries and submit to database
             foreach( global::Playback.Entry entry in m_session.PlaybackAPI.GetEntries() )
             {
-                if (Status == FileManager.STATUS.OPEN_CANCELLED)
+                if (m_Status == FileManager.STATUS.OPEN_CANCELLED)
                 {
                     return true;
                 }
-                AddEntry(new Database.IO.Entry(entry));
+                AddEntry(new Entry(entry.Id, entry.Type, entry.Subtype, entry.Size, entry.Present));
             }
 
             m_NewFile = ( 0 == m_entryMap.Count );
@@ -436,7 +436,7 @@ namespace Database.IO
             {
 				// Display erg map entries come from their own RPC; every other type is read as
 				// plain entry data.
-				if (request.Type != LiaisonFactory.ENTRY_TYPE.DISPLAY_ERG_MAP)
+				if (m_entryMap[request.Id].Type != ENTRY_TYPE.DISPLAY_ERG_MAP)
 				{
 					m_session.PlaybackAPI.GetEntryData( (UInt32)request.Id, request.CurrentOffset, ref data );
 				}
@@ -520,7 +520,7 @@ namespace Database.IO
         /// </summary>
         public override void PutData(ID id, Liaisons.LiaisonsBase liaison, RequestManager.DataSentCallback callback, VERSION version, ElementResult result)
         {
-            if (STATUS.OPENED != Status)
+            if (STATUS.OPENED != m_Status)
             {
                 throw new ManagedException(
                     MANAGED_ERROR_CLASS.GT_ERROR_CLASS_MANAGED,
@@ -1002,8 +1002,8 @@ namespace Database.IO
                     {
                         m_ResourceIds = RTRequestInfo.DepthStencil_IDs;
                     }
-                    else if (FrameDB.MrsCutie.GraphicsApi == FrameDB.MrsCutie.API.DX && 
-                        FrameDB.MrsCutie.GraphicsDXVersion == FrameDB.MrsCutie.DXVersion.DX9)
+                    else if (FrameDB.MrsCutie.GraphicsApi == GRAPHICS_API.DIRECTX && 
+                        FrameDB.MrsCutie.GraphicsDXVersion == GRAPHICS_DX_VERSION.DX9)
                     {
                         m_ResourceIds = RTRequestInfo.RT_IDs;
                     } 

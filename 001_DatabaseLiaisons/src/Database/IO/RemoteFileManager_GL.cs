@@ -1,4 +1,5 @@
 using DBCommon;
+using GT;
 using static Database.Playback.Metrics;
 using Database.Liaisons;
 using Database.Elements;
