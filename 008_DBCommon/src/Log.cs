@@ -1,8 +1,7 @@
 namespace DBCommon
 {
     /// <summary>
-    /// Codes match the OpenGL component-type constants; the values skip 0x1404, 0x1405 and 0x1407
-    /// to 0x140B.
+    /// Codes match the OpenGL component-type constants; the values skip 0x1407 to 0x140B.
     /// </summary>
     public enum GL_DATA_TYPE
     {
@@ -10,6 +9,8 @@ namespace DBCommon
         GL_UNSIGNED_BYTE = 0x1401,
         GL_SHORT = 0x1402,
         GL_UNSIGNED_SHORT = 0x1403,
+        GL_INT = 0x1404,
+        GL_UNSIGNED_INT = 0x1405,
         GL_FLOAT = 0x1406,
         GL_FIXED = 0x140C
     }
@@ -26,7 +27,25 @@ namespace DBCommon
         /// </summary>
         DISPATCH = 0x00000008,
         DRAW_WITH_FEEDBACK = 0x00000009,
-        STRETCH_RECT = 0x0000000A
+        STRETCH_RECT = 0x0000000A,
+        CALL_DRAW = DRAW,
+        CALL_TYPE_DX1x_DRAW = DRAW,
+        CALL_SUB_TYPE_DRAW_PRIMITIVE = DRAW,
+        CALL_TYPE_DX1x_DRAW_AUTO = DRAW_WITH_FEEDBACK,
+        CALL_CLEAR = ERG_CLEAR,
+        CALL_TYPE_DX1x_CLEAR = ERG_CLEAR,
+        CALL_SUB_TYPE_CLEAR = ERG_CLEAR,
+        CALL_SETRENDERTARGETS = SET_RENDER_TARGET,
+        CALL_TYPE_DX1x_SET = SET_RENDER_TARGET,
+        CALL_SUB_TYPE_SET_RENDER_TARGET = SET_RENDER_TARGET,
+        CALL_SUB_TYPE_GET_BACK_BUFFER = GET_BACKBUFFER,
+        CALL_SUB_TYPE_STRETCH_RECT = STRETCH_RECT,
+        DX9_STRETCH_RECT = STRETCH_RECT,
+        EndScene = PRESENT,
+        CALL_DISPATCH = DISPATCH,
+        CALL_UNKNOWN = UNKNOWN,
+        CALL_TYPE_NONE = UNKNOWN,
+        CALL_SUB_TYPE_NONE = UNKNOWN
     }
     public enum CALL_TYPE
     {

@@ -127,6 +127,7 @@ public enum OptionsFlagBits
         OVERRIDE,
         CUSTOM_TEMPORARY,
         COUNT,
+        Highest = OVERRIDE,
     };
 
 
