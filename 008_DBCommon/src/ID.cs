@@ -18,13 +18,6 @@ namespace DBCommon
 
         public static readonly ID Zero = 0u;
 
-        public static readonly ID nullid = Zero;
-
-        public ID(uint value)
-        {
-            this.value = value;
-        }
-
         public static implicit operator uint(ID id)
         {
             return id.value;

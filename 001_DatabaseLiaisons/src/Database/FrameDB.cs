@@ -91,11 +91,6 @@ namespace Database
         private List<VoidCallback> m_dirtyCallbacks = new List<VoidCallback>();
         private List<VoidCallback> m_userMetricChangeCallback = new List<VoidCallback>();
 
-        public static class EResourceType
-        {
-            public const ushort FDB_RT_DX11_RASTSTATE = (ushort)Database.Liaisons.DX11.DX11PayloadLoader.RESINFO_TYPE.RESINFO_ID3D11RASTERIZERSTATE;
-        }
-
         public static FrameDB MrsCutie
         {
             get {

@@ -127,7 +127,6 @@ public enum OptionsFlagBits
         OVERRIDE,
         CUSTOM_TEMPORARY,
         COUNT,
-        Highest = OVERRIDE,
     };
 
 
