@@ -76,7 +76,7 @@ namespace Database.Liaisons
     /// (at most maxSize bytes when maxSize is not negative), with the buffer locks and maps of
     /// referenceId logged before the erg applied over it in log order.
     /// </summary>
-    public class Medic
+    public class Medic : Loader
     {
         private readonly ID m_ergId;
         private readonly ID m_dataBlockId;
@@ -87,10 +87,10 @@ namespace Database.Liaisons
         private readonly object m_param;
         private readonly List<Patch> m_patches = new List<Patch>();
         private List<ID> m_dataBlockIds;
-        private Database.AsyncResult m_currentOperation;
-        private bool m_cancelled;
+        private byte[] m_buffer;
 
         public Medic(ID ergId, ID dataBlockId, ID referenceId, uint offset, int maxSize, MedicCallback callback, object param)
+            : base(dataBlockId)
         {
             m_ergId = ergId;
             m_dataBlockId = dataBlockId;
@@ -102,23 +102,13 @@ namespace Database.Liaisons
             FrameDB.MrsCutie.GetLogEntriesIDList(GotTheLogEntryIds);
         }
 
-        public void Cancel()
-        {
-            lock (m_patches)
-            {
-                m_cancelled = true;
-                if (m_currentOperation != null)
-                    m_currentOperation.Cancel();
-            }
-        }
-
         private void GotTheLogEntryIds(List<ID> ids)
         {
             int end = ids.IndexOf(m_ergId);
             List<ID> before = ids.GetRange(0, Math.Max(end, 0));
-            lock (m_patches)
+            lock (m_lock)
             {
-                if (!m_cancelled)
+                if (!m_userCancelled)
                     Track(FrameDB.MrsCutie.GetLogEntries(before, GotTheLogEntries));
             }
         }
@@ -140,9 +130,9 @@ namespace Database.Liaisons
                 }
             }
             FrameDB.MrsCutie.AllDone(logIds);
-            lock (m_patches)
+            lock (m_lock)
             {
-                if (!m_cancelled)
+                if (!m_userCancelled)
                     Track(FrameDB.MrsCutie.GetDataBlocks(new List<ID>(new HashSet<ID>(m_dataBlockIds)), GotTheDataBlocks));
             }
         }
@@ -178,8 +168,13 @@ namespace Database.Liaisons
                 patch.Apply(buffer, m_offset);
             }
             FrameDB.MrsCutie.AllDone(new List<ID>(byId.Keys));
-            if (!m_cancelled)
-                m_callback(this, buffer, m_param);
+            m_buffer = buffer;
+            AnnounceCompletion();
+        }
+
+        protected override void HandleAnnounceCompletion()
+        {
+            m_callback(this, m_buffer, m_param);
         }
     }
 }
