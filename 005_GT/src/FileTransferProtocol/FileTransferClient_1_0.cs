@@ -1024,6 +1024,8 @@ namespace FileTransferProtocol
 				}
 				catch (Exception e)
 				{
+					// The packet counted at the top of the failed round was not sent.
+					Interlocked.Decrement(ref m_PacketsInProgress);
 					lock (m_TaskComplete)
 					{
 						m_error = e;
@@ -1112,7 +1114,9 @@ namespace FileTransferProtocol
 						// Puts back the one that the drain loop consumed below zero, so the next
 						// round again stops before reading an unsent reply.
 						Interlocked.Increment(ref m_PacketsInProgress);	// Restore packet in progress counter
-					} while (!m_TaskComplete.WaitOne(0));
+						// A packet counted after the drain but sent before the task ended still has
+						// its reply read here.
+					} while (!m_TaskComplete.WaitOne(0) || Interlocked.CompareExchange(ref m_PacketsInProgress, 0, 0) > 1);
 				}
 				catch (Exception e)
 				{
