@@ -88,8 +88,8 @@ namespace rpc_stub
         }
 
         /// <summary>
-        /// Joins an accepted connection to its session by the hello frame of RPCTransport.cs: an API
-        /// connection opens a session and gets its id, a callback connection starts the callback
+        /// Joins an accepted connection to its session by the hello frame of RPCTransport.cs and
+        /// answers it: an API connection opens a session, a callback connection starts the callback
         /// target and signals the session start, a keep-alive connection is echoed until it closes.
         /// </summary>
         private void ServerThread(object in_state)
@@ -112,9 +112,6 @@ namespace rpc_stub
                     l_session.session_id = Interlocked.Increment(ref m_CurSession_id);
                     l_session.APISocket = l_socket;
                     m_Session.Add(l_session);
-                    MemoryStream reply = new MemoryStream();
-                    new BinaryWriter(reply).Write(l_session.session_id);
-                    l_socket.Send(reply);
                 }
                 else if (null != l_session && 1 == channel)
                 {
@@ -126,11 +123,12 @@ namespace rpc_stub
                 {
                     l_session.keepAliveSocket = l_socket;
                 }
-                else
-                {
-                    l_socket.Disconnect();
-                }
                 m_SessionHandlerLock.ReleaseMutex();
+                MemoryStream reply = new MemoryStream();
+                new BinaryWriter(reply).Write(null == l_session ? -1 : l_session.session_id);
+                l_socket.Send(reply);
+                if (null == l_session)
+                    l_socket.Disconnect();
 
                 if (2 == channel && null != l_session)
                 {

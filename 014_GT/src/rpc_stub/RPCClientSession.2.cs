@@ -24,20 +24,14 @@ namespace rpc_stub
         {
             Disconnect();
             string name = GetApplicationName();
-            RPCClientSocket api = new RPCClientSocket(CSocket.Open(in_address, 0, -1, name));
+            int timeout = (int)m_ServerResponseTimeout;
+            int id = -1;
+            RPCClientSocket api = new RPCClientSocket(CSocket.Open(in_address, 0, ref id, name, timeout));
             RPCClientSocket callback = null;
             try
             {
-                api.ReceiveTimeout = (int)m_ServerResponseTimeout;
-                BinaryReader r = api.Receive();
-                if (null == r)
-                {
-                    throw new ManagedException(MANAGED_ERROR_CLASS.CLASS_COMM, MANAGED_RETURN.CONNECTION_REJECTED, "The server closed the connection", in_address);
-                }
-                api.ReceiveTimeout = 0;
-                int id = r.ReadInt32();
-                callback = new RPCClientSocket(CSocket.Open(in_address, 1, id, name));
-                m_pKeepAliveSocket = new CSocket(CSocket.Open(in_address, 2, id, name));
+                callback = new RPCClientSocket(CSocket.Open(in_address, 1, ref id, name, timeout));
+                m_pKeepAliveSocket = new CSocket(CSocket.Open(in_address, 2, ref id, name, timeout));
                 m_pApiSocket = api;
                 m_pCallbackSocket = callback;
                 m_session_id = id;

@@ -8,7 +8,8 @@
  *   array   = int32 count, items (uint32, double or byte)
  * A session makes three TCP connections to the server's port (the caller gives "host:port"). The first frame on
  * each is: int32 channel (0 API, 1 callback, 2 keep-alive), int32 session id (-1 on the API channel), string
- * client name. The server answers the API hello with int32 session id.
+ * client name. The server answers each hello with int32 session id (the new one on the API channel), or -1 when it
+ * refuses the connection; a channel is attached once its answer has come.
  * API channel: request = int32 RpcOp, its arguments; reply = int32 error class, int32 error code, then the
  *   results when both are 0, else a string message.
  * Callback channel (server to client): int32 RpcCallback, uint32 delegate context key, then
@@ -101,9 +102,10 @@ namespace rpc_stub
         }
 
         /// <summary>
-        /// Connects to "host:port" and sends the channel's hello frame.
+        /// Connects to "host:port", sends the channel's hello frame and waits up to in_timeout ms
+        /// for the server's answer, which io_sessionId receives.
         /// </summary>
-        public static TcpClient Open(string in_address, int in_channel, int in_sessionId, string in_name)
+        public static TcpClient Open(string in_address, int in_channel, ref int io_sessionId, string in_name, int in_timeout)
         {
             int colon = in_address == null ? -1 : in_address.LastIndexOf(':');
             int port;
@@ -122,9 +124,19 @@ namespace rpc_stub
             MemoryStream hello = new MemoryStream();
             BinaryWriter w = new BinaryWriter(hello);
             w.Write(in_channel);
-            w.Write(in_sessionId);
+            w.Write(io_sessionId);
             w.WriteStr(in_name);
-            new CSocket(client).Send(hello);
+            CSocket socket = new CSocket(client);
+            socket.Send(hello);
+            socket.ReceiveTimeout = in_timeout;
+            BinaryReader answer = socket.Receive();
+            io_sessionId = null == answer ? -1 : answer.ReadInt32();
+            if (-1 == io_sessionId)
+            {
+                client.Close();
+                throw new ManagedException(MANAGED_ERROR_CLASS.CLASS_COMM, MANAGED_RETURN.CONNECTION_REJECTED, "The server refused the connection", in_address);
+            }
+            socket.ReceiveTimeout = 0;
             return client;
         }
 

@@ -131,15 +131,16 @@ namespace PlaybackServer
                 }
                 if (!m_sessions.TryGetValue(sessionId, out session))
                 {
+                    socket.Send(Body(w => w.Write(-1)));
                     socket.Disconnect();
                     return;
                 }
                 if (channel == 1)
                     session.Callback = socket;
             }
+            socket.Send(Body(w => w.Write(sessionId)));
             if (channel == 0)
             {
-                socket.Send(Body(w => w.Write(sessionId)));
                 ServeApi(socket, session);
                 lock (m_sessions)
                     m_sessions.Remove(sessionId);

@@ -255,14 +255,14 @@ namespace PlaybackServer
         }
 
         /// <summary>
-        /// Reads the capture's header and entry index (the layout LocalFileManager_DX writes).
+        /// Reads the capture's header (magic "IGPA") and entry index (the layout LocalFileManager_DX writes).
         /// </summary>
         void OpenCapture(string in_name)
         {
             CloseCapture();
             FileStream capture = new FileStream(ExistingPath(in_name), FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
             m_header = ReadUpTo(capture, Marshal.SizeOf(typeof(FILE_INFO)));
-            if (m_header.Length < Marshal.SizeOf(typeof(FILE_INFO)))
+            if (m_header.Length < Marshal.SizeOf(typeof(FILE_INFO)) || BitConverter.ToUInt32(m_header, 0) != 0x41504749)
             {
                 capture.Close();
                 throw new ManagedException(MANAGED_ERROR_CLASS.CAPTURE, MANAGED_RETURN.FILE_OPEN_CAPTURE_INVALID, "The file is not a capture", in_name);
