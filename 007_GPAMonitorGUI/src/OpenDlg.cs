@@ -1443,6 +1443,7 @@ namespace GPAMonitorGUI
                 AppTerminatedCallback(null);
                 ProfilesUpdatedCallback(null);
                 AppDomainsRegisteredCallback(null);
+                notifyGPAIcon.Visible = false;
 
                 SetTasks(System.Environment.UserName);
                 DeleteMonitorAutoRun();

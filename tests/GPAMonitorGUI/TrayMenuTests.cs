@@ -21,6 +21,7 @@ namespace Tests.GPAMonitorGUITests
                 OpenDlg dlg = MonitorEnv.ShowMonitor();
                 MonitorEnv.Call(dlg, "ExitMenuItem_Click", null, EventArgs.Empty);
                 Assert.True(MonitorEnv.Pump(() => dlg.IsDisposed));
+                Assert.False(MonitorEnv.Field<NotifyIcon>(dlg, "notifyGPAIcon").Visible);
                 Assert.Contains("lastinfo\t;;;false;false;false\n", File.ReadAllText(MonitorEnv.DataFile(docs)));
             });
         }
