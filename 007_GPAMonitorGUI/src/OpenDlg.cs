@@ -3420,7 +3420,10 @@ namespace GPAMonitorGUI
                 // Uses the non-public NotifyIcon method so a left click opens the same menu as a
                 // right click. Failures are only logged.
                 MethodInfo mi = typeof(NotifyIcon).GetMethod("ShowContextMenu", BindingFlags.Instance | BindingFlags.NonPublic);
-                mi.Invoke(notifyGPAIcon, null);
+                if (mi == null)
+                    notifyGPAIcon.ContextMenuStrip.Show(Control.MousePosition);
+                else
+                    mi.Invoke(notifyGPAIcon, null);
             }
             catch (Exception ex)
             {

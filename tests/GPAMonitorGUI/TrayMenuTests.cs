@@ -27,6 +27,27 @@ namespace Tests.GPAMonitorGUITests
         }
 
         [Fact]
+        public void LeftClickOnTheTrayIconOpensItsMenu()
+        {
+            MonitorEnv.Run(() =>
+            {
+                MonitorEnv.NewDocsDir();
+                OpenDlg dlg = MonitorEnv.ShowMonitor();
+                try
+                {
+                    ContextMenuStrip menu = MonitorEnv.Field<ContextMenuStrip>(dlg, "NotifyContextMenu");
+                    MonitorEnv.Call(dlg, "notifyGPAIcon_MouseClick", null, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                    Assert.True(MonitorEnv.Pump(() => menu.Visible));
+                    menu.Close();
+                }
+                finally
+                {
+                    dlg.Close();
+                }
+            });
+        }
+
+        [Fact]
         public void PreferencesTurnAutoDetectOnAndTheMonitorFollows()
         {
             MonitorEnv.Run(() =>
