@@ -1870,7 +1870,7 @@ namespace GPAMonitorGUI
             {
                 if (OpenDlg.s_test_app_path != "" && File.Exists(OpenDlg.s_test_app_path))
                 {
-                    int pos = OpenDlg.s_test_app_path.LastIndexOf("\\");
+                    int pos = OpenDlg.s_test_app_path.LastIndexOfAny(new char[] { '\\', '/' });
                     if (pos != -1)
                     {
                         string workdir_path = OpenDlg.s_test_app_workdir;

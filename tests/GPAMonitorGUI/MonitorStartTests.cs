@@ -48,13 +48,13 @@ namespace Tests.GPAMonitorGUITests
             Directory.CreateDirectory(work);
             string app = MonitorEnv.NewApp(docs);
             string home = Path.Combine(docs, "home");
-            Process p = MonitorEnv.StartMonitor(home, "/testmode /app_path '" + app.Replace('/', '\\') + "' /app_workdir '" + work.Replace('/', '\\') + "' /app_param hello");
+            Process p = MonitorEnv.StartMonitor(home, "/testmode /app_path '" + app + "' /app_workdir '" + work + "' /app_param hello");
             try
             {
                 Assert.True(MonitorEnv.Pump(() => File.Exists(Path.Combine(work, "out.txt")), 30000));
                 Thread.Sleep(200);
                 Assert.Equal("hello\n", File.ReadAllText(Path.Combine(work, "out.txt")));
-                Assert.True(MonitorEnv.Pump(() => File.ReadAllText(Path.Combine(home, "GPA", "MonitorData.txt")).Contains("recent\t" + app.Replace('/', '\\')), 10000));
+                Assert.True(MonitorEnv.Pump(() => File.ReadAllText(Path.Combine(home, "GPA", "MonitorData.txt")).Contains("recent\t" + app), 10000));
             }
             finally
             {
