@@ -642,10 +642,10 @@ void OnRunApp(const wchar16 *in_appName, const wchar16 *in_appCmd, const wchar16
 
     to_slashes(path);
     to_slashes(dir);
-    if (access(path, X_OK) != 0)
+    if (access(path, X_OK) != 0 || (*dir && access(dir, X_OK) != 0))
     {
         char msg[1200];
-        snprintf(msg, sizeof msg, "Cannot run %s: %s", name, strerror(errno));
+        snprintf(msg, sizeof msg, "Cannot run %s in \"%s\": %s", name, dir, strerror(errno));
         show_message(msg, 1);
         free(name); free(args); free(dir); free(path);
         return;

@@ -46,6 +46,29 @@ namespace Tests.GPAMonitorGUITests
         }
 
         [Fact]
+        public void MissingWorkingFolderIsReportedAndNothingIsRecorded()
+        {
+            MonitorEnv.Run(() =>
+            {
+                string docs = MonitorEnv.NewDocsDir();
+                OpenDlg dlg = MonitorEnv.ShowMonitor();
+                try
+                {
+                    OpenDlg.testExceptionFound = null;
+                    dlg.Test_Set_Cmd_Dir("\"" + MonitorEnv.NewApp(docs) + "\"");
+                    dlg.work_dir_text.Text = Path.Combine(docs, "missing");
+                    dlg.Test_btn_runClick();
+                    Assert.Contains("missing", OpenDlg.testExceptionFound);
+                    Assert.Equal(0, dlg.AppList.Items.Count);
+                }
+                finally
+                {
+                    dlg.Close();
+                }
+            });
+        }
+
+        [Fact]
         public void ColumnClickSortsTheRecentListAndFlipsOnTheSecondClick()
         {
             MonitorEnv.Run(() =>
