@@ -1443,6 +1443,7 @@ namespace GPAMonitorGUI
                 AppTerminatedCallback(null);
                 ProfilesUpdatedCallback(null);
                 AppDomainsRegisteredCallback(null);
+                notifyGPAIcon.Visible = false;
 
                 SetTasks(System.Environment.UserName);
                 DeleteMonitorAutoRun();
@@ -1869,7 +1870,7 @@ namespace GPAMonitorGUI
             {
                 if (OpenDlg.s_test_app_path != "" && File.Exists(OpenDlg.s_test_app_path))
                 {
-                    int pos = OpenDlg.s_test_app_path.LastIndexOf("\\");
+                    int pos = OpenDlg.s_test_app_path.LastIndexOfAny(new char[] { '\\', '/' });
                     if (pos != -1)
                     {
                         string workdir_path = OpenDlg.s_test_app_workdir;
@@ -3419,7 +3420,10 @@ namespace GPAMonitorGUI
                 // Uses the non-public NotifyIcon method so a left click opens the same menu as a
                 // right click. Failures are only logged.
                 MethodInfo mi = typeof(NotifyIcon).GetMethod("ShowContextMenu", BindingFlags.Instance | BindingFlags.NonPublic);
-                mi.Invoke(notifyGPAIcon, null);
+                if (mi == null)
+                    notifyGPAIcon.ContextMenuStrip.Show(Control.MousePosition);
+                else
+                    mi.Invoke(notifyGPAIcon, null);
             }
             catch (Exception ex)
             {

@@ -21,7 +21,29 @@ namespace Tests.GPAMonitorGUITests
                 OpenDlg dlg = MonitorEnv.ShowMonitor();
                 MonitorEnv.Call(dlg, "ExitMenuItem_Click", null, EventArgs.Empty);
                 Assert.True(MonitorEnv.Pump(() => dlg.IsDisposed));
+                Assert.False(MonitorEnv.Field<NotifyIcon>(dlg, "notifyGPAIcon").Visible);
                 Assert.Contains("lastinfo\t;;;false;false;false\n", File.ReadAllText(MonitorEnv.DataFile(docs)));
+            });
+        }
+
+        [Fact]
+        public void LeftClickOnTheTrayIconOpensItsMenu()
+        {
+            MonitorEnv.Run(() =>
+            {
+                MonitorEnv.NewDocsDir();
+                OpenDlg dlg = MonitorEnv.ShowMonitor();
+                try
+                {
+                    ContextMenuStrip menu = MonitorEnv.Field<ContextMenuStrip>(dlg, "NotifyContextMenu");
+                    MonitorEnv.Call(dlg, "notifyGPAIcon_MouseClick", null, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                    Assert.True(MonitorEnv.Pump(() => menu.Visible));
+                    menu.Close();
+                }
+                finally
+                {
+                    dlg.Close();
+                }
             });
         }
 
