@@ -7,7 +7,7 @@ using Database.Liaisons.DX1x;
 using Database.Liaisons.DX10.Structures;
 using DBCommon;
 using Database.Liaisons;
-using FrameDB;
+using static Database.FrameDB;
 
 namespace Database.Liaisons.DX10
 {
@@ -575,7 +575,7 @@ namespace Database.Liaisons.DX10
             return new DX1xIntermediateRenderTargetLoader( RTIds, RTResources, version, loadCompleteCallback );
         }
         
-        public ConstantBufferLoader SudoLoadMeAConstantBuffer(ID ergId, ID constantBufferId, Database.Liaisons.ConstantBufferType type, ConstantBufferLoaderCallback loadCompleteCallback)
+        public ConstantBufferLoader SudoLoadMeAConstantBuffer(ID ergId, ID constantBufferId, ConstantBufferType type, ConstantBufferLoaderCallback loadCompleteCallback)
         {
             return new DX1xConstantBufferLoader(ergId, constantBufferId, type, loadCompleteCallback);
         }

@@ -5,6 +5,8 @@ using Database.Liaisons.DX1x;
 using Database.Liaisons.DXGI;
 using Database.Liaisons.DX10.Structures;
 using GT;
+using DBCommon;
+using static Database.Liaisons.DX10.DX10PayloadLoader;
 
 namespace Database.Liaisons.DX10
 {
@@ -346,6 +348,129 @@ namespace Database.Liaisons.DX10
             vp.Width = Convert.ToUInt32(viewportData.ViewPorts[0].Width);
             vp.Height = Convert.ToUInt32(viewportData.ViewPorts[0].Height);
             return vp;
+        }
+    }
+}
+
+namespace Database.Liaisons.DX10
+{
+    public class Resource : Database.Liaisons.Resource
+    {
+        public delegate void ToBufferPreFunc();
+
+        DX10PayloadLoader.Resource m_resource = null;
+        List<ToBufferPreFunc> m_preToBuffer = new List<ToBufferPreFunc>();
+
+        public Resource(ID elementId) : base(elementId)
+        {
+        }
+
+        public DX10PayloadLoader.Resource ResourcePayload { get { return m_resource; } }
+
+        /// <summary>
+        /// A shader lists its code block and then its effect; any other resource its own data block.
+        /// </summary>
+        override public List<ID> GetDataDependencies()
+        {
+            List<ID> d = new List<ID>();
+            switch (m_resource)
+            {
+                case ID3D11VertexShaderRsc r: d.Add(r.DataID); d.Add(r.EffectID); break;
+                case ID3D11HullShaderRsc r: d.Add(r.DataID); d.Add(r.EffectID); break;
+                case ID3D11DomainShaderRsc r: d.Add(r.DataID); d.Add(r.EffectID); break;
+                case ID3D11GeometryShaderRsc r: d.Add(r.DataID); d.Add(r.EffectID); break;
+                case ID3D11PixelShaderRsc r: d.Add(r.DataID); d.Add(r.EffectID); break;
+                case ID3D11ComputeShaderRsc r: d.Add(r.DataID); d.Add(r.EffectID); break;
+                case ID3D11Texture1DRsc r: d.Add(r.DataID); break;
+                case ID3D11Texture2DRsc r: d.Add(r.DataID); break;
+                case ID3D11Texture3DRsc r: d.Add(r.DataID); break;
+                case ID3D11BufferRsc r: d.Add(r.DataID); break;
+                case ID3D11InputLayoutRsc r: d.Add(r.DataID); break;
+                case ID3D11FrameBufferRsc r: d.Add(r.DataID); break;
+                case ID3D11EffectRsc r: d.Add(r.DataID); break;
+                case ID3D11ClassInstanceRsc r: d.Add(r.DataID); break;
+            }
+            return d;
+        }
+
+        override public void FromBuffer(byte[] buffer, UInt16 subtype)
+        {
+            m_subtype = subtype;
+            m_initializationBufferSize = buffer.Length;
+            m_resource = LoadResource((RESINFO_TYPE)subtype, buffer);
+        }
+
+        /// <summary>
+        /// Lets the editable components write their values into the payload before it is encoded.
+        /// </summary>
+        public void RegisterPreToBuffer(ToBufferPreFunc func)
+        {
+            m_preToBuffer.Add(func);
+        }
+
+        override public byte[] ToBuffer()
+        {
+            foreach (ToBufferPreFunc func in m_preToBuffer)
+                func();
+            return EncodeResource((RESINFO_TYPE)m_subtype, m_resource);
+        }
+
+        override public ShaderResource ConvertToShaderResource()
+        {
+            ShaderResource shaderResource = new ShaderResource();
+            switch (m_resource)
+            {
+                case ID3D11VertexShaderRsc r: shaderResource.shaderInfo = new Structures.DisplayableShaderResource(r); break;
+                case ID3D11HullShaderRsc r: shaderResource.shaderInfo = new Structures.DisplayableShaderResource(r); break;
+                case ID3D11DomainShaderRsc r: shaderResource.shaderInfo = new Structures.DisplayableShaderResource(r); break;
+                case ID3D11GeometryShaderRsc r: shaderResource.shaderInfo = new Structures.DisplayableShaderResource(r); break;
+                case ID3D11PixelShaderRsc r: shaderResource.shaderInfo = new Structures.DisplayableShaderResource(r); break;
+                case ID3D11ComputeShaderRsc r: shaderResource.shaderInfo = new Structures.DisplayableShaderResource(r); break;
+                default:
+                    throw new GT.ManagedException(GT.MANAGED_ERROR_CLASS.INTERNAL_ERROR, GT.MANAGED_RETURN.UNEXPECTED, "Attempted to convert non-shader resource into shader resource.");
+            }
+            return shaderResource;
+        }
+
+        override public PixelConverter CreatePixelConverter()
+        {
+            switch (m_resource)
+            {
+                case ID3D11Texture1DRsc r: return new DX_Common.PixelConverterDX((DXGI.DXGIPayloadLoader.DXGI_FORMAT)r.Desc.Format);
+                case ID3D11Texture2DRsc r: return new DX_Common.PixelConverterDX((DXGI.DXGIPayloadLoader.DXGI_FORMAT)r.Desc.Format);
+                case ID3D11Texture3DRsc r: return new DX_Common.PixelConverterDX((DXGI.DXGIPayloadLoader.DXGI_FORMAT)r.Desc.Format);
+            }
+            throw new GT.ManagedException(GT.MANAGED_ERROR_CLASS.INTERNAL_ERROR, GT.MANAGED_RETURN.UNEXPECTED, "Attempted to create a pixel converter for something that doesn't have pixels.");
+        }
+
+        override public int[] GetSurfaceDimensions()
+        {
+            switch (m_resource)
+            {
+                case ID3D11Texture1DRsc r: return new int[] { (int)r.Desc.Width, 1 };
+                case ID3D11Texture2DRsc r: return new int[] { (int)r.Desc.Width, (int)r.Desc.Height };
+                case ID3D11Texture3DRsc r: return new int[] { (int)r.Desc.Width, (int)r.Desc.Height };
+            }
+            throw new GT.ManagedException(GT.MANAGED_ERROR_CLASS.INTERNAL_ERROR, GT.MANAGED_RETURN.UNEXPECTED, "Attempted to query the dimensions for a resource that is not a surface type.");
+        }
+
+        public override uint GetClassLinkageID()
+        {
+            return 0;
+        }
+
+        /// <summary>
+        /// A view depends on the resource it views; 0 means no parent.
+        /// </summary>
+        public override uint GetResourceDependencyID()
+        {
+            switch (m_resource)
+            {
+                case ID3D11ShaderResourceViewRsc r: return r.ResourceID;
+                case ID3D11RenderTargetViewRsc r: return r.ResourceID;
+                case ID3D11DepthStencilViewRsc r: return r.ResourceID;
+            }
+            return 0;
         }
     }
 }

@@ -1,11 +1,10 @@
 using System;
 using System.Drawing.Imaging;
-using DX11PayloadLoader;
+using static Database.Liaisons.DX11.DX11PayloadLoader;
 using DX10PayloadLoader = Database.Liaisons.DX10.DX10PayloadLoader;
-using D3DDDIFORMAT = Database.Liaisons.DX9.DX9PayloadLoader.D3DDDIFORMAT;
+using D3DDDIFORMAT = DX9PayloadLoader.D3DDDIFORMAT;
 using Database.Liaisons.DX10;
 using Database.Liaisons.DX9;
-using pixelformat = PixelColorConverter.pixelformat;
 
 namespace Database.Liaisons.DX11
 {

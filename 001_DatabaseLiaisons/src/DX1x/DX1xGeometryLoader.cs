@@ -5,7 +5,7 @@ using System.Text;
 
 using Database.Liaisons;
 using Database.Elements;
-using FrameDB;
+using static Database.FrameDB;
 using DBCommon;
 
 using DrawCallSummaryDataStruct = Database.Liaisons.DX_Common.GeometryLoader.SummaryDataStruct;

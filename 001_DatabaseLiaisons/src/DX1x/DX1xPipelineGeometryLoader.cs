@@ -2,7 +2,7 @@ using System;
 using System.Threading;
 using DBCommon;
 using GT;
-using Database.Liaisons.State;
+using static Database.Liaisons.State;
 using Database.Elements;
 using FrameElementsManaged;
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using DBCommon;
 using GT;
-using FrameElements;
 
 namespace Database.Liaisons.DX9
 {

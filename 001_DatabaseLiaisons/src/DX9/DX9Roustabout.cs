@@ -3,15 +3,10 @@ using System.Threading;
 using System.Windows.Forms;
 
 using DBCommon;
-using FrameDB;
+using static Database.FrameDB;
 using Database.Elements;
-using Database.ETL;
-using Database.ETL.Common;
-using Database.ETLDevice;
-using Database.SharedCache;
 using Database.Liaisons;
 using Database.Liaisons.DX_Common;
-using Database.Viewers;
 
 namespace Database.Liaisons.DX9
 {

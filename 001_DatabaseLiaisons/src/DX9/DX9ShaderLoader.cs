@@ -6,7 +6,7 @@ using DBCommon;
 using GT;
 using Database.Liaisons;
 using Database.Elements;
-using FrameDB;
+using static Database.FrameDB;
 using Database.Liaisons.DX9;
 using Database.Liaisons.DX9.Structures;
 

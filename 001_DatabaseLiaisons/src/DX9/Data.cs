@@ -4,12 +4,8 @@ using System.IO;
 using System.Text;
 using System.Windows.Forms;
 using DBCommon;
-using Database.ETL;
-using Database.ETL.Common;
-using Database.ETLDevice;
 using Database.Liaisons;
 using Database.Liaisons.DXGI;
-using Database.SharedCache;
 using D3DLIGHT9 = DX9PayloadLoader.D3DLIGHT9;
 
 namespace Database.Liaisons.DX9

@@ -7,6 +7,7 @@ using System.Reflection;
 using DBCommon;
 using static DX9PayloadLoader;
 using Database.Liaisons.DX_Common;
+using D3DCOLOR = Database.Liaisons.DX10.Structures.D3DCOLOR;
 
 namespace Database.Liaisons.DX9
 {
@@ -470,7 +471,7 @@ namespace Database.Liaisons.DX9
 			m_specialTypeLookup["D3DSAMP_ADDRESSU"] = typeof(D3DTEXTUREADDRESS);
 			m_specialTypeLookup["D3DSAMP_ADDRESSV"] = typeof(D3DTEXTUREADDRESS);
 			m_specialTypeLookup["D3DSAMP_ADDRESSW"] = typeof(D3DTEXTUREADDRESS);
-			m_specialTypeLookup["D3DSAMP_BORDERCOLOR"] = typeof(Structures.D3DCOLOR);
+			m_specialTypeLookup["D3DSAMP_BORDERCOLOR"] = typeof(D3DCOLOR);
 			m_specialTypeLookup["D3DSAMP_MAGFILTER"] = typeof(DX9PayloadLoader.D3DTEXTUREFILTERTYPE);
 			m_specialTypeLookup["D3DSAMP_MINFILTER"] = typeof(DX9PayloadLoader.D3DTEXTUREFILTERTYPE);
 			m_specialTypeLookup["D3DSAMP_MIPFILTER"] = typeof(DX9PayloadLoader.D3DTEXTUREFILTERTYPE);
@@ -505,7 +506,7 @@ namespace Database.Liaisons.DX9
 			m_specialTypeLookup["D3DRS_ALPHABLENDENABLE"] = typeof(bool);
 			m_specialTypeLookup["D3DRS_FOGENABLE"] = typeof(bool);
 			m_specialTypeLookup["D3DRS_SPECULARENABLE"] = typeof(bool);
-			m_specialTypeLookup["D3DRS_FOGCOLOR"] = typeof(Structures.D3DCOLOR);
+			m_specialTypeLookup["D3DRS_FOGCOLOR"] = typeof(D3DCOLOR);
 			m_specialTypeLookup["D3DRS_FOGTABLEMODE"] = typeof(DX9PayloadLoader.D3DFOGMODE);
 			m_specialTypeLookup["D3DRS_FOGSTART"] = typeof(float);
 			m_specialTypeLookup["D3DRS_FOGEND"] = typeof(float);
@@ -518,10 +519,10 @@ namespace Database.Liaisons.DX9
 			m_specialTypeLookup["D3DRS_STENCILFUNC"] = typeof(DX9PayloadLoader.D3DCMPFUNC);
 			m_specialTypeLookup["D3DRS_STENCILMASK"] = typeof(UInt32);
 			m_specialTypeLookup["D3DRS_STENCILWRITEMASK"] = typeof(UInt32);
-			m_specialTypeLookup["D3DRS_TEXTUREFACTOR"] = typeof(Structures.D3DCOLOR);
+			m_specialTypeLookup["D3DRS_TEXTUREFACTOR"] = typeof(D3DCOLOR);
 			m_specialTypeLookup["D3DRS_CLIPPING"] = typeof(bool);
 			m_specialTypeLookup["D3DRS_LIGHTING"] = typeof(bool);
-			m_specialTypeLookup["D3DRS_AMBIENT"] = typeof(Structures.D3DCOLOR);
+			m_specialTypeLookup["D3DRS_AMBIENT"] = typeof(D3DCOLOR);
 			m_specialTypeLookup["D3DRS_FOGVERTEXMODE"] = typeof(DX9PayloadLoader.D3DFOGMODE);
 			m_specialTypeLookup["D3DRS_COLORVERTEX"] = typeof(bool);
 			m_specialTypeLookup["D3DRS_LOCALVIEWER"] = typeof(bool);
@@ -563,7 +564,7 @@ namespace Database.Liaisons.DX9
 			m_specialTypeLookup["D3DRS_CCW_STENCILZFAIL"] = typeof(D3DSTENCILOP);
 			m_specialTypeLookup["D3DRS_CCW_STENCILPASS"] = typeof(D3DSTENCILOP);
 			m_specialTypeLookup["D3DRS_CCW_STENCILFUNC"] = typeof(DX9PayloadLoader.D3DCMPFUNC);
-			m_specialTypeLookup["D3DRS_BLENDFACTOR"] = typeof(Structures.D3DCOLOR);
+			m_specialTypeLookup["D3DRS_BLENDFACTOR"] = typeof(D3DCOLOR);
 			m_specialTypeLookup["D3DRS_SRGBWRITEENABLE"] = typeof(bool);
 			m_specialTypeLookup["D3DRS_DEPTHBIAS"] = typeof(float);
 			m_specialTypeLookup["D3DRS_SEPARATEALPHABLENDENABLE"] = typeof(bool);
@@ -613,9 +614,9 @@ namespace Database.Liaisons.DX9
                                 return LocalizationStrings.True;
                             }
                         }
-                        else if (fieldType == typeof(Structures.D3DCOLOR))
+                        else if (fieldType == typeof(D3DCOLOR))
                         {
-                            return new Structures.D3DCOLOR(UInt32.Parse(value.ToString())).ToString();
+                            return new D3DCOLOR(UInt32.Parse(value.ToString())).ToString();
                         }
                         else if (fieldType == typeof(UInt32))
                         {
@@ -683,7 +684,7 @@ namespace Database.Liaisons.DX9
                 if (field.Name.Equals("Color"))
                 {
                     object value = field.GetValue(m_call);
-                    return new Structures.D3DCOLOR(UInt32.Parse(value.ToString())).ToString();
+                    return new D3DCOLOR(UInt32.Parse(value.ToString())).ToString();
                 }
             }
 

@@ -6,11 +6,6 @@ using Database.Elements;
 using Database.Liaisons;
 using Database.Liaisons.DX_Common;
 using DBCommon;
-using FileInterpreter;
-
-using Payload2;
-
-using Util;
 
 namespace Database.Liaisons.DX9
 {

@@ -4,8 +4,8 @@ using System.Linq;
 using System.Reflection;
 using System.Text;
 using DBCommon;
-using FrameData;
 using GT;
+using D3DCOLOR = Database.Liaisons.DX10.Structures.D3DCOLOR;
 
 namespace Database.Liaisons.DX9
 {
@@ -337,12 +337,12 @@ namespace Database.Liaisons.DX9
 
         // Returns the components extracted from the state block, so that they can be viewed and modified separately.
         // Modifications are written back into the state block when ToBuffer() is called.
-        public override State.StateComponent[] GetComponents()
+        public override StateComponent[] GetComponents()
         {
             // Components are only built the first time. Later calls return the same objects, so
             // edits made to them persist until the next FromBuffer.
             InitializeComponents();
-            return new State.StateComponent[] {m_renderStates, m_samplerStates, m_refugeeStates};
+            return new StateComponent[] {m_renderStates, m_samplerStates, m_refugeeStates};
         }
 
         private void InitializeComponents()
@@ -1028,9 +1028,9 @@ namespace Database.Liaisons.DX9
             {
                 propInfo.SetValue(obj, (Structures.RenderStates.POSITIONDEGREETYPE) value, null);
             }
-            else if (propType == typeof (Structures.D3DCOLOR))
+            else if (propType == typeof (D3DCOLOR))
             {
-                Structures.D3DCOLOR valueColor = new Structures.D3DCOLOR(value);
+                D3DCOLOR valueColor = new D3DCOLOR(value);
                 propInfo.SetValue(obj, valueColor, null);
             }
             else
@@ -1138,9 +1138,9 @@ namespace Database.Liaisons.DX9
             {
                 retVal = (uint) ((Structures.RenderStates.POSITIONDEGREETYPE) oFieldData);
             }
-            else if (propType == typeof (Structures.D3DCOLOR))
+            else if (propType == typeof (D3DCOLOR))
             {
-                retVal = (uint) (Structures.D3DCOLOR) oFieldData;
+                retVal = (uint) (D3DCOLOR) oFieldData;
             }
             else
             {

@@ -9,6 +9,8 @@ using GT_MANAGED_RETURN = GT.MANAGED_RETURN;
 using GT_MANAGED_ERROR_CLASS = GT.MANAGED_ERROR_CLASS;
 using GTManagedException = GT.ManagedException;
 using DataTypeUtil = ThreeD.DataTypeUtil;
+using System.Threading;
+using GT;
 
 namespace Database.Liaisons.DX_Common
 {
@@ -50,6 +52,166 @@ namespace Database.Liaisons.DX_Common
         public override bool CanSaveTextureAsDirectDrawSurface()
         {
             return true;
+        }
+    }
+}
+
+namespace Database.Liaisons.DX1x
+{
+    /// <summary>
+    /// The base of the D3D10 and D3D11 state blocks: overrides, render targets and the loading of the sub-resources.
+    /// </summary>
+    public abstract class State : DX_Common.State
+    {
+        public enum PlyableRenderStates
+        {
+            PixelShader = 0,
+            TextureViewSelected = 4,
+            TextureViewPsAll = 5
+        }
+
+        protected bool m_dependenciesCalculated;
+        protected bool m_loadedSubStates;
+        protected int m_numResources;
+
+        public State(ID elementId)
+            : base(elementId)
+        {
+        }
+
+        public static void CleanUp()
+        {
+        }
+
+        protected abstract ActiveOverridesBase GetActiveOverride(int index);
+        protected abstract List<ID> GetRenderTargetIdsRaw();
+        protected abstract void GotTheSubResources(List<Database.Elements.Resource> resources);
+        public abstract uint GetIndexBufferBitSize();
+        public abstract uint GetIndexBufferOffset();
+        public abstract ThreeD.Topology GetTopology();
+
+        /// <summary>
+        /// Loads the blend, depth-stencil, rasterizer, sampler and texture resources once and waits for them.
+        /// </summary>
+        protected void StartLoadingResources()
+        {
+            if (m_loadedSubStates)
+                return;
+
+            List<ID> ids = GetResourceDependencies(false);
+            if (ids.Count == 0)
+            {
+                GotTheSubResources(new List<Database.Elements.Resource>());
+                return;
+            }
+
+            using (AutoResetEvent working = new AutoResetEvent(false))
+            {
+                FrameDB.MrsCutie.GetResources(ids, (List<Database.Elements.Resource> resources) =>
+                {
+                    GotTheSubResources(resources);
+                    working.Set();
+                });
+                working.WaitOne();
+            }
+        }
+
+        public override List<ID> GetRenderTargetIds()
+        {
+            return GetRenderTargetIdsRaw();
+        }
+
+        public override ConstantRegistersSet[] GetConstantRegisterSets()
+        {
+            return new ConstantRegistersSet[0];
+        }
+
+        public override ID GetMatrixSet() { return 0; }
+        public override ID GetPalettes() { return 0; }
+        public override ID GetClipPlanes() { return 0; }
+        public override ID GetLights() { return 0; }
+
+        public override uint GetOverrideFlags()
+        {
+            uint flags = 0;
+            for (int index = 0; index < 2; index++)
+                flags = GetActiveOverride(index).AccumulatePlaybackOverrides(flags);
+            return flags;
+        }
+
+        public override void SetOverride(RENDERING_OVERRIDES option, bool enable)
+        {
+            PLAYBACK_OVERRIDE_BITPOS bitOffset;
+            switch (option)
+            {
+                case RENDERING_OVERRIDES.TWO_BY_TWO_TEXTURES:
+                    bitOffset = PLAYBACK_OVERRIDE_BITPOS.TWOBYTWO_TEXTURE;
+                    break;
+                case RENDERING_OVERRIDES.ONE_BY_ONE_SCISSOR_RECT:
+                    bitOffset = PLAYBACK_OVERRIDE_BITPOS.SCISSOR;
+                    break;
+                case RENDERING_OVERRIDES.TRIVIAL_PIXEL_SHADER:
+                    bitOffset = PLAYBACK_OVERRIDE_BITPOS.TRIVIAL_PS;
+                    break;
+                case RENDERING_OVERRIDES.DONTDRAW:
+                    bitOffset = PLAYBACK_OVERRIDE_BITPOS.DISABLE_ERG;
+                    break;
+                case RENDERING_OVERRIDES.CLEAR_RT:
+                    bitOffset = PLAYBACK_OVERRIDE_BITPOS.CLEAR_BEFORE_DRAW;
+                    break;
+                default:
+                    throw new ManagedException(MANAGED_ERROR_CLASS.MA_INVALID_PARAM, MANAGED_RETURN.MA_NOTAVAIL, "Unknown override option");
+            }
+
+            if (enable)
+                GetActiveOverride(0).EnablePlaybackOverride(bitOffset, true);
+            else
+                GetActiveOverride(0).DisablePlaybackOverride(bitOffset, true);
+
+            HasBeenModified = true;
+            FrameDB.MrsCutie.SomethingWasModified();
+        }
+
+        public override void SetCustomRenderingMode(CUSTOM_RENDERING_MODES mode)
+        {
+            ActiveOverridesBase custom = GetActiveOverride(1);
+            switch (mode)
+            {
+                case CUSTOM_RENDERING_MODES.NORMAL:
+                    custom.DisableAllOverrides();
+                    break;
+                case CUSTOM_RENDERING_MODES.HIGHLIGHTED:
+                    custom.EnablePlaybackOverride(PLAYBACK_OVERRIDE_BITPOS.SIMPLESHADER, false);
+                    custom.SetSimpleShaderColorIndex(0);
+                    break;
+                case CUSTOM_RENDERING_MODES.WIREFRAME:
+                    custom.EnablePlaybackOverride(PLAYBACK_OVERRIDE_BITPOS.WIREFRAME, false);
+                    break;
+                case CUSTOM_RENDERING_MODES.DONTDRAW:
+                    custom.EnablePlaybackOverride(PLAYBACK_OVERRIDE_BITPOS.DISABLE_ERG, false);
+                    break;
+                case CUSTOM_RENDERING_MODES.ACCUMULATEOVERDRAW:
+                    custom.EnablePlaybackOverride(PLAYBACK_OVERRIDE_BITPOS.ACCUMULATE_OVERDRAW, false);
+                    break;
+                case CUSTOM_RENDERING_MODES.TRIVIALPIXELSHADER:
+                    custom.EnablePlaybackOverride(PLAYBACK_OVERRIDE_BITPOS.TRIVIAL_PS, false);
+                    break;
+                case CUSTOM_RENDERING_MODES.TRIVIALVERTEXSHADER:
+                    custom.EnablePlaybackOverride(PLAYBACK_OVERRIDE_BITPOS.TRIVIAL_VS, false);
+                    break;
+                case CUSTOM_RENDERING_MODES.TRIVIALGEOMETRYSHADER:
+                    custom.EnablePlaybackOverride(PLAYBACK_OVERRIDE_BITPOS.TRIVIAL_GS, false);
+                    break;
+                case CUSTOM_RENDERING_MODES.ONEBYONESCISSOR:
+                    custom.EnablePlaybackOverride(PLAYBACK_OVERRIDE_BITPOS.SCISSOR, false);
+                    break;
+                case CUSTOM_RENDERING_MODES.CLEARBUFFERBEFORERENDERING:
+                    custom.EnablePlaybackOverride(PLAYBACK_OVERRIDE_BITPOS.CLEAR_BEFORE_DRAW, false);
+                    break;
+                case CUSTOM_RENDERING_MODES.DEPTHSTENCIL:
+                    custom.EnablePlaybackOverride(PLAYBACK_OVERRIDE_BITPOS.DS_EXTRACTION, false);
+                    break;
+            }
         }
     }
 }

@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using GT = GraphicsTrace;
 using Database.Liaisons.DX_Common;
 using Database.Elements;
 

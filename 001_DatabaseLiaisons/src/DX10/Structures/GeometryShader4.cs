@@ -320,6 +320,22 @@ namespace Database.Liaisons.DX10.Structures
             rgba[3] = color[3];
         }
 
+        /// <summary>
+        /// A D3D9 colour word, 0xAARRGGBB, each channel scaled to 0..1.
+        /// </summary>
+        public D3DCOLOR(uint argb)
+            : this(new float[] { ((argb >> 16) & 0xFF) / 255f, ((argb >> 8) & 0xFF) / 255f, (argb & 0xFF) / 255f, (argb >> 24) / 255f })
+        {
+        }
+
+        public static explicit operator uint(D3DCOLOR c)
+        {
+            uint argb = 0;
+            foreach (int i in new int[] { 3, 0, 1, 2 })
+                argb = (argb << 8) | (uint)Math.Round(Math.Min(Math.Max(c.rgba[i], 0f), 1f) * 255f);
+            return argb;
+        }
+
         public Single Red
         {
             get { return rgba[0]; }

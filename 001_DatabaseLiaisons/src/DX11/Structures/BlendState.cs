@@ -1,6 +1,5 @@
 using Database.Liaisons.DX1x.Structures;
 using Database.Elements;
-using Database.Common;
 using System.ComponentModel;
 
 namespace Database.Liaisons.DX11.Structures

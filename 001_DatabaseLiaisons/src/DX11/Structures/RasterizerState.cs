@@ -1,7 +1,7 @@
-using DX11PayloadLoader;
+using static Database.Liaisons.DX11.DX11PayloadLoader;
 using Database.Liaisons.DX10;
 using Database.Elements;
-using FrameDB;
+using static Database.FrameDB;
 
 namespace Database.Liaisons.DX11.Structures
 {

@@ -299,4 +299,27 @@ namespace Database.Liaisons.DX1x.Structures
 
         #endregion DepthStencilState Interface
     }
+
+    //==========================================================================
+    /// <summary>
+    /// One face's stencil operations, shown in the property grid; edits go to the wrapped description.
+    /// </summary>
+    [TypeConverter(typeof(ExpandableObjectConverter))]
+    public class DepthStencilOp
+    {
+        internal D3D10_DEPTH_STENCILOP_DESC m_depthStencilOp;
+
+        public DepthStencilOp(D3D10_DEPTH_STENCILOP_DESC depthStencilOp)
+        { m_depthStencilOp = depthStencilOp; }
+
+        public D3D10_STENCIL_OP StencilFailOp { get { return m_depthStencilOp.StencilFailOp; } set { m_depthStencilOp.StencilFailOp = value; } }
+        public D3D10_STENCIL_OP StencilDepthFailOp { get { return m_depthStencilOp.StencilDepthFailOp; } set { m_depthStencilOp.StencilDepthFailOp = value; } }
+        public D3D10_STENCIL_OP StencilPassOp { get { return m_depthStencilOp.StencilPassOp; } set { m_depthStencilOp.StencilPassOp = value; } }
+        public D3D10_COMPARISON_FUNC StencilFunc { get { return m_depthStencilOp.StencilFunc; } set { m_depthStencilOp.StencilFunc = value; } }
+
+        public override string ToString()
+        {
+            return global::Database.LocalizationStrings.DepthStencilOp;
+        }
+    }
 }

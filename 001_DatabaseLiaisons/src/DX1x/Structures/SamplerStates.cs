@@ -1,8 +1,6 @@
 using System.ComponentModel;
 
-using GT = GraphicsTrace;
 using Database.Elements;
-using Database.Common;
 
 namespace Database.Liaisons.DX1x.Structures
 {

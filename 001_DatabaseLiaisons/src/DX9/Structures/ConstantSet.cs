@@ -5,10 +5,7 @@ using System.Collections.Generic;
 
 namespace Database.Liaisons.DX9.Structures
 {
-    using U = Database.Unity;
-    using O = Database.FrameDB.MinistryOfficer;
-    using FDBG = Database.Schematic;
-    using Database.Liaisons.State;
+    using static Database.Liaisons.State;
 
     class ConstantSet : ConstantRegistersSet
     {

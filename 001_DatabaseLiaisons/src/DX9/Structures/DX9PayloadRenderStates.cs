@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Design ;
 using System.ComponentModel.Design ;
+using D3DCOLOR = Database.Liaisons.DX10.Structures.D3DCOLOR;
 
 namespace Database.Liaisons.DX9.Structures
 {

@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using D3DCOLOR = Database.Liaisons.DX10.Structures.D3DCOLOR;
 
 namespace Database.Liaisons.DX9.Structures
 {
