@@ -29,7 +29,7 @@ namespace Database.Liaisons.DX {
             // Only the Highest level marks the clone dirty; the lower level changes the bits
             // without triggering a re-encode.
             m_overrides[(Int32)priority] |= (1u << state);
-            if (priority == OverridePriority.Highest) {
+            if (priority == OverridePriority.OVERRIDE) {
                 m_cloneResource.MyLiaison.Dirty = true;
             }
         } // EnableOverride
@@ -41,7 +41,7 @@ namespace Database.Liaisons.DX {
         /// <param name="priority"> Priority level to override this with </param>
         public void DisableOverride(Int32 state, OverridePriority priority) {
             m_overrides[(Int32)priority] &= ~(1u << state);
-            if (priority == OverridePriority.Highest) {
+            if (priority == OverridePriority.OVERRIDE) {
                 m_cloneResource.MyLiaison.Dirty = true;
             }
         } // DisableOverride
@@ -55,7 +55,7 @@ namespace Database.Liaisons.DX {
             // rebuild.
             if (m_overrides[(Int32)priority] != 0) {
                 m_overrides[(Int32)priority] = 0;
-                if (priority == OverridePriority.Highest) {
+                if (priority == OverridePriority.OVERRIDE) {
                     m_cloneResource.MyLiaison.Dirty = true;
                 }
             } // if

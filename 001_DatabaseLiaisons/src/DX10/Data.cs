@@ -375,20 +375,16 @@ namespace Database.Liaisons.DX10
             List<ID> d = new List<ID>();
             switch (m_resource)
             {
-                case ID3D11VertexShaderRsc r: d.Add(r.DataID); d.Add(r.EffectID); break;
-                case ID3D11HullShaderRsc r: d.Add(r.DataID); d.Add(r.EffectID); break;
-                case ID3D11DomainShaderRsc r: d.Add(r.DataID); d.Add(r.EffectID); break;
-                case ID3D11GeometryShaderRsc r: d.Add(r.DataID); d.Add(r.EffectID); break;
-                case ID3D11PixelShaderRsc r: d.Add(r.DataID); d.Add(r.EffectID); break;
-                case ID3D11ComputeShaderRsc r: d.Add(r.DataID); d.Add(r.EffectID); break;
-                case ID3D11Texture1DRsc r: d.Add(r.DataID); break;
-                case ID3D11Texture2DRsc r: d.Add(r.DataID); break;
-                case ID3D11Texture3DRsc r: d.Add(r.DataID); break;
-                case ID3D11BufferRsc r: d.Add(r.DataID); break;
-                case ID3D11InputLayoutRsc r: d.Add(r.DataID); break;
-                case ID3D11FrameBufferRsc r: d.Add(r.DataID); break;
-                case ID3D11EffectRsc r: d.Add(r.DataID); break;
-                case ID3D11ClassInstanceRsc r: d.Add(r.DataID); break;
+                case ID3D10VertexShaderRsc r: d.Add(r.DataID); d.Add(r.EffectID); break;
+                case ID3D10GeometryShaderRsc r: d.Add(r.DataID); d.Add(r.EffectID); break;
+                case ID3D10PixelShaderRsc r: d.Add(r.DataID); d.Add(r.EffectID); break;
+                case ID3D10Texture1DRsc r: d.Add(r.DataID); break;
+                case ID3D10Texture2DRsc r: d.Add(r.DataID); break;
+                case ID3D10Texture3DRsc r: d.Add(r.DataID); break;
+                case ID3D10BufferRsc r: d.Add(r.DataID); break;
+                case ID3D10InputLayoutRsc r: d.Add(r.DataID); break;
+                case ID3D10FrameBufferRsc r: d.Add(r.DataID); break;
+                case ID3D10EffectRsc r: d.Add(r.DataID); break;
             }
             return d;
         }
@@ -420,12 +416,9 @@ namespace Database.Liaisons.DX10
             ShaderResource shaderResource = new ShaderResource();
             switch (m_resource)
             {
-                case ID3D11VertexShaderRsc r: shaderResource.shaderInfo = new Structures.DisplayableShaderResource(r); break;
-                case ID3D11HullShaderRsc r: shaderResource.shaderInfo = new Structures.DisplayableShaderResource(r); break;
-                case ID3D11DomainShaderRsc r: shaderResource.shaderInfo = new Structures.DisplayableShaderResource(r); break;
-                case ID3D11GeometryShaderRsc r: shaderResource.shaderInfo = new Structures.DisplayableShaderResource(r); break;
-                case ID3D11PixelShaderRsc r: shaderResource.shaderInfo = new Structures.DisplayableShaderResource(r); break;
-                case ID3D11ComputeShaderRsc r: shaderResource.shaderInfo = new Structures.DisplayableShaderResource(r); break;
+                case ID3D10VertexShaderRsc r: shaderResource.shaderInfo = new Structures.DisplayableShaderResource(r); break;
+                case ID3D10GeometryShaderRsc r: shaderResource.shaderInfo = new Structures.DisplayableShaderResource(r); break;
+                case ID3D10PixelShaderRsc r: shaderResource.shaderInfo = new Structures.DisplayableShaderResource(r); break;
                 default:
                     throw new GT.ManagedException(GT.MANAGED_ERROR_CLASS.INTERNAL_ERROR, GT.MANAGED_RETURN.UNEXPECTED, "Attempted to convert non-shader resource into shader resource.");
             }
@@ -436,9 +429,9 @@ namespace Database.Liaisons.DX10
         {
             switch (m_resource)
             {
-                case ID3D11Texture1DRsc r: return new DX_Common.PixelConverterDX((DXGI.DXGIPayloadLoader.DXGI_FORMAT)r.Desc.Format);
-                case ID3D11Texture2DRsc r: return new DX_Common.PixelConverterDX((DXGI.DXGIPayloadLoader.DXGI_FORMAT)r.Desc.Format);
-                case ID3D11Texture3DRsc r: return new DX_Common.PixelConverterDX((DXGI.DXGIPayloadLoader.DXGI_FORMAT)r.Desc.Format);
+                case ID3D10Texture1DRsc r: return new DX_Common.PixelConverterDX((DXGI.DXGIPayloadLoader.DXGI_FORMAT)r.Desc.Format);
+                case ID3D10Texture2DRsc r: return new DX_Common.PixelConverterDX((DXGI.DXGIPayloadLoader.DXGI_FORMAT)r.Desc.Format);
+                case ID3D10Texture3DRsc r: return new DX_Common.PixelConverterDX((DXGI.DXGIPayloadLoader.DXGI_FORMAT)r.Desc.Format);
             }
             throw new GT.ManagedException(GT.MANAGED_ERROR_CLASS.INTERNAL_ERROR, GT.MANAGED_RETURN.UNEXPECTED, "Attempted to create a pixel converter for something that doesn't have pixels.");
         }
@@ -447,9 +440,9 @@ namespace Database.Liaisons.DX10
         {
             switch (m_resource)
             {
-                case ID3D11Texture1DRsc r: return new int[] { (int)r.Desc.Width, 1 };
-                case ID3D11Texture2DRsc r: return new int[] { (int)r.Desc.Width, (int)r.Desc.Height };
-                case ID3D11Texture3DRsc r: return new int[] { (int)r.Desc.Width, (int)r.Desc.Height };
+                case ID3D10Texture1DRsc r: return new int[] { (int)r.Desc.Width, 1 };
+                case ID3D10Texture2DRsc r: return new int[] { (int)r.Desc.Width, (int)r.Desc.Height };
+                case ID3D10Texture3DRsc r: return new int[] { (int)r.Desc.Width, (int)r.Desc.Height };
             }
             throw new GT.ManagedException(GT.MANAGED_ERROR_CLASS.INTERNAL_ERROR, GT.MANAGED_RETURN.UNEXPECTED, "Attempted to query the dimensions for a resource that is not a surface type.");
         }
@@ -466,9 +459,10 @@ namespace Database.Liaisons.DX10
         {
             switch (m_resource)
             {
-                case ID3D11ShaderResourceViewRsc r: return r.ResourceID;
-                case ID3D11RenderTargetViewRsc r: return r.ResourceID;
-                case ID3D11DepthStencilViewRsc r: return r.ResourceID;
+                case ID3D10ShaderResourceViewRsc r: return r.ResourceID;
+                case ID3D10ShaderResourceView1Rsc r: return r.ResourceID;
+                case ID3D10RenderTargetViewRsc r: return r.ResourceID;
+                case ID3D10DepthStencilViewRsc r: return r.ResourceID;
             }
             return 0;
         }

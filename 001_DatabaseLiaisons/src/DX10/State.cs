@@ -10,6 +10,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using ThreeD;
+using MANAGED_ERROR_CLASS = GT.MANAGED_ERROR_CLASS;
 using DX1x = Database.Liaisons.DX1x;
 
 namespace Database.Liaisons.DX10

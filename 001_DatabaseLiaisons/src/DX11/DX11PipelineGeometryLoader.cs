@@ -1,4 +1,5 @@
 using GT;
+using DBCommon;
 using Database.Liaisons.DX11.Structures;
 
 namespace Database.Liaisons.DX11

@@ -15,7 +15,7 @@ namespace Database.Liaisons.DX11
     {
         DataBlock m_shaderDataBlock;
         List<DataBlock> m_shaderDefineDataBlocks;
-        Resource m_effectResource;
+        Elements.Resource m_effectResource;
         /// <summary>
         /// Once loading finishes, the stored define strings are reused when the remapped shader is
         /// reassembled, so the replacement keeps the same defines it was compiled with.
@@ -79,7 +79,7 @@ namespace Database.Liaisons.DX11
             if (result == 0)
             {
                 errorMessage = errors;
-                return ID.nullid;
+                return ID.Zero;
             }
 
             errorMessage = "Success";
@@ -108,7 +108,7 @@ namespace Database.Liaisons.DX11
             if (result == 0)
             {
                 errorMessage = errors;
-                return ID.nullid;
+                return ID.Zero;
             }
 
             errorMessage = "Success";
@@ -197,7 +197,7 @@ namespace Database.Liaisons.DX11
             m_replacementShaderDataDefinesString = defines;
 
             // create an referencing resource
-            Resource newResource = null;
+            Elements.Resource newResource = null;
             // Stages 0 through 5 map to vertex, hull, domain, geometry, pixel and compute
             // resources. Each has its own resource type ID, and the same ID must be passed to
             // CreateNewResource and to FromBuffer.
@@ -333,7 +333,7 @@ namespace Database.Liaisons.DX11
 
         public override ID RemapConstants()
         {
-            ID retID = ID.nullid;
+            ID retID = ID.Zero;
 
             if (m_registerRemapFrom != null && m_registerRemapTo != null)
             {
@@ -363,7 +363,7 @@ namespace Database.Liaisons.DX11
                 }
 
                 // If no constant pairs up, nothing is reassembled and the method returns
-                // ID.nullid, as it also does when detection has not yet run.
+                // ID.Zero, as it also does when detection has not yet run.
                 if (fromConstants.Count > 0)
                 {
                     // tokenize the replacement shader
@@ -394,7 +394,7 @@ namespace Database.Liaisons.DX11
             m_currentOperation = FrameDB.MrsCutie.GetResources(resourcelist, GotTheShaderResource);
         }
 
-        void GotTheShaderResource(List<Resource> resources)
+        void GotTheShaderResource(List<Elements.Resource> resources)
         {
             m_shaderResource = resources[0];
 
@@ -415,7 +415,7 @@ namespace Database.Liaisons.DX11
 
             ID shaderDataID = dependencies[0];
 
-            if (shaderDataID == ID.nullid)
+            if (shaderDataID == ID.Zero)
             {
                 throw new GT.ManagedException(GT.MANAGED_ERROR_CLASS.FRAMEDB, GT.MANAGED_RETURN.FAIL, "Shader resource liaisons should have a nonzero ID for its dependent data block.");
             }
@@ -443,7 +443,7 @@ namespace Database.Liaisons.DX11
             // source and defines replace the shader's own. Completion is then announced from the
             // effect callbacks instead of here.
             ID effectDataID = dependencies[1];
-            if (effectDataID != ID.nullid)
+            if (effectDataID != ID.Zero)
             {
                 // the shader uses an effect, get the effect resource and the effect blob.
                 var resourcelist = new List<ID>(1);
@@ -481,7 +481,7 @@ namespace Database.Liaisons.DX11
             AnnounceCompletion();
         }
 
-        void GotTheEffectResource(List<Resource> resources)
+        void GotTheEffectResource(List<Elements.Resource> resources)
         {
             m_effectResource = resources[0];
 
@@ -493,7 +493,7 @@ namespace Database.Liaisons.DX11
 
             ID effectDataID = dependencies[0];
 
-            if (effectDataID == ID.nullid)
+            if (effectDataID == ID.Zero)
             {
                 throw new GT.ManagedException(GT.MANAGED_ERROR_CLASS.FRAMEDB, GT.MANAGED_RETURN.FAIL, "Effect resource liaisons should have a nonzero ID for its dependent data block.");
             }

@@ -505,7 +505,7 @@ namespace Database.Liaisons.DX11
 
                 for (uint slot = 0; slot < (UInt32)stageList[stage].Length; ++slot)
                 {
-                    if (new ID(stageList[stage][slot]) == textureID)
+                    if ((ID)stageList[stage][slot] == textureID)
                         resourceSlots.Slots.Add(slot.ToString());
                 }
 
@@ -692,7 +692,7 @@ namespace Database.Liaisons.DX11
             // be replaced again with a different level.
             for (int i = 0; i < m_originalRenderState.originalTexturesPS.Length; i++)
             {
-                if (textureID == new ID(m_originalRenderState.originalTexturesPS[i]))
+                if (textureID == (ID)m_originalRenderState.originalTexturesPS[i])
                 {
                     overrideState.ReplaceTextureView(i, overrideElementID);
                     changed = true;

@@ -33,7 +33,7 @@ namespace Database.Liaisons.DX1x
                                                 GotTheConstantBufferResources);
         }
 
-        private void GotTheConstantBufferResources(List<Resource> resources)
+        private void GotTheConstantBufferResources(List<Elements.Resource> resources)
         {
             // ... Grab the associated data...
 

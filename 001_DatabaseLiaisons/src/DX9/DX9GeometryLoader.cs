@@ -81,7 +81,7 @@ namespace Database.Liaisons.DX9
             dcs.InputPrimitiveCount = 0;
             dcs.OutputPrimitiveCount = 0;
             dcs.IncompletePrimitiveCount = 0;
-            dcs.Topology = (m_logEntry as Database.Liaisons.DX_Common.LogEntry).GetTopology();
+            dcs.Topology = (m_logEntry as Database.Liaisons.DX9.LogEntry).GetTopology();
             dcs.DrawCallString = (m_logEntry as Database.Liaisons.DX_Common.LogEntry).GetCall();
             dcs.vertexFormat = "UNKNOWN";
             dcs.indexBufferOffset = GetIndexBufferOffset();

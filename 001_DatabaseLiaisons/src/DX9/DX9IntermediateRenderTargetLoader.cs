@@ -26,7 +26,7 @@ namespace Database.Liaisons.DX9
         /// </summary>
         int m_done;
 
-        public DX9IntermediateRenderTargetLoader(List<ID> RTdataBlockIds, List<Resource> RTResources, VERSION version, IntermediateRenderTargetLoaderCallback loadCompleteCallback)
+        public DX9IntermediateRenderTargetLoader(List<ID> RTdataBlockIds, List<Elements.Resource> RTResources, VERSION version, IntermediateRenderTargetLoaderCallback loadCompleteCallback)
             : base(RTdataBlockIds, RTResources, version, loadCompleteCallback)
         {
             // A set, so an id listed twice is requested and counted only once. For example, ids

@@ -31,7 +31,7 @@ namespace Database.Liaisons.DX9
         private DataBlock m_shaderDataBlock;
         private List<DataBlock> m_shaderDefineDataBlocks;
 
-        private Resource m_effectResource;
+        private Elements.Resource m_effectResource;
         private DataBlock m_effectDataBlock;
 
         private List<string> m_registerRemapFrom;
@@ -93,7 +93,7 @@ namespace Database.Liaisons.DX9
             m_currentOperation = MrsCutie.GetResources(shaderIds, GotTheShaderResource);
         }
 
-        private void GotTheShaderResource(List<Resource> resources)
+        private void GotTheShaderResource(List<Elements.Resource> resources)
         {
             // A single ID was requested, so only the first result is read.
             m_shaderResource = resources[0];
@@ -179,7 +179,7 @@ namespace Database.Liaisons.DX9
             AnnounceCompletion();
         }
 
-        private void GotTheEffectResource(List<Resource> resources)
+        private void GotTheEffectResource(List<Elements.Resource> resources)
         {
             m_effectResource = resources[0];
 
@@ -276,7 +276,7 @@ namespace Database.Liaisons.DX9
         /// <param name="includePath">Relative path for resolving #include statements.  Must be fully qualified unicode path.</param>
         /// <param name="entryPoint">Shader's entry point function.</param>
         /// <param name="errorMessage">Compile error string when this returns a zero ID.</param>
-        /// <returns>Resource ID for the new shader resource.  This will make a resource, all relevant data blocks.  Not an engineer resource.</returns>
+        /// <returns>Elements.Resource ID for the new shader resource.  This will make a resource, all relevant data blocks.  Not an engineer resource.</returns>
         public override DBCommon.ID CompileAndMakeShader(List<DBCommon.ID> ergs,
                                                          string source,
                                                          string defines,
@@ -310,7 +310,7 @@ namespace Database.Liaisons.DX9
 
             errorMessage = "Success";
 
-            // Now, create a new Shader Resource and shader data.
+            // Now, create a new Shader Elements.Resource and shader data.
             DBCommon.ID reID = CreateShaderReplacement(source, binary, shaderBinarySize, entryPoint, defines);
 
             return reID;
@@ -353,7 +353,7 @@ namespace Database.Liaisons.DX9
 
             errorMessage = "Success";
 
-            // Now, create a new Shader Resource and shader data.
+            // Now, create a new Shader Elements.Resource and shader data.
             DBCommon.ID reID = CreateShaderReplacement(hlslSource, binary, shaderBinarySize, entryPointName, defines);
 
             return reID;
@@ -481,7 +481,7 @@ namespace Database.Liaisons.DX9
                 shaderRsc.VSModel = GetModel();
                 byte[] shaderRscBuffer = DX9PayloadLoader.EncodeIDirect3DVertexShader9Rsc(shaderRsc);
 
-                Resource newShaderRsc = MrsCutie.CreateNewResource(12, (uint)shaderRscBuffer.Length, true);
+                Elements.Resource newShaderRsc = MrsCutie.CreateNewResource(12, (uint)shaderRscBuffer.Length, true);
                 newShaderRsc.MyLiaison.FromBuffer(shaderRscBuffer, 12);
 
                 // We know we can just write this.
@@ -538,7 +538,7 @@ namespace Database.Liaisons.DX9
                 shaderRsc.PSModel = GetModel();
                 byte[] shaderRscBuffer = DX9PayloadLoader.EncodeIDirect3DPixelShader9Rsc(shaderRsc);
 
-                Resource newShaderRsc = MrsCutie.CreateNewResource(13, (uint)shaderRscBuffer.Length, true);
+                Elements.Resource newShaderRsc = MrsCutie.CreateNewResource(13, (uint)shaderRscBuffer.Length, true);
                 newShaderRsc.MyLiaison.FromBuffer(shaderRscBuffer, 13);
 
                 newShaderDataBlock.MyLiaison.Dirty = true;
@@ -598,7 +598,7 @@ namespace Database.Liaisons.DX9
         /// Remaps a replacement shader's statically fetched constant registers so the original shader's constant fill registers.
         /// NOTE: For this to have meaning, DetectConstantRegisterReassignments must be called first.
         /// </summary>
-        /// <returns>Resource ID of the remapped replacement shader, or a zero ID when nothing was remapped.</returns>
+        /// <returns>Elements.Resource ID of the remapped replacement shader, or a zero ID when nothing was remapped.</returns>
         public override DBCommon.ID RemapConstants()
         {
             // Stays zero when detection has not run or when no register pair matches.

@@ -190,7 +190,7 @@ namespace Database.Liaisons.DX9
                 uint chunkOffset = 0;   // does not matter, so passing in the zero.  one we are in there.
 
                 List<PatchPiece> pieces = new List<PatchPiece>()
-                { new PatchPiece(fullDataPayload.Data, chunkOffset) };
+                { new PatchPiece(fullDataPayload.Data, (int)chunkOffset) };
                 return pieces;
             }
 

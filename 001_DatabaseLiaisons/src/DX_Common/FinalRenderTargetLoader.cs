@@ -35,12 +35,12 @@ namespace Database.Liaisons.DX_Common
         /// Called after GetLogEntries returns.
         /// </summary>
         /// <param name="logEntries"></param>
-        private void GotTheLogEntries(List<LogEntry> logEntries)
+        private void GotTheLogEntries(List<Elements.LogEntry> logEntries)
         {
             // look at every CALL_SUB_TYPE.EndScene, starting with the last one
             for (int iLogEntry = logEntries.Count - 1; iLogEntry >= 0; --iLogEntry)
             {
-                LogEntry logEntry = logEntries[iLogEntry];
+                Elements.LogEntry logEntry = logEntries[iLogEntry];
 
                 // Only EndScene entries can name a render target here; every other call type is
                 // skipped.

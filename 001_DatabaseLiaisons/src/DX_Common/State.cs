@@ -73,6 +73,15 @@ namespace Database.Liaisons.DX1x
         protected bool m_dependenciesCalculated;
         protected bool m_loadedSubStates;
         protected int m_numResources;
+        protected bool m_bHasBlendState, m_bHasDepthStencilState, m_bHasRasterizerState;
+        protected int m_numSamplerStateVS, m_numSamplerStateHS, m_numSamplerStateDS, m_numSamplerStateGS, m_numSamplerStatePS;
+
+        protected Structures.BlendStateBase m_blendState;
+        protected Structures.DepthStencilStateBase m_depthStencilState;
+        protected Structures.RasterizerStateBase m_rasterizerState;
+        protected Structures.SamplerStates m_samplerStateVS, m_samplerStateHS, m_samplerStateDS, m_samplerStateGS, m_samplerStatePS;
+        // The editable copies of the blend, depth-stencil and rasterizer resources the components write to.
+        protected Database.Elements.Resource m_cloneBlendRsc, m_cloneDepthStencilRsc, m_cloneRasterizerRsc;
 
         public State(ID elementId)
             : base(elementId)
@@ -81,6 +90,39 @@ namespace Database.Liaisons.DX1x
 
         public static void CleanUp()
         {
+        }
+
+        /// <summary>
+        /// Drops the components built from a previous block, so they are built again from the new one.
+        /// </summary>
+        protected void InvalidateComponents()
+        {
+            m_blendState = null;
+            m_depthStencilState = null;
+            m_rasterizerState = null;
+            m_samplerStateVS = m_samplerStateHS = m_samplerStateDS = m_samplerStateGS = m_samplerStatePS = null;
+            m_cloneBlendRsc = m_cloneDepthStencilRsc = m_cloneRasterizerRsc = null;
+            m_loadedSubStates = false;
+            m_dependenciesCalculated = false;
+        }
+
+        /// <summary>
+        /// Adds each bound (nonzero) view of a stage once.
+        /// </summary>
+        protected static void ExtractTexturesFromArray(uint[] views, List<ID> ids)
+        {
+            foreach (uint view in views)
+                if (view != 0 && !ids.Contains(view))
+                    ids.Add(view);
+        }
+
+        /// <summary>
+        /// Adds every slot of a stage, an empty slot as 0, so a list index is a slot number.
+        /// </summary>
+        protected static void CopyTexturesFromArray(uint[] views, List<ID> ids)
+        {
+            foreach (uint view in views)
+                ids.Add(view);
         }
 
         protected abstract ActiveOverridesBase GetActiveOverride(int index);

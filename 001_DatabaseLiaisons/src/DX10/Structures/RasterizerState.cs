@@ -66,4 +66,57 @@ namespace Database.Liaisons.DX10.Structures
             }
         }
     }
+
+    /// <summary>
+    /// Direct3D 10 depth-stencil state, kept like the rasterizer state: a committed clone whose
+    /// description is rebuilt from the original, plus the overrides, each time it is serialised.
+    /// </summary>
+    public class DepthStencilState : Liaisons.DX1x.Structures.DepthStencilStateBase
+    {
+        protected DX10PayloadLoader.D3D10_DEPTH_STENCIL_DESC m_cloneDesc;
+
+        public DepthStencilState()
+            : base((ushort)DX10PayloadLoader.RESINFO_TYPE.RESINFO_ID3D10DEPTHSTENCILSTATE)
+        {
+        }
+
+        public Elements.Resource PopulateFromLoader(DX10PayloadLoader.ID3D10DepthStencilStateRsc rsc)
+        {
+            m_desc = new DX10PayloadLoader.D3D10_DEPTH_STENCIL_DESC();
+            m_desc.FrontFace = new DX10PayloadLoader.D3D10_DEPTH_STENCILOP_DESC();
+            m_desc.BackFace = new DX10PayloadLoader.D3D10_DEPTH_STENCILOP_DESC();
+            CopyDesc(m_desc, rsc.ResDesc);
+
+            DX10PayloadLoader.ID3D10DepthStencilStateRsc clonePayload = new DX10PayloadLoader.ID3D10DepthStencilStateRsc();
+            clonePayload.ParentID = rsc.ParentID;
+            clonePayload.ResDesc = new DX10PayloadLoader.D3D10_DEPTH_STENCIL_DESC();
+            clonePayload.ResDesc.FrontFace = new DX10PayloadLoader.D3D10_DEPTH_STENCILOP_DESC();
+            clonePayload.ResDesc.BackFace = new DX10PayloadLoader.D3D10_DEPTH_STENCILOP_DESC();
+            CopyDesc(clonePayload.ResDesc, rsc.ResDesc);
+
+            Byte[] encoding = DX10PayloadLoader.EncodeID3D10DepthStencilStateRsc(clonePayload);
+            m_cloneResource = FrameDB.MrsCutie.CreateNewResource(m_resinfo_type, (UInt32)encoding.Length, true);
+            m_cloneResource.MyLiaison.FromBuffer(encoding, m_resinfo_type);
+            FrameDB.MrsCutie.CommitCreatedElement(m_cloneResource);
+            m_cloneDesc = ((DX10PayloadLoader.ID3D10DepthStencilStateRsc)(m_cloneResource.MyLiaison as Database.Liaisons.DX10.Resource).ResourcePayload).ResDesc;
+
+            (m_cloneResource.MyLiaison as Database.Liaisons.DX10.Resource).RegisterPreToBuffer(ToBufferPrework);
+
+            return m_cloneResource;
+        }
+
+        protected void ToBufferPrework()
+        {
+            CopyDesc(m_cloneDesc, m_desc);
+            foreach (uint i in m_overrides)
+            {
+                if ((i & (1u << (int)OverrideState.DisableZTest)) != 0)
+                    m_cloneDesc.DepthEnable = false;
+                if ((i & (1u << (int)OverrideState.DisableZWrite)) != 0)
+                    m_cloneDesc.DepthWriteMask = DX10PayloadLoader.D3D10_DEPTH_WRITE_MASK.D3D10_DEPTH_WRITE_MASK_ZERO;
+                if ((i & (1u << (int)OverrideState.DisableStencil)) != 0)
+                    m_cloneDesc.StencilEnable = false;
+            }
+        }
+    }
 }

@@ -19,7 +19,7 @@ namespace Database.Liaisons.DX11.Structures
         protected DX11PayloadLoader.D3D11_DEPTH_STENCIL_DESC m_cloneDesc;
 
         public DepthStencilState()
-            : base((ushort)RESINFO_TYPE.RESINFO_ID3D11DepthStencilState) { }
+            : base((ushort)DX11PayloadLoader.RESINFO_TYPE.RESINFO_ID3D11DEPTHSTENCILSTATE) { }
 
         /// <summary>
         /// Builds the editable description and a cloned resource of the same type, then hooks the

@@ -10,7 +10,7 @@ namespace Database.Liaisons.DX11.Structures
         protected D3D11_RASTERIZER_DESC m_cloneDesc;
 
         public RasterizerState()
-            : base(FrameDB.EResourceType.FDB_RT_DX11_RASTSTATE)
+            : base((ushort)RESINFO_TYPE.RESINFO_ID3D11RASTERIZERSTATE)
         {
         }
 

@@ -28,7 +28,7 @@ namespace Database.Liaisons.DX9.Structures
 
             if (id != 0)
             {
-                m_data = LiaisonsBase.MisterOfficer.SudoMakeMeAData((ID)id);
+                m_data = (Data)LiaisonsBase.MisterOfficer.SudoMakeMeAData((ID)id);
             }
         }
 
