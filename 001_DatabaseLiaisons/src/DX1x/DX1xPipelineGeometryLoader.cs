@@ -31,7 +31,7 @@ namespace Database.Liaisons.DX1x
             using( AutoResetEvent arEvent = new AutoResetEvent( false ) )
             {
                 ConstantBufferLoader loader = LiaisonsBase.MisterOfficer.SudoLoadMeAConstantBuffer( m_elementId, constantBufferID, 
-                    ConstantBufferType.MIXED, (ConstantBufferLoader l ) => { arEvent.Set(); } );
+                    bufferType, (ConstantBufferLoader l ) => { arEvent.Set(); } );
                 if( loader == null )
                 {
                     arEvent.Reset();

@@ -180,4 +180,27 @@ namespace Database.Liaisons.DX9
             SAMPLE = 13,
         };
     }
+
+    /// <summary>
+    /// Loads what a DX9 draw's vertex stage sees: its float, integer and boolean constant registers
+    /// (slots 0, 1 and 2), its shader and textures, then the geometry.
+    /// </summary>
+    public class DX9PipelineGeometryLoader : DX1x.DX1xPipelineGeometryLoader
+    {
+        public DX9PipelineGeometryLoader(GeometryLoadingInfo info, PipelineGeometryLoaderCallback loadCompleteCallback)
+            : base(info, loadCompleteCallback)
+        {
+            m_vertexShaderConstantBufferBindingList = new System.Collections.Generic.List<ConstantBufferBindings>();
+            foreach (Database.Liaisons.State.ConstantBufferInfo cb in m_stateBlock.MyLiaison.GetConstantBufferInfo(ShaderStage.VS))
+            {
+                ConstantBufferBindings bindings = new ConstantBufferBindings();
+                bindings.slot = (uint)m_vertexShaderConstantBufferBindingList.Count;
+                bindings.constantBuffer = GetConstantBufferData(cb.id, cb.type);
+                m_vertexShaderConstantBufferBindingList.Add(bindings);
+            }
+            m_vertexShaderLoader = GetShaderLoader(m_stateBlock.MyLiaison.GetVertexShader(), ShaderStage.VS);
+            m_vertexShaderTextureList = GetTextures(ShaderStage.VS);
+            m_geometryLoader = new DX9GeometryLoader(LoadingInfo, new GeometryLoaderCallback(GeometryLoaded));
+        }
+    }
 }
