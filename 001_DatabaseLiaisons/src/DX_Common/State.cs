@@ -88,10 +88,6 @@ namespace Database.Liaisons.DX1x
         {
         }
 
-        public static void CleanUp()
-        {
-        }
-
         /// <summary>
         /// Drops the components built from a previous block, so they are built again from the new one.
         /// </summary>
@@ -221,13 +217,22 @@ namespace Database.Liaisons.DX1x
             {
                 case CUSTOM_RENDERING_MODES.NORMAL:
                     custom.DisableAllOverrides();
+                    if (m_rasterizerState != null)
+                        m_rasterizerState.DisableAllOverrides(OverridePriority.CUSTOM_TEMPORARY);
+                    if (m_depthStencilState != null)
+                        m_depthStencilState.DisableAllOverrides(OverridePriority.CUSTOM_TEMPORARY);
                     break;
                 case CUSTOM_RENDERING_MODES.HIGHLIGHTED:
                     custom.EnablePlaybackOverride(PLAYBACK_OVERRIDE_BITPOS.SIMPLESHADER, false);
                     custom.SetSimpleShaderColorIndex(0);
                     break;
                 case CUSTOM_RENDERING_MODES.WIREFRAME:
-                    custom.EnablePlaybackOverride(PLAYBACK_OVERRIDE_BITPOS.WIREFRAME, false);
+                    GetComponents();
+                    m_rasterizerState.EnableOverride(Structures.RasterizerStateBase.OverrideState.Wireframe, OverridePriority.CUSTOM_TEMPORARY);
+                    break;
+                case CUSTOM_RENDERING_MODES.NOZTEST:
+                    GetComponents();
+                    m_depthStencilState.EnableOverride(Structures.DepthStencilStateBase.OverrideState.DisableZTest, OverridePriority.CUSTOM_TEMPORARY);
                     break;
                 case CUSTOM_RENDERING_MODES.DONTDRAW:
                     custom.EnablePlaybackOverride(PLAYBACK_OVERRIDE_BITPOS.DISABLE_ERG, false);
