@@ -5,10 +5,7 @@ using System.Collections.Generic;
 
 namespace Database.Liaisons.DX9.Structures
 {
-    using U = Database.Unity;
-    using O = Database.FrameDB.MinistryOfficer;
-    using FDBG = Database.Schematic;
-    using Database.Liaisons.State;
+    using static Database.Liaisons.State;
 
     class ConstantSet : ConstantRegistersSet
     {
@@ -31,7 +28,7 @@ namespace Database.Liaisons.DX9.Structures
 
             if (id != 0)
             {
-                m_data = LiaisonsBase.MisterOfficer.SudoMakeMeAData((ID)id);
+                m_data = (Data)LiaisonsBase.MisterOfficer.SudoMakeMeAData((ID)id);
             }
         }
 
