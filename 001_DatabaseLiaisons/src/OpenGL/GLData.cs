@@ -30,7 +30,7 @@ namespace Database.Liaisons.OpenGL
 
             if (ff == null)
             {
-                throw new ManagedException(MANAGED_ERROR_CLASS.MGD_DATABASE_ERROR_EX, MANAGED_RETURN.MANAGED_NULL_OBJECT, "FrameFile can not be null");
+                throw new ManagedException(GT.MANAGED_ERROR_CLASS.MGD_DATABASE_ERROR_EX, MANAGED_RETURN.MANAGED_NULL_OBJECT, "FrameFile can not be null");
             }
             m_ff = ff;
             m_sbm = sbm;
@@ -230,7 +230,7 @@ namespace Database.Liaisons.OpenGL
         {
             // This is the one converter that throws instead of returning an empty value, so
             // callers on the OpenGL path must not reach it.
-            throw new ManagedException(MANAGED_ERROR_CLASS.MGD_DATABASE_ERROR_EX, MANAGED_RETURN.MANAGED_UNEXPECTED_TYPE, "Function should not be used in OpenGL");
+            throw new ManagedException(GT.MANAGED_ERROR_CLASS.MGD_DATABASE_ERROR_EX, MANAGED_RETURN.MANAGED_UNEXPECTED_TYPE, "Function should not be used in OpenGL");
         }
 
         /// <summary>
@@ -291,5 +291,15 @@ namespace Database.Liaisons.OpenGL
 
             return ves;
         }
+    }
+
+    public enum g_glCaptureDataTypes : uint
+    {
+        GL_CAPTURE_DATA_GLGENLISTS = 1,
+        ARRAY_BUFFER = 3,
+        ELEMENT_ARRAY_BUFFER = 4,
+        OT_FB_COLOR_BUFFER_0 = 5,
+        OT_FB_COLOR_BUFFER_1 = 6,
+        SHADER_SOURCE = 7
     }
 }

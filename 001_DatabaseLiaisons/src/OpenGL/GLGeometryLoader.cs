@@ -135,7 +135,7 @@ namespace Database.Liaisons.OpenGL
 
             uint components = 0, offset = 0, stride = 0, startIndex = 0;
             GL_DATA_TYPE type = default(GL_DATA_TYPE);
-            glState.NativeStateBlock.GetVertexInfo(m_positionIndex, ref components, ref type, ref offset, ref stride, ref startIndex);
+            glState.NativeStateBlock.GetVertexInfo(m_positionIndex, out components, out type, out offset, out stride, out startIndex);
 
             m_positionOffset = offset;
             m_positionConverter = CreatePixelConverterFromTypeInfo(type, components);

@@ -25,5 +25,10 @@ namespace Database.Liaisons.OpenGL
             m_geometryLoader = loaderObject;
             AnnounceCompletion();
         }
+
+        public override int GetTextureSlot(ID texId, ShaderStage shaderStage)
+        {
+            return -1;
+        }
     }
 }

@@ -101,18 +101,18 @@ namespace Database.Liaisons.OpenGL
                         for (uint i = 0; i < numLevels; ++i)
                         {
                             m_GLTextureResource[i] = new TexResource();
-                            m_sbm.GetTextureResourceData(m_elementId, i, ref m_GLTextureResource[i]);
+                            m_sbm.GetTextureResourceData(m_elementId, i, out m_GLTextureResource[i]);
                         }
                         break;
                     }
                 case GL_RESOURCE_SUBTYPES.PROGRAM:
                     {
-                        m_sbm.GetShaderResourceData(m_elementId, ref m_GLShaderResource);
+                        m_sbm.GetShaderResourceData(m_elementId, out m_GLShaderResource);
                         break;
                     }
                 case GL_RESOURCE_SUBTYPES.FRAME_BUFFER:
                     {
-                        m_sbm.GetFramebufferResource(m_elementId, ref m_GLFramebufferResource);
+                        m_sbm.GetFramebufferResource(m_elementId, out m_GLFramebufferResource);
                         break;
                     }
             }
@@ -303,7 +303,7 @@ namespace Database.Liaisons.OpenGL
             return m_ffm.GetPrimitiveCount(m_elementId);
         }
 
-        public override void UpdateRenderTargetsBindings(LogEntry logEntry, ref List<ID> renderTargets, ref ID depthStencil)
+        public override void UpdateRenderTargetsBindings(Database.Elements.LogEntry logEntry, ref List<ID> renderTargets, ref ID depthStencil)
         {
         }
 
@@ -369,5 +369,12 @@ namespace Database.Liaisons.OpenGL
         {
             return null;
         }
+    }
+
+    public enum GL_RESOURCE_SUBTYPES : uint
+    {
+        COLOR_BUFFER = 1,
+        PROGRAM = 2,
+        FRAME_BUFFER = 3
     }
 }

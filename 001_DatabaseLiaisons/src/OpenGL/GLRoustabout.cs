@@ -127,13 +127,13 @@ namespace Database.Liaisons.OpenGL
         /// Each render target must have at least one data dependency; the first one is taken as its
         /// data block.
         /// </summary>
-        public void GotTheResourcesSurfaces(List<Resource> renderTargetResources)
+        public void GotTheResourcesSurfaces(List<Elements.Resource> renderTargetResources)
         {
             m_renderTargetResources = renderTargetResources;
             List<ID> dataBlockIds = new List<ID>(renderTargetResources.Count);
             for (int i = 0; i < renderTargetResources.Count; i++)
             {
-                Resource resource = renderTargetResources[i];
+                Elements.Resource resource = renderTargetResources[i];
                 List<ID> dependencies = resource.MyLiaison.GetDataDependencies();
                 if (dependencies == null || dependencies.Count == 0)
                 {

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 using DBCommon;
+using FrameElementsManaged;
 using GT;
 using Database.Elements;
 using Database.Playback;
@@ -36,7 +37,7 @@ namespace Database.Liaisons.OpenGL
                                                 GotTheShaderResource);
         }
 
-        private void GotTheShaderResource(List<Resource> resources)
+        private void GotTheShaderResource(List<Elements.Resource> resources)
         {
             m_shaderResource = resources[0];
 
@@ -119,7 +120,7 @@ namespace Database.Liaisons.OpenGL
             }
             glData.SetShaderSourceForShaderOverride(source);
 
-            Resource newShaderSourceResource = FrameDB.MrsCutie.CreateNewResource(2, 0, false);
+            Elements.Resource newShaderSourceResource = FrameDB.MrsCutie.CreateNewResource(2, 0, false);
 
             ShaderState shaderInfo = new ShaderState();
             // The replacement is marked as not compiled, and the pipeline stage is used as the

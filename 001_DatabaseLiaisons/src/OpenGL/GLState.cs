@@ -4,7 +4,7 @@ using System.Linq;
 using System.Diagnostics;
 using GT;
 using System.Reflection;
-using FrameDB;
+using static Database.FrameDB;
 using FrameElementsManaged;
 using DBCommon;
 using GPUPerfAPIGL;
@@ -399,14 +399,14 @@ namespace Database.Liaisons.OpenGL
         {
             int textureTarget = 0;
             int textureBinding = 0;
-            bool textureValid = m_originalRenderStateBlockGL.GetTextureBindings(textureID, ref textureTarget, ref textureBinding);
+            bool textureValid = m_originalRenderStateBlockGL.GetTextureBindings(textureID, out textureBinding, out textureTarget);
             // One slot is always returned; when the texture has no binding it keeps an empty name
             // and no slot strings.
             ResourceSlots slot = new ResourceSlots { Name = "", Slots = new List<String>() };
             if (textureValid)
             {
                 GL_ENUMS targetEnum = (GL_ENUMS)textureTarget;
-                GL_ENUMS bindingEnum = (GL_ENUMS)textureBinding;
+                GL_ENUMS bindingEnum = GL_ENUMS.GPAGL_TEXTURE0 + textureBinding;
                 slot.Name = StripGLPrefix(targetEnum.ToString());
                 slot.Slots.Add(":" + StripGLPrefix(bindingEnum.ToString()));
             }

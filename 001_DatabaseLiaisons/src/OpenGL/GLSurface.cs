@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Drawing;
 using System.Drawing.Imaging;
-using FrameDB;
+using static Database.FrameDB;
 using GPUPerfAPIGL;
 
 namespace Database.Liaisons.OpenGL

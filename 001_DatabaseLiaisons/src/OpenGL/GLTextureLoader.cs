@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 
 using DBCommon;
+using FrameElementsManaged;
 using GPUPerfAPIGL;
 
 using Database.Elements;
@@ -12,7 +13,7 @@ namespace Database.Liaisons.OpenGL
 {
     public class GLTextureLoader : TextureLoader
     {
-        Resource m_texResource;
+        Elements.Resource m_texResource;
 
         public GLTextureLoader(ID ergId, ID textureID, TextureLoaderCallback loadCompleteCallback)
             : base(ergId, textureID, loadCompleteCallback)
@@ -32,7 +33,7 @@ namespace Database.Liaisons.OpenGL
                                     GotTheTextureResource);
         }
 
-        void GotTheTextureResource(List<Resource> textureResources)
+        void GotTheTextureResource(List<Elements.Resource> textureResources)
         {
             // at this point textureResources[0] should be non-empty since we only asked for one uuid and omitted only missing uuids.
             m_texResource = textureResources[0];

@@ -1,3 +1,4 @@
+using FrameElementsManaged;
 using Database.Elements;
 using DBCommon;
 using FrameFileManaged;

@@ -1,9 +1,8 @@
 using System;
+using FrameElementsManaged;
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.Drawing.Design;
-using ManagedSharpBuffer;
-using Database.Values;
 
 namespace Database.Liaisons.OpenGL.Structures
 {

@@ -1,3 +1,4 @@
+using FrameElementsManaged;
 namespace Database.Liaisons.OpenGL.Structures
 {
     using System.ComponentModel;

@@ -1,6 +1,6 @@
 using System;
+using FrameElementsManaged;
 using System.Collections.Generic;
-using gpaframework;
 
 
 namespace Database.Liaisons.OpenGL.Structures
@@ -196,7 +196,7 @@ namespace Database.Liaisons.OpenGL.Structures
             {
                 // Writes straight into m_data, so a failed read may leave a partial value that the
                 // next line overwrites.
-                bool b = liaison.NativeStateBlock.GetBoolState(key, m_index, ref m_data);
+                bool b = liaison.NativeStateBlock.GetBoolState(key, m_index, out m_data);
                 if (!b)
                 {
                     m_data = default_val;

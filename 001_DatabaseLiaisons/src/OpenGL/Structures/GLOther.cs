@@ -1,3 +1,4 @@
+using FrameElementsManaged;
 using System;
 using System.Linq;
 using System.Xml.Serialization;
@@ -137,16 +138,16 @@ namespace Database.Liaisons.OpenGL.Structures
             m_liaison = liaison;
             // Each of the four material colours starts as RGBA (0.2, 0.2, 0.2, 1.0), an opaque
             // dark grey, until captured data replaces it.
-            m_MaterialAmbientColor = new glColor(m_liaison, GL_STATE_KEY.GL_STATE_KEY_MATERIAL_AMBIENT_COLOR, (UInt32)0, 0.2f, 0.2f, 0.2f, 1.0f);
-            m_MaterialDiffuseColor = new glColor(m_liaison, GL_STATE_KEY.GL_STATE_KEY_MATERIAL_DIFFUSE_COLOR, (UInt32)0, 0.2f, 0.2f, 0.2f, 1.0f);
-            m_MaterialSpecularColor = new glColor(m_liaison, GL_STATE_KEY.GL_STATE_KEY_MATERIAL_SPECULAR_COLOR, (UInt32)0, 0.2f, 0.2f, 0.2f, 1.0f);
-            m_MaterialEmissionColor = new glColor(m_liaison, GL_STATE_KEY.GL_STATE_KEY_MATERIAL_EMISSION_COLOR, (UInt32)0, 0.2f, 0.2f, 0.2f, 1.0f);
+            m_MaterialAmbientColor = new glColor(m_liaison, GL_STATE_KEY.GL_STATE_KEY_MATERIAL_AMBIENT_COLOR, 0, 0.2f, 0.2f, 0.2f, 1.0f);
+            m_MaterialDiffuseColor = new glColor(m_liaison, GL_STATE_KEY.GL_STATE_KEY_MATERIAL_DIFFUSE_COLOR, 0, 0.2f, 0.2f, 0.2f, 1.0f);
+            m_MaterialSpecularColor = new glColor(m_liaison, GL_STATE_KEY.GL_STATE_KEY_MATERIAL_SPECULAR_COLOR, 0, 0.2f, 0.2f, 0.2f, 1.0f);
+            m_MaterialEmissionColor = new glColor(m_liaison, GL_STATE_KEY.GL_STATE_KEY_MATERIAL_EMISSION_COLOR, 0, 0.2f, 0.2f, 0.2f, 1.0f);
             // Shininess starts at 0 and colour material starts switched off.
-            m_MaterialShininess = new FloatStorage(m_liaison, GL_STATE_KEY.GL_STATE_KEY_MATERIAL_SHININESS, (UInt32)0, (float)0.0);
-            m_MaterialEnabled = new BoolStorage(m_liaison, GL_STATE_KEY.GL_STATE_KEY_ENABLE_COLOR_MATERIAL, (UInt32)0, false);
+            m_MaterialShininess = new FloatStorage(m_liaison, GL_STATE_KEY.GL_STATE_KEY_MATERIAL_SHININESS, 0, (float)0.0);
+            m_MaterialEnabled = new BoolStorage(m_liaison, GL_STATE_KEY.GL_STATE_KEY_ENABLE_COLOR_MATERIAL, 0, false);
             // The viewport starts with every numeric argument at 0, which shows as an empty
             // rectangle.
-            m_ViewPortRectangle = new glRectangle(m_liaison, GL_STATE_KEY.GL_STATE_KEY_VIEWPORT_RECTANGLE, (UInt32)0, (UInt32)0, (UInt32)0, (UInt32)0, (UInt32)0);
+            m_ViewPortRectangle = new glRectangle(m_liaison, GL_STATE_KEY.GL_STATE_KEY_VIEWPORT_RECTANGLE, 0, (UInt32)0, (UInt32)0, (UInt32)0, (UInt32)0);
         }
     }
 }

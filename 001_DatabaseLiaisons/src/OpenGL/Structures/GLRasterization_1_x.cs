@@ -1,12 +1,8 @@
+using FrameElementsManaged;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using gpcWrapper;
 
-using FramefileLiaisonComponent;
-using FramefileTableauxLiaisons;
-using NVUComponents;
-using FrameDataManagedWrappers;
 
 namespace Database.Liaisons.OpenGL.Structures;
 

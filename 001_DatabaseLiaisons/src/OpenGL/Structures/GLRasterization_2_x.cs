@@ -1,3 +1,4 @@
+using FrameElementsManaged;
 using System.Linq;
 using Database.Elements;
 using DBCommon;

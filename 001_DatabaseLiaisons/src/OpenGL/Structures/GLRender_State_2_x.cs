@@ -1,10 +1,7 @@
+using FrameElementsManaged;
 using System;
 using System.Drawing.Design;
 using System.ComponentModel;
-using ConversionUtils;
-using Database.Liaisons.OpenGL.TypeConverters;
-using Database.Liaisons.OpenGL.Enums;
-using DatabaseModification;
 
 namespace Database.Liaisons.OpenGL.Structures
 {

@@ -11,7 +11,6 @@ namespace Database.Liaisons.OpenGL.Structures {
         /// property reads and writes its m_data without any conversion, so the grid shows exactly
         /// the stored true or false.
         /// </summary>
-        private BoolStorage m_Texture2DGenerateMipmap_28;
         /// <summary>
         /// DescriptionAttribute, ReadOnlyAttribute and CategoryAttribute are the same attributes as
         /// the shorter Description, ReadOnly and Category used further down. C# lets the Attribute
@@ -33,7 +32,6 @@ namespace Database.Liaisons.OpenGL.Structures {
         /// The mipmap flag for unit 29 is a separate BoolStorage from the flag for unit 28.
         /// Changing one never affects another unit.
         /// </summary>
-        private BoolStorage m_Texture2DGenerateMipmap_29;
         /// <summary>
         /// The grid puts properties under one heading only when their category text matches
         /// exactly. A misspelled "TextureUnit29" here would create a second, separate heading.
@@ -52,7 +50,6 @@ namespace Database.Liaisons.OpenGL.Structures {
         /// The flag for unit 30 uses the same BoolStorage layout as units 28, 29 and 31, so the
         /// four properties behave the same way.
         /// </summary>
-        private BoolStorage m_Texture2DGenerateMipmap_30;
         [DescriptionAttribute("Sets the automatic mipmap generation parameter. If set to GL_TRUE, making any change to the interior texels of the level(base) array of a mipmap will also compute a complete set of mipmap arrays derived from the modified level(base) array. Array levels level(base+1) through p are replaced with the derived arrays, regardless of their previous contents. All other mipmap arrays, including the level(base) array, are left unchanged by this computation.")]
         [ReadOnlyAttribute(true)]
         [CategoryAttribute("TextureUnit30")]
@@ -67,7 +64,6 @@ namespace Database.Liaisons.OpenGL.Structures {
         /// Unit 31 is the highest unit with a mipmap generation flag in this file. Its heading
         /// "TextureUnit31" sorts last among the texture unit headings here.
         /// </summary>
-        private BoolStorage m_Texture2DGenerateMipmap_31;
         /// <summary>
         /// This description text is the same as the one used for units 28 to 30. Changing the
         /// wording in one place does not change the others.
@@ -84,7 +80,6 @@ namespace Database.Liaisons.OpenGL.Structures {
       /// property below is where that number becomes TextureCubeMinFilter_type, and all thirteen
       /// filter properties use the same conversion.
       /// </summary>
-      private EnumStorage m_TextureCubeMinFilter_0;
       /// <summary>
       /// Headings for units 0 to 12 are padded to two digits because the grid sorts category
       /// headings as text. "TextureUnit07" sorts before "TextureUnit10", but an unpadded
@@ -121,7 +116,6 @@ namespace Database.Liaisons.OpenGL.Structures {
       /// The unit 1 filter follows the same pattern as unit 0. Suffix 1 maps to the heading
       /// "TextureUnit01".
       /// </summary>
-      private EnumStorage m_TextureCubeMinFilter_1;
       /// <summary>
       /// Attribute arguments must be constant expressions. The + joins are therefore folded into
       /// one literal at compile time and cost nothing when the grid reads the text. Each "\n" pair
@@ -154,7 +148,6 @@ namespace Database.Liaisons.OpenGL.Structures {
       /// The unit 2 filter maps to the heading "TextureUnit02". Keep the zero padding when adding
       /// or renaming units below 10.
       /// </summary>
-      private EnumStorage m_TextureCubeMinFilter_2;
       [Description("GL_NEAREST Returns the value of the texture element that is nearest (in Manhattan distance) to the center of the pixel being textured.\n"
       +"\n"
       +"GL_LINEAR Returns the weighted average of the four texture elements that are closest to the center of the pixel being textured. These can include repeated or wrapped elements, depending on the values of GL_TEXTURE_WRAP_S and GL_TEXTURE_WRAP_T, and on the exact mapping.\n"
@@ -179,7 +172,6 @@ namespace Database.Liaisons.OpenGL.Structures {
       /// <summary>
       /// The unit 3 filter is stored on its own and shares no storage with the other units.
       /// </summary>
-      private EnumStorage m_TextureCubeMinFilter_3;
       [Description("GL_NEAREST Returns the value of the texture element that is nearest (in Manhattan distance) to the center of the pixel being textured.\n"
       +"\n"
       +"GL_LINEAR Returns the weighted average of the four texture elements that are closest to the center of the pixel being textured. These can include repeated or wrapped elements, depending on the values of GL_TEXTURE_WRAP_S and GL_TEXTURE_WRAP_T, and on the exact mapping.\n"
@@ -203,7 +195,6 @@ namespace Database.Liaisons.OpenGL.Structures {
       /// The unit 4 filter maps to the heading "TextureUnit04". The property suffix 4 and the
       /// padded heading must name the same unit.
       /// </summary>
-      private EnumStorage m_TextureCubeMinFilter_4;
       [Description("GL_NEAREST Returns the value of the texture element that is nearest (in Manhattan distance) to the center of the pixel being textured.\n"
       +"\n"
       +"GL_LINEAR Returns the weighted average of the four texture elements that are closest to the center of the pixel being textured. These can include repeated or wrapped elements, depending on the values of GL_TEXTURE_WRAP_S and GL_TEXTURE_WRAP_T, and on the exact mapping.\n"
@@ -228,7 +219,6 @@ namespace Database.Liaisons.OpenGL.Structures {
       /// <summary>
       /// The unit 5 filter keeps the same two-digit heading rule: suffix 5 maps to "TextureUnit05".
       /// </summary>
-      private EnumStorage m_TextureCubeMinFilter_5;
       [Description("GL_NEAREST Returns the value of the texture element that is nearest (in Manhattan distance) to the center of the pixel being textured.\n"
       +"\n"
       +"GL_LINEAR Returns the weighted average of the four texture elements that are closest to the center of the pixel being textured. These can include repeated or wrapped elements, depending on the values of GL_TEXTURE_WRAP_S and GL_TEXTURE_WRAP_T, and on the exact mapping.\n"
@@ -252,7 +242,6 @@ namespace Database.Liaisons.OpenGL.Structures {
       /// The unit 6 filter maps to "TextureUnit06". Without the leading zero it would sort after
       /// "TextureUnit12" in the grid.
       /// </summary>
-      private EnumStorage m_TextureCubeMinFilter_6;
       [Description("GL_NEAREST Returns the value of the texture element that is nearest (in Manhattan distance) to the center of the pixel being textured.\n"
       +"\n"
       +"GL_LINEAR Returns the weighted average of the four texture elements that are closest to the center of the pixel being textured. These can include repeated or wrapped elements, depending on the values of GL_TEXTURE_WRAP_S and GL_TEXTURE_WRAP_T, and on the exact mapping.\n"
@@ -276,7 +265,6 @@ namespace Database.Liaisons.OpenGL.Structures {
       /// The unit 7 filter maps to "TextureUnit07", which sorts between "TextureUnit06" and
       /// "TextureUnit08".
       /// </summary>
-      private EnumStorage m_TextureCubeMinFilter_7;
       [Description("GL_NEAREST Returns the value of the texture element that is nearest (in Manhattan distance) to the center of the pixel being textured.\n"
       +"\n"
       +"GL_LINEAR Returns the weighted average of the four texture elements that are closest to the center of the pixel being textured. These can include repeated or wrapped elements, depending on the values of GL_TEXTURE_WRAP_S and GL_TEXTURE_WRAP_T, and on the exact mapping.\n"
@@ -302,7 +290,6 @@ namespace Database.Liaisons.OpenGL.Structures {
       /// The unit 8 filter maps to "TextureUnit08". Its description is a separate copy of the same
       /// text.
       /// </summary>
-      private EnumStorage m_TextureCubeMinFilter_8;
       [Description("GL_NEAREST Returns the value of the texture element that is nearest (in Manhattan distance) to the center of the pixel being textured.\n"
       +"\n"
       +"GL_LINEAR Returns the weighted average of the four texture elements that are closest to the center of the pixel being textured. These can include repeated or wrapped elements, depending on the values of GL_TEXTURE_WRAP_S and GL_TEXTURE_WRAP_T, and on the exact mapping.\n"
@@ -325,7 +312,6 @@ namespace Database.Liaisons.OpenGL.Structures {
       /// <summary>
       /// Unit 9 is the last unit that needs a leading zero: suffix 9 maps to "TextureUnit09".
       /// </summary>
-      private EnumStorage m_TextureCubeMinFilter_9;
       [Description("GL_NEAREST Returns the value of the texture element that is nearest (in Manhattan distance) to the center of the pixel being textured.\n"
       +"\n"
       +"GL_LINEAR Returns the weighted average of the four texture elements that are closest to the center of the pixel being textured. These can include repeated or wrapped elements, depending on the values of GL_TEXTURE_WRAP_S and GL_TEXTURE_WRAP_T, and on the exact mapping.\n"
@@ -349,7 +335,6 @@ namespace Database.Liaisons.OpenGL.Structures {
       /// From unit 10 on, the suffix already has two digits, so suffix 10 maps to "TextureUnit10"
       /// with no padding.
       /// </summary>
-      private EnumStorage m_TextureCubeMinFilter_10;
       [Description("GL_NEAREST Returns the value of the texture element that is nearest (in Manhattan distance) to the center of the pixel being textured.\n"
       +"\n"
       +"GL_LINEAR Returns the weighted average of the four texture elements that are closest to the center of the pixel being textured. These can include repeated or wrapped elements, depending on the values of GL_TEXTURE_WRAP_S and GL_TEXTURE_WRAP_T, and on the exact mapping.\n"
@@ -374,7 +359,6 @@ namespace Database.Liaisons.OpenGL.Structures {
       /// <summary>
       /// The unit 11 filter maps to "TextureUnit11" and sorts between units 10 and 12.
       /// </summary>
-      private EnumStorage m_TextureCubeMinFilter_11;
       [Description("GL_NEAREST Returns the value of the texture element that is nearest (in Manhattan distance) to the center of the pixel being textured.\n"
       +"\n"
       +"GL_LINEAR Returns the weighted average of the four texture elements that are closest to the center of the pixel being textured. These can include repeated or wrapped elements, depending on the values of GL_TEXTURE_WRAP_S and GL_TEXTURE_WRAP_T, and on the exact mapping.\n"
@@ -398,7 +382,6 @@ namespace Database.Liaisons.OpenGL.Structures {
       /// Unit 12 is the highest unit with a cube-map minification filter in this file. Its heading
       /// "TextureUnit12" sorts just before the mipmap headings that start at "TextureUnit28".
       /// </summary>
-      private EnumStorage m_TextureCubeMinFilter_12;
       [Description("GL_NEAREST Returns the value of the texture element that is nearest (in Manhattan distance) to the center of the pixel being textured.\n"
       +"\n"
       +"GL_LINEAR Returns the weighted average of the four texture elements that are closest to the center of the pixel being textured. These can include repeated or wrapped elements, depending on the values of GL_TEXTURE_WRAP_S and GL_TEXTURE_WRAP_T, and on the exact mapping.\n"

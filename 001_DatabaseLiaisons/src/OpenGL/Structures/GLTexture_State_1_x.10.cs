@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using Database.Liaisons.OpenGL.Structures;
-using FrameAnimation;
 
 namespace Database.Liaisons.OpenGL.Structures
 {

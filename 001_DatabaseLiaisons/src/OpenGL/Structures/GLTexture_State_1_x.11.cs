@@ -6,15 +6,11 @@ namespace Database.Liaisons.OpenGL.Structures
 
     using Microsoft.Win32.SafeHandles;
 
-    using gpautils;
 
     using Database;
-    using ADO;
-    using gpaHelper;
     using DBCommon;
 
     using FrameFileManaged;
-    using FrameDataManagedWrappers;
     using Database.Liaisons.OpenGL.Structures;
 
     public partial class GLTexture_State_1_x : StateComponent

@@ -1,6 +1,5 @@
 namespace Database.Liaisons.OpenGL.Structures {
     using Database;
-    using Database.Liaisons.Renderer;
     using System.ComponentModel;
     using System.Linq;
     using System.Windows.Forms.Design;

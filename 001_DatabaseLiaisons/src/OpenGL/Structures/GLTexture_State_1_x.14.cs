@@ -1,5 +1,4 @@
 using System.ComponentModel;
-using Database.Common.Field;
 
 
 namespace Database.Liaisons.OpenGL.Structures

@@ -2,9 +2,6 @@ using System;
 using System.Linq;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Tools;
-using Liaisons;
-using Database.Liaisons.OpenGL.Setup;
 
 
 namespace Database.Liaisons.OpenGL.Structures

@@ -1,3 +1,4 @@
+using FrameElementsManaged;
 namespace Database.Liaisons.OpenGL.Structures
 {
   public partial class GLTexture_State_1_x : StateComponent

@@ -2,9 +2,6 @@
 
 using System.ComponentModel;
 using System.Drawing.Design;
-using Framework.Liaisons.OpenGL;
-using GrapeFruit.Liaisons.OpenGL;
-using Structure;
 
 #endregion
 

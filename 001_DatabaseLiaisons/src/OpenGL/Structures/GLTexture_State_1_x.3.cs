@@ -1,10 +1,4 @@
 using System.ComponentModel;
-using Database.Liaisons.FileManager;
-using Database.Liaisons.DataMainLiaison;
-using Database.Plugins.Common;
-using Database.Plugins.Common.Database;
-using Database.Plugins.Common.Deserialization;
-using Database.Plugins.Common.Properties;
 
 namespace Database.Liaisons.OpenGL.Structures {
 	public partial class GLTexture_State_1_x : StateComponent {

@@ -1,5 +1,3 @@
-using Zenmetro.General.Interfaces;
-using Zenmetro.General.Attributes;
 using System.ComponentModel;
 using System.Drawing.Design;
 

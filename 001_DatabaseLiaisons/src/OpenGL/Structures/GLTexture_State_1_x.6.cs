@@ -1,4 +1,3 @@
-using lib_gui_lingua_franca;
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.Windows.Forms.Design;

@@ -1,7 +1,5 @@
-using _FrameWork.WinForms.TypeConverters2;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
-using FrameWork;
 namespace Database.Liaisons.OpenGL.Structures
 {
 	public partial class GLTexture_State_1_x : StateComponent

@@ -1,12 +1,9 @@
 using System.ComponentModel;
 
-using Database.Liaisons.OpenGL.Constants;
 
-using Database.Liaisons.OpenGL.Extentions;
 
 using System.Drawing.Design;
 
-using ThreeDee;
 
 namespace Database.Liaisons.OpenGL.Structures
 {

@@ -2,7 +2,6 @@ namespace Database.Liaisons.OpenGL.Structures
 {
 	using System.Linq;
 	using System.Data.Common;
-	using Database.Tables.Code2;
 
 	#region Table classes
 

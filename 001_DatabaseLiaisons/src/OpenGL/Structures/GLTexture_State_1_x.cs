@@ -4,7 +4,7 @@ using System.Drawing.Design;
 namespace Database.Liaisons.OpenGL.Structures
 {
     public partial class GLTexture_State_1_x:
-        Database.Liaisons.OpenGL.Structures.StateComponent
+        Database.Liaisons.StateComponent
     {
         /// <summary>
         /// Returns the fixed label for this state group. The label is a literal, so renaming the

@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using Database;
-using Database.Storages;
 
 namespace Database.Liaisons.OpenGL.Structures
 {

@@ -1,8 +1,8 @@
+using FrameElementsManaged;
 using Tao.OpenGl;
 using GUI = System.Windows.Forms;
 using Database;
 using Database.Liaisons.OpenGL;
-using Database.Liaisons.OpenGL.Framework;
 
 namespace Database.Liaisons.OpenGL.Structures
 {

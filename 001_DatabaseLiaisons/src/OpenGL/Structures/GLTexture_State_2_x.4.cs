@@ -8,44 +8,19 @@ using Database;
 using Database.Liaisons;
 using Database.Liaisons.OpenGL.Structures;
 using DBCommon;
-using DBCommon.Commands;
-using DatabaseSchema;
 using uint32 = System.UInt32;
 using uchar = System.Byte;
 
 
 using ThreeD;
-using gpautils2;
-using gpautils2.math;
-using gpautils2.Core2Datastructure;
-using gpautils2.Core2D;
-using gpautils2.geometry;
-using gpautils2.Core0glcontrol2;
-using gpautils2.Core2Datastructure;
 
 using FrameElementsManaged;
-using FrameElementsManaged.Core0;
-using FrameElementsManaged.Core2d;
-using FrameElementsManaged.Core3d;
-using FrameElementsManaged.Viewing.Management.Core0;
 using FrameFileManaged;
-using DatabaseSchema.OpenGL;
-using DatabaseSchema.OpenGL.GLTypes;
 using Database.Liaisons.OpenGL.Structures;
-using DatabaseSchema.OpenGL.Structures;
-using FrameDataManagedWrappers;
-using FrameDataManagedWrappers.Core0;
-using FrameDataManagedWrappers.Core1abs;
-using FrameDataManagedWrappers.Core2d;
-using FrameDataManagedWrappers.Core3d;
 
 
 
 
-using FrameDataManagedWrappers.Viewing.Management.Core0;
-using FrameDataManagedWrappers.Viewing.Management.Core1abs;
-using FrameDataManagedWrappers.Viewing.Management.Core2d;
-using FrameDataManagedWrappers.Viewing.Management.Core3d;
 
 
 

@@ -3,7 +3,6 @@ using Database.Liaisons;
 using System.Drawing.Design;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using UserControls;
 
 namespace Database.Liaisons.OpenGL.Structures
 {

@@ -1,7 +1,5 @@
 using System.Xml.Serialization;
-using Database.Liaisons.OpenGL.Primitives;
 using System.ComponentModel;
-using gpu;
 
 namespace Database.Liaisons.OpenGL.Structures
 {

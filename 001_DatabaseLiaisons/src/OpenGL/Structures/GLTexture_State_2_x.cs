@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Xml.Serialization;
 using System.Windows.Forms;
 using Math = System.Math;
-using gpu;
 
 namespace Database.Liaisons.OpenGL.Structures
 {
