@@ -111,6 +111,17 @@ namespace Tests.PlatformAnalyzer
         }
 
         [Fact]
+        public void ASmokeTestOfAFileThatIsNotATraceFailsAndEnds()
+        {
+            using (var trace = new DemoTrace())
+            {
+                File.WriteAllText(trace.Path, "not a trace");
+                string output;
+                Assert.Equal(255, Run("-smoke_test \"" + trace.Path + "\"", out output));
+            }
+        }
+
+        [Fact]
         public void ASecondStartHandsItsTraceToTheRunningCopy()
         {
             using (var first = new DemoTrace())

@@ -178,6 +178,9 @@ namespace PaCore.DataBase
             catch (Exception e)
             {
                 m_Logger.Message("Failed opening file {0} -- {1}", m_traceFileName, e.ToString());
+                m_MCR.SetBuffer(null);
+                m_TFR.SetFile(null, MANAGED_READ_MODE.MANAGED_TRACE_READ_MODE_NONE);
+                m_DBW.QueueDispose(null);
                 // The open failure is logged with the file name and then rethrown unchanged, so
                 // the caller still sees the original exception.
                 throw;
