@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using PaCore.PaObjectModel;
@@ -148,6 +150,30 @@ namespace Tests.PlatformAnalyzer
                 Rendered(timeline);
                 Assert.Equal(timeline.StartTime, timeline.WindowLeftTS);
                 Assert.Equal(timeline.EndTime, timeline.WindowRightTS);
+                CloseDocument(form);
+            }
+        }
+
+        [Fact]
+        public void TheTimeRulerMarksATimeAboveWhereTheTracksDrawIt()
+        {
+            using (var trace = new DemoTrace())
+            using (Form form = NewMainForm())
+            {
+                MainFormType.GetMethod("LoadFile").Invoke(form, new object[] { trace.Path });
+                var timeline = (TimelineView)Root(form).DocumentManager.CurrentDocument.PanelManager.CenterStagePanel.Controls[0];
+                Rendered(timeline);
+                var ruler = (Control)typeof(TimelineView).GetField("m_TimeRuler", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(timeline);
+                var step = (double)ruler.GetType().GetMethod("TickStep", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { timeline.WindowRightTS - timeline.WindowLeftTS, timeline.ConvertTimeStampToX(timeline.WindowRightTS) });
+                Control track = ((List<Track>)typeof(TimelineView).GetField("m_SWTracks", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(timeline))[1].RenderPanel;
+                // The second tick, one step from the trace start, sits above that time on the tracks.
+                int x = track.PointToScreen(new Point(timeline.ConvertTimeStampToX(timeline.StartTime + step), 0)).X - ruler.PointToScreen(Point.Empty).X;
+                using (var picture = new Bitmap(ruler.Width, ruler.Height))
+                {
+                    ruler.DrawToBitmap(picture, new Rectangle(Point.Empty, ruler.Size));
+                    // Within the few pixels of the ruler panel's border.
+                    Assert.Contains(Enumerable.Range(x - 3, 7), i => picture.GetPixel(i, ruler.Height - 2).ToArgb() == Color.Black.ToArgb());
+                }
                 CloseDocument(form);
             }
         }

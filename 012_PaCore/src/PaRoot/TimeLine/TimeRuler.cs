@@ -62,16 +62,17 @@ namespace PaCore.PaRoot.TimeLine
             }
 
             Graphics g = e.Graphics;
+            int width = m_Timeline.WindowWidth;
             double origin = m_Timeline.StartTime;
-            double step = TickStep(right - left, Width);
+            double step = TickStep(right - left, width);
             double first = origin + Math.Ceiling((left - origin) / step) * step;
             for (double t = first; t <= right; t += step)
             {
-                int x = (int)(Width * (t - left) / (right - left));
+                int x = (int)(width * (t - left) / (right - left));
                 g.DrawLine(Pens.Black, x, Height - 6, x, Height);
                 string label = m_Timeline.Document.TimeUnitFormatter.ToStringWithUnit(t - origin);
                 g.DrawString(label, Font, Brushes.Black, x + 2, 1);
-                int half = (int)(Width * (t + step / 2 - left) / (right - left));
+                int half = (int)(width * (t + step / 2 - left) / (right - left));
                 g.DrawLine(Pens.Gray, half, Height - 3, half, Height);
             }
 
@@ -79,8 +80,8 @@ namespace PaCore.PaRoot.TimeLine
             {
                 double a = m_Timeline.SelectionRect.MouseDown.m_Time;
                 double b = m_Timeline.SelectionRect.MouseDrag.m_Time;
-                int xa = (int)(Width * (Math.Min(a, b) - left) / (right - left));
-                int xb = (int)(Width * (Math.Max(a, b) - left) / (right - left));
+                int xa = (int)(width * (Math.Min(a, b) - left) / (right - left));
+                int xb = (int)(width * (Math.Max(a, b) - left) / (right - left));
                 using (Brush shade = new SolidBrush(Color.FromArgb(80, Color.SteelBlue)))
                 {
                     g.FillRectangle(shade, xa, 0, Math.Max(1, xb - xa), Height);
