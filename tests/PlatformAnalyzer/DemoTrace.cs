@@ -6,7 +6,7 @@ using GT.TraceAnalysis.Trace;
 namespace Tests.PlatformAnalyzer
 {
     /// <summary>
-    /// A trace written with the trace writer: process 100 (clock 1 MHz) with threads 1 and 2, each
+    /// A trace written with the trace writer: process 100 (clock 1 MHz) with threads 1 and 2 (named Workers after its id), each
     /// running eight frames 10 ms apart: Frame holding Update (with a marker) and Render on thread 1,
     /// Worker holding Job and Render on thread 2; each Worker depends on the Frame before it.
     /// </summary>
@@ -36,6 +36,8 @@ namespace Tests.PlatformAnalyzer
                 for (ulong tid = 1; tid <= 2; tid++)
                 {
                     Add(b, TAL_OPCODE.TAL_ANNOTE_THREADID, c => c.SetArgAsU64(0, tid));
+                    if (tid == 2)
+                        Add(b, TAL_OPCODE.TAL_ANNOTATE_THREAD_NAME, c => c.SetArgAsString(0, "Workers"));
                     for (ulong f = 0; f < 8; f++)
                     {
                         ulong t0 = 1000 + f * 10000 + tid * 700, outer = next++, inner = next++;

@@ -155,6 +155,20 @@ namespace Tests.PlatformAnalyzer
         }
 
         [Fact]
+        public void AThreadNameGivenAfterItsIdLabelsItsTrack()
+        {
+            using (var trace = new DemoTrace())
+            using (Form form = NewMainForm())
+            {
+                MainFormType.GetMethod("LoadFile").Invoke(form, new object[] { trace.Path });
+                var timeline = (TimelineView)Root(form).DocumentManager.CurrentDocument.PanelManager.CenterStagePanel.Controls[0];
+                var tracks = (List<Track>)typeof(TimelineView).GetField("m_SWTracks", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(timeline);
+                Assert.Equal(new[] { "Proc (100): Thread 1", "Workers" }, tracks.Where(t => t.TrackType == TrackType.NestedRectangle).Select(t => t.TrackHandle));
+                CloseDocument(form);
+            }
+        }
+
+        [Fact]
         public void TheTimeRulerMarksATimeAboveWhereTheTracksDrawIt()
         {
             using (var trace = new DemoTrace())

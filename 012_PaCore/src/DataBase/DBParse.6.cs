@@ -506,6 +506,7 @@ namespace PaCore.DataBase
       if (in_Track != null && in_Track.TID == in_TID)
       {
         in_Track.Name = in_Name;
+        in_Track.DBTrackObject.SetName(name);
       }
       TrackGroupState tgs;
       if (m_activeTrackGroups.TryGetValue(in_PID, out tgs) && tgs.ActiveTracks.ContainsKey(in_TID))
