@@ -132,7 +132,7 @@ namespace PaCore.Logging
 
         private LoggingEngine()
         {
-            m_ApplicationLogger = new Logger(this, "Application");
+            m_ApplicationLogger = new Logger(this, "PlatformAnalyzer.Application");
         }
 
         public static LoggingEngine Singleton
@@ -152,7 +152,7 @@ namespace PaCore.Logging
 
         public ILogger CreateLoggingContext(string name)
         {
-            return new Logger(this, name);
+            return new Logger(this, "PlatformAnalyzer." + name);
         }
 
         private void Add(Message m)
