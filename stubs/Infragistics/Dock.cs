@@ -109,6 +109,7 @@ namespace Infragistics.Win.UltraWinDock
                     pane.Page.Name = pane.Key;
                     pane.Control.Dock = DockStyle.Fill;
                     pane.Control.Parent = pane.Page;
+                    GC.KeepAlive(pane.Control.Handle);
                     if (!pane.Closed)
                         Tabs.TabPages.Add(pane.Page);
                 }

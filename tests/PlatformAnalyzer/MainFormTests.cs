@@ -155,6 +155,22 @@ namespace Tests.PlatformAnalyzer
         }
 
         [Fact]
+        public void OnAFirstStartTheSelectionFillsThePanelsNotYetShown()
+        {
+            File.Delete(global::GT.Utility.GetIGPADocsPath() + "\\PA_docksetting.xml");
+            using (var trace = new DemoTrace())
+            using (Form form = NewMainForm())
+            {
+                MainFormType.GetMethod("LoadFile").Invoke(form, new object[] { trace.Path });
+                PaRootClass pa = Root(form);
+                Rendered((TimelineView)pa.DocumentManager.CurrentDocument.PanelManager.CenterStagePanel.Controls[0]);
+                pa.DocumentManager.CurrentDocument.SelectionProcessingEngine.SelectionSet("Frame", new HashSet<PaObjectType> { PaObjectType.Task }, false);
+                Assert.True(PumpUntil(() => Rows(Panel(pa, "Task Tree")) == 8));
+                CloseDocument(form);
+            }
+        }
+
+        [Fact]
         public void AThreadNameGivenAfterItsIdLabelsItsTrack()
         {
             using (var trace = new DemoTrace())

@@ -368,11 +368,11 @@ namespace PaCore.PaRoot
                 SettingsManager.Singleton.Set<string>(m_AssemblyQualifiedName + "PanelNamesHash", panelNames);
                 foreach (var panel in m_Panels)
                 {
-                    // Headless panels never get a parent, so only the others are told their parent
-                    // changed after the layout was rebuilt.
+                    // Headless panels never get a parent, so only the others are activated after the
+                    // layout was rebuilt, as a loaded layout leaves them.
                     if (panel.PanelType != PanelType.Headless)
                     {
-                        panel.KickParentChanged();
+                        panel.RaiseTabActivated();
                     }
                 }
             }

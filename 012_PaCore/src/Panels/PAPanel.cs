@@ -5,8 +5,8 @@ namespace PaCore.Panels
 {
     /// <summary>
     /// One panel of a document: its view, the selection kernel that fills it, and the key its dock
-    /// pane is known by. While the panel is shown, its kernel is registered with the document's
-    /// selection processing engine, so hidden panels do no selection work.
+    /// pane is known by. While the panel is active, its kernel is registered with the document's
+    /// selection processing engine; panels in tabs not shown stay active, closed panels do no selection work.
     /// </summary>
     public class PAPanel
     {
@@ -78,12 +78,6 @@ namespace PaCore.Panels
             {
                 TabDeactivated(this, EventArgs.Empty);
             }
-        }
-
-        /// <summary>Re-reads the pane state after the dock layout was rebuilt.</summary>
-        public void KickParentChanged()
-        {
-            View_ActivationChanged(View, EventArgs.Empty);
         }
 
         /// <summary>Stops the panel's selection work and saves its view's settings.</summary>
