@@ -19,9 +19,14 @@ namespace Tests.PlatformAnalyzer
 
         static string[] Export(SelectableRenderPanel panel, string file, ExportDialog.EXPORT_TYPE type, ExportDialog.EXPORT_FORMAT format)
         {
+            return Export(panel, "ExportToFile", ((Track)panel.Parent).Document, file, type, format);
+        }
+
+        static string[] Export(object exporter, string method, PaCore.PaRoot.PaCoreDocument document, string file, ExportDialog.EXPORT_TYPE type, ExportDialog.EXPORT_FORMAT format)
+        {
             // As the menu's click handlers do once the save dialog has given the file.
-            var callback = (ExportDialog.ExportTask.InterpretQueryDataCallback)Delegate.CreateDelegate(typeof(ExportDialog.ExportTask.InterpretQueryDataCallback), panel, typeof(SelectableRenderPanel).GetMethod("ExportToFile", Any));
-            using (var dialog = new ExportDialog(((Track)panel.Parent).Document.QueryableDatabase, file, type, format, callback))
+            var callback = (ExportDialog.ExportTask.InterpretQueryDataCallback)Delegate.CreateDelegate(typeof(ExportDialog.ExportTask.InterpretQueryDataCallback), exporter, exporter.GetType().GetMethod(method, Any));
+            using (var dialog = new ExportDialog(document.QueryableDatabase, file, type, format, callback))
             {
                 dialog.Show();
                 Assert.True(MainFormTests.PumpUntil(() => dialog.DialogResult != DialogResult.None));
@@ -72,6 +77,27 @@ namespace Tests.PlatformAnalyzer
                 Assert.Equal(6, rows("Frame"));
                 Menu(panel, "SelectIntersectedRange_Click");
                 Assert.Equal(8, rows("Frame"));
+                MainFormTests.CloseDocument(form);
+            }
+        }
+
+        [Fact]
+        public void TheTaskTreeExportsAsText()
+        {
+            using (var trace = new DemoTrace())
+            using (Form form = MainFormTests.NewMainForm())
+            {
+                form.GetType().GetMethod("LoadFile").Invoke(form, new object[] { trace.Path });
+                var document = MainFormTests.Root(form).DocumentManager.CurrentDocument;
+                document.SelectionProcessingEngine.SelectionSet("Frame", new HashSet<PaObjectType> { PaObjectType.Task }, false);
+                PAPanelView view = MainFormTests.Panel(MainFormTests.Root(form), "Task Tree");
+                Assert.True(MainFormTests.PumpUntil(() => MainFormTests.Rows(view) == 8));
+                object tree = typeof(DataTreePanel).GetField("m_PATree", Any).GetValue(view);
+
+                string[] text = Export(tree, "ExportToFileWithNesting", document, Path.Combine(trace.Dir, "tasks.txt"), ExportDialog.EXPORT_TYPE.EXPORT_TYPE_ALL, ExportDialog.EXPORT_FORMAT.EXPORT_FORMAT_TXT);
+                Assert.Equal(1 + 8, text.Length);
+                // The Frames have no source location: its cell is written empty.
+                Assert.Equal("Frame 0.0000 6.3000 6.3000 0.0000 ", text[1]);
                 MainFormTests.CloseDocument(form);
             }
         }

@@ -28,7 +28,7 @@ namespace RicherComponents.ControlsV4.RichTreeListNS
 
         public string Text
         {
-            get { return m_Text; }
+            get { return m_Text ?? ""; }
             set { m_Text = value; Node?.Repaint(); }
         }
 
