@@ -20,6 +20,13 @@ namespace Tests.PlatformAnalyzer
         static Exception s_Unhandled;
         static readonly Type MainFormType = typeof(global::PlatformAnalyzer.AboutDialog).Assembly.GetType("PlatformAnalyzer.MainForm");
 
+        [System.Runtime.InteropServices.DllImport("libX11")]
+        static extern IntPtr XOpenDisplay(IntPtr name);
+        [System.Runtime.InteropServices.DllImport("libX11")]
+        static extern int XSetInputFocus(IntPtr display, IntPtr window, int revertTo, IntPtr time);
+        [System.Runtime.InteropServices.DllImport("libX11")]
+        static extern int XCloseDisplay(IntPtr display);
+
         internal static Form NewMainForm()
         {
             // As Program.Main does before it builds the window; smoke-test mode keeps prompts away.
@@ -204,6 +211,32 @@ namespace Tests.PlatformAnalyzer
                     // Within the few pixels of the ruler panel's border.
                     Assert.Contains(Enumerable.Range(x - 3, 7), i => picture.GetPixel(i, ruler.Height - 2).ToArgb() == Color.Black.ToArgb());
                 }
+                CloseDocument(form);
+            }
+        }
+
+        [Fact]
+        public void EnterInTheFindBoxFindsTheTypedName()
+        {
+            using (var trace = new DemoTrace())
+            using (Form form = NewMainForm())
+            {
+                MainFormType.GetMethod("LoadFile").Invoke(form, new object[] { trace.Path });
+                PaRootClass pa = Root(form);
+                var timeline = (TimelineView)pa.DocumentManager.CurrentDocument.PanelManager.CenterStagePanel.Controls[0];
+                Rendered(timeline);
+                var find = (ToolStripComboBox)pa.ToolStrip.Items["m_ToolStripComboBox1"];
+                Assert.True(PumpUntil(() => find.Items.Contains("Render")));
+                // Without a window manager the keys go to the window that has the X input focus.
+                IntPtr display = XOpenDisplay(IntPtr.Zero);
+                XSetInputFocus(display, form.Handle, 1, IntPtr.Zero);
+                XCloseDisplay(display);
+                find.Focus();
+                // Typed as a person types: the name matches an entry of the box's list.
+                SendKeys.SendWait("Render");
+                SendKeys.SendWait("{ENTER}");
+                double start, end;
+                Assert.True(PumpUntil(() => timeline.SelectionExists(out start, out end)));
                 CloseDocument(form);
             }
         }

@@ -1211,7 +1211,7 @@ namespace PaCore.PaRoot
             this.m_ToolStripComboBox.Size = new System.Drawing.Size(240, 25);
             this.m_ToolStripComboBox.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
             this.m_ToolStripComboBox.AutoCompleteSource = AutoCompleteSource.ListItems;
-            this.m_ToolStripComboBox.KeyDown += new KeyEventHandler(ToolStripComboBox_KeyDown);
+            this.m_ToolStripComboBox.KeyPress += new KeyPressEventHandler(ToolStripComboBox_KeyPress);
             this.m_ToolStripComboBox.TextChanged += new EventHandler(this.toolStripSearchComboBox_TextChanged);
             // 
             // m_ToolStripSplitButton1
@@ -1761,9 +1761,9 @@ namespace PaCore.PaRoot
             ToolStripSplitButton_Click(sender, e);
         }
 
-        private void ToolStripComboBox_KeyDown(object sender, KeyEventArgs e)
+        private void ToolStripComboBox_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if ((e.KeyCode == Keys.Return) && m_ToolStripSplitButton.Enabled)
+            if ((e.KeyChar == '\r') && m_ToolStripSplitButton.Enabled)
             {
                 ToolStripSplitButton_Click(sender, e);
             }
@@ -1772,7 +1772,7 @@ namespace PaCore.PaRoot
         private void toolStripSearchComboBox_TextChanged(object sender, EventArgs e)
         {
             // Empty search text disables the button. That also blocks Enter in the combo box,
-            // because ToolStripComboBox_KeyDown checks Enabled.
+            // because ToolStripComboBox_KeyPress checks Enabled.
             m_ToolStripSplitButton.Enabled = (m_ToolStripComboBox.Text.Length > 0);
         }
 
