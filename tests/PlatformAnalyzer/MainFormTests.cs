@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using PaCore.PaObjectModel;
@@ -17,6 +19,13 @@ namespace Tests.PlatformAnalyzer
     {
         static Exception s_Unhandled;
         static readonly Type MainFormType = typeof(global::PlatformAnalyzer.AboutDialog).Assembly.GetType("PlatformAnalyzer.MainForm");
+
+        [System.Runtime.InteropServices.DllImport("libX11")]
+        static extern IntPtr XOpenDisplay(IntPtr name);
+        [System.Runtime.InteropServices.DllImport("libX11")]
+        static extern int XSetInputFocus(IntPtr display, IntPtr window, int revertTo, IntPtr time);
+        [System.Runtime.InteropServices.DllImport("libX11")]
+        static extern int XCloseDisplay(IntPtr display);
 
         internal static Form NewMainForm()
         {
@@ -148,6 +157,86 @@ namespace Tests.PlatformAnalyzer
                 Rendered(timeline);
                 Assert.Equal(timeline.StartTime, timeline.WindowLeftTS);
                 Assert.Equal(timeline.EndTime, timeline.WindowRightTS);
+                CloseDocument(form);
+            }
+        }
+
+        [Fact]
+        public void OnAFirstStartTheSelectionFillsThePanelsNotYetShown()
+        {
+            File.Delete(global::GT.Utility.GetIGPADocsPath() + "\\PA_docksetting.xml");
+            using (var trace = new DemoTrace())
+            using (Form form = NewMainForm())
+            {
+                MainFormType.GetMethod("LoadFile").Invoke(form, new object[] { trace.Path });
+                PaRootClass pa = Root(form);
+                Rendered((TimelineView)pa.DocumentManager.CurrentDocument.PanelManager.CenterStagePanel.Controls[0]);
+                pa.DocumentManager.CurrentDocument.SelectionProcessingEngine.SelectionSet("Frame", new HashSet<PaObjectType> { PaObjectType.Task }, false);
+                Assert.True(PumpUntil(() => Rows(Panel(pa, "Task Tree")) == 8));
+                CloseDocument(form);
+            }
+        }
+
+        [Fact]
+        public void AThreadNameGivenAfterItsIdLabelsItsTrack()
+        {
+            using (var trace = new DemoTrace())
+            using (Form form = NewMainForm())
+            {
+                MainFormType.GetMethod("LoadFile").Invoke(form, new object[] { trace.Path });
+                var timeline = (TimelineView)Root(form).DocumentManager.CurrentDocument.PanelManager.CenterStagePanel.Controls[0];
+                var tracks = (List<Track>)typeof(TimelineView).GetField("m_SWTracks", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(timeline);
+                Assert.Equal(new[] { "Proc (100): Thread 1", "Workers" }, tracks.Where(t => t.TrackType == TrackType.NestedRectangle).Select(t => t.TrackHandle));
+                CloseDocument(form);
+            }
+        }
+
+        [Fact]
+        public void TheTimeRulerMarksATimeAboveWhereTheTracksDrawIt()
+        {
+            using (var trace = new DemoTrace())
+            using (Form form = NewMainForm())
+            {
+                MainFormType.GetMethod("LoadFile").Invoke(form, new object[] { trace.Path });
+                var timeline = (TimelineView)Root(form).DocumentManager.CurrentDocument.PanelManager.CenterStagePanel.Controls[0];
+                Rendered(timeline);
+                var ruler = (Control)typeof(TimelineView).GetField("m_TimeRuler", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(timeline);
+                var step = (double)ruler.GetType().GetMethod("TickStep", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { timeline.WindowRightTS - timeline.WindowLeftTS, timeline.ConvertTimeStampToX(timeline.WindowRightTS) });
+                Control track = ((List<Track>)typeof(TimelineView).GetField("m_SWTracks", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(timeline))[1].RenderPanel;
+                // The second tick, one step from the trace start, sits above that time on the tracks.
+                int x = track.PointToScreen(new Point(timeline.ConvertTimeStampToX(timeline.StartTime + step), 0)).X - ruler.PointToScreen(Point.Empty).X;
+                using (var picture = new Bitmap(ruler.Width, ruler.Height))
+                {
+                    ruler.DrawToBitmap(picture, new Rectangle(Point.Empty, ruler.Size));
+                    // Within the few pixels of the ruler panel's border.
+                    Assert.Contains(Enumerable.Range(x - 3, 7), i => picture.GetPixel(i, ruler.Height - 2).ToArgb() == Color.Black.ToArgb());
+                }
+                CloseDocument(form);
+            }
+        }
+
+        [Fact]
+        public void EnterInTheFindBoxFindsTheTypedName()
+        {
+            using (var trace = new DemoTrace())
+            using (Form form = NewMainForm())
+            {
+                MainFormType.GetMethod("LoadFile").Invoke(form, new object[] { trace.Path });
+                PaRootClass pa = Root(form);
+                var timeline = (TimelineView)pa.DocumentManager.CurrentDocument.PanelManager.CenterStagePanel.Controls[0];
+                Rendered(timeline);
+                var find = (ToolStripComboBox)pa.ToolStrip.Items["m_ToolStripComboBox1"];
+                Assert.True(PumpUntil(() => find.Items.Contains("Render")));
+                // Without a window manager the keys go to the window that has the X input focus.
+                IntPtr display = XOpenDisplay(IntPtr.Zero);
+                XSetInputFocus(display, form.Handle, 1, IntPtr.Zero);
+                XCloseDisplay(display);
+                find.Focus();
+                // Typed as a person types: the name matches an entry of the box's list.
+                SendKeys.SendWait("Render");
+                SendKeys.SendWait("{ENTER}");
+                double start, end;
+                Assert.True(PumpUntil(() => timeline.SelectionExists(out start, out end)));
                 CloseDocument(form);
             }
         }

@@ -3,14 +3,14 @@ using Database;
 using Database.Elements;
 using Database.Liaisons.DX1x.Structures;
 using Database.Liaisons.DX10.Structures;
-using Database.PropertyManagement;
-using DX10PayloadLoader;
+using static Database.Liaisons.DX10.DX10PayloadLoader;
 using GT;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using ThreeD;
+using MANAGED_ERROR_CLASS = GT.MANAGED_ERROR_CLASS;
 using DX1x = Database.Liaisons.DX1x;
 
 namespace Database.Liaisons.DX10

@@ -2,7 +2,7 @@ using System;
 using System.Threading;
 using DBCommon;
 using GT;
-using Database.Liaisons.State;
+using static Database.Liaisons.State;
 using Database.Elements;
 using FrameElementsManaged;
 
@@ -31,7 +31,7 @@ namespace Database.Liaisons.DX1x
             using( AutoResetEvent arEvent = new AutoResetEvent( false ) )
             {
                 ConstantBufferLoader loader = LiaisonsBase.MisterOfficer.SudoLoadMeAConstantBuffer( m_elementId, constantBufferID, 
-                    ConstantBufferType.MIXED, (ConstantBufferLoader l ) => { arEvent.Set(); } );
+                    bufferType, (ConstantBufferLoader l ) => { arEvent.Set(); } );
                 if( loader == null )
                 {
                     arEvent.Reset();

@@ -4,12 +4,8 @@ using System.IO;
 using System.Text;
 using System.Windows.Forms;
 using DBCommon;
-using Database.ETL;
-using Database.ETL.Common;
-using Database.ETLDevice;
 using Database.Liaisons;
 using Database.Liaisons.DXGI;
-using Database.SharedCache;
 using D3DLIGHT9 = DX9PayloadLoader.D3DLIGHT9;
 
 namespace Database.Liaisons.DX9
@@ -194,7 +190,7 @@ namespace Database.Liaisons.DX9
                 uint chunkOffset = 0;   // does not matter, so passing in the zero.  one we are in there.
 
                 List<PatchPiece> pieces = new List<PatchPiece>()
-                { new PatchPiece(fullDataPayload.Data, chunkOffset) };
+                { new PatchPiece(fullDataPayload.Data, (int)chunkOffset) };
                 return pieces;
             }
 

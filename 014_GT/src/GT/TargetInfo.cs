@@ -27,6 +27,12 @@ namespace GT
 		METRIC_TYPE_DURATION = 3,
 	}
 
+	public enum GT_METRIC_PROCESSING_FLAGS { }
+
+	public enum GT_METRIC_DATATYPE { }
+
+	public enum GT_METRIC_SOURCE { }
+
 	/// <summary>
 	/// The target machine as its core services describe it.
 	/// </summary>
