@@ -322,8 +322,8 @@ namespace Database.Liaisons.DX10
                     defData.Name = System.Text.Encoding.ASCII.GetBytes(str[0]);
                     defData.NameSize = (UInt32)str[0].Length;
                     defDataBytes = DX10PayloadLoader.EncodeShaderDefinesData10(defData);
-                    defDb = MrsCutie.CreateNewDataBlock((UInt32)DBCommon.FILE_SECTION_TYPE.FST_DATA_SHADER_PRE_PROCESSOR_DEFINE, (UInt32)defDataBytes.Length, true);
-                    defDb.MyLiaison.FromBuffer(defDataBytes, (uint)DBCommon.FILE_SECTION_TYPE.FST_DATA_SHADER_PRE_PROCESSOR_DEFINE);
+                    defDb = MrsCutie.CreateNewDataBlock((ushort)DBCommon.FILE_SECTION_TYPE.FST_DATA_SHADER_PRE_PROCESSOR_DEFINE, (UInt32)defDataBytes.Length, true);
+                    defDb.MyLiaison.FromBuffer(defDataBytes, (ushort)DBCommon.FILE_SECTION_TYPE.FST_DATA_SHADER_PRE_PROCESSOR_DEFINE);
                     defines10.Add(defDb);
                 }
             }
@@ -360,8 +360,8 @@ namespace Database.Liaisons.DX10
             pData.BinaryCodeSize = (UInt32)pData.BinaryCode.Length;
 
             byte[] d3d10ShaderBytes = DX10PayloadLoader.EncodeID3D10ShaderData(pData);
-            var shaderDb = MrsCutie.CreateNewDataBlock((UInt32)DBCommon.FILE_SECTION_TYPE.FST_DATA_SHADER_3D10, (UInt32)d3d10ShaderBytes.LongLength, true);
-            shaderDb.MyLiaison.FromBuffer(d3d10ShaderBytes, (uint)DBCommon.FILE_SECTION_TYPE.FST_DATA_SHADER_3D10);
+            var shaderDb = MrsCutie.CreateNewDataBlock((ushort)DBCommon.FILE_SECTION_TYPE.FST_DATA_SHADER_3D10, (UInt32)d3d10ShaderBytes.LongLength, true);
+            shaderDb.MyLiaison.FromBuffer(d3d10ShaderBytes, (ushort)DBCommon.FILE_SECTION_TYPE.FST_DATA_SHADER_3D10);
 
 
             // The replacement data and the defines string are kept so that a later RemapConstants
@@ -381,8 +381,8 @@ namespace Database.Liaisons.DX10
                     pMyRsc.FXModel = GetModel();
 
                     byte[] d3d10VsBytes = DX10PayloadLoader.EncodeID3D10VertexShaderRsc(pMyRsc);
-                    pMe = MrsCutie.CreateNewResource((uint)DBCommon.FILE_SECTION_TYPE.FST_RESRC_SHADER_VERTEX_3D10, (UInt32)d3d10VsBytes.LongLength, true);
-                    pMe.MyLiaison.FromBuffer(d3d10VsBytes, (uint)DBCommon.FILE_SECTION_TYPE.FST_RESRC_SHADER_VERTEX_3D10);
+                    pMe = MrsCutie.CreateNewResource((ushort)DBCommon.FILE_SECTION_TYPE.FST_RESRC_SHADER_VERTEX_3D10, (UInt32)d3d10VsBytes.LongLength, true);
+                    pMe.MyLiaison.FromBuffer(d3d10VsBytes, (ushort)DBCommon.FILE_SECTION_TYPE.FST_RESRC_SHADER_VERTEX_3D10);
                     break;
 
                 case 1:
@@ -393,8 +393,8 @@ namespace Database.Liaisons.DX10
                     pMyRsc2.FXModel = GetModel();
 
                     byte[] d3d10GsBytes = DX10PayloadLoader.EncodeID3D10GeometryShaderRsc(pMyRsc2);
-                    pMe = MrsCutie.CreateNewResource((uint)DBCommon.FILE_SECTION_TYPE.FST_RESRC_SHADER_GEOMETRY_3D10, (UInt32)d3d10GsBytes.LongLength, true);
-                    pMe.MyLiaison.FromBuffer(d3d10GsBytes, (uint)DBCommon.FILE_SECTION_TYPE.FST_RESRC_SHADER_GEOMETRY_3D10);
+                    pMe = MrsCutie.CreateNewResource((ushort)DBCommon.FILE_SECTION_TYPE.FST_RESRC_SHADER_GEOMETRY_3D10, (UInt32)d3d10GsBytes.LongLength, true);
+                    pMe.MyLiaison.FromBuffer(d3d10GsBytes, (ushort)DBCommon.FILE_SECTION_TYPE.FST_RESRC_SHADER_GEOMETRY_3D10);
                     break;
 
                 case 2:
@@ -405,8 +405,8 @@ namespace Database.Liaisons.DX10
                     pMyRsc3.FXModel = GetModel();
 
                     byte[] d3d10PsBytes = DX10PayloadLoader.EncodeID3D10PixelShaderRsc(pMyRsc3);
-                    pMe = MrsCutie.CreateNewResource((uint)DBCommon.FILE_SECTION_TYPE.FST_RESRC_SHADER_PIXEL_3D10, (UInt32)d3d10PsBytes.LongLength, true);
-                    pMe.MyLiaison.FromBuffer(d3d10PsBytes, (uint)DBCommon.FILE_SECTION_TYPE.FST_RESRC_SHADER_PIXEL_3D10);
+                    pMe = MrsCutie.CreateNewResource((ushort)DBCommon.FILE_SECTION_TYPE.FST_RESRC_SHADER_PIXEL_3D10, (UInt32)d3d10PsBytes.LongLength, true);
+                    pMe.MyLiaison.FromBuffer(d3d10PsBytes, (ushort)DBCommon.FILE_SECTION_TYPE.FST_RESRC_SHADER_PIXEL_3D10);
                     break;
 
                 default:
