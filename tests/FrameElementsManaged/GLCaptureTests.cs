@@ -77,19 +77,19 @@ namespace Tests.FrameElementsManagedTests
             }
         }
 
-        static void U(BinaryWriter w, params uint[] values)
+        internal static void U(BinaryWriter w, params uint[] values)
         {
             foreach (uint v in values) w.Write(v);
         }
 
-        static void Str(BinaryWriter w, string s)
+        internal static void Str(BinaryWriter w, string s)
         {
             byte[] bytes = Encoding.UTF8.GetBytes(s);
             w.Write((uint)bytes.Length);
             w.Write(bytes);
         }
 
-        static void Rec(BinaryWriter w, uint kind, Action<BinaryWriter> body)
+        internal static void Rec(BinaryWriter w, uint kind, Action<BinaryWriter> body)
         {
             var ms = new MemoryStream();
             body(new BinaryWriter(ms));
