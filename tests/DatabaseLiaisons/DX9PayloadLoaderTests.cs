@@ -141,6 +141,22 @@ namespace Tests.DatabaseLiaisonsTests
         }
 
         [Fact]
+        public void ACallRecordReadsBackInTheDX9LogEntry()
+        {
+            var draw = new IDIRECT3DDEVICE9_DRAWINDEXEDPRIMITIVE { ObjectId = 7, PrimitiveType = D3DPRIMITIVETYPE.D3DPT_TRIANGLELIST, BaseVertexIndex = -2, NumVertices = 9, startIndex = 3, primCount = 4 };
+            var entry = new Database.Liaisons.DX9.LogEntry(1);
+            entry.FromBuffer(EncodeApiLog(API_TYPE.API_IGPA_DRAWINDPRIM, draw), (ushort)API_TYPE.API_IGPA_DRAWINDPRIM);
+            AssertSameFields(draw, LoadApiLog(API_TYPE.API_IGPA_DRAWINDPRIM, entry.ToBuffer()));
+            Assert.Equal("DrawIndexedPrimitive", entry.GetCall(true));
+            Assert.Equal(4u, entry.GetPrimitiveCount());
+            Assert.Equal(7u, entry.GetObjectId());
+            uint count, start;
+            int startVertex, vertices;
+            Assert.True(entry.GetDrawParameters(out count, out start, out startVertex, out vertices));
+            Assert.Equal(new object[] { 12u, 3u, -2 }, new object[] { count, start, startVertex });
+        }
+
+        [Fact]
         public void UnknownDataTypeGivesNoPayload()
         {
             Assert.Null(LoadData((DATA_TYPE)999, new byte[] { 4, 0, 0, 0, 1, 2, 3, 4 }));
