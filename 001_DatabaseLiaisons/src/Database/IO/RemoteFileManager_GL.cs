@@ -220,9 +220,7 @@ namespace Database.IO
                 for (i = 0; i < numAndroidDeviceNames; i++)
                 {
                     s_androidDeviceNames[i] = (AndroidDeviceName_cs)Marshal.PtrToStructure(androidDeviceNames, typeof(AndroidDeviceName_cs));
-                    // The pointer is moved through ToInt32, so addresses are handled as 32-bit
-                    // values.
-                    androidDeviceNames = new IntPtr(androidDeviceNames.ToInt32() + androidDeviceNameSize);
+                    androidDeviceNames = IntPtr.Add(androidDeviceNames, androidDeviceNameSize);
                 }
             }
         }
@@ -322,9 +320,7 @@ namespace Database.IO
             for (int i = 0; i < metricsCount; i++)
             {
                 metricsArray[i] = (GT_METRIC_SUPPORT_EX_cs)Marshal.PtrToStructure(metricsPtr, typeof(GT_METRIC_SUPPORT_EX_cs));
-                // Same 32-bit pointer stepping as the device list: each entry is Marshal.SizeOf
-                // bytes after the one before.
-                metricsPtr = new IntPtr(metricsPtr.ToInt32() + structSize);
+                metricsPtr = IntPtr.Add(metricsPtr, structSize);
                 metrics.Add(new MetricInfo((ID)metricsArray[i].Id, metricsArray[i].Uri, metricsArray[i].Name, metricsArray[i].Description,
                                            metricsArray[i].Units, metricsArray[i].MetricGroup, metricsArray[i].Category, metricsArray[i].Type));
             }
@@ -420,11 +416,11 @@ namespace Database.IO
                 unmanagedMetricIds.IDsNumber = (uint)m_result.Mvs.Metrics.Count;
                 unmanagedMetricIds.IDsArray = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(uint)) * m_result.Mvs.Metrics.Count);
                 m_metricIds = (IntPtr)unmanagedMetricIds.IDsArray;
-                IntPtr walk = new IntPtr(((IntPtr)unmanagedMetricIds.IDsArray).ToInt32());
+                IntPtr walk = unmanagedMetricIds.IDsArray;
                 foreach (ID metricId in m_result.Mvs.Metrics)
                 {
                     Marshal.WriteInt32(walk, (int)metricId.value);
-                    walk = new IntPtr(walk.ToInt32() + Marshal.SizeOf(typeof(uint)));
+                    walk = IntPtr.Add(walk, Marshal.SizeOf(typeof(uint)));
                 }
 
                 return unmanagedMetricIds;
@@ -990,11 +986,11 @@ namespace Database.IO
                 PBIDsList_cs ids = new PBIDsList_cs();
                 ids.IDsNumber = (uint)m_ergIds.Count;
                 ids.IDsArray = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(uint)) * m_ergIds.Count);
-                IntPtr walk = new IntPtr(((IntPtr)ids.IDsArray).ToInt32());
+                IntPtr walk = ids.IDsArray;
                 foreach (ID ergId in m_ergIds)
                 {
                     Marshal.WriteInt32(walk, (int)ergId.value);
-                    walk = new IntPtr(walk.ToInt32() + Marshal.SizeOf(typeof(uint)));
+                    walk = IntPtr.Add(walk, Marshal.SizeOf(typeof(uint)));
                 }
 
                 PBShadersArray_cs shadersArray = new PBShadersArray_cs();
