@@ -22,7 +22,7 @@ namespace Tests.DatabaseLiaisonsTests
                 for (int i = 0; i < array.Length; i++)
                     AssertSameFields(array.GetValue(i), ((Array)actual).GetValue(i));
             }
-            else if (expected.GetType().IsPrimitive || expected.GetType().IsEnum)
+            else if (expected.GetType().IsPrimitive || expected.GetType().IsEnum || expected is string)
                 Assert.Equal(expected, actual);
             else
                 foreach (FieldInfo f in expected.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
@@ -138,6 +138,64 @@ namespace Tests.DatabaseLiaisonsTests
             var loaded = (StateBlockD3D9)LoadStateBlock(STATEBLOCK_TYPE.STATEBLOCK_DX9, EncodeStateBlock(STATEBLOCK_TYPE.STATEBLOCK_DX9, block));
             AssertSameFields(block, loaded);
             Assert.Null(loaded.ScissorRect);
+        }
+
+        [Fact]
+        public void CallRecordsRoundTrip()
+        {
+            var kinds = new Dictionary<API_TYPE, Type>
+            {
+                { API_TYPE.API_IGPA_CLEAR, typeof(IDIRECT3DDEVICE9_CLEAR) },
+                { API_TYPE.API_IGPA_CLEAR_EX, typeof(IDIRECT3DDEVICE9EX_CLEAR) },
+                { API_TYPE.API_IGPA_COLORFILL, typeof(IDIRECT3DDEVICE9_COLORFILL) },
+                { API_TYPE.API_IGPA_COMPOSERECTS_EX, typeof(IDIRECT3DDEVICE9EX_COMPOSERECTS) },
+                { API_TYPE.API_IGPA_DRAWINDPRIM, typeof(IDIRECT3DDEVICE9_DRAWINDEXEDPRIMITIVE) },
+                { API_TYPE.API_IGPA_DRAWINDPRIM_EX, typeof(IDIRECT3DDEVICE9EX_DRAWINDEXEDPRIMITIVE) },
+                { API_TYPE.API_IGPA_DRAWINDPRIMUP, typeof(IDIRECT3DDEVICE9_DRAWINDEXEDPRIMITIVEUP) },
+                { API_TYPE.API_IGPA_DRAWINDPRIMUP_EX, typeof(IDIRECT3DDEVICE9EX_DRAWINDEXEDPRIMITIVEUP) },
+                { API_TYPE.API_IGPA_DRAWPRIM, typeof(IDIRECT3DDEVICE9_DRAWPRIMITIVE) },
+                { API_TYPE.API_IGPA_DRAWPRIM_EX, typeof(IDIRECT3DDEVICE9EX_DRAWPRIMITIVE) },
+                { API_TYPE.API_IGPA_DRAWPRIMUP, typeof(IDIRECT3DDEVICE9_DRAWPRIMITIVEUP) },
+                { API_TYPE.API_IGPA_DRAWPRIMUP_EX, typeof(IDIRECT3DDEVICE9EX_DRAWPRIMITIVEUP) },
+                { API_TYPE.API_IGPA_IBLOCK, typeof(IDIRECT3DINDEXBUFFER9_LOCK) },
+                { API_TYPE.API_IGPA_VBLOCK, typeof(IDIRECT3DVERTEXBUFFER9_LOCK) },
+                { API_TYPE.API_IGPA_STRETCHRECT, typeof(IDIRECT3DDEVICE9_STRETCHRECT) },
+                { API_TYPE.API_IGPA_STRETCHRECT_EX, typeof(IDIRECT3DDEVICE9EX_STRETCHRECT) },
+                { API_TYPE.API_IGPA_UPDATESURFACE, typeof(IDIRECT3DDEVICE9_UPDATESURFACE) },
+                { API_TYPE.API_IGPA_UPDATESURFACE_EX, typeof(IDIRECT3DDEVICE9EX_UPDATESURFACE) },
+                { API_TYPE.API_IGPA_GT_SETMARKER, typeof(IGPA_GT_SETMARKER) },
+                { API_TYPE.API_IGPA_GT_BEGINREGION, typeof(IGPA_GT_BEGINREGION) },
+                { API_TYPE.API_IDIRECT3DDEVICE9EX_COLORFILL, typeof(IDIRECT3DDEVICE9EX_COLORFILL) },
+                { API_TYPE.API_IDIRECT3DSWAPCHAIN9_GETBACKBUFFER, typeof(IDIRECT3DSWAPCHAIN9_GETBACKBUFFER) },
+                { API_TYPE.API_IDIRECT3DSWAPCHAIN9EX_GETBACKBUFFER, typeof(IDIRECT3DSWAPCHAIN9EX_GETBACKBUFFER) },
+                { API_TYPE.API_IDIRECT3DDEVICE9_GETBACKBUFFER, typeof(IDIRECT3DDEVICE9_GETBACKBUFFER) },
+                { API_TYPE.API_IDIRECT3DDEVICE9_SETDEPTHSTENCILSURFACE, typeof(IDIRECT3DDEVICE9_SETDEPTHSTENCILSURFACE) },
+                { API_TYPE.API_IDIRECT3DDEVICE9_SETRENDERTARGET, typeof(IDIRECT3DDEVICE9_SETRENDERTARGET) },
+                { API_TYPE.API_IDIRECT3DDEVICE9_GETRENDERSTATE, typeof(IDIRECT3DDEVICE9_GETRENDERSTATE) },
+                { API_TYPE.API_IDIRECT3DDEVICE9_GETSAMPLERSTATE, typeof(IDIRECT3DDEVICE9_GETSAMPLERSTATE) },
+                { API_TYPE.API_IDIRECT3DDEVICE9_GETTEXTURESTAGESTATE, typeof(IDIRECT3DDEVICE9_GETTEXTURESTAGESTATE) },
+                { API_TYPE.API_IDIRECT3DDEVICE9_SETRENDERSTATE, typeof(IDIRECT3DDEVICE9_SETRENDERSTATE) },
+                { API_TYPE.API_IDIRECT3DDEVICE9_SETSAMPLERSTATE, typeof(IDIRECT3DDEVICE9_SETSAMPLERSTATE) },
+                { API_TYPE.API_IDIRECT3DDEVICE9_SETTEXTURESTAGESTATE, typeof(IDIRECT3DDEVICE9_SETTEXTURESTAGESTATE) },
+                { API_TYPE.API_IDIRECT3DDEVICE9EX_GETBACKBUFFER, typeof(IDIRECT3DDEVICE9EX_GETBACKBUFFER) },
+                { API_TYPE.API_IDIRECT3DDEVICE9EX_SETDEPTHSTENCILSURFACE, typeof(IDIRECT3DDEVICE9EX_SETDEPTHSTENCILSURFACE) },
+                { API_TYPE.API_IDIRECT3DDEVICE9EX_SETRENDERTARGET, typeof(IDIRECT3DDEVICE9EX_SETRENDERTARGET) },
+                { API_TYPE.API_IDIRECT3DDEVICE9EX_GETRENDERSTATE, typeof(IDIRECT3DDEVICE9EX_GETRENDERSTATE) },
+                { API_TYPE.API_IDIRECT3DDEVICE9EX_GETSAMPLERSTATE, typeof(IDIRECT3DDEVICE9EX_GETSAMPLERSTATE) },
+                { API_TYPE.API_IDIRECT3DDEVICE9EX_GETTEXTURESTAGESTATE, typeof(IDIRECT3DDEVICE9EX_GETTEXTURESTAGESTATE) },
+                { API_TYPE.API_IDIRECT3DDEVICE9EX_SETRENDERSTATE, typeof(IDIRECT3DDEVICE9EX_SETRENDERSTATE) },
+                { API_TYPE.API_IDIRECT3DDEVICE9EX_SETSAMPLERSTATE, typeof(IDIRECT3DDEVICE9EX_SETSAMPLERSTATE) },
+                { API_TYPE.API_IDIRECT3DDEVICE9EX_SETTEXTURESTAGESTATE, typeof(IDIRECT3DDEVICE9EX_SETTEXTURESTAGESTATE) },
+            };
+            int n = 1;
+            foreach (var kind in kinds)
+            {
+                var call = (ApiLog)Activator.CreateInstance(kind.Value);
+                foreach (FieldInfo f in kind.Value.GetFields())
+                    f.SetValue(call, f.FieldType == typeof(string) ? "Région " + n++ : f.FieldType.IsEnum ? Enum.ToObject(f.FieldType, n++) : Convert.ChangeType(n++, f.FieldType));
+                AssertSameFields(call, LoadApiLog(kind.Key, EncodeApiLog(kind.Key, call)));
+            }
+            Assert.Null(LoadApiLog(API_TYPE.API_IDIRECT3DDEVICE9_PRESENT, new byte[8]));
         }
 
         [Fact]

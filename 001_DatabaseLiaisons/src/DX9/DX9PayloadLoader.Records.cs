@@ -112,6 +112,108 @@ public partial class DX9PayloadLoader
         return null;
     }
 
+    /// <summary>
+    /// Picks the call record by its API type; a call type with no record gives null. The base and Ex
+    /// forms of a call share one layout.
+    /// </summary>
+    public static ApiLog LoadApiLog(API_TYPE in_SubType, byte[] in_data)
+    {
+        switch (in_SubType)
+        {
+            case API_TYPE.API_IGPA_CLEAR:                                return LoadClear<IDIRECT3DDEVICE9_CLEAR>(in_data);
+            case API_TYPE.API_IGPA_CLEAR_EX:                             return LoadClear<IDIRECT3DDEVICE9EX_CLEAR>(in_data);
+            case API_TYPE.API_IGPA_COLORFILL:                            return LoadApi<IDIRECT3DDEVICE9_COLORFILL>(in_data);
+            case API_TYPE.API_IGPA_COMPOSERECTS_EX:                      return LoadApi<IDIRECT3DDEVICE9EX_COMPOSERECTS>(in_data);
+            case API_TYPE.API_IGPA_DRAWINDPRIM:                          return LoadDrawIndexedPrimitive<IDIRECT3DDEVICE9_DRAWINDEXEDPRIMITIVE>(in_data);
+            case API_TYPE.API_IGPA_DRAWINDPRIM_EX:                       return LoadDrawIndexedPrimitive<IDIRECT3DDEVICE9EX_DRAWINDEXEDPRIMITIVE>(in_data);
+            case API_TYPE.API_IGPA_DRAWINDPRIMUP:                        return LoadDrawIndexedPrimitiveUP<IDIRECT3DDEVICE9_DRAWINDEXEDPRIMITIVEUP>(in_data);
+            case API_TYPE.API_IGPA_DRAWINDPRIMUP_EX:                     return LoadDrawIndexedPrimitiveUP<IDIRECT3DDEVICE9EX_DRAWINDEXEDPRIMITIVEUP>(in_data);
+            case API_TYPE.API_IGPA_DRAWPRIM:                             return LoadDrawPrimitive<IDIRECT3DDEVICE9_DRAWPRIMITIVE>(in_data);
+            case API_TYPE.API_IGPA_DRAWPRIM_EX:                          return LoadDrawPrimitive<IDIRECT3DDEVICE9EX_DRAWPRIMITIVE>(in_data);
+            case API_TYPE.API_IGPA_DRAWPRIMUP:                           return LoadDrawPrimitiveUP<IDIRECT3DDEVICE9_DRAWPRIMITIVEUP>(in_data);
+            case API_TYPE.API_IGPA_DRAWPRIMUP_EX:                        return LoadDrawPrimitiveUP<IDIRECT3DDEVICE9EX_DRAWPRIMITIVEUP>(in_data);
+            case API_TYPE.API_IGPA_IBLOCK:                               return LoadLock<IDIRECT3DINDEXBUFFER9_LOCK>(in_data);
+            case API_TYPE.API_IGPA_VBLOCK:                               return LoadLock<IDIRECT3DVERTEXBUFFER9_LOCK>(in_data);
+            case API_TYPE.API_IGPA_STRETCHRECT:                          return LoadStretchRect<IDIRECT3DDEVICE9_STRETCHRECT>(in_data);
+            case API_TYPE.API_IGPA_STRETCHRECT_EX:                       return LoadStretchRect<IDIRECT3DDEVICE9EX_STRETCHRECT>(in_data);
+            case API_TYPE.API_IGPA_UPDATESURFACE:                        return LoadUpdateSurface<IDIRECT3DDEVICE9_UPDATESURFACE>(in_data);
+            case API_TYPE.API_IGPA_UPDATESURFACE_EX:                     return LoadUpdateSurface<IDIRECT3DDEVICE9EX_UPDATESURFACE>(in_data);
+            case API_TYPE.API_IGPA_GT_SETMARKER:                         return LoadMarker<IGPA_GT_SETMARKER>(in_data);
+            case API_TYPE.API_IGPA_GT_BEGINREGION:                       return LoadMarker<IGPA_GT_BEGINREGION>(in_data);
+            case API_TYPE.API_IDIRECT3DDEVICE9EX_COLORFILL:              return LoadApi<IDIRECT3DDEVICE9EX_COLORFILL>(in_data);
+            case API_TYPE.API_IDIRECT3DDEVICE9_GETBACKBUFFER:            return LoadGetBackBuffer<IDIRECT3DDEVICE9_GETBACKBUFFER>(in_data);
+            case API_TYPE.API_IDIRECT3DDEVICE9_SETDEPTHSTENCILSURFACE:   return LoadSetDepthStencilSurface<IDIRECT3DDEVICE9_SETDEPTHSTENCILSURFACE>(in_data);
+            case API_TYPE.API_IDIRECT3DDEVICE9_SETRENDERTARGET:          return LoadSetRenderTarget<IDIRECT3DDEVICE9_SETRENDERTARGET>(in_data);
+            case API_TYPE.API_IDIRECT3DDEVICE9EX_GETBACKBUFFER:          return LoadGetBackBuffer<IDIRECT3DDEVICE9EX_GETBACKBUFFER>(in_data);
+            case API_TYPE.API_IDIRECT3DDEVICE9EX_SETDEPTHSTENCILSURFACE: return LoadSetDepthStencilSurface<IDIRECT3DDEVICE9EX_SETDEPTHSTENCILSURFACE>(in_data);
+            case API_TYPE.API_IDIRECT3DDEVICE9EX_SETRENDERTARGET:        return LoadSetRenderTarget<IDIRECT3DDEVICE9EX_SETRENDERTARGET>(in_data);
+            case API_TYPE.API_IDIRECT3DSWAPCHAIN9_GETBACKBUFFER:         return LoadGetBackBuffer<IDIRECT3DSWAPCHAIN9_GETBACKBUFFER>(in_data);
+            case API_TYPE.API_IDIRECT3DSWAPCHAIN9EX_GETBACKBUFFER:       return LoadGetBackBuffer<IDIRECT3DSWAPCHAIN9EX_GETBACKBUFFER>(in_data);
+            case API_TYPE.API_IDIRECT3DDEVICE9_GETRENDERSTATE:           return LoadGetRenderState<IDIRECT3DDEVICE9_GETRENDERSTATE>(in_data);
+            case API_TYPE.API_IDIRECT3DDEVICE9_GETSAMPLERSTATE:          return LoadGetSamplerState<IDIRECT3DDEVICE9_GETSAMPLERSTATE>(in_data);
+            case API_TYPE.API_IDIRECT3DDEVICE9_GETTEXTURESTAGESTATE:     return LoadGetTextureStageState<IDIRECT3DDEVICE9_GETTEXTURESTAGESTATE>(in_data);
+            case API_TYPE.API_IDIRECT3DDEVICE9_SETRENDERSTATE:           return LoadSetRenderState<IDIRECT3DDEVICE9_SETRENDERSTATE>(in_data);
+            case API_TYPE.API_IDIRECT3DDEVICE9_SETSAMPLERSTATE:          return LoadSetSamplerState<IDIRECT3DDEVICE9_SETSAMPLERSTATE>(in_data);
+            case API_TYPE.API_IDIRECT3DDEVICE9_SETTEXTURESTAGESTATE:     return LoadSetTextureStageState<IDIRECT3DDEVICE9_SETTEXTURESTAGESTATE>(in_data);
+            case API_TYPE.API_IDIRECT3DDEVICE9EX_GETRENDERSTATE:         return LoadGetRenderState<IDIRECT3DDEVICE9EX_GETRENDERSTATE>(in_data);
+            case API_TYPE.API_IDIRECT3DDEVICE9EX_GETSAMPLERSTATE:        return LoadGetSamplerState<IDIRECT3DDEVICE9EX_GETSAMPLERSTATE>(in_data);
+            case API_TYPE.API_IDIRECT3DDEVICE9EX_GETTEXTURESTAGESTATE:   return LoadGetTextureStageState<IDIRECT3DDEVICE9EX_GETTEXTURESTAGESTATE>(in_data);
+            case API_TYPE.API_IDIRECT3DDEVICE9EX_SETRENDERSTATE:         return LoadSetRenderState<IDIRECT3DDEVICE9EX_SETRENDERSTATE>(in_data);
+            case API_TYPE.API_IDIRECT3DDEVICE9EX_SETSAMPLERSTATE:        return LoadSetSamplerState<IDIRECT3DDEVICE9EX_SETSAMPLERSTATE>(in_data);
+            case API_TYPE.API_IDIRECT3DDEVICE9EX_SETTEXTURESTAGESTATE:   return LoadSetTextureStageState<IDIRECT3DDEVICE9EX_SETTEXTURESTAGESTATE>(in_data);
+        }
+        return null;
+    }
+
+    public static byte[] EncodeApiLog(API_TYPE in_SubType, ApiLog in_pObject)
+    {
+        switch (in_SubType)
+        {
+            case API_TYPE.API_IGPA_CLEAR:                                return EncodeClear((ClearLog)in_pObject);
+            case API_TYPE.API_IGPA_CLEAR_EX:                             return EncodeClear((ClearLog)in_pObject);
+            case API_TYPE.API_IGPA_COLORFILL:                            return EncodeApi(in_pObject);
+            case API_TYPE.API_IGPA_COMPOSERECTS_EX:                      return EncodeApi(in_pObject);
+            case API_TYPE.API_IGPA_DRAWINDPRIM:                          return EncodeDrawIndexedPrimitive((DrawIndexedPrimitiveLog)in_pObject);
+            case API_TYPE.API_IGPA_DRAWINDPRIM_EX:                       return EncodeDrawIndexedPrimitive((DrawIndexedPrimitiveLog)in_pObject);
+            case API_TYPE.API_IGPA_DRAWINDPRIMUP:                        return EncodeDrawIndexedPrimitiveUP((DrawIndexedPrimitiveUPLog)in_pObject);
+            case API_TYPE.API_IGPA_DRAWINDPRIMUP_EX:                     return EncodeDrawIndexedPrimitiveUP((DrawIndexedPrimitiveUPLog)in_pObject);
+            case API_TYPE.API_IGPA_DRAWPRIM:                             return EncodeDrawPrimitive((DrawPrimitiveLog)in_pObject);
+            case API_TYPE.API_IGPA_DRAWPRIM_EX:                          return EncodeDrawPrimitive((DrawPrimitiveLog)in_pObject);
+            case API_TYPE.API_IGPA_DRAWPRIMUP:                           return EncodeDrawPrimitiveUP((DrawPrimitiveUPLog)in_pObject);
+            case API_TYPE.API_IGPA_DRAWPRIMUP_EX:                        return EncodeDrawPrimitiveUP((DrawPrimitiveUPLog)in_pObject);
+            case API_TYPE.API_IGPA_IBLOCK:                               return EncodeLock((LockLog)in_pObject);
+            case API_TYPE.API_IGPA_VBLOCK:                               return EncodeLock((LockLog)in_pObject);
+            case API_TYPE.API_IGPA_STRETCHRECT:                          return EncodeStretchRect((StretchRectLog)in_pObject);
+            case API_TYPE.API_IGPA_STRETCHRECT_EX:                       return EncodeStretchRect((StretchRectLog)in_pObject);
+            case API_TYPE.API_IGPA_UPDATESURFACE:                        return EncodeUpdateSurface((UpdateSurfaceLog)in_pObject);
+            case API_TYPE.API_IGPA_UPDATESURFACE_EX:                     return EncodeUpdateSurface((UpdateSurfaceLog)in_pObject);
+            case API_TYPE.API_IGPA_GT_SETMARKER:                         return EncodeMarker((MarkerLog)in_pObject);
+            case API_TYPE.API_IGPA_GT_BEGINREGION:                       return EncodeMarker((MarkerLog)in_pObject);
+            case API_TYPE.API_IDIRECT3DDEVICE9EX_COLORFILL:              return EncodeApi(in_pObject);
+            case API_TYPE.API_IDIRECT3DDEVICE9_GETBACKBUFFER:            return EncodeGetBackBuffer((GetBackBufferLog)in_pObject);
+            case API_TYPE.API_IDIRECT3DDEVICE9_SETDEPTHSTENCILSURFACE:   return EncodeSetDepthStencilSurface((SetDepthStencilSurfaceLog)in_pObject);
+            case API_TYPE.API_IDIRECT3DDEVICE9_SETRENDERTARGET:          return EncodeSetRenderTarget((SetRenderTargetLog)in_pObject);
+            case API_TYPE.API_IDIRECT3DDEVICE9EX_GETBACKBUFFER:          return EncodeGetBackBuffer((GetBackBufferLog)in_pObject);
+            case API_TYPE.API_IDIRECT3DDEVICE9EX_SETDEPTHSTENCILSURFACE: return EncodeSetDepthStencilSurface((SetDepthStencilSurfaceLog)in_pObject);
+            case API_TYPE.API_IDIRECT3DDEVICE9EX_SETRENDERTARGET:        return EncodeSetRenderTarget((SetRenderTargetLog)in_pObject);
+            case API_TYPE.API_IDIRECT3DSWAPCHAIN9_GETBACKBUFFER:         return EncodeGetBackBuffer((GetBackBufferLog)in_pObject);
+            case API_TYPE.API_IDIRECT3DSWAPCHAIN9EX_GETBACKBUFFER:       return EncodeGetBackBuffer((GetBackBufferLog)in_pObject);
+            case API_TYPE.API_IDIRECT3DDEVICE9_GETRENDERSTATE:           return EncodeGetRenderState((GetRenderStateLog)in_pObject);
+            case API_TYPE.API_IDIRECT3DDEVICE9_GETSAMPLERSTATE:          return EncodeGetSamplerState((GetSamplerStateLog)in_pObject);
+            case API_TYPE.API_IDIRECT3DDEVICE9_GETTEXTURESTAGESTATE:     return EncodeGetTextureStageState((GetTextureStageStateLog)in_pObject);
+            case API_TYPE.API_IDIRECT3DDEVICE9_SETRENDERSTATE:           return EncodeSetRenderState((SetRenderStateLog)in_pObject);
+            case API_TYPE.API_IDIRECT3DDEVICE9_SETSAMPLERSTATE:          return EncodeSetSamplerState((SetSamplerStateLog)in_pObject);
+            case API_TYPE.API_IDIRECT3DDEVICE9_SETTEXTURESTAGESTATE:     return EncodeSetTextureStageState((SetTextureStageStateLog)in_pObject);
+            case API_TYPE.API_IDIRECT3DDEVICE9EX_GETRENDERSTATE:         return EncodeGetRenderState((GetRenderStateLog)in_pObject);
+            case API_TYPE.API_IDIRECT3DDEVICE9EX_GETSAMPLERSTATE:        return EncodeGetSamplerState((GetSamplerStateLog)in_pObject);
+            case API_TYPE.API_IDIRECT3DDEVICE9EX_GETTEXTURESTAGESTATE:   return EncodeGetTextureStageState((GetTextureStageStateLog)in_pObject);
+            case API_TYPE.API_IDIRECT3DDEVICE9EX_SETRENDERSTATE:         return EncodeSetRenderState((SetRenderStateLog)in_pObject);
+            case API_TYPE.API_IDIRECT3DDEVICE9EX_SETSAMPLERSTATE:        return EncodeSetSamplerState((SetSamplerStateLog)in_pObject);
+            case API_TYPE.API_IDIRECT3DDEVICE9EX_SETTEXTURESTAGESTATE:   return EncodeSetTextureStageState((SetTextureStageStateLog)in_pObject);
+        }
+        return null;
+    }
+
     public static StateBlock LoadStateBlock(STATEBLOCK_TYPE in_SubType, byte[] in_data)
     {
         switch (in_SubType)
@@ -860,6 +962,401 @@ public partial class DX9PayloadLoader
         bw.Write(in_pObject.EffectID);
         bw.Write(in_pObject.FXCompilationFlags);
         bw.Write(in_pObject.PSModel);
+        return result;
+    }
+    #endregion
+
+    #region CALL RECORDS
+    /// <summary>
+    /// Reads the ids every call record starts with: the state block id first for the wrapped calls,
+    /// then the parent and object ids.
+    /// </summary>
+    static T LoadApiLogHead<T>(BinaryReader br) where T : ApiLog, new()
+    {
+        T newObject = new T();
+        ErgLog erg = newObject as ErgLog;
+        if (erg != null)
+        {
+            Load(ref erg.StateblockId, br);
+        }
+        Load(ref newObject.ParentId, br);
+        Load(ref newObject.ObjectId, br);
+        return newObject;
+    }
+
+    static BinaryWriter EncodeApiLogHead(ApiLog in_pObject, out byte[] result)
+    {
+        BinaryWriter bw = Writer(in_pObject, out result);
+        ErgLog erg = in_pObject as ErgLog;
+        if (erg != null)
+        {
+            bw.Write(erg.StateblockId);
+        }
+        bw.Write(in_pObject.ParentId);
+        bw.Write(in_pObject.ObjectId);
+        return bw;
+    }
+
+    static void EncodeName(BinaryWriter bw, string name)
+    {
+        byte[] bytes = System.Text.Encoding.Unicode.GetBytes(name + "\0");
+        bw.Write(bytes.Length);
+        bw.Write(bytes);
+    }
+
+    static T LoadApi<T>(byte[] in_Data) where T : ApiLog, new()
+    {
+        return LoadApiLogHead<T>(Reader(in_Data));
+    }
+
+    static byte[] EncodeApi(ApiLog in_pObject)
+    {
+        byte[] result;
+        EncodeApiLogHead(in_pObject, out result);
+        return result;
+    }
+
+    static T LoadClear<T>(byte[] in_Data) where T : ClearLog, new()
+    {
+        BinaryReader br = Reader(in_Data);
+        T newObject = LoadApiLogHead<T>(br);
+        Load(ref newObject.Flags, br);
+        Load(ref newObject.Color, br);
+        return newObject;
+    }
+
+    static byte[] EncodeClear(ClearLog in_pObject)
+    {
+        byte[] result;
+        BinaryWriter bw = EncodeApiLogHead(in_pObject, out result);
+        bw.Write(in_pObject.Flags);
+        bw.Write(in_pObject.Color);
+        return result;
+    }
+
+    static T LoadDrawPrimitive<T>(byte[] in_Data) where T : DrawPrimitiveLog, new()
+    {
+        BinaryReader br = Reader(in_Data);
+        T newObject = LoadApiLogHead<T>(br);
+        newObject.PrimitiveType = (D3DPRIMITIVETYPE)br.ReadUInt32();
+        Load(ref newObject.StartVertex, br);
+        Load(ref newObject.PrimitiveCount, br);
+        return newObject;
+    }
+
+    static byte[] EncodeDrawPrimitive(DrawPrimitiveLog in_pObject)
+    {
+        byte[] result;
+        BinaryWriter bw = EncodeApiLogHead(in_pObject, out result);
+        bw.Write((UInt32)in_pObject.PrimitiveType);
+        bw.Write(in_pObject.StartVertex);
+        bw.Write(in_pObject.PrimitiveCount);
+        return result;
+    }
+
+    static T LoadDrawIndexedPrimitive<T>(byte[] in_Data) where T : DrawIndexedPrimitiveLog, new()
+    {
+        BinaryReader br = Reader(in_Data);
+        T newObject = LoadApiLogHead<T>(br);
+        newObject.PrimitiveType = (D3DPRIMITIVETYPE)br.ReadUInt32();
+        Load(ref newObject.BaseVertexIndex, br);
+        Load(ref newObject.startIndex, br);
+        Load(ref newObject.primCount, br);
+        return newObject;
+    }
+
+    static byte[] EncodeDrawIndexedPrimitive(DrawIndexedPrimitiveLog in_pObject)
+    {
+        byte[] result;
+        BinaryWriter bw = EncodeApiLogHead(in_pObject, out result);
+        bw.Write((UInt32)in_pObject.PrimitiveType);
+        bw.Write(in_pObject.BaseVertexIndex);
+        bw.Write(in_pObject.startIndex);
+        bw.Write(in_pObject.primCount);
+        return result;
+    }
+
+    static T LoadDrawPrimitiveUP<T>(byte[] in_Data) where T : DrawPrimitiveUPLog, new()
+    {
+        BinaryReader br = Reader(in_Data);
+        T newObject = LoadApiLogHead<T>(br);
+        newObject.PrimitiveType = (D3DPRIMITIVETYPE)br.ReadUInt32();
+        Load(ref newObject.PrimitiveCount, br);
+        Load(ref newObject.pVertexStreamZeroData, br);
+        Load(ref newObject.VertexStreamZeroStride, br);
+        return newObject;
+    }
+
+    static byte[] EncodeDrawPrimitiveUP(DrawPrimitiveUPLog in_pObject)
+    {
+        byte[] result;
+        BinaryWriter bw = EncodeApiLogHead(in_pObject, out result);
+        bw.Write((UInt32)in_pObject.PrimitiveType);
+        bw.Write(in_pObject.PrimitiveCount);
+        bw.Write(in_pObject.pVertexStreamZeroData);
+        bw.Write(in_pObject.VertexStreamZeroStride);
+        return result;
+    }
+
+    static T LoadDrawIndexedPrimitiveUP<T>(byte[] in_Data) where T : DrawIndexedPrimitiveUPLog, new()
+    {
+        BinaryReader br = Reader(in_Data);
+        T newObject = LoadApiLogHead<T>(br);
+        newObject.PrimitiveType = (D3DPRIMITIVETYPE)br.ReadUInt32();
+        Load(ref newObject.MinVertexIndex, br);
+        Load(ref newObject.NumVertices, br);
+        Load(ref newObject.PrimitiveCount, br);
+        Load(ref newObject.pIndexData, br);
+        newObject.IndexDataFormat = (D3DFORMAT)br.ReadUInt32();
+        Load(ref newObject.pVertexStreamZeroData, br);
+        Load(ref newObject.VertexStreamZeroStride, br);
+        return newObject;
+    }
+
+    static byte[] EncodeDrawIndexedPrimitiveUP(DrawIndexedPrimitiveUPLog in_pObject)
+    {
+        byte[] result;
+        BinaryWriter bw = EncodeApiLogHead(in_pObject, out result);
+        bw.Write((UInt32)in_pObject.PrimitiveType);
+        bw.Write(in_pObject.MinVertexIndex);
+        bw.Write(in_pObject.NumVertices);
+        bw.Write(in_pObject.PrimitiveCount);
+        bw.Write(in_pObject.pIndexData);
+        bw.Write((UInt32)in_pObject.IndexDataFormat);
+        bw.Write(in_pObject.pVertexStreamZeroData);
+        bw.Write(in_pObject.VertexStreamZeroStride);
+        return result;
+    }
+
+    static T LoadStretchRect<T>(byte[] in_Data) where T : StretchRectLog, new()
+    {
+        BinaryReader br = Reader(in_Data);
+        T newObject = LoadApiLogHead<T>(br);
+        Load(ref newObject.pSourceSurface, br);
+        Load(ref newObject.pDestSurface, br);
+        return newObject;
+    }
+
+    static byte[] EncodeStretchRect(StretchRectLog in_pObject)
+    {
+        byte[] result;
+        BinaryWriter bw = EncodeApiLogHead(in_pObject, out result);
+        bw.Write(in_pObject.pSourceSurface);
+        bw.Write(in_pObject.pDestSurface);
+        return result;
+    }
+
+    static T LoadUpdateSurface<T>(byte[] in_Data) where T : UpdateSurfaceLog, new()
+    {
+        BinaryReader br = Reader(in_Data);
+        T newObject = LoadApiLogHead<T>(br);
+        Load(ref newObject.pSourceSurface, br);
+        Load(ref newObject.pDestinationSurface, br);
+        return newObject;
+    }
+
+    static byte[] EncodeUpdateSurface(UpdateSurfaceLog in_pObject)
+    {
+        byte[] result;
+        BinaryWriter bw = EncodeApiLogHead(in_pObject, out result);
+        bw.Write(in_pObject.pSourceSurface);
+        bw.Write(in_pObject.pDestinationSurface);
+        return result;
+    }
+
+    static T LoadLock<T>(byte[] in_Data) where T : LockLog, new()
+    {
+        BinaryReader br = Reader(in_Data);
+        T newObject = LoadApiLogHead<T>(br);
+        Load(ref newObject.OffsetToLock, br);
+        Load(ref newObject.SizeToLock, br);
+        Load(ref newObject.ppbData, br);
+        return newObject;
+    }
+
+    static byte[] EncodeLock(LockLog in_pObject)
+    {
+        byte[] result;
+        BinaryWriter bw = EncodeApiLogHead(in_pObject, out result);
+        bw.Write(in_pObject.OffsetToLock);
+        bw.Write(in_pObject.SizeToLock);
+        bw.Write(in_pObject.ppbData);
+        return result;
+    }
+
+    static T LoadSetRenderTarget<T>(byte[] in_Data) where T : SetRenderTargetLog, new()
+    {
+        BinaryReader br = Reader(in_Data);
+        T newObject = LoadApiLogHead<T>(br);
+        Load(ref newObject.RenderTargetIndex, br);
+        Load(ref newObject.pRenderTarget, br);
+        return newObject;
+    }
+
+    static byte[] EncodeSetRenderTarget(SetRenderTargetLog in_pObject)
+    {
+        byte[] result;
+        BinaryWriter bw = EncodeApiLogHead(in_pObject, out result);
+        bw.Write(in_pObject.RenderTargetIndex);
+        bw.Write(in_pObject.pRenderTarget);
+        return result;
+    }
+
+    static T LoadSetDepthStencilSurface<T>(byte[] in_Data) where T : SetDepthStencilSurfaceLog, new()
+    {
+        BinaryReader br = Reader(in_Data);
+        T newObject = LoadApiLogHead<T>(br);
+        Load(ref newObject.pNewZStencil, br);
+        return newObject;
+    }
+
+    static byte[] EncodeSetDepthStencilSurface(SetDepthStencilSurfaceLog in_pObject)
+    {
+        byte[] result;
+        BinaryWriter bw = EncodeApiLogHead(in_pObject, out result);
+        bw.Write(in_pObject.pNewZStencil);
+        return result;
+    }
+
+    static T LoadGetBackBuffer<T>(byte[] in_Data) where T : GetBackBufferLog, new()
+    {
+        BinaryReader br = Reader(in_Data);
+        T newObject = LoadApiLogHead<T>(br);
+        Load(ref newObject.ppBackBuffer, br);
+        return newObject;
+    }
+
+    static byte[] EncodeGetBackBuffer(GetBackBufferLog in_pObject)
+    {
+        byte[] result;
+        BinaryWriter bw = EncodeApiLogHead(in_pObject, out result);
+        bw.Write(in_pObject.ppBackBuffer);
+        return result;
+    }
+
+    static T LoadSetSamplerState<T>(byte[] in_Data) where T : SetSamplerStateLog, new()
+    {
+        BinaryReader br = Reader(in_Data);
+        T newObject = LoadApiLogHead<T>(br);
+        newObject.Type = (D3DSAMPLERSTATETYPE)br.ReadUInt32();
+        Load(ref newObject.Value, br);
+        return newObject;
+    }
+
+    static byte[] EncodeSetSamplerState(SetSamplerStateLog in_pObject)
+    {
+        byte[] result;
+        BinaryWriter bw = EncodeApiLogHead(in_pObject, out result);
+        bw.Write((UInt32)in_pObject.Type);
+        bw.Write(in_pObject.Value);
+        return result;
+    }
+
+    static T LoadGetSamplerState<T>(byte[] in_Data) where T : GetSamplerStateLog, new()
+    {
+        BinaryReader br = Reader(in_Data);
+        T newObject = LoadApiLogHead<T>(br);
+        newObject.Type = (D3DSAMPLERSTATETYPE)br.ReadUInt32();
+        Load(ref newObject.pValue, br);
+        return newObject;
+    }
+
+    static byte[] EncodeGetSamplerState(GetSamplerStateLog in_pObject)
+    {
+        byte[] result;
+        BinaryWriter bw = EncodeApiLogHead(in_pObject, out result);
+        bw.Write((UInt32)in_pObject.Type);
+        bw.Write(in_pObject.pValue);
+        return result;
+    }
+
+    static T LoadSetRenderState<T>(byte[] in_Data) where T : SetRenderStateLog, new()
+    {
+        BinaryReader br = Reader(in_Data);
+        T newObject = LoadApiLogHead<T>(br);
+        newObject.State = (DX9_RENDER_STATE)br.ReadUInt32();
+        Load(ref newObject.Value, br);
+        return newObject;
+    }
+
+    static byte[] EncodeSetRenderState(SetRenderStateLog in_pObject)
+    {
+        byte[] result;
+        BinaryWriter bw = EncodeApiLogHead(in_pObject, out result);
+        bw.Write((UInt32)in_pObject.State);
+        bw.Write(in_pObject.Value);
+        return result;
+    }
+
+    static T LoadGetRenderState<T>(byte[] in_Data) where T : GetRenderStateLog, new()
+    {
+        BinaryReader br = Reader(in_Data);
+        T newObject = LoadApiLogHead<T>(br);
+        newObject.State = (DX9_RENDER_STATE)br.ReadUInt32();
+        Load(ref newObject.pValue, br);
+        return newObject;
+    }
+
+    static byte[] EncodeGetRenderState(GetRenderStateLog in_pObject)
+    {
+        byte[] result;
+        BinaryWriter bw = EncodeApiLogHead(in_pObject, out result);
+        bw.Write((UInt32)in_pObject.State);
+        bw.Write(in_pObject.pValue);
+        return result;
+    }
+
+    static T LoadSetTextureStageState<T>(byte[] in_Data) where T : SetTextureStageStateLog, new()
+    {
+        BinaryReader br = Reader(in_Data);
+        T newObject = LoadApiLogHead<T>(br);
+        newObject.Type = (D3DTEXTURESTAGESTATETYPE)br.ReadUInt32();
+        Load(ref newObject.Value, br);
+        return newObject;
+    }
+
+    static byte[] EncodeSetTextureStageState(SetTextureStageStateLog in_pObject)
+    {
+        byte[] result;
+        BinaryWriter bw = EncodeApiLogHead(in_pObject, out result);
+        bw.Write((UInt32)in_pObject.Type);
+        bw.Write(in_pObject.Value);
+        return result;
+    }
+
+    static T LoadGetTextureStageState<T>(byte[] in_Data) where T : GetTextureStageStateLog, new()
+    {
+        BinaryReader br = Reader(in_Data);
+        T newObject = LoadApiLogHead<T>(br);
+        newObject.Type = (D3DTEXTURESTAGESTATETYPE)br.ReadUInt32();
+        Load(ref newObject.pValue, br);
+        return newObject;
+    }
+
+    static byte[] EncodeGetTextureStageState(GetTextureStageStateLog in_pObject)
+    {
+        byte[] result;
+        BinaryWriter bw = EncodeApiLogHead(in_pObject, out result);
+        bw.Write((UInt32)in_pObject.Type);
+        bw.Write(in_pObject.pValue);
+        return result;
+    }
+
+    static T LoadMarker<T>(byte[] in_Data) where T : MarkerLog, new()
+    {
+        BinaryReader br = Reader(in_Data);
+        T newObject = LoadApiLogHead<T>(br);
+        Load(ref newObject.in_color, br);
+        Load(ref newObject.in_name, br, true);
+        return newObject;
+    }
+
+    static byte[] EncodeMarker(MarkerLog in_pObject)
+    {
+        byte[] result;
+        BinaryWriter bw = EncodeApiLogHead(in_pObject, out result);
+        bw.Write(in_pObject.in_color);
+        EncodeName(bw, in_pObject.in_name);
         return result;
     }
     #endregion

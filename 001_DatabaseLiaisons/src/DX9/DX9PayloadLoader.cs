@@ -354,6 +354,217 @@ public partial class DX9PayloadLoader : Database.Liaisons.PayloadLoaderBase
     }
     #endregion
 
+    #region CALL RECORDS
+    /// <summary>
+    /// Every call record starts with the ids of its parent and of the object it was called on.
+    /// </summary>
+    public class ApiLog : PayloadObject
+    {
+        public UInt32 ParentId;
+        public UInt32 ObjectId;
+        public override UInt32 EncodeSize { get { return 8; } }
+    }
+
+    /// <summary>
+    /// The wrapped draw, clear, copy and lock calls first hold the id of the state block they ran under.
+    /// </summary>
+    public class ErgLog : ApiLog
+    {
+        public UInt32 StateblockId;
+        public override UInt32 EncodeSize { get { return 12; } }
+    }
+    public class IDIRECT3DDEVICE9_COLORFILL : ErgLog { }
+    public class IDIRECT3DDEVICE9EX_COMPOSERECTS : ErgLog { }
+    public class IDIRECT3DDEVICE9EX_COLORFILL : ApiLog { }
+
+    public class ClearLog : ErgLog
+    {
+        public UInt32 Flags;
+        public UInt32 Color;
+        public override UInt32 EncodeSize { get { return 20; } }
+    }
+    public class IDIRECT3DDEVICE9_CLEAR : ClearLog { }
+    public class IDIRECT3DDEVICE9EX_CLEAR : ClearLog { }
+
+    public class DrawPrimitiveLog : ErgLog
+    {
+        public D3DPRIMITIVETYPE PrimitiveType;
+        public UInt32 StartVertex;
+        public UInt32 PrimitiveCount;
+        public override UInt32 EncodeSize { get { return 24; } }
+    }
+    public class IDIRECT3DDEVICE9_DRAWPRIMITIVE : DrawPrimitiveLog { }
+    public class IDIRECT3DDEVICE9EX_DRAWPRIMITIVE : DrawPrimitiveLog { }
+
+    public class DrawIndexedPrimitiveLog : ErgLog
+    {
+        public D3DPRIMITIVETYPE PrimitiveType;
+        public Int32 BaseVertexIndex;
+        public UInt32 startIndex;
+        public UInt32 primCount;
+        public override UInt32 EncodeSize { get { return 28; } }
+    }
+    public class IDIRECT3DDEVICE9_DRAWINDEXEDPRIMITIVE : DrawIndexedPrimitiveLog { }
+    public class IDIRECT3DDEVICE9EX_DRAWINDEXEDPRIMITIVE : DrawIndexedPrimitiveLog { }
+
+    /// <summary>
+    /// The user-pointer draws hold the ids of the data records their vertices (and indices) were saved in.
+    /// </summary>
+    public class DrawPrimitiveUPLog : ErgLog
+    {
+        public D3DPRIMITIVETYPE PrimitiveType;
+        public UInt32 PrimitiveCount;
+        public UInt32 pVertexStreamZeroData;
+        public UInt32 VertexStreamZeroStride;
+        public override UInt32 EncodeSize { get { return 28; } }
+    }
+    public class IDIRECT3DDEVICE9_DRAWPRIMITIVEUP : DrawPrimitiveUPLog { }
+    public class IDIRECT3DDEVICE9EX_DRAWPRIMITIVEUP : DrawPrimitiveUPLog { }
+
+    public class DrawIndexedPrimitiveUPLog : ErgLog
+    {
+        public D3DPRIMITIVETYPE PrimitiveType;
+        public UInt32 MinVertexIndex;
+        public UInt32 NumVertices;
+        public UInt32 PrimitiveCount;
+        public UInt32 pIndexData;
+        public D3DFORMAT IndexDataFormat;
+        public UInt32 pVertexStreamZeroData;
+        public UInt32 VertexStreamZeroStride;
+        public override UInt32 EncodeSize { get { return 44; } }
+    }
+    public class IDIRECT3DDEVICE9_DRAWINDEXEDPRIMITIVEUP : DrawIndexedPrimitiveUPLog { }
+    public class IDIRECT3DDEVICE9EX_DRAWINDEXEDPRIMITIVEUP : DrawIndexedPrimitiveUPLog { }
+
+    public class StretchRectLog : ErgLog
+    {
+        public UInt32 pSourceSurface;
+        public UInt32 pDestSurface;
+        public override UInt32 EncodeSize { get { return 20; } }
+    }
+    public class IDIRECT3DDEVICE9_STRETCHRECT : StretchRectLog { }
+    public class IDIRECT3DDEVICE9EX_STRETCHRECT : StretchRectLog { }
+
+    public class UpdateSurfaceLog : ErgLog
+    {
+        public UInt32 pSourceSurface;
+        public UInt32 pDestinationSurface;
+        public override UInt32 EncodeSize { get { return 20; } }
+    }
+    public class IDIRECT3DDEVICE9_UPDATESURFACE : UpdateSurfaceLog { }
+    public class IDIRECT3DDEVICE9EX_UPDATESURFACE : UpdateSurfaceLog { }
+
+    /// <summary>
+    /// A buffer lock: the locked range and the id of the data record the locked bytes were saved in.
+    /// </summary>
+    public class LockLog : ErgLog
+    {
+        public UInt32 OffsetToLock;
+        public UInt32 SizeToLock;
+        public UInt32 ppbData;
+        public override UInt32 EncodeSize { get { return 24; } }
+    }
+    public class IDIRECT3DVERTEXBUFFER9_LOCK : LockLog { }
+    public class IDIRECT3DINDEXBUFFER9_LOCK : LockLog { }
+
+    public class SetRenderTargetLog : ApiLog
+    {
+        public UInt32 RenderTargetIndex;
+        public UInt32 pRenderTarget;
+        public override UInt32 EncodeSize { get { return 16; } }
+    }
+    public class IDIRECT3DDEVICE9_SETRENDERTARGET : SetRenderTargetLog { }
+    public class IDIRECT3DDEVICE9EX_SETRENDERTARGET : SetRenderTargetLog { }
+
+    public class SetDepthStencilSurfaceLog : ApiLog
+    {
+        public UInt32 pNewZStencil;
+        public override UInt32 EncodeSize { get { return 12; } }
+    }
+    public class IDIRECT3DDEVICE9_SETDEPTHSTENCILSURFACE : SetDepthStencilSurfaceLog { }
+    public class IDIRECT3DDEVICE9EX_SETDEPTHSTENCILSURFACE : SetDepthStencilSurfaceLog { }
+
+    public class GetBackBufferLog : ApiLog
+    {
+        public UInt32 ppBackBuffer;
+        public override UInt32 EncodeSize { get { return 12; } }
+    }
+    public class IDIRECT3DDEVICE9_GETBACKBUFFER : GetBackBufferLog { }
+    public class IDIRECT3DDEVICE9EX_GETBACKBUFFER : GetBackBufferLog { }
+    public class IDIRECT3DSWAPCHAIN9_GETBACKBUFFER : GetBackBufferLog { }
+    public class IDIRECT3DSWAPCHAIN9EX_GETBACKBUFFER : GetBackBufferLog { }
+
+    /// <summary>
+    /// The state calls: which state (a sampler, render or texture-stage state) and its raw 32-bit value.
+    /// </summary>
+    public class SetSamplerStateLog : ApiLog
+    {
+        public D3DSAMPLERSTATETYPE Type;
+        public UInt32 Value;
+        public override UInt32 EncodeSize { get { return 16; } }
+    }
+    public class IDIRECT3DDEVICE9_SETSAMPLERSTATE : SetSamplerStateLog { }
+    public class IDIRECT3DDEVICE9EX_SETSAMPLERSTATE : SetSamplerStateLog { }
+
+    public class GetSamplerStateLog : ApiLog
+    {
+        public D3DSAMPLERSTATETYPE Type;
+        public UInt32 pValue;
+        public override UInt32 EncodeSize { get { return 16; } }
+    }
+    public class IDIRECT3DDEVICE9_GETSAMPLERSTATE : GetSamplerStateLog { }
+    public class IDIRECT3DDEVICE9EX_GETSAMPLERSTATE : GetSamplerStateLog { }
+
+    public class SetRenderStateLog : ApiLog
+    {
+        public DX9_RENDER_STATE State;
+        public UInt32 Value;
+        public override UInt32 EncodeSize { get { return 16; } }
+    }
+    public class IDIRECT3DDEVICE9_SETRENDERSTATE : SetRenderStateLog { }
+    public class IDIRECT3DDEVICE9EX_SETRENDERSTATE : SetRenderStateLog { }
+
+    public class GetRenderStateLog : ApiLog
+    {
+        public DX9_RENDER_STATE State;
+        public UInt32 pValue;
+        public override UInt32 EncodeSize { get { return 16; } }
+    }
+    public class IDIRECT3DDEVICE9_GETRENDERSTATE : GetRenderStateLog { }
+    public class IDIRECT3DDEVICE9EX_GETRENDERSTATE : GetRenderStateLog { }
+
+    public class SetTextureStageStateLog : ApiLog
+    {
+        public D3DTEXTURESTAGESTATETYPE Type;
+        public UInt32 Value;
+        public override UInt32 EncodeSize { get { return 16; } }
+    }
+    public class IDIRECT3DDEVICE9_SETTEXTURESTAGESTATE : SetTextureStageStateLog { }
+    public class IDIRECT3DDEVICE9EX_SETTEXTURESTAGESTATE : SetTextureStageStateLog { }
+
+    public class GetTextureStageStateLog : ApiLog
+    {
+        public D3DTEXTURESTAGESTATETYPE Type;
+        public UInt32 pValue;
+        public override UInt32 EncodeSize { get { return 16; } }
+    }
+    public class IDIRECT3DDEVICE9_GETTEXTURESTAGESTATE : GetTextureStageStateLog { }
+    public class IDIRECT3DDEVICE9EX_GETTEXTURESTAGESTATE : GetTextureStageStateLog { }
+
+    /// <summary>
+    /// A marker or region start: its colour and name, the name second as the log entry reads it. The name
+    /// is stored as a 32-bit byte count and its UTF-16 text with the terminator.
+    /// </summary>
+    public class MarkerLog : ApiLog
+    {
+        public UInt32 in_color;
+        public string in_name = "";
+        public override UInt32 EncodeSize { get { return 16 + (UInt32)System.Text.Encoding.Unicode.GetByteCount(in_name + "\0"); } }
+    }
+    public class IGPA_GT_BEGINREGION : MarkerLog { }
+    public class IGPA_GT_SETMARKER : MarkerLog { }
+    #endregion
+
     #region STATE BLOCK
     /// <summary>
     /// A new block holds the Direct3D 9 counts: 103 render states, 21 samplers of 13 sampler
