@@ -195,7 +195,9 @@ namespace Tests.DatabaseLiaisonsTests
                     f.SetValue(call, f.FieldType == typeof(string) ? "Région " + n++ : f.FieldType.IsEnum ? Enum.ToObject(f.FieldType, n++) : Convert.ChangeType(n++, f.FieldType));
                 AssertSameFields(call, LoadApiLog(kind.Key, EncodeApiLog(kind.Key, call)));
             }
-            Assert.Null(LoadApiLog(API_TYPE.API_IDIRECT3DDEVICE9_PRESENT, new byte[8]));
+            foreach (API_TYPE kind in Enum.GetValues(typeof(API_TYPE)))
+                Assert.NotNull(LoadApiLog(kind, new byte[64]));
+            Assert.Null(LoadApiLog((API_TYPE)999, new byte[12]));
         }
 
         [Fact]

@@ -114,7 +114,7 @@ public partial class DX9PayloadLoader
 
     /// <summary>
     /// Picks the call record by its API type; a call type with no record gives null. The base and Ex
-    /// forms of a call share one layout.
+    /// forms of a call share one layout, and calls whose arguments nothing reads hold only the ids.
     /// </summary>
     public static ApiLog LoadApiLog(API_TYPE in_SubType, byte[] in_data)
     {
@@ -141,6 +141,33 @@ public partial class DX9PayloadLoader
             case API_TYPE.API_IGPA_GT_SETMARKER:                         return LoadMarker<IGPA_GT_SETMARKER>(in_data);
             case API_TYPE.API_IGPA_GT_BEGINREGION:                       return LoadMarker<IGPA_GT_BEGINREGION>(in_data);
             case API_TYPE.API_IDIRECT3DDEVICE9EX_COLORFILL:              return LoadApi<IDIRECT3DDEVICE9EX_COLORFILL>(in_data);
+            case API_TYPE.API_IGPA_BEGINSCENE:                           return LoadApi<IDIRECT3DDEVICE9_BEGINSCENE>(in_data);
+            case API_TYPE.API_IGPA_BEGINSCENE_EX:                        return LoadApi<IDIRECT3DDEVICE9EX_BEGINSCENE>(in_data);
+            case API_TYPE.API_IGPA_CUBETEXLOCKRECT:                      return LoadApi<IDIRECT3DCUBETEXTURE9_LOCKRECT>(in_data);
+            case API_TYPE.API_IGPA_DRAWRECTPATCH:                        return LoadApi<IDIRECT3DDEVICE9_DRAWRECTPATCH>(in_data);
+            case API_TYPE.API_IGPA_DRAWRECTPATCH_EX:                     return LoadApi<IDIRECT3DDEVICE9EX_DRAWRECTPATCH>(in_data);
+            case API_TYPE.API_IGPA_DRAWTRIPATCH:                         return LoadApi<IDIRECT3DDEVICE9_DRAWTRIPATCH>(in_data);
+            case API_TYPE.API_IGPA_DRAWTRIPATCH_EX:                      return LoadApi<IDIRECT3DDEVICE9EX_DRAWTRIPATCH>(in_data);
+            case API_TYPE.API_IGPA_PROCESSVERTICES:                      return LoadApi<IDIRECT3DDEVICE9_PROCESSVERTICES>(in_data);
+            case API_TYPE.API_IGPA_PROCESSVERTICES_EX:                   return LoadApi<IDIRECT3DDEVICE9EX_PROCESSVERTICES>(in_data);
+            case API_TYPE.API_IGPA_SURFLOCKRECT:                         return LoadApi<IDIRECT3DSURFACE9_LOCKRECT>(in_data);
+            case API_TYPE.API_IGPA_TEXLOCKRECT:                          return LoadApi<IDIRECT3DTEXTURE9_LOCKRECT>(in_data);
+            case API_TYPE.API_IGPA_UPDATETEXTURE:                        return LoadApi<IDIRECT3DDEVICE9_UPDATETEXTURE>(in_data);
+            case API_TYPE.API_IGPA_UPDATETEXTURE_EX:                     return LoadApi<IDIRECT3DDEVICE9EX_UPDATETEXTURE>(in_data);
+            case API_TYPE.API_IGPA_VOLLOCKBOX:                           return LoadApi<IDIRECT3DVOLUME9_LOCKBOX>(in_data);
+            case API_TYPE.API_IGPA_VOLTEXLOCKBOX:                        return LoadApi<IDIRECT3DVOLUMETEXTURE9_LOCKBOX>(in_data);
+            case API_TYPE.API_IGPA_GT_ENDREGION:                         return LoadApi<IGPA_GT_ENDREGION>(in_data);
+            case API_TYPE.API_EXPORT_D3DPERF_SETMARKER:                  return LoadApi<EXPORT_D3DPERF_SETMARKER>(in_data);
+            case API_TYPE.API_EXPORT_D3DPERF_BEGINEVENT:                 return LoadApi<EXPORT_D3DPERF_BEGINEVENT>(in_data);
+            case API_TYPE.API_EXPORT_D3DPERF_ENDEVENT:                   return LoadApi<EXPORT_D3DPERF_ENDEVENT>(in_data);
+            case API_TYPE.API_IDIRECT3DDEVICE9_PRESENT:                  return LoadApi<IDIRECT3DDEVICE9_PRESENT>(in_data);
+            case API_TYPE.API_IDIRECT3DDEVICE9_RESET:                    return LoadApi<IDIRECT3DDEVICE9_RESET>(in_data);
+            case API_TYPE.API_IDIRECT3DDEVICE9_SETSTREAMSOURCEFREQ:      return LoadApi<IDIRECT3DDEVICE9_SETSTREAMSOURCEFREQ>(in_data);
+            case API_TYPE.API_IDIRECT3DDEVICE9EX_PRESENT:                return LoadApi<IDIRECT3DDEVICE9EX_PRESENT>(in_data);
+            case API_TYPE.API_IDIRECT3DDEVICE9EX_PRESENTEX:              return LoadApi<IDIRECT3DDEVICE9EX_PRESENTEX>(in_data);
+            case API_TYPE.API_IDIRECT3DDEVICE9EX_RESET:                  return LoadApi<IDIRECT3DDEVICE9EX_RESET>(in_data);
+            case API_TYPE.API_IDIRECT3DDEVICE9EX_RESETEX:                return LoadApi<IDIRECT3DDEVICE9EX_RESETEX>(in_data);
+            case API_TYPE.API_IDIRECT3DDEVICE9EX_SETSTREAMSOURCEFREQ:    return LoadApi<IDIRECT3DDEVICE9EX_SETSTREAMSOURCEFREQ>(in_data);
             case API_TYPE.API_IDIRECT3DDEVICE9_GETBACKBUFFER:            return LoadGetBackBuffer<IDIRECT3DDEVICE9_GETBACKBUFFER>(in_data);
             case API_TYPE.API_IDIRECT3DDEVICE9_SETDEPTHSTENCILSURFACE:   return LoadSetDepthStencilSurface<IDIRECT3DDEVICE9_SETDEPTHSTENCILSURFACE>(in_data);
             case API_TYPE.API_IDIRECT3DDEVICE9_SETRENDERTARGET:          return LoadSetRenderTarget<IDIRECT3DDEVICE9_SETRENDERTARGET>(in_data);
@@ -190,6 +217,33 @@ public partial class DX9PayloadLoader
             case API_TYPE.API_IGPA_GT_SETMARKER:                         return EncodeMarker((MarkerLog)in_pObject);
             case API_TYPE.API_IGPA_GT_BEGINREGION:                       return EncodeMarker((MarkerLog)in_pObject);
             case API_TYPE.API_IDIRECT3DDEVICE9EX_COLORFILL:              return EncodeApi(in_pObject);
+            case API_TYPE.API_IGPA_BEGINSCENE:                           return EncodeApi(in_pObject);
+            case API_TYPE.API_IGPA_BEGINSCENE_EX:                        return EncodeApi(in_pObject);
+            case API_TYPE.API_IGPA_CUBETEXLOCKRECT:                      return EncodeApi(in_pObject);
+            case API_TYPE.API_IGPA_DRAWRECTPATCH:                        return EncodeApi(in_pObject);
+            case API_TYPE.API_IGPA_DRAWRECTPATCH_EX:                     return EncodeApi(in_pObject);
+            case API_TYPE.API_IGPA_DRAWTRIPATCH:                         return EncodeApi(in_pObject);
+            case API_TYPE.API_IGPA_DRAWTRIPATCH_EX:                      return EncodeApi(in_pObject);
+            case API_TYPE.API_IGPA_PROCESSVERTICES:                      return EncodeApi(in_pObject);
+            case API_TYPE.API_IGPA_PROCESSVERTICES_EX:                   return EncodeApi(in_pObject);
+            case API_TYPE.API_IGPA_SURFLOCKRECT:                         return EncodeApi(in_pObject);
+            case API_TYPE.API_IGPA_TEXLOCKRECT:                          return EncodeApi(in_pObject);
+            case API_TYPE.API_IGPA_UPDATETEXTURE:                        return EncodeApi(in_pObject);
+            case API_TYPE.API_IGPA_UPDATETEXTURE_EX:                     return EncodeApi(in_pObject);
+            case API_TYPE.API_IGPA_VOLLOCKBOX:                           return EncodeApi(in_pObject);
+            case API_TYPE.API_IGPA_VOLTEXLOCKBOX:                        return EncodeApi(in_pObject);
+            case API_TYPE.API_IGPA_GT_ENDREGION:                         return EncodeApi(in_pObject);
+            case API_TYPE.API_EXPORT_D3DPERF_SETMARKER:                  return EncodeApi(in_pObject);
+            case API_TYPE.API_EXPORT_D3DPERF_BEGINEVENT:                 return EncodeApi(in_pObject);
+            case API_TYPE.API_EXPORT_D3DPERF_ENDEVENT:                   return EncodeApi(in_pObject);
+            case API_TYPE.API_IDIRECT3DDEVICE9_PRESENT:                  return EncodeApi(in_pObject);
+            case API_TYPE.API_IDIRECT3DDEVICE9_RESET:                    return EncodeApi(in_pObject);
+            case API_TYPE.API_IDIRECT3DDEVICE9_SETSTREAMSOURCEFREQ:      return EncodeApi(in_pObject);
+            case API_TYPE.API_IDIRECT3DDEVICE9EX_PRESENT:                return EncodeApi(in_pObject);
+            case API_TYPE.API_IDIRECT3DDEVICE9EX_PRESENTEX:              return EncodeApi(in_pObject);
+            case API_TYPE.API_IDIRECT3DDEVICE9EX_RESET:                  return EncodeApi(in_pObject);
+            case API_TYPE.API_IDIRECT3DDEVICE9EX_RESETEX:                return EncodeApi(in_pObject);
+            case API_TYPE.API_IDIRECT3DDEVICE9EX_SETSTREAMSOURCEFREQ:    return EncodeApi(in_pObject);
             case API_TYPE.API_IDIRECT3DDEVICE9_GETBACKBUFFER:            return EncodeGetBackBuffer((GetBackBufferLog)in_pObject);
             case API_TYPE.API_IDIRECT3DDEVICE9_SETDEPTHSTENCILSURFACE:   return EncodeSetDepthStencilSurface((SetDepthStencilSurfaceLog)in_pObject);
             case API_TYPE.API_IDIRECT3DDEVICE9_SETRENDERTARGET:          return EncodeSetRenderTarget((SetRenderTargetLog)in_pObject);

@@ -376,6 +376,33 @@ public partial class DX9PayloadLoader : Database.Liaisons.PayloadLoaderBase
     public class IDIRECT3DDEVICE9_COLORFILL : ErgLog { }
     public class IDIRECT3DDEVICE9EX_COMPOSERECTS : ErgLog { }
     public class IDIRECT3DDEVICE9EX_COLORFILL : ApiLog { }
+    public class IDIRECT3DDEVICE9_BEGINSCENE : ErgLog { }
+    public class IDIRECT3DDEVICE9EX_BEGINSCENE : ErgLog { }
+    public class IDIRECT3DCUBETEXTURE9_LOCKRECT : ErgLog { }
+    public class IDIRECT3DDEVICE9_DRAWRECTPATCH : ErgLog { }
+    public class IDIRECT3DDEVICE9EX_DRAWRECTPATCH : ErgLog { }
+    public class IDIRECT3DDEVICE9_DRAWTRIPATCH : ErgLog { }
+    public class IDIRECT3DDEVICE9EX_DRAWTRIPATCH : ErgLog { }
+    public class IDIRECT3DDEVICE9_PROCESSVERTICES : ErgLog { }
+    public class IDIRECT3DDEVICE9EX_PROCESSVERTICES : ErgLog { }
+    public class IDIRECT3DSURFACE9_LOCKRECT : ErgLog { }
+    public class IDIRECT3DTEXTURE9_LOCKRECT : ErgLog { }
+    public class IDIRECT3DDEVICE9_UPDATETEXTURE : ErgLog { }
+    public class IDIRECT3DDEVICE9EX_UPDATETEXTURE : ErgLog { }
+    public class IDIRECT3DVOLUME9_LOCKBOX : ErgLog { }
+    public class IDIRECT3DVOLUMETEXTURE9_LOCKBOX : ErgLog { }
+    public class IGPA_GT_ENDREGION : ApiLog { }
+    public class EXPORT_D3DPERF_SETMARKER : ApiLog { }
+    public class EXPORT_D3DPERF_BEGINEVENT : ApiLog { }
+    public class EXPORT_D3DPERF_ENDEVENT : ApiLog { }
+    public class IDIRECT3DDEVICE9_PRESENT : ApiLog { }
+    public class IDIRECT3DDEVICE9_RESET : ApiLog { }
+    public class IDIRECT3DDEVICE9_SETSTREAMSOURCEFREQ : ApiLog { }
+    public class IDIRECT3DDEVICE9EX_PRESENT : ApiLog { }
+    public class IDIRECT3DDEVICE9EX_PRESENTEX : ApiLog { }
+    public class IDIRECT3DDEVICE9EX_RESET : ApiLog { }
+    public class IDIRECT3DDEVICE9EX_RESETEX : ApiLog { }
+    public class IDIRECT3DDEVICE9EX_SETSTREAMSOURCEFREQ : ApiLog { }
 
     public class ClearLog : ErgLog
     {
