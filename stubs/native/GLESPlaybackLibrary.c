@@ -3,7 +3,8 @@
  * on a GLES device, which 001_DatabaseLiaisons calls through Database/IO/PlaybackImports.cs for
  * RemoteFileManager_GL. It plays on the one device of PlaybackDeviceMgr (libPlaybackDeviceMgr.so),
  * the "Loopback GLES device", whose player port is "loopback:0"; Connect takes no other address.
- * Open reads the OpenGL capture format of FrameElements.c (libFrameElements.so): its ergs (calls of
+ * Open reads the OpenGL capture format of FrameElements.c (libFrameElements.so), a name without a
+ * folder being one of the device's captures, in the folder $GLES_DEVICE_FOLDER: its ergs (calls of
  * call type 1) with their primitive counts and its preview image. There is no GLES renderer, so
  * nothing is drawn: the metrics it offers are counted from the capture (1 "Primitive Count": the
  * erg's primitives; 2 "Draw Count": 1 an erg), a region (PlaybackBlock) sums its ergs, and a render
@@ -105,11 +106,20 @@ int Close(Session *s)
     return OKAY;
 }
 
+static int hasFolder(const uint16_t *w)
+{
+    for (; *w; w++)
+        if (*w == '/') return 1;
+    return 0;
+}
+
 int Open(Session *s, const uint16_t *wname)
 {
     char name[4096];
+    const char *folder = getenv("GLES_DEVICE_FOLDER");
     size_t n = 0;
     if (!s) return INVALID_HANDLE;
+    if (folder && wname && !hasFolder(wname)) n = (size_t)snprintf(name, 2048, "%s/", folder);
     for (; wname && *wname && n + 4 < sizeof name; wname++) {   /* UTF-16 (BMP) to UTF-8 */
         uint32_t c = *wname;
         if (c < 0x80) name[n++] = (char)c;

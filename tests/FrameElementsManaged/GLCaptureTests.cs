@@ -38,7 +38,7 @@ namespace Tests.FrameElementsManagedTests
         }
 
         // Writes a capture in the format described at the top of stubs/native/FrameElements.c.
-        static void WriteCapture(string path)
+        internal static void WriteCapture(string path)
         {
             using (var w = new BinaryWriter(File.Create(path)))
             {
