@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -92,6 +93,19 @@ namespace Tests.DatabaseLiaisonsTests
             List<ID> regions = Wait<List<ID>>(cb => FrameDB.MrsCutie.GetRegionIDList(new IDsCallback(cb), REGION_TYPE.ALL));
             var mvs = Wait<MetricValueSet>(cb => FrameDB.MrsCutie.GetRegionMetrics(regions, new List<ID> { 1, 2 }, new MetricCallback(cb), VERSION.ORIGINAL, true));
             Assert.Equal(new[] { new double[] { 3 }, new double[] { 2 } }, Values(mvs));
+        }
+
+        [Fact]
+        public void CapturesTheRenderTargetOfADraw()
+        {
+            ConnectAndOpen();
+            DataBlock block = FrameDB.MrsCutie.CreateNewDataBlock(0, 16, false);
+            var request = new RenderTargetRequest { Erg_IDs = new List<ID> { 3 }, RT_IDs = new List<ID> { 40 }, RT_View_IDs = new List<ID> { 40 }, DepthStencil_IDs = new List<ID> { 0 }, ErgRT_Flags = new List<bool> { true }, ScaledSizeX = 2, ScaledSizeY = 2 };
+            var blocks = Wait<List<DataBlock>>(cb => FrameDB.MrsCutie.GetModifiedRenderTargets(request, new List<ID> { block.Id }, VERSION.ORIGINAL, new DataBlocksCallback(cb), b => { }));
+            var texture = Wait<List<Database.Elements.Resource>>(cb => FrameDB.MrsCutie.GetResources(new List<ID> { 20 }, new ResourcesCallback(cb))).Single().MyLiaison;
+            Bitmap bmp = blocks.Single().MyLiaison.ConvertToBitmap(texture, false, false).Bitmap;
+            Assert.Equal(Color.FromArgb(255, 0, 0).ToArgb(), bmp.GetPixel(0, 0).ToArgb());
+            Assert.Equal(Color.FromArgb(10, 20, 30).ToArgb(), bmp.GetPixel(1, 1).ToArgb());
         }
 
         [Fact]
