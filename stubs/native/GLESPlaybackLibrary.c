@@ -119,7 +119,10 @@ int Open(Session *s, const uint16_t *wname)
     const char *folder = getenv("GLES_DEVICE_FOLDER");
     size_t n = 0;
     if (!s) return INVALID_HANDLE;
-    if (folder && wname && !hasFolder(wname)) n = (size_t)snprintf(name, 2048, "%s/", folder);
+    if (folder && wname && !hasFolder(wname)) {
+        snprintf(name, 2048, "%s/", folder);
+        n = strlen(name);
+    }
     for (; wname && *wname && n + 4 < sizeof name; wname++) {   /* UTF-16 (BMP) to UTF-8 */
         uint32_t c = *wname;
         if (c < 0x80) name[n++] = (char)c;

@@ -76,6 +76,8 @@ namespace Tests.DatabaseLiaisonsTests
             Assert.True(FrameDB.MrsCutie.IsConnected);
             Assert.Equal(Device, FrameDB.MrsCutie.ServerAddress);
             Assert.Equal(new[] { "Primitive Count", "Draw Count" }, FrameDB.MrsCutie.MetricInfoAll.Select(m => m.Name));
+            FrameDB.MrsCutie.Disconnect();
+            Assert.False(FrameDB.MrsCutie.IsConnected);
         }
 
         [Fact]
