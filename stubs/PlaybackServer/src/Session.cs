@@ -62,7 +62,7 @@ namespace PlaybackServer
                     OperatingSystem os = Environment.OSVersion;
                     w.Write((int)(Environment.Is64BitOperatingSystem ? GT_PROCESSOR_ARCH.PROCESSOR_ARCH_x86_64 : GT_PROCESSOR_ARCH.PROCESSOR_ARCH_x86));
                     w.Write((uint)Environment.ProcessorCount);
-                    w.Write(PhysicalMemory());
+                    w.Write(PhysicalMemory() >> 20);
                     w.Write((uint)os.Version.Major); w.Write((uint)os.Version.Minor);
                     w.Write((uint)Math.Max(0, os.Version.Build)); w.Write((uint)Math.Max(0, os.Version.Revision));
                     w.WriteStr(os.VersionString);

@@ -54,7 +54,7 @@ namespace Database.IO
             string strippedFileName;
             // The remote size table is keyed by the lower-cased bare file name, so any directory
             // part is stripped first. An index of 0 keeps the whole string.
-            int idx = in_filename.LastIndexOf( '\\' );
+            int idx = in_filename.LastIndexOfAny( new char[] { '\\', Path.DirectorySeparatorChar } );
             if ( idx > 0 )
                 strippedFileName = in_filename.Substring( idx + 1 );
             else
