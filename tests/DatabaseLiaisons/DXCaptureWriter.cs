@@ -61,7 +61,7 @@ namespace Tests.DatabaseLiaisonsTests
         }
 
         /// <summary>
-        /// A DX11 frame: a 4x4 RGBA texture behind a shader-resource view, a pixel shader, a vertex buffer, the
+        /// A DX11 frame: a 4x4 RGBA texture behind a shader-resource view, a ps_5_0 pixel shader (a DXBC container: RDEF with its target, OSGN, SHDR), a vertex buffer, the
         /// state block that binds them, a PSSetShader call and one Draw of 3 vertices.
         /// </summary>
         public static void WriteDX11(string in_path, GT_DEVICE_CONFIG in_device)
@@ -74,7 +74,7 @@ namespace Tests.DatabaseLiaisonsTests
             uint view = w.Add(ENTRY_TYPE.RESOURCE, (ushort)DX11.RESINFO_TYPE.RESINFO_ID3D11SHADERRESOURCEVIEW, DX11.EncodeResource(DX11.RESINFO_TYPE.RESINFO_ID3D11SHADERRESOURCEVIEW, new DX11.ID3D11ShaderResourceViewRsc { ResourceID = texture,
                 ViewDesc = new DX11.D3D11_SHADER_RESOURCE_VIEW_DESC { Format = DX11.DXGI_FORMAT.DXGI_FORMAT_R8G8B8A8_UNORM, ViewDimension = DX11.D3D_SRV_DIMENSION.D3D_SRV_DIMENSION_TEXTURE2D, Texture2D = new DX11.D3D11_TEX2D_SRV { MipLevels = 1 } } }));
             byte[] source = System.Text.Encoding.ASCII.GetBytes("float4 main() : SV_Target { return 1; }"), name = System.Text.Encoding.ASCII.GetBytes("main");
-            byte[] code = new byte[] { 0x44, 0x58, 0x42, 0x43, 1, 0, 0, 0 };
+            byte[] code = new uint[] { 0x43425844, 0, 0, 0, 0, 1, 112, 3, 44, 80, 96, 0x46454452, 28, 0, 0, 0, 0, 0xFFFF0500, 0, 0, 0x4E47534F, 8, 0, 8, 0x52444853, 8, 0x50, 2 }.SelectMany(BitConverter.GetBytes).ToArray();
             uint shaderData = w.Add(ENTRY_TYPE.DATA_RESOURCE, (ushort)DX11.DATA_TYPE.DATA_ID3D11SHADER, DX11.EncodeData(DX11.DATA_TYPE.DATA_ID3D11SHADER, new DX11.ID3D11ShaderData {
                 BinaryCodeSize = (uint)code.Length, BinaryCode = code, SourceCodeSize = (uint)source.Length, SourceCode = source, ShaderFunctionNameSize = (uint)name.Length, ShaderFunctionName = name, DefIDs = new uint[0] }));
             uint shader = w.Add(ENTRY_TYPE.RESOURCE, (ushort)DX11.RESINFO_TYPE.RESINFO_ID3D11PIXELSHADER, DX11.EncodeResource(DX11.RESINFO_TYPE.RESINFO_ID3D11PIXELSHADER, new DX11.ID3D11PixelShaderRsc { DataID = shaderData }));

@@ -1,11 +1,13 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using Database;
 using Database.Elements;
+using Database.Liaisons;
 using DBCommon;
 using GT;
 using ProgressDial;
@@ -68,6 +70,31 @@ namespace Tests.DatabaseLiaisonsTests
             var calls = Wait<List<Database.Elements.LogEntry>>(cb => FrameDB.MrsCutie.GetLogEntries(new LogEntriesCallback(cb)));
             Assert.Equal(new[] { "ID3D11DEVICECONTEXT_PSSETSHADER", "Draw" }, calls.Select(c => c.MyLiaison.GetCall(true)));
             Assert.Equal(3u, FrameDB.MrsCutie.GetErgs().Single().MyLiaison.GetPrimitiveCount());
+        }
+    
+        [Fact]
+        public void DX11DrawStateTextureShaderAndBufferAreBrowsed()
+        {
+            Open(DXCaptureWriter.WriteDX11);
+            Erg draw = FrameDB.MrsCutie.GetErgs().Single();
+            ID stateBlockId = draw.MyLiaison.GetStateBlockAssociation();
+            Database.Liaisons.State state = FrameDB.MrsCutie.GetStateBlocks().Single(b => b.Id == stateBlockId).MyLiaison;
+            Assert.NotEmpty(state.GetComponents());
+            Assert.Equal(4u, state.GetPrimitiveTopology());
+
+            TextureLoader texture = Wait<TextureLoader>(cb => LiaisonsBase.MisterOfficer.SudoLoadMeATexture(ID.Zero, state.GetTextureIds().Single(), new TextureLoaderCallback(cb)));
+            Bitmap bitmap = texture.Surfaces[0][0].Bitmap;
+            Assert.Equal(new Size(4, 4), bitmap.Size);
+            Assert.Equal(Color.FromArgb(28, 16, 20, 24), bitmap.GetPixel(1, 0));
+
+            ShaderLoader shader = Wait<ShaderLoader>(cb => LiaisonsBase.MisterOfficer.SudoLoadMeAShader(state.GetPixelShader(), 4, (loader, stage) => cb(loader)));
+            Assert.Equal("float4 main() : SV_Target { return 1; }", shader.ShaderData.SourceCode);
+            Assert.Contains("ps_5_0", shader.ShaderData.BinaryCode);
+
+            ID bufferId = ((Database.Liaisons.DX_Common.State)state).GetVertexBufferIDs()[0];
+            var buffer = Wait<List<Database.Elements.Resource>>(cb => FrameDB.MrsCutie.GetResources(new List<ID> { bufferId }, new ResourcesCallback(cb))).Single();
+            var data = Wait<List<DataBlock>>(cb => FrameDB.MrsCutie.GetDataBlocks(buffer.MyLiaison.GetDataDependencies(), new DataBlocksCallback(cb))).Single();
+            Assert.Equal(1f, BitConverter.ToSingle(((Database.Liaisons.DX11.DX11PayloadLoader.GenData)((Database.Liaisons.DX11.Data)data.MyLiaison).GetPayloadData()).Data, 12));
         }
     }
 }
