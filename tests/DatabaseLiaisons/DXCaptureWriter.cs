@@ -6,6 +6,7 @@ using System.Runtime.InteropServices;
 using Database;
 using GT;
 using DX11 = Database.Liaisons.DX11.DX11PayloadLoader;
+using DX9 = global::DX9PayloadLoader;
 
 namespace Tests.DatabaseLiaisonsTests
 {
@@ -94,6 +95,37 @@ namespace Tests.DatabaseLiaisonsTests
             uint block = w.Add(ENTRY_TYPE.STATE_BLOCK, (ushort)DX11.STATEBLOCK_TYPE.STATEBLOCK_DX11, DX11.EncodeStateBlock(DX11.STATEBLOCK_TYPE.STATEBLOCK_DX11, state));
             w.Add(ENTRY_TYPE.API_CALL, (ushort)DX11.API_TYPE.API_ID3D11DEVICECONTEXT_PSSETSHADER, DX11.EncodeApiLog(DX11.API_TYPE.API_ID3D11DEVICECONTEXT_PSSETSHADER, new DX11.ID3D11DEVICECONTEXT_PSSETSHADER { pPixelShader = shader, ppClassInstances = new uint[0] }));
             w.Add(ENTRY_TYPE.API_CALL, (ushort)DX11.API_TYPE.API_IGPA_DX11_DRAW, DX11.EncodeApiLog(DX11.API_TYPE.API_ID3D11DEVICECONTEXT_DRAW, new DX11.ID3D11DEVICECONTEXT_DRAW { StateblockId = block, VertexCount = 3 }));
+            w.Save(in_path);
+        }
+
+        /// <summary>
+        /// A DX9 frame: a 4x4 A8R8G8B8 texture (its surface list and the surface with its texels), a ps_3_0 pixel
+        /// shader, a vertex buffer, the state block that binds them and one DrawPrimitive of one triangle.
+        /// </summary>
+        public static void WriteDX9(string in_path, GT_DEVICE_CONFIG in_device)
+        {
+            DXCaptureWriter w = new DXCaptureWriter("DX9", 13, in_device);
+            byte[] texels = Enumerable.Range(0, 64).Select(i => (byte)(i * 4)).ToArray();
+            uint surfaceData = w.Add(ENTRY_TYPE.DATA_RESOURCE, (ushort)DX9.DATA_TYPE.DATA_IDIRECT3DSURFACE9, DX9.EncodeData(DX9.DATA_TYPE.DATA_IDIRECT3DSURFACE9, new DX9.IDirect3DSurface9Data { DataSize = 64, Data = texels }));
+            uint surface = w.Add(ENTRY_TYPE.RESOURCE, (ushort)DX9.RESINFO_TYPE.RESINFO_IDIRECT3DSURFACE9, DX9.EncodeResource(DX9.RESINFO_TYPE.RESINFO_IDIRECT3DSURFACE9, new DX9.IDirect3DSurface9Rsc { DataID = surfaceData,
+                Description = new DX9.D3DSURFACE_DESC { Format = DX9.D3DFORMAT.D3DFMT_A8R8G8B8, Width = 4, Height = 4 } }));
+            uint surfaces = w.Add(ENTRY_TYPE.DATA_RESOURCE, (ushort)DX9.DATA_TYPE.DATA_IDIRECT3DTEXTURE9, DX9.EncodeData(DX9.DATA_TYPE.DATA_IDIRECT3DTEXTURE9, new DX9.IDirect3DTexture9Data { SurfIDs = new uint[] { surface } }));
+            uint texture = w.Add(ENTRY_TYPE.RESOURCE, (ushort)DX9.RESINFO_TYPE.RESINFO_IDIRECT3DTEXTURE9, DX9.EncodeResource(DX9.RESINFO_TYPE.RESINFO_IDIRECT3DTEXTURE9, new DX9.IDirect3DTexture9Rsc { DataID = surfaces }));
+            byte[] source = System.Text.Encoding.ASCII.GetBytes("float4 main() : COLOR { return 1; }"), name = System.Text.Encoding.ASCII.GetBytes("main");
+            byte[] code = new uint[] { 0xFFFF0300, 0x02000001, 0x800F0800, 0xA0E40000, 0x0000FFFF }.SelectMany(BitConverter.GetBytes).ToArray();
+            uint shaderData = w.Add(ENTRY_TYPE.DATA_RESOURCE, (ushort)DX9.DATA_TYPE.DATA_IDIRECT3DPIXELSHADER9, DX9.EncodeData(DX9.DATA_TYPE.DATA_IDIRECT3DPIXELSHADER9, new DX9.IDirect3DPixelShader9Data {
+                BinaryCodeSize = (uint)code.Length, BinaryCode = code, SourceCodeSize = (uint)source.Length, SourceCode = source, ShaderFunctionNameSize = (uint)name.Length, ShaderFunctionName = name, DefIDs = new uint[0] }));
+            uint shader = w.Add(ENTRY_TYPE.RESOURCE, (ushort)DX9.RESINFO_TYPE.RESINFO_IDIRECT3DPIXELSHADER9, DX9.EncodeResource(DX9.RESINFO_TYPE.RESINFO_IDIRECT3DPIXELSHADER9, new DX9.IDirect3DPixelShader9Rsc { DataID = shaderData, PSModel = 3 }));
+            byte[] vertices = new float[] { 0, 0, 0, 1, 0, 0, 0, 1, 0 }.SelectMany(BitConverter.GetBytes).ToArray();
+            uint bufferData = w.Add(ENTRY_TYPE.DATA_RESOURCE, (ushort)DX9.DATA_TYPE.DATA_IDIRECT3DVERTEXBUFFER9, DX9.EncodeData(DX9.DATA_TYPE.DATA_IDIRECT3DVERTEXBUFFER9, new DX9.IDirect3DVertexBuffer9Data { DataSize = (uint)vertices.Length, Data = vertices }));
+            uint buffer = w.Add(ENTRY_TYPE.RESOURCE, (ushort)DX9.RESINFO_TYPE.RESINFO_IDIRECT3DVERTEXBUFFER9, DX9.EncodeResource(DX9.RESINFO_TYPE.RESINFO_IDIRECT3DVERTEXBUFFER9, new DX9.IDirect3DVertexBuffer9Rsc { DataID = bufferData }));
+            DX9.StateBlockD3D9 state = new DX9.StateBlockD3D9 { PSID = shader, Viewport = new DX9.D3DVIEWPORT9 { Width = 4, Height = 4, MaxZ = 1 }, Material = new DX9.D3DMATERIAL9() };
+            state.TextureIDs[0] = texture;
+            state.VertBufIDs[0] = buffer;
+            state.Strides[0] = 12;
+            uint block = w.Add(ENTRY_TYPE.STATE_BLOCK, (ushort)DX9.STATEBLOCK_TYPE.STATEBLOCK_DX9, DX9.EncodeStateBlock(DX9.STATEBLOCK_TYPE.STATEBLOCK_DX9, state));
+            w.Add(ENTRY_TYPE.API_CALL, (ushort)DX9.API_TYPE.API_IGPA_DRAWPRIM, DX9.EncodeApiLog(DX9.API_TYPE.API_IGPA_DRAWPRIM, new DX9.IDIRECT3DDEVICE9_DRAWPRIMITIVE { StateblockId = block,
+                PrimitiveType = DX9.D3DPRIMITIVETYPE.D3DPT_TRIANGLELIST, PrimitiveCount = 1 }));
             w.Save(in_path);
         }
     }

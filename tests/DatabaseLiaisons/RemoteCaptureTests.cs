@@ -96,5 +96,28 @@ namespace Tests.DatabaseLiaisonsTests
             var data = Wait<List<DataBlock>>(cb => FrameDB.MrsCutie.GetDataBlocks(buffer.MyLiaison.GetDataDependencies(), new DataBlocksCallback(cb))).Single();
             Assert.Equal(1f, BitConverter.ToSingle(((Database.Liaisons.DX11.DX11PayloadLoader.GenData)((Database.Liaisons.DX11.Data)data.MyLiaison).GetPayloadData()).Data, 12));
         }
+
+        [Fact]
+        public void DX9CaptureIsOpenedAndItsDrawStateTextureShaderAndBufferBrowsed()
+        {
+            Open(DXCaptureWriter.WriteDX9);
+            Erg draw = FrameDB.MrsCutie.GetErgs().Single();
+            Assert.Equal(new[] { "DrawPrimitive" }, Wait<List<Database.Elements.LogEntry>>(cb => FrameDB.MrsCutie.GetLogEntries(new LogEntriesCallback(cb))).Select(c => c.MyLiaison.GetCall(true)));
+            Assert.Equal(1u, draw.MyLiaison.GetPrimitiveCount());
+            ID stateBlockId = draw.MyLiaison.GetStateBlockAssociation();
+            var state = (Database.Liaisons.DX_Common.State)FrameDB.MrsCutie.GetStateBlocks().Single(b => b.Id == stateBlockId).MyLiaison;
+            Assert.NotEmpty(state.GetComponents());
+
+            TextureLoader texture = Wait<TextureLoader>(cb => LiaisonsBase.MisterOfficer.SudoLoadMeATexture(ID.Zero, state.GetTextureIds().Single(), new TextureLoaderCallback(cb)));
+            Assert.Equal(Color.FromArgb(28, 24, 20, 16), texture.Surfaces[0][0].Bitmap.GetPixel(1, 0));
+
+            ShaderLoader shader = Wait<ShaderLoader>(cb => LiaisonsBase.MisterOfficer.SudoLoadMeAShader(state.GetPixelShader(), 1, (loader, stage) => cb(loader)));
+            Assert.Equal("float4 main() : COLOR { return 1; }", shader.ShaderData.SourceCode);
+            Assert.Contains("ps_3_0", shader.ShaderData.BinaryCode);
+
+            var buffer = Wait<List<Database.Elements.Resource>>(cb => FrameDB.MrsCutie.GetResources(new List<ID> { state.GetVertexBufferIDs()[0] }, new ResourcesCallback(cb))).Single();
+            var data = Wait<List<DataBlock>>(cb => FrameDB.MrsCutie.GetDataBlocks(buffer.MyLiaison.GetDataDependencies(), new DataBlocksCallback(cb))).Single();
+            Assert.Equal(1f, BitConverter.ToSingle(((DX9PayloadLoader.BlobData)((Database.Liaisons.DX9.Data)data.MyLiaison).GetPayloadData()).Data, 12));
+        }
     }
 }
