@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing.Imaging;
+using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
@@ -10,31 +11,56 @@ using Database.Elements;
 using Database.Liaisons;
 using DBCommon;
 using ProgressDial;
+using Tests.DatabaseLiaisonsTests;
 
 namespace FrameCapture
 {
     /// <summary>
     /// The host's part for the frame-capture data layer: opens the OpenGL capture given on the command
     /// line and prints its calls, draws, regions, the GL state of one draw and a shader's source, and
-    /// saves one texture as a PNG.
+    /// saves one texture as a PNG. With --server it connects to a playback server, lists its captures,
+    /// opens one (a DX capture) through the local cache and prints its calls and draws; --write writes
+    /// a DX capture.
     /// </summary>
     static class Program
     {
         [STAThread]
         static int Main(string[] args)
         {
-            if (args.Length < 1)
+            bool remote = args.Length == 3 && args[0] == "--server";
+            if (args.Length == 3 && args[0] == "--write" && (args[1] == "DX11" || args[1] == "DX9"))
             {
-                Console.Error.WriteLine("usage: FrameCapture.exe CAPTURE [PNG]");
+                if (args[1] == "DX11")
+                    DXCaptureWriter.WriteDX11(args[2], new GT.GT_DEVICE_CONFIG());
+                else
+                    DXCaptureWriter.WriteDX9(args[2], new GT.GT_DEVICE_CONFIG());
+                return 0;
+            }
+            if (args.Length < 1 || (args[0].StartsWith("--") && !remote))
+            {
+                Console.Error.WriteLine("usage: FrameCapture.exe CAPTURE [PNG] | --server ADDRESS:PORT NAME | --write DX11|DX9 FILE");
                 return 2;
             }
 
             FrameDB.MrsCutie = new FrameDB();
             FrameDB.MrsCutie.SetTiming(new MemPerf());
             Form parent = new Form();
-            parent.CreateControl();
+            IntPtr window = parent.Handle;
             ManualResetEvent ready = new ManualResetEvent(false);
-            FrameDB.MrsCutie.OpenCaptureFile_GL(args[0], () => ready.Set(), null, new ProgressDialog(parent));
+            if (remote)
+            {
+                GlobalExceptionCatcher.Instance.ErrorCallback = ex => Console.Error.WriteLine("error: " + ex.GetUserUnderstandableMessage());
+                GlobalExceptionCatcher.Instance.YesNoErrorCallback = ex => { Console.Error.WriteLine("warning (going on): " + ex.GetUserUnderstandableMessage()); return true; };
+                FrameDB.MrsCutie.Connect(args[1], null, null);
+                Console.WriteLine("Captures on {0}:", args[1]);
+                foreach (string name in FrameDB.MrsCutie.RemoteFileList())
+                    Console.WriteLine("  " + name);
+                string cache = Path.Combine(Path.GetTempPath(), "FrameCaptureCache");
+                Directory.CreateDirectory(cache);
+                FrameDB.MrsCutie.OpenCaptureFile(args[2], Path.Combine(cache, args[2]), false, () => ready.Set(), null, new ProgressDialog(parent));
+            }
+            else
+                FrameDB.MrsCutie.OpenCaptureFile_GL(args[0], () => ready.Set(), null, new ProgressDialog(parent));
             while (!ready.WaitOne(20))
                 Application.DoEvents();
 
@@ -46,6 +72,11 @@ namespace FrameCapture
             Console.WriteLine("Draws:");
             foreach (Erg erg in FrameDB.MrsCutie.GetErgs())
                 Console.WriteLine("  {0} {1} {2} x {3}", erg.Id.value, erg.MyLiaison.GetCall(false), erg.MyLiaison.GetPrimitiveCount(), erg.MyLiaison.GetPrimitiveType());
+            if (remote)
+            {
+                FrameDB.MrsCutie.Dispose();
+                return 0;
+            }
 
             Console.WriteLine("Regions:");
             foreach (Region region in Wait<List<Region>>(cb => FrameDB.MrsCutie.GetRegions(new RegionsCallback(cb), REGION_TYPE.ALL)))
