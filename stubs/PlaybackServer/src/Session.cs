@@ -448,7 +448,7 @@ namespace PlaybackServer
                 }
                 w.Write(0); w.Write(0); w.Write(0);
             });
-            callbacks.Add(() => SendCallback(RpcCallback.Progress, key, w => w.Write(100f)));
+            callbacks.Add(() => SendCallback(RpcCallback.Progress, key, w => w.Write(1f)));
             callbacks.Add(() => SendCallback(RpcCallback.ShaderProfile, key, w => w.WriteBytes(profile.ToArray())));
         }
 
