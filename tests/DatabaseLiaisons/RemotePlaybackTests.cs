@@ -8,6 +8,7 @@ using System.Threading;
 using System.Windows.Forms;
 using Database;
 using Database.Elements;
+using Database.Liaisons;
 using Database.Playback;
 using DBCommon;
 using GT;
@@ -87,6 +88,58 @@ namespace Tests.DatabaseLiaisonsTests
             FrameDB.MrsCutie.RevertAllModifications();
             Assert.True(reverted.WaitOne(0));
             WaitFor(() => ServerData(block.Id, original.Length).SequenceEqual(original));
+        }
+
+        [Fact]
+        public void AnExperimentIsPushedAndItsMetricValuesArriveOnTheCallbackThread()
+        {
+            Erg draw = Open();
+            StateBlock block = FrameDB.MrsCutie.GetStateBlocks().Single();
+            List<string> names = FrameDB.MrsCutie.MetricInfoAll.Select(m => m.Name).ToList();
+            Assert.Equal(new[] { "entry_size", "erg_id", "version" }, names);
+
+            FrameDB.MrsCutie.BeginExperiments();
+            block.MyLiaison.SetShaderAtPipelineStage(ID.Zero, 4);
+            ElementResult pushed = FrameDB.MrsCutie.PushExperiment(new List<ID> { block.Id });
+            WaitFor(() => pushed.Done);
+            Assert.Equal(block.Liaison.ToBuffer(), ServerData(block.Id, block.Liaison.ToBuffer().Length));
+
+            MetricValueSet values = null;
+            int callbackThread = 0;
+            var received = new ManualResetEvent(false);
+            FrameDB.MrsCutie.GetErgMetrics(new List<ID> { draw.Id }, FrameDB.MrsCutie.MetricInfoAll.Select(m => m.Id).ToList(), mvs =>
+            {
+                values = mvs;
+                callbackThread = Thread.CurrentThread.ManagedThreadId;
+                received.Set();
+            }, VERSION.ORIGINAL, true);
+            Assert.True(received.WaitOne(10000));
+            FrameDB.MrsCutie.EndExperiments();
+            Assert.NotEqual(Thread.CurrentThread.ManagedThreadId, callbackThread);
+            Assert.True(values.ValueList[0].Values[0].value > 0);
+            Assert.Equal(new double[] { draw.Id, 0 }, values.ValueList.Skip(1).Select(v => v.Values[0].value));
+        }
+
+        [Fact]
+        public void PixelHistoryAndShaderProfileRequestsAreAnswered()
+        {
+            Erg draw = Open();
+            var ergs = new List<ID> { draw.Id };
+            ID texture = FrameDB.MrsCutie.GetStateBlocks().Single().MyLiaison.GetTextureIds().Single();
+            List<uint> counts = null;
+            List<byte> colors = null;
+            PixelHistoryResult history = FrameDB.MrsCutie.GetPixelHistory(ergs, texture, VERSION.ORIGINAL, 1, 2, (e, c, n, r) => { colors = c; counts = n; });
+            WaitFor(() => history.Done);
+            Assert.Equal(new uint[] { 1 }, counts);
+            Assert.Equal(4, colors.Count);
+
+            Assert.True(FrameDB.MrsCutie.CheckShaderProfileSupport());
+            ShaderProfile profile = null;
+            uint progress = 0;
+            FrameDB.MrsCutie.GetShaderProfile(draw.Id, ergs, VERSION.ORIGINAL, ShaderStage.PS, p => profile = p, (done, total) => progress = done * 100 / total);
+            WaitFor(() => profile != null);
+            Assert.Equal(100u, progress);
+            Assert.True(profile.ILLineTimingInfo[0].numSamples > 0);
         }
 
         static int FreePort()
