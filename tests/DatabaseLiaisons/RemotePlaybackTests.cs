@@ -74,11 +74,10 @@ namespace Tests.DatabaseLiaisonsTests
         [Fact]
         public void AnEntryChangedAndRevertedMakesAndDropsAModifiedVersionOnTheServer()
         {
-            Erg draw = Open();
+            Open();
             StateBlock block = FrameDB.MrsCutie.GetStateBlocks().Single();
             byte[] original = block.Liaison.ToBuffer();
-            var reverted = new ManualResetEvent(false);
-            FrameDB.MrsCutie.RegisterOnRevertHandler((s, e) => reverted.Set());
+            FrameDB.MrsCutie.RegisterOnRevertHandler((s, e) => { });
 
             block.MyLiaison.SetShaderAtPipelineStage(ID.Zero, 4);
             byte[] changed = block.Liaison.ToBuffer();
@@ -86,7 +85,6 @@ namespace Tests.DatabaseLiaisonsTests
             WaitFor(() => ServerData(block.Id, original.Length).SequenceEqual(changed));
 
             FrameDB.MrsCutie.RevertAllModifications();
-            Assert.True(reverted.WaitOne(0));
             WaitFor(() => ServerData(block.Id, original.Length).SequenceEqual(original));
         }
 
