@@ -3,7 +3,7 @@
  * on a GLES device, which 001_DatabaseLiaisons calls through Database/IO/PlaybackImports.cs for
  * RemoteFileManager_GL. It plays on the one device of PlaybackDeviceMgr (libPlaybackDeviceMgr.so),
  * the "Loopback GLES device", whose player port is "loopback:0"; Connect takes no other address.
- * Open reads the OpenGL capture format of FrameElements.c (libFrameElements.so), a name without a
+ * Open reads the OpenGL capture format of FrameElements.c with its reader (glcapture.h), a name without a
  * folder being one of the device's captures, in the folder $GLES_DEVICE_FOLDER: its ergs (calls of
  * call type 1) with their primitive counts and its preview image. There is no GLES renderer, so
  * nothing is drawn: the metrics it offers are counted from the capture (1 "Primitive Count": the
@@ -19,6 +19,8 @@
 #include <stdio.h>
 #include <stdlib.h>
 #include <string.h>
+
+#include "glcapture.h"
 
 enum { OKAY = 0, FAIL = 1, INVALID_PARAMETER = 7, INVALID_OPERATION = 8, INVALID_HANDLE = 10, INVALID_ID = 13 };
 
@@ -50,7 +52,7 @@ typedef struct
 {
     void (*progress)(void *, void *);
     void (*error)(void *, Error *);
-    uint8_t *file;
+    File *file;
     uint32_t nergs, *ergIds, *prims, pw, ph, color, nmasks;
     const uint8_t *preview;
     Bitmask *masks;
@@ -100,7 +102,8 @@ static uint32_t rd(const uint8_t *p) { uint32_t v; memcpy(&v, p, 4); return v; }
 int Close(Session *s)
 {
     if (!s) return INVALID_HANDLE;
-    free(s->file); free(s->ergIds); free(s->prims); free(s->masks);
+    if (s->file) { free(s->file->recs); free(s->file->buf); free(s->file); }
+    free(s->ergIds); free(s->prims); free(s->masks);
     s->file = NULL; s->ergIds = s->prims = NULL; s->masks = NULL; s->preview = NULL;
     s->nergs = s->pw = s->ph = s->nmasks = 0;
     return OKAY;
@@ -115,7 +118,7 @@ static int hasFolder(const uint16_t *w)
 
 int Open(Session *s, const uint16_t *wname)
 {
-    char name[4096];
+    char name[4096] = "";
     const char *folder = getenv("GLES_DEVICE_FOLDER");
     size_t n = 0;
     if (!s) return INVALID_HANDLE;
@@ -123,42 +126,23 @@ int Open(Session *s, const uint16_t *wname)
         snprintf(name, 2048, "%s/", folder);
         n = strlen(name);
     }
-    for (; wname && *wname && n + 4 < sizeof name; wname++) {   /* UTF-16 (BMP) to UTF-8 */
-        uint32_t c = *wname;
-        if (c < 0x80) name[n++] = (char)c;
-        else if (c < 0x800) { name[n++] = (char)(0xC0 | c >> 6); name[n++] = (char)(0x80 | (c & 63)); }
-        else { name[n++] = (char)(0xE0 | c >> 12); name[n++] = (char)(0x80 | (c >> 6 & 63)); name[n++] = (char)(0x80 | (c & 63)); }
-    }
-    name[n] = 0;
+    utf8(wname, name + n, sizeof name - n);
     Close(s);
-    FILE *f = fopen(name, "rb");
-    long len = f && fseek(f, 0, SEEK_END) == 0 ? ftell(f) : -1;
-    uint8_t *b = len >= 24 ? malloc((size_t)len) : NULL;
-    int ok = b && fseek(f, 0, SEEK_SET) == 0 && fread(b, 1, (size_t)len, f) == (size_t)len && !memcmp(b, "GLFC", 4);
-    if (f) fclose(f);
-    uint32_t at = ok ? 24 + rd(b + 20) : 0, cap = 0;
-    while (ok && at + 8 <= (uint32_t)len) {
-        uint32_t kind = rd(b + at), size = rd(b + at + 4);
-        const uint8_t *p = b + at + 8;
-        if (size > (uint32_t)len - at - 8) break;
-        if (kind == 1 && size >= 16 && rd(p + 4) == 1) {
-            if (s->nergs == cap) {
-                cap = 2 * cap + 16;
-                s->ergIds = realloc(s->ergIds, cap * 4); s->prims = realloc(s->prims, cap * 4);
-            }
-            s->ergIds[s->nergs] = rd(p); s->prims[s->nergs++] = rd(p + 12);
-        }
-        if (kind == 7 && size >= 24) {
-            uint32_t w = (uint32_t)(p[12] | p[13] << 8), h = (uint32_t)(p[14] | p[15] << 8);
-            if ((uint64_t)w * h * 4 <= size - 24) { s->preview = p + 24; s->pw = w; s->ph = h; }
-        }
-        at += 8 + size;
+    File *f = load(name);
+    if (!f) return fail(s, FAIL, "The file is not an OpenGL capture the player can read.");
+    s->nergs = ids(f, 1u << CALL, 1, NULL);
+    s->ergIds = malloc(s->nergs * 4 + 4); s->prims = malloc(s->nergs * 4 + 4);
+    ids(f, 1u << CALL, 1, s->ergIds);
+    for (uint32_t i = 0; i < s->nergs; i++) {
+        Rec *r = find(f, CALL, s->ergIds[i]);
+        s->prims[i] = r->n >= 12 ? rd(r->p + 8) : 0;
     }
-    if (!ok || at != (uint32_t)len) {
-        free(b); Close(s);
-        return fail(s, FAIL, "The file is not an OpenGL capture the player can read.");
+    const uint8_t *p = f->preview;
+    if (p && f->previewLen >= 24) {
+        uint32_t w = (uint32_t)(p[12] | p[13] << 8), h = (uint32_t)(p[14] | p[15] << 8);
+        if ((uint64_t)w * h * 4 <= f->previewLen - 24) { s->preview = p + 24; s->pw = w; s->ph = h; }
     }
-    s->file = b;
+    s->file = f;
     return OKAY;
 }
 
