@@ -1819,7 +1819,6 @@ namespace PaCore.DataBase
                 // later are not seen while the map is non-empty.
                 if (this.m_pidTimeBases.Count == 0)
                 {
-                    this.m_pidTimeBases = new Dictionary<int, TimeBase>();
                     byte dbType = dbTypeConverter.PaType2DbType(PaObjectType.TimeDomain);
                     var itr = this.db_PA_OBJECT.GetIterator();
                     key_PA_OBJECT readKey = default(key_PA_OBJECT);
