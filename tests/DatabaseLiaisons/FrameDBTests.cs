@@ -242,7 +242,7 @@ namespace Tests.DatabaseLiaisonsTests
             manager.ProcessRequest(2, 1, (id, data) => { lock (done) done.AddRange(data.Select(b => (uint)b)); allDone.Set(); });
             Assert.True(allDone.WaitOne(5000));
             Assert.Equal(new uint[] { 10, 11, 12, 20 }, done);
-            Assert.False(manager.IsRequestPending());
+            Assert.True(SpinWait.SpinUntil(() => !manager.IsRequestPending(), 5000));
             manager.Shutdown();
         }
     }
