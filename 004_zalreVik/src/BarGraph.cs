@@ -92,7 +92,7 @@ namespace zalreVik
 			{
 				// wait until signaled or time out
 
-				if( !m_toolTipEvent.WaitOne( toolTipReshowDelay ) )
+				if( WaitHandle.WaitAny( awh, toolTipReshowDelay ) == WaitHandle.WaitTimeout )
 				{
 					toolTip_Show();
 					WaitHandle.WaitAny( awh );	// wait for the AutoResetEvent to be signaled

@@ -89,5 +89,27 @@ namespace Tests.zalreVikTests
                 Assert.Equal("tooltip marker index: 0, type: Frame 2", tip.GetToolTip(panel));
             }
         }
+
+        [Fact]
+        public void ClosingTheGraphEndsItsTooltipWait()
+        {
+            var faults = new List<object>();
+            System.UnhandledExceptionEventHandler fault = (o, e) => { lock (faults) faults.Add(e.ExceptionObject); };
+            System.AppDomain.CurrentDomain.UnhandledException += fault;
+            try
+            {
+                using (var form = new Form())
+                {
+                    var graph = Chart(form);
+                    Mouse(graph.Controls[0], "Move", Bar(graph.Controls[0], 1));
+                }
+                System.Threading.Thread.Sleep(1500);
+                lock (faults) Assert.Empty(faults);
+            }
+            finally
+            {
+                System.AppDomain.CurrentDomain.UnhandledException -= fault;
+            }
+        }
     }
 }
