@@ -47,20 +47,29 @@ namespace FrameCapture
             Form parent = new Form();
             IntPtr window = parent.Handle;
             ManualResetEvent ready = new ManualResetEvent(false);
-            if (remote)
+            try
             {
-                GlobalExceptionCatcher.Instance.ErrorCallback = ex => Console.Error.WriteLine("error: " + ex.GetUserUnderstandableMessage());
-                GlobalExceptionCatcher.Instance.YesNoErrorCallback = ex => { Console.Error.WriteLine("warning (going on): " + ex.GetUserUnderstandableMessage()); return true; };
-                FrameDB.MrsCutie.Connect(args[1], null, null);
-                Console.WriteLine("Captures on {0}:", args[1]);
-                foreach (string name in FrameDB.MrsCutie.RemoteFileList())
-                    Console.WriteLine("  " + name);
-                string cache = Path.Combine(Path.GetTempPath(), "FrameCaptureCache");
-                Directory.CreateDirectory(cache);
-                FrameDB.MrsCutie.OpenCaptureFile(args[2], Path.Combine(cache, args[2]), false, () => ready.Set(), null, new ProgressDialog(parent));
+                if (remote)
+                {
+                    GlobalExceptionCatcher.Instance.ErrorCallback = ex => Console.Error.WriteLine("error: " + ex.GetUserUnderstandableMessage());
+                    GlobalExceptionCatcher.Instance.YesNoErrorCallback = ex => { Console.Error.WriteLine("warning (going on): " + ex.GetUserUnderstandableMessage()); return true; };
+                    FrameDB.MrsCutie.Connect(args[1], null, null);
+                    Console.WriteLine("Captures on {0}:", args[1]);
+                    foreach (string name in FrameDB.MrsCutie.RemoteFileList())
+                        Console.WriteLine("  " + name);
+                    string cache = Path.Combine(Path.GetTempPath(), "FrameCaptureCache");
+                    Directory.CreateDirectory(cache);
+                    FrameDB.MrsCutie.OpenCaptureFile(args[2], Path.Combine(cache, args[2]), false, () => ready.Set(), null, new ProgressDialog(parent));
+                }
+                else
+                    FrameDB.MrsCutie.OpenCaptureFile_GL(args[0], () => ready.Set(), null, new ProgressDialog(parent));
             }
-            else
-                FrameDB.MrsCutie.OpenCaptureFile_GL(args[0], () => ready.Set(), null, new ProgressDialog(parent));
+            catch (GT.ManagedException ex)
+            {
+                Console.Error.WriteLine("error: " + ex.GetUserUnderstandableMessage());
+                FrameDB.MrsCutie.Dispose();
+                return 1;
+            }
             while (!ready.WaitOne(20))
                 Application.DoEvents();
 
