@@ -1,16 +1,11 @@
-// Stand-in for SlimDX (namespace SlimDX): DataStream, DataRectangle, DataBox, Color4, ComObject and the
-// exception types, with only the members ThreeD calls. DataStream is a real managed byte buffer.
+// Stand-in for SlimDX (namespace SlimDX): DataStream, DataRectangle, DataBox, Color4 and ComObject, with only the
+// members ThreeD calls. DataStream is a real managed byte buffer.
 using System;
 using System.IO;
 using System.Runtime.InteropServices;
 
 namespace SlimDX
 {
-    public class SlimDXException : Exception
-    {
-        public SlimDXException(string message) : base(message) { }
-    }
-
     public abstract class ComObject : IDisposable
     {
         public bool Disposed { get; private set; }

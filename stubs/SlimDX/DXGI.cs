@@ -1,6 +1,8 @@
 // Stand-in for SlimDX.DXGI: the Format enum (real DXGI_FORMAT numbers), the swap chain and its descriptions.
-// A swap chain needs a hardware device, which this stand-in never creates (see Device).
+// Nothing is presented on screen: the swap chain's back buffer is a texture the device's clears fill.
 using System;
+using System.Drawing;
+using System.Windows.Forms;
 using SlimDX.Direct3D11;
 
 namespace SlimDX.DXGI
@@ -76,18 +78,20 @@ namespace SlimDX.DXGI
         public SwapEffect SwapEffect { get; set; }
     }
 
-    /// <summary>The back buffers of a window; made only together with a device (Device.CreateWithSwapChain).</summary>
+    /// <summary>
+    /// The back buffer of a window, one texture; made only together with a device (Device.CreateWithSwapChain). A
+    /// width or height of 0 takes the window's client area, at creation and on ResizeBuffers.
+    /// </summary>
     public class SwapChain : ComObject
     {
+        private readonly Device m_device;
+
         internal SwapChain(Device device, SwapChainDescription description)
         {
+            m_device = device;
             Description = description;
-            BackBuffer = new Texture2D(device, new Texture2DDescription
-            {
-                Width = description.ModeDescription.Width, Height = description.ModeDescription.Height,
-                Format = description.ModeDescription.Format, ArraySize = 1, MipLevels = 1,
-                SampleDescription = description.SampleDescription, BindFlags = BindFlags.RenderTarget
-            });
+            ModeDescription mode = description.ModeDescription;
+            ResizeBuffers(description.BufferCount, mode.Width, mode.Height, mode.Format, description.Flags);
         }
 
         public SwapChainDescription Description { get; private set; }
@@ -98,10 +102,21 @@ namespace SlimDX.DXGI
         public void ResizeBuffers(int count, int width, int height, Format format, SwapChainFlags flags)
         {
             SwapChainDescription d = Description;
+            if (width == 0 || height == 0)
+            {
+                Size client = Control.FromHandle(d.OutputHandle).ClientSize;
+                width = width == 0 ? client.Width : width;
+                height = height == 0 ? client.Height : height;
+            }
             d.BufferCount = count;
             d.ModeDescription = new ModeDescription(width, height, d.ModeDescription.RefreshRate, format);
             d.Flags = flags;
             Description = d;
+            BackBuffer = new Texture2D(m_device, new Texture2DDescription
+            {
+                Width = width, Height = height, Format = format, ArraySize = 1, MipLevels = 1,
+                SampleDescription = d.SampleDescription, BindFlags = BindFlags.RenderTarget
+            });
         }
     }
 }

@@ -1,23 +1,16 @@
 // Stand-in for SlimDX.Direct3D11 Device, views, state objects, shaders and input layouts. No GPU is rebuilt:
-// a hardware device cannot be made (as on a system without Direct3D 11); a DriverType.Null device, D3D11's
-// device without render capability, holds resources, views, shaders and states.
+// every device, hardware or DriverType.Null, is made as D3D11's device without render capability is: it holds
+// resources, views, shaders and states, and its draws rasterize nothing. It reports feature level 11_0.
 using System;
 using SlimDX.D3DCompiler;
 using SlimDX.DXGI;
 
 namespace SlimDX.Direct3D11
 {
-    public class Direct3D11Exception : SlimDXException
-    {
-        public Direct3D11Exception(string message) : base(message) { }
-    }
-
     public class Device : ComObject
     {
         public Device(DriverType driverType, DeviceCreationFlags flags, params FeatureLevel[] featureLevels)
         {
-            if (driverType != DriverType.Null)
-                throw new Direct3D11Exception("D3D11CreateDevice failed: no Direct3D 11 " + driverType + " device is available (DXGI_ERROR_UNSUPPORTED).");
             FeatureLevel = featureLevels.Length > 0 ? featureLevels[0] : FeatureLevel.Level_11_0;
             ImmediateContext = new DeviceContext(this);
         }
@@ -25,10 +18,9 @@ namespace SlimDX.Direct3D11
         public FeatureLevel FeatureLevel { get; private set; }
         public DeviceContext ImmediateContext { get; private set; }
 
-        /// <summary>Asks a hardware device for its level, so it fails the same way creating one does.</summary>
         public static FeatureLevel GetSupportedFeatureLevel()
         {
-            return new Device(DriverType.Hardware, DeviceCreationFlags.None).FeatureLevel;
+            return FeatureLevel.Level_11_0;
         }
 
         public static void CreateWithSwapChain(DriverType driverType, DeviceCreationFlags flags, FeatureLevel[] featureLevels,

@@ -1,5 +1,6 @@
 // Stand-in for SlimDX.Direct3D11.DeviceContext and its pipeline stages. Bindings are kept; copy, update,
-// resolve and map work on the resources' bytes. Draws and clears rasterize nothing (no renderer is rebuilt).
+// resolve and map work on the resources' bytes, and a render target clear fills its texture with the colour.
+// Draws and depth clears rasterize nothing (no renderer is rebuilt).
 using System;
 using SlimDX.DXGI;
 
@@ -98,7 +99,25 @@ namespace SlimDX.Direct3D11
         public OutputMergerWrapper OutputMerger { get; } = new OutputMergerWrapper();
         public RasterizerWrapper Rasterizer { get; } = new RasterizerWrapper();
 
-        public void ClearRenderTargetView(RenderTargetView renderTargetView, Color4 color) { }
+        /// <summary>Fills subresource 0 of the view's 32-bit RGBA or BGRA 2D texture, one sample a pixel.</summary>
+        public void ClearRenderTargetView(RenderTargetView renderTargetView, Color4 color)
+        {
+            Resource texture = renderTargetView.Resource;
+            Texture2DDescription desc = ((Texture2D)texture).Description;
+            bool rgba = desc.Format == Format.R8G8B8A8_UNorm || desc.Format == Format.R8G8B8A8_UNorm_SRGB;
+            byte[] pixel = { ToByte(rgba ? color.Red : color.Blue), ToByte(color.Green), ToByte(rgba ? color.Blue : color.Red), ToByte(color.Alpha) };
+            byte[] bytes = new byte[desc.Width * desc.Height * 4];
+            for (int i = 0; i < bytes.Length; i += 4)
+                Array.Copy(pixel, 0, bytes, i, 4);
+            texture.Subresources[0] = bytes;
+            texture.RowPitches[0] = desc.Width * 4;
+        }
+
+        private static byte ToByte(float channel)
+        {
+            return (byte)Math.Round(Math.Max(0, Math.Min(1, channel)) * 255);
+        }
+
         public void ClearDepthStencilView(DepthStencilView depthStencilView, DepthStencilClearFlags flags, float depth, byte stencil) { }
         public void Draw(int vertexCount, int startVertexLocation) { }
         public void DrawIndexed(int indexCount, int startIndexLocation, int baseVertexLocation) { }

@@ -117,11 +117,5 @@ namespace Tests.ThreeDTests
             // Reading back with the fill pattern cuts at the first untouched block: here nothing was written.
             Assert.Empty(buffer.ReadData(new float[] { 1, 2, 3 }));
         }
-
-        [Fact]
-        public void HardwareDeviceCreationFailsWithoutDirect3D11()
-        {
-            Assert.Throws<Direct3D11Exception>(() => new ThreeDDevice(new RenderingOptions(), IntPtr.Zero));
-        }
     }
 }
