@@ -115,7 +115,7 @@ namespace SlimDX.Direct3D11
 
         private static byte ToByte(float channel)
         {
-            return (byte)Math.Round(Math.Max(0, Math.Min(1, channel)) * 255);
+            return (byte)Math.Round(channel * 255);
         }
 
         public void ClearDepthStencilView(DepthStencilView depthStencilView, DepthStencilClearFlags flags, float depth, byte stencil) { }

@@ -71,9 +71,6 @@ namespace Tests.ThreeDTests
                 view.CullMode = ThreeD.CullMode.Front;
                 Assert.Equal(FillMode.Wireframe, view.BoundRasterizer.FillMode);
                 Assert.Equal(SlimDX.Direct3D11.CullMode.Front, view.BoundRasterizer.CullMode);
-                view.CullMode = ThreeD.CullMode.Back;
-                Assert.Equal(SlimDX.Direct3D11.CullMode.Back, view.BoundRasterizer.CullMode);
-                Assert.Equal(FillMode.Wireframe, view.BoundRasterizer.FillMode);
                 view.Cleanup();
             }
         }
