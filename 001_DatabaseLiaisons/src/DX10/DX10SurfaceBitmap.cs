@@ -312,7 +312,7 @@ namespace Database.Liaisons.DX10
                                                 (uint)DX10PayloadLoader.DXGI_FORMAT.DXGI_FORMAT_R8G8B8A8_UNORM,
                                                 (uint)outputFormat,
                                                 outputData,
-                                                m_dataOffset,
+                                                m_dataOffset / (uint)m_stencilFormatSizeInBytes * 4,
                                                 (uint)mipLevel,
                                                 ref scan0);
             }
