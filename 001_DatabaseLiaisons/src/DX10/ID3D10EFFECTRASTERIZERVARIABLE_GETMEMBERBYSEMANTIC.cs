@@ -36,10 +36,10 @@ namespace Database.Liaisons.DX10
                     
                     size += sizeof(byte); // IsNullString
                     size += sizeof(int); // StringLength
-                    // Semantic must be set first, because Encoding.ASCII.GetByteCount throws
+                    // A null Semantic adds no data bytes, because Encoding.ASCII.GetByteCount throws
                     // ArgumentNullException on null. For example, "COLOR" gives 24 + 1 + 4 + 5 =
                     // 34 bytes.
-                    size += Encoding.ASCII.GetByteCount(Semantic); // ANSI String data
+                    size += Semantic == null ? 0 : Encoding.ASCII.GetByteCount(Semantic); // ANSI String data
                     
                     return (UInt32)size;
                 }
