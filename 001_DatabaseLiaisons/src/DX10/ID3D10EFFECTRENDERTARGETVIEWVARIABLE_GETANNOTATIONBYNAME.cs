@@ -36,10 +36,9 @@ namespace Database.Liaisons.DX10
                     
                     size += sizeof(byte); // IsNullString
                     size += sizeof(int); // StringLength
-                    // Name must be set first, because Encoding.ASCII.GetByteCount throws
-                    // ArgumentNullException on null. For example, "Diffuse" gives 24 + 1 + 4 + 7 =
+                    // A null Name adds no string data bytes. For example, "Diffuse" gives 24 + 1 + 4 + 7 =
                     // 36 bytes.
-                    size += Encoding.ASCII.GetByteCount(Name); // ANSI String data
+                    size += Name == null ? 0 : Encoding.ASCII.GetByteCount(Name); // ANSI String data
                     
                     return (UInt32)size;
                 }
