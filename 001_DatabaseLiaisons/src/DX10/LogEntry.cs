@@ -191,6 +191,8 @@ namespace Database.Liaisons.DX10
             {
                 case DX10PayloadLoader.API_TYPE.API_ID3D10DEVICE_CLEARDEPTHSTENCILVIEW:
                 case DX10PayloadLoader.API_TYPE.API_ID3D10DEVICE_CLEARRENDERTARGETVIEW:
+                case DX10PayloadLoader.API_TYPE.API_ID3D10DEVICE1_CLEARDEPTHSTENCILVIEW:
+                case DX10PayloadLoader.API_TYPE.API_ID3D10DEVICE1_CLEARRENDERTARGETVIEW:
                     {
                         return CALL_SUB_TYPE.CALL_TYPE_DX1x_CLEAR;
                     }
