@@ -42,26 +42,36 @@ namespace Database.Liaisons.DX1x
 
         void GotTheResources(List<Database.Elements.Resource> resources)
         {
+            GotTheResources(resources, m_uniqueDataBlocks);
+        }
+
+        private void GotTheResources(List<Database.Elements.Resource> resources, List<DBCommon.ID> owners)
+        {
             List<DBCommon.ID> datadependenciestogather = new List<ID>(resources.Count);
+            List<int> dependencyowners = new List<int>(resources.Count);
             for (int i = 0; i < resources.Count; i++)
             {
                 Database.Elements.Resource res = resources[i];
-                // This assumes the resources come back in the same order as m_uniqueDataBlocks.
-                DBCommon.ID id = m_uniqueDataBlocks[i];
+                // This assumes the resources come back in the same order as owners.
+                DBCommon.ID id = owners[i];
                 List<DBCommon.ID> Datadependencies = res.MyLiaison.GetDataDependencies();
                 foreach (DBCommon.ID ID in Datadependencies)
                 {
                     datadependenciestogather.Add(ID);
+                    dependencyowners.Add(i);
                 }
-                m_ResourceOfRTID[id] = res;
+                if (owners == m_uniqueDataBlocks)
+                {
+                    m_ResourceOfRTID[id] = res;
+                }
             }
 
-            // j indexes resources while the loop walks dependencies. This lines up only while each
-            // resource has one dependency.
+            // j indexes the dependencies; dependencyowners maps each one back to its resource.
             int j = 0;
             foreach (DBCommon.ID ID in datadependenciestogather)
             {
-                Database.Liaisons.Resource r = resources[j].MyLiaison;
+                Database.Liaisons.Resource r = resources[dependencyowners[j]].MyLiaison;
+                DBCommon.ID owner = owners[dependencyowners[j]];
                 Type resourceType = r.GetType();
                 Type resourcePayloadType;
 
@@ -84,22 +94,23 @@ namespace Database.Liaisons.DX1x
                     || resourcePayloadType == typeof(Database.Liaisons.DX11.DX11PayloadLoader.ID3D11RenderTargetViewRsc))
                 {
                     m_currentOperation = FrameDB.MrsCutie.GetResources(
-                        new List<DBCommon.ID>() { ID }, GotTheResources);
+                        new List<DBCommon.ID>() { ID }, rs => GotTheResources(rs, new List<DBCommon.ID>() { owner }));
                 }
                 else
                 {
                     // Non RTV Resource.
                     Database.Liaisons.Data anotherback = LiaisonsBase.MisterOfficer.SudoMakeMeAData(ID);
                     FrameDB.MrsCutie.GetSynchronousElementData(ID, anotherback);
-                    // m_done indexes the unique blocks in the order dependencies are resolved.
+                    // dbid is the unique block this dependency was gathered for.
                     // Only the first value seen for each block is kept.
-                    DBCommon.ID dbid = m_uniqueDataBlocks[m_done];
+                    DBCommon.ID dbid = owner;
 
                     UInt16 computedType = anotherback.SubType;
                     UInt16 tempType;
                     if (!m_dbSubType.TryGetValue(dbid, out tempType))
                     {
                         m_dbSubType.Add(dbid, computedType);
+                        ++m_done;
                     }
 
                     UInt32 computedSize = (UInt32)(anotherback.InitializationBufferSize);
@@ -108,7 +119,6 @@ namespace Database.Liaisons.DX1x
                     {
                         m_dbInitializationBufferSize.Add(dbid, computedSize);
                     }
-                    ++m_done;
                 }
 
                 j++;
