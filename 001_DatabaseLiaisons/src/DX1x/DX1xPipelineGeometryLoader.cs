@@ -34,7 +34,7 @@ namespace Database.Liaisons.DX1x
                     bufferType, (ConstantBufferLoader l ) => { arEvent.Set(); } );
                 if( loader == null )
                 {
-                    arEvent.Reset();
+                    return null;
                 }
                 arEvent.WaitOne();
 
