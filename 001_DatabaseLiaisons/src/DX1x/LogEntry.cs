@@ -247,6 +247,8 @@ namespace Database.Liaisons.DX1x
 		public override ID GetStateBlockAssociation ()
 		{
 			// Unlike the other getters, this reads only m_call, not the DXGI payload.
+			if (null == m_call)
+				return 0;
 			Type type = m_call.GetType();
 			FieldInfo		field = type.GetField ("StateblockId");
 			if (null != field)
