@@ -118,7 +118,9 @@ namespace Database.Liaisons.DX9
         void GotTheSourceSurface(List<Database.Elements.DataBlock> dataBlocks)
         {
             m_sourceBitmap = dataBlocks[0].MyLiaison.ConvertToBitmap(m_sourceSurfaceResource, false, false);
-            IDirect3DSurface9Rsc destSurfaceRsc = (IDirect3DSurface9Rsc)m_destSurfaceResource.ResourcePayload;
+            IDirect3DSurface9Rsc destSurfaceRsc = m_destSurfaceResource.ResourcePayload as IDirect3DSurface9Rsc;
+            IDirect3DSurface9ExRsc destSurfaceExRsc = m_destSurfaceResource.ResourcePayload as IDirect3DSurface9ExRsc;
+            ID destDataId = (null != destSurfaceRsc) ? destSurfaceRsc.DataID : destSurfaceExRsc.DataID;
             // The call's position in the log, used to walk back toward earlier calls.
             int entryIndex = m_logEntries.FindIndex(log => { return log.Id == m_elementId; });
             ID prevErgId = 0;
@@ -126,8 +128,8 @@ namespace Database.Liaisons.DX9
             // Begin BugzID: 11621 - Look for the most recent clear on the destination surface
             if (entryIndex != 0)
             {
-                // The loop stops at index > 0, so entry 0 is never checked as a clear or present.
-                for (int index = entryIndex - 1; index > 0; index--)
+                // The loop walks back through entry 0, checking each earlier call for a clear or present.
+                for (int index = entryIndex - 1; index >= 0; index--)
                 {
                     DBCommon.CALL_TYPE callType = m_logEntries[index].MyLiaison.GetCallType();
                     if (callType == CALL_TYPE.CLEAR ||
@@ -145,7 +147,7 @@ namespace Database.Liaisons.DX9
             {
                 // There is no pertinent clear, use the bits from the destination surface itself.
                 List<ID> dataIdsToGrab = new List<ID>();
-                dataIdsToGrab.Add(destSurfaceRsc.DataID);
+                dataIdsToGrab.Add(destDataId);
                 m_currentOperation = FrameDB.MrsCutie.GetDataBlocks(dataIdsToGrab, GotTheDestinationSurface);
                 m_cleanupDestBeforeResource = true;
                 return;
@@ -155,7 +157,7 @@ namespace Database.Liaisons.DX9
             rtReq.Erg_IDs = new List<ID>() { prevErgId };
             // The ID of the destination is going to be at least as recent as the previous erg Id.  It won't match the new ergId becuase we're
             // talking about data before this run of the Erg.
-            rtReq.RT_IDs = new List<ID>() { destSurfaceRsc.DataID };
+            rtReq.RT_IDs = new List<ID>() { destDataId };
             rtReq.RT_View_IDs = new List<ID>();
             rtReq.DepthStencil_IDs = new List<ID>();
             rtReq.ErgRT_Flags = new List<bool>() { false };
@@ -178,11 +180,12 @@ namespace Database.Liaisons.DX9
             {
                 m_elementsToReclaim.Add(dataBlocks[0].Id);
             }
-            IDirect3DSurface9Rsc destSurfaceRsc = (IDirect3DSurface9Rsc)m_destSurfaceResource.ResourcePayload;
+            IDirect3DSurface9Rsc destSurfaceRsc = m_destSurfaceResource.ResourcePayload as IDirect3DSurface9Rsc;
+            IDirect3DSurface9ExRsc destSurfaceExRsc = m_destSurfaceResource.ResourcePayload as IDirect3DSurface9ExRsc;
 
             IO.RenderTargetRequest rtReq = new Database.IO.RenderTargetRequest();
             rtReq.Erg_IDs = new List<ID>() { m_elementId };
-            rtReq.RT_IDs = new List<ID>() { destSurfaceRsc.DataID };
+            rtReq.RT_IDs = new List<ID>() { (null != destSurfaceRsc) ? destSurfaceRsc.DataID : destSurfaceExRsc.DataID };
             rtReq.RT_View_IDs = new List<ID>();
             rtReq.DepthStencil_IDs = new List<ID>();
             rtReq.ErgRT_Flags = new List<bool>() { false };
