@@ -228,16 +228,17 @@ namespace Database.Liaisons.DX9
                 uint[] depthBuffer = null;
                 if (m_depthFormat)
                 {
-                    // Every 4 bytes are read as one value whatever the format. Trailing bytes
-                    // beyond a multiple of 4 are skipped.
-                    depthBuffer = new uint[m_data.Length / 4];
+                    // Every 4 bytes are read as one value, except L16 where every 2 bytes are one
+                    // value. Trailing bytes beyond a whole value are skipped.
+                    int bytesPerValue = (m_format == DX9PayloadLoader.D3DFORMAT.D3DFMT_L16) ? 2 : 4;
+                    depthBuffer = new uint[m_data.Length / bytesPerValue];
                     uint min = uint.MaxValue;
                     uint max = 0;
 
                     // First pass - convert to uint while counting min/max.
                     for (int i = 0; i < depthBuffer.Length; i++)
                     {
-                        uint depth = BitConverter.ToUInt32(m_data, i * 4);
+                        uint depth = (bytesPerValue == 2) ? BitConverter.ToUInt16(m_data, i * 2) : BitConverter.ToUInt32(m_data, i * 4);
                         depthBuffer[i] = depth;
                         if (depth < min) min = depth;
                         if (depth > max) max = depth;
@@ -260,6 +261,9 @@ namespace Database.Liaisons.DX9
                             depthBuffer[i] = data;
                         }
                     }
+
+                    // Each value now takes 4 bytes, so the row pitch grows accordingly.
+                    sourcePitch = sourcePitch * 4 / (uint)bytesPerValue;
                 }
 
                 newBitmap = new Bitmap(rectangle.Width, rectangle.Height, pixelFormat);
@@ -267,8 +271,7 @@ namespace Database.Liaisons.DX9
                 IntPtr newBitmapBits = newBitmapData.Scan0;
 
                 // The remapped depth is packed as opaque gray, so it is always converted as
-                // A8R8G8B8. The pitch still holds because depthBuffer covers the same bytes as
-                // m_data.
+                // A8R8G8B8. The pitch was scaled above to match the 4-byte values in depthBuffer.
                 if (depthBuffer != null)
                 {
                     result = GPADXHLP.ConvertSurfaceToRGB(m_width, m_height, sourcePitch, (int)DX9PayloadLoader.D3DFORMAT.D3DFMT_A8R8G8B8, depthBuffer, ref newBitmapBits);
@@ -326,8 +329,10 @@ namespace Database.Liaisons.DX9
                 switch (m_format)
                 {
                     case DX9PayloadLoader.D3DFORMAT.D3DFMT_DXT1:
+                    case (DX9PayloadLoader.D3DFORMAT)0x31495441: // 'A' 'T' 'I' '1'
                         bpp = 2;
                         break;
+                    case (DX9PayloadLoader.D3DFORMAT)0x32495441: // 'A' 'T' 'I' '2'
                     case DX9PayloadLoader.D3DFORMAT.D3DFMT_DXT2:
                     case DX9PayloadLoader.D3DFORMAT.D3DFMT_DXT3:
                     case DX9PayloadLoader.D3DFORMAT.D3DFMT_DXT4:
