@@ -203,13 +203,23 @@ namespace Database.Liaisons.DX9
             {
                 int i = 0;
                 int j = 0;
-                // Blocks are paired with resources by position, which holds only while every
-                // surface had a data block.
-                for (int k = 0; k < m_surfDataBlocks.Count; k++)
+                int b = 0;
+                // Blocks are paired, in request order, with the resources that had a data block;
+                // resources with a zero DataID are built from the resource alone.
+                for (int k = 0; k < m_surfResources.Count; k++)
                 {
-                    Database.Elements.DataBlock block = m_surfDataBlocks[k];
                     Database.Elements.Resource r = m_surfResources[k];
-                    SurfaceBitmap bimap = block.MyLiaison.ConvertToBitmap(r.MyLiaison, false, false);
+                    SurfaceBitmap bimap;
+                    if (SurfaceDataID(r) != 0)
+                    {
+                        Database.Elements.DataBlock block = m_surfDataBlocks[b++];
+                        bimap = block.MyLiaison.ConvertToBitmap(r.MyLiaison, false, false);
+                        iDs.Add(block.Id);
+                    }
+                    else
+                    {
+                        bimap = Database.Liaisons.DX9.Data.ConvertToBitmapWithoutData(r.MyLiaison);
+                    }
                     m_bitmaps[i][j++] = bimap;
                     // Moving to the next row once this one is full; for example, a cube with 3
                     // levels per face has k = 0..2 in row 0 and k = 3..5 in row 1.
@@ -218,7 +228,6 @@ namespace Database.Liaisons.DX9
                         j = 0;
                         i++;
                     }
-                    iDs.Add(block.Id);
                     iDs.Add(r.Id);
                 }
             }
@@ -230,6 +239,16 @@ namespace Database.Liaisons.DX9
 			// Releases every fetched element, including the texture's own data block and resource.
 			FrameDB.MrsCutie.AllDone(iDs);
 		}
+
+        private static DBCommon.ID SurfaceDataID(Database.Elements.Resource r)
+        {
+            Database.Liaisons.DX9.Resource liaison = (Database.Liaisons.DX9.Resource)r.MyLiaison;
+            if (liaison.ResourcePayload.GetType() == typeof(IDirect3DSurface9Rsc))
+            {
+                return ((IDirect3DSurface9Rsc)liaison.ResourcePayload).DataID;
+            }
+            return ((IDirect3DSurface9ExRsc)liaison.ResourcePayload).DataID;
+        }
 
         private void GotTheVolumeDataBlocks(List<Database.Elements.DataBlock> dataBlock)
         {
