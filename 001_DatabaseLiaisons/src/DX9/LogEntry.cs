@@ -592,7 +592,7 @@ namespace Database.Liaisons.DX9
                         object value = field.GetValue(m_call);
                         if (fieldType.IsEnum)
                         {
-                            return Enum.GetName(fieldType, value);
+                            return Enum.GetName(fieldType, value) ?? value.ToString();
                         }
                         else if (fieldType == typeof(float))
                         {
