@@ -54,10 +54,10 @@ namespace Database.Liaisons.DX9.Structures
 
         public override bool Equals(object obj)
         {
-            // The hard cast assumes obj is this type; every channel is then compared with exact
+            // Only values of this type can be equal; every channel is then compared with exact
             // float equality.
-            DisplayableD3DCOLORVALUE convertedColor = (DisplayableD3DCOLORVALUE)obj;
-            return (a == convertedColor.a && r == convertedColor.r && g == convertedColor.g && b == convertedColor.b);
+            DisplayableD3DCOLORVALUE convertedColor = obj as DisplayableD3DCOLORVALUE;
+            return (convertedColor != null && a == convertedColor.a && r == convertedColor.r && g == convertedColor.g && b == convertedColor.b);
         }
 
         public override int GetHashCode()
