@@ -53,9 +53,10 @@ namespace Database.Liaisons.DX_Common
                 // reported.
                 if (id != ID.Zero)
                 {
-                    // The loop does not stop after a hit, so every EndScene with a reference is
-                    // reported, from the last entry back to the first.
+                    // The loop stops after the first hit, so only the last EndScene with a reference
+                    // is reported.
                     GotTheRenderTargetId(id);
+                    break;
                 }
             }
 
