@@ -47,9 +47,9 @@ namespace Database.Liaisons.DX_Common
                case DXGIPayloadLoader.DXGI_FORMAT.DXGI_FORMAT_B4G4R4A4_UNORM:
                    return PixelFormat.A4R4G4B4;
                case DXGIPayloadLoader.DXGI_FORMAT.DXGI_FORMAT_R8G8B8A8_UINT:
-                   // The UINT form is read with the same byte order as the BGRA entries below, so
-                   // R and B come out swapped compared with the stored RGBA order.
-                   return PixelFormat.A8R8G8B8;
+                   // The UINT form stores R in the first byte as well, so it uses the same byte
+                   // order as the UNORM entries above.
+                   return PixelFormat.A8B8G8R8;
                case DXGIPayloadLoader.DXGI_FORMAT.DXGI_FORMAT_R8G8B8A8_SINT:
                    return PixelFormat.A8R8G8B8S;
                case DXGIPayloadLoader.DXGI_FORMAT.DXGI_FORMAT_B8G8R8A8_UNORM:
@@ -957,10 +957,17 @@ namespace Database.Liaisons.DX_Common
            // Bias is 2^(e-1)-1, so 15 for a 5-bit exponent.
            int exponentBias = ((1 << (exponentBits - 1)) - 1);
 
+           if (exponent == 0)
+           {
+               double denorm = mantissa * Math.Pow(2, 1 - exponentBias - mantissaBits);
+               return (float)(signBit != 0 ? -denorm : denorm);
+           }
+           if (exponent == exponentMask)
+               return mantissa == 0 ? (signBit != 0 ? float.NegativeInfinity : float.PositiveInfinity) : float.NaN;
+
            long bits = ((long)signBit << 63);
-           // The rebias maps every stored exponent, including 0 and the all-ones value, onto a
-           // normal double exponent, so denormal, infinity and NaN encodings come out as ordinary
-           // finite numbers.
+           // Exponent 0 (zero and denormals) and the all-ones exponent (infinity and NaN) are
+           // handled above; the rebias maps the remaining exponents onto a normal double exponent.
            bits |= ((long)exponent + ((long)(1023 - exponentBias))) << 52;
            // Shifting left puts the small mantissa in the top bits of the 52-bit double mantissa;
            // for 10 bits the shift is 42.
@@ -1039,9 +1046,9 @@ namespace Database.Liaisons.DX_Common
 
                if (normalized)
                {
-                   // Divides by 2^n-1 for both signed and unsigned input. Example: unsigned 8-bit
-                   // 255 gives 1.0, and signed 8-bit 127 gives 127/255, about 0.498.
-                   var normalColor = color / (double)((1L << (bitSize * 8)) - 1);
+                   // Divides by 2^n-1 for unsigned and 2^(n-1)-1 for signed input. Example:
+                   // unsigned 8-bit 255 gives 1.0, and signed 8-bit 127 gives 1.0.
+                   var normalColor = color / (double)((1L << (bitSize * 8 - (signed ? 1 : 0))) - 1);
                    pixel.channels[i] = (float)normalColor;
                }
                else
