@@ -488,8 +488,8 @@ namespace Database
                 }
 
                 sourceInfo.BufferToElement( buffer, sourceInfo.ElementaPorFavor.Liaison, true );
-                // Each arrival releases only the oldest queued result and its Erg and destination
-                // entries. The waiter stays registered until as many arrivals as queued results
+                // Each arrival releases only the queued result matching its Erg, with its Erg and
+                // destination entries. The waiter stays registered until as many arrivals as queued results
                 // have come in.
                 bool waitingRequestTerminado = waiter.RequestTerminado( out readyToComplete );
                 if( waitingRequestTerminado )
@@ -514,18 +514,6 @@ namespace Database
         {
             lock( m_lock )
             {
-                PutWaiter waiter;
-                bool waiterFound = m_putWaiters.TryGetValue( id, out waiter );
-                if( !waiterFound )
-                {
-                    waiter = new PutWaiter( id, result );
-                    m_putWaiters.Add( id, waiter );
-                }
-                else
-                {
-                    waiter.AddResult( result );
-                }
-
                 // Go put the buffer
                 SourceInfo sourceInfo;
                 bool found = m_localityList.TryGetValue( id, out sourceInfo );
@@ -552,6 +540,17 @@ namespace Database
 
                 if ( sourceInfo.Loaded )
                 {
+                    PutWaiter waiter;
+                    bool waiterFound = m_putWaiters.TryGetValue( id, out waiter );
+                    if( !waiterFound )
+                    {
+                        waiter = new PutWaiter( id, result );
+                        m_putWaiters.Add( id, waiter );
+                    }
+                    else
+                    {
+                        waiter.AddResult( result );
+                    }
                     m_remoteFileManager.PutData(id, element.Liaison, DataSent, version, result);
                 }
                 else
@@ -691,14 +690,10 @@ namespace Database
         {
             lock( m_lock )
             {
-                // An entry that was never loaded has nothing to free. It must also be
-                // unreferenced, or the counts are out of step.
+                // An entry that was never loaded has nothing to free. If it has been referenced
+                // again, it is queued anew when its count next drops to zero.
                 if( !sourceInfo.Loaded )
                 {
-                    if( sourceInfo.ClientRefCount != 0 )
-                    {
-                        throw new ManagedException( MANAGED_ERROR_CLASS.REMOTE_MANAGER, MANAGED_RETURN.INVALID_ARGUMENT, "Can not unload data for an element that is not yet loaded and is still referenced!" );
-                    }
                     return true;
                 }
 
@@ -745,7 +740,8 @@ namespace Database
                         }
                         // Entries for which Unload returns false are carried over to the next
                         // sweep; the rest are dropped from the set.
-                        m_unloadables = newUnloadableList;
+                        m_unloadables.Clear();
+                        m_unloadables.UnionWith( newUnloadableList );
                         m_dereferencedPendingBuffers = false;
                         // A full collection is forced after liaisons are cleared or pending
                         // buffers are dropped, so the freed element data is reclaimed now instead
@@ -928,6 +924,7 @@ namespace Database
             private List<ID> m_destRTIds;
             private List<long> m_reqIDs;
             private List<long> m_reqSubIds;
+            private int m_matchIndex;
 
         
             // Start up the waiter based on the request given
@@ -972,6 +969,7 @@ namespace Database
                     }
                     else
                     {
+                        m_matchIndex = indexOfMatch;
                         ID DestRT = m_destRTIds[indexOfMatch];
                         // Let's say GL doesn't create render targets it just reads from them.
                         // We would expect m_destRTIds to contain all zeros.  
@@ -1001,12 +999,13 @@ namespace Database
                     throw new ManagedException( MANAGED_ERROR_CLASS.REMOTE_MANAGER, MANAGED_RETURN.INVALID_ARGUMENT, "Transfer waiter has no Erg Ids associated with it pending completion." );
                 }
 
-                ElementResult completed = m_results[0];
+                ElementResult completed = m_results[m_matchIndex];
                 resultsReadyToComplete = new List<ElementResult>(1);
                 resultsReadyToComplete.Add(completed);
-                m_results.RemoveAt( 0 );
-                m_ErgIds.RemoveAt( 0 );
-                m_destRTIds.RemoveAt( 0 );
+                m_results.RemoveAt( m_matchIndex );
+                m_ErgIds.RemoveAt( m_matchIndex );
+                m_destRTIds.RemoveAt( m_matchIndex );
+                m_matchIndex = 0;
 
                 // The waiter is finished only when its last queued result has been handed out.
                 if ( m_results.Count == 0 )
