@@ -51,6 +51,7 @@ namespace Database.Elements
         public DataBlock(DBCommon.ID id, bool transient)
             : base(id)
         {
+            m_transient = transient;
             if (transient)
             {
                 m_liaison = LiaisonsBase.MisterOfficer.SudoMakeMeATransientData(id);
@@ -68,10 +69,19 @@ namespace Database.Elements
 
         public override void ClearLiaisons()
         {
-            // Clearing always creates a non-transient data liaison, even for a block that was
-            // built as transient.
-            this.m_liaison = LiaisonsBase.MisterOfficer.SudoMakeMeAData(m_id);
+            // Clearing creates a fresh liaison of the same kind the block was built with.
+            if (m_transient)
+            {
+                this.m_liaison = LiaisonsBase.MisterOfficer.SudoMakeMeATransientData(m_id);
+            }
+            else
+            {
+                this.m_liaison = LiaisonsBase.MisterOfficer.SudoMakeMeAData(m_id);
+            }
         }
+
+        // DATA
+        private bool m_transient;
     }
 
 }
