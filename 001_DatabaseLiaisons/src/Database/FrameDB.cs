@@ -2101,7 +2101,7 @@ namespace Database
                     throw new ManagedException(MANAGED_ERROR_CLASS.MANAGED_ERROR_FRAMEDB, MANAGED_RETURN.NOT_INITIALIZED, "Can not load DX files when remote file manager is null.");
                 }
 
-                if (false == m_localFilePresent && false == m_remoteFilePresent)
+                if (false == m_localFilePresent || false == m_remoteFilePresent)
                 {
                     string noFileOn = m_localFilePresent ? "remote machine" : "local machine";
                     if (m_localFilePresent == m_remoteFilePresent)
