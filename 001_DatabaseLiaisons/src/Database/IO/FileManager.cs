@@ -67,6 +67,8 @@ namespace Database.IO
 
             m_progress = progress;
             HandleOpenRequest(in_filename, overwriteExistingFile, shareWithPlayback);
+            m_bSkeletonDone = false;
+            m_Status = STATUS.OPENING;
 
             // kick off IOThread to download SKELETON request
             m_OpenThread = new Thread(GetSkeletonThread);
@@ -91,6 +93,8 @@ namespace Database.IO
 
             m_progress = progress;
             HandleOpenAgainstRequest(in_filename, otherFileHeader, shareWithPlayback);
+            m_bSkeletonDone = false;
+            m_Status = STATUS.OPENING;
 
             // kick off IOThread to download SKELETON request
             m_OpenThread = new Thread(GetSkeletonThread);
