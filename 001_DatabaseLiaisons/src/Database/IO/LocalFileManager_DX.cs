@@ -425,6 +425,9 @@ namespace Database.IO
                 m_fs.Close( );
 
                 m_fs = File.Open( m_fs.Name, FileMode.Open, FileAccess.ReadWrite );
+
+                // Puts append where the loaded index began; CompleteFile rewrites the index after them.
+                m_CurrentDataWritePos = m_fileHeader.offset_to_index;
             }
 
             return true;
