@@ -145,6 +145,10 @@ namespace Database.IO
         {
             // The state block manager and ID lists are left in place, so calls after close that
             // reach m_ff fail with a null reference instead of a managed exception.
+            if (m_ff != null)
+            {
+                m_ff.Dispose();
+            }
             m_ff = null;
         }
 
