@@ -155,13 +155,17 @@ namespace Database.IO
             {
               if ( ex.GetErrCodeType() == GT.MANAGED_RETURN.GT_FEATURE_UNSUPPORTED )
               {
-                // An unsupported-feature error ends the worker thread for good. Later requests are
-                // queued but never processed.
-                break;
+                // An unsupported-feature error drops that request; later requests are still
+                // processed.
+                completed = true;
+                currentRequest.Cancel();
               }
-              // Any other ManagedException is reported, and the request stays at the head to be
-              // retried.
-              GlobalExceptionCatcher.Instance.Catch( ex );
+              else
+              {
+                // Any other ManagedException is reported, and the request stays at the head to be
+                // retried.
+                GlobalExceptionCatcher.Instance.Catch( ex );
+              }
             }
 
           }
