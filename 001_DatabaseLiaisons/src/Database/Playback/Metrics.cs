@@ -205,7 +205,7 @@ namespace Database.Playback
             // Early samples are inserted several times so they carry weight in a half-full array.
             // For example, with 8 cells the second sample goes in 4 times and the third 2 times;
             // from the fourth on it goes in once.
-            int step = m_samples.Length >> m_count;
+            int step = (m_count < 32) ? (m_samples.Length >> m_count) : 0;
             if (step == 0)
                 step = 1;
 
