@@ -144,16 +144,23 @@ namespace Database
             RenderTargetIdGroup extant = null;
             foreach (DBCommon.ID member in members)
             {
-                if (m_masterIdToGroupMap.ContainsKey(member))
+                RenderTargetIdGroup other;
+                if (m_masterIdToGroupMap.TryGetValue(member, out other))
                 {
-                    extant = m_masterIdToGroupMap[member];
-                    break;
+                    if (extant == null)
+                        extant = other;
+                    else if (other != extant)
+                    {
+                        foreach (DBCommon.ID otherMember in other.GetMembers())
+                            extant.TrivialAdd(otherMember);
+                        m_groups.Remove(other);
+                    }
                 }
             }
 
             // When a member already belongs to a group, the new members are merged into that group
-            // and the newly built group is dropped. Only the first group found is used, so two
-            // existing groups are never joined.
+            // and the newly built group is dropped. Other existing groups that share members are
+            // joined into the first group found.
             if (extant != null)
             {
                 foreach (DBCommon.ID member in members)
@@ -322,6 +329,8 @@ namespace Database
                 stateElement = allErgStateBlocks[ergIdx];
 
                 rtregion = GetErgRT(ergElement.Id);
+                if (rtregion < 0)
+                    continue;
 
                 List<DBCommon.ID> currentFramebuffers = stateElement.MyLiaison.GetRenderTargetIds();
                 List<DBCommon.ID> currentInputs = stateElement.MyLiaison.GetTextureIds();
@@ -363,6 +372,8 @@ namespace Database
                     {
                         // this one is worth tallying up
                         int rtreg = GetErgRT(erg.Id);
+                        if (rtreg < 0)
+                            continue;
                         RTFoundInputTextures[rtreg].Add((DBCommon.ID)inputRef);
                         RTFoundOutputTextures[rtreg].Add((DBCommon.ID)outputRef);
                     }
@@ -378,6 +389,19 @@ namespace Database
             }
 
             RTIDGOrganizer groupBuilder = new RTIDGOrganizer();
+
+            // Map every ID first so that all merges are done before the sets below take group
+            // references.
+            for (int rtpre = 0; rtpre < nRTRegions; rtpre++)
+            {
+                if (m_stopCalculatingRightNow)
+                    return;
+
+                foreach (DBCommon.ID inId in RTFoundInputTextures[rtpre])
+                    groupBuilder.MapId(inId);
+                foreach (DBCommon.ID outId in RTFoundOutputTextures[rtpre])
+                    groupBuilder.MapId(outId);
+            }
 
             HashSet<RenderTargetIdGroup>[] fbUsageSets = new HashSet<RenderTargetIdGroup>[nRTRegions];
             HashSet<RenderTargetIdGroup>[] fbProducedSets = new HashSet<RenderTargetIdGroup>[nRTRegions];
