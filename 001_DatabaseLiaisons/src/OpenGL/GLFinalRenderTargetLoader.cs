@@ -9,8 +9,8 @@ namespace Database.Liaisons.OpenGL
         private StateBlockMgrGL m_sbm;
 
         /// <summary>
-        /// The base constructor has already called GetFinalRenderTargetResourceID before m_sbm is
-        /// set. This check runs only after that call.
+        /// The base constructor calls GetFinalRenderTargetResourceID before m_sbm is set; that call
+        /// does nothing, and the lookup runs once m_sbm is set.
         /// </summary>
         public GLFinalRenderTargetLoader(StateBlockMgrGL sbm, FinalRenderTargetLoaderCallback loadCompleteCallback)
             : base(loadCompleteCallback)
@@ -21,10 +21,16 @@ namespace Database.Liaisons.OpenGL
             }
 
             m_sbm = sbm;
+            GetFinalRenderTargetResourceID();
         }
 
         protected override void GetFinalRenderTargetResourceID()
         {
+            if (null == m_sbm)
+            {
+                return;
+            }
+
             ID renderTargetResourceId = m_sbm.GetFinalFramebufferId();
             this.GotTheRenderTargetId(renderTargetResourceId);
         }
