@@ -95,7 +95,7 @@ namespace Database.Liaisons.OpenGL
             bool bCompileSuccess = FrameDB.MrsCutie.BuildShadersOnTargetAndReplaceForErgs(
                                                                                              ergs,
                                                                                              source, 
-                                                                                             (uint) m_stage, 
+                                                                                             m_shaderType, 
                                                                                              out medicsOutput);
             if (!bCompileSuccess)
             {
@@ -123,10 +123,10 @@ namespace Database.Liaisons.OpenGL
             Elements.Resource newShaderSourceResource = FrameDB.MrsCutie.CreateNewResource(2, 0, false);
 
             ShaderState shaderInfo = new ShaderState();
-            // The replacement is marked as not compiled, and the pipeline stage is used as the
-            // shader type.
+            // The replacement is marked as not compiled, and the original shader's type is used as
+            // the shader type.
             shaderInfo.bIsCompiled = 0;
-            shaderInfo.shaderType = (uint)m_stage;
+            shaderInfo.shaderType = m_shaderType;
             shaderInfo.shaderSourceResourceId = (uint)newShaderSourceBlob.Id;
 
 
