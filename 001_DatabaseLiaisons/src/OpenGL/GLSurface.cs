@@ -61,6 +61,43 @@ namespace Database.Liaisons.OpenGL
                 return new byte[0];
         }
 
+        private uint MinBytesPerPixel()
+        {
+            switch ((GL_ENUMS)m_type)
+            {
+                case GL_ENUMS.GPAGL_UNSIGNED_SHORT_4_4_4_4:
+                case GL_ENUMS.GPAGL_UNSIGNED_SHORT_5_5_5_1:
+                case GL_ENUMS.GPAGL_UNSIGNED_SHORT_5_6_5:
+                    return 2;
+            }
+            uint components;
+            switch ((GL_ENUMS)m_format)
+            {
+                case GL_ENUMS.GPAGL_RGBA:
+                case GL_ENUMS.GPAGL_BGRA:
+                    components = 4;
+                    break;
+                case GL_ENUMS.GPAGL_RGB:
+                    components = 3;
+                    break;
+                case GL_ENUMS.GPAGL_LUMINANCE_ALPHA:
+                    components = 2;
+                    break;
+                default:
+                    components = 1;
+                    break;
+            }
+            switch ((GL_ENUMS)m_type)
+            {
+                case GL_ENUMS.GPAGL_FLOAT:
+                    return components * 4;
+                case GL_ENUMS.GPAGL_HALF_FLOAT_OES:
+                    return components * 2;
+                default:
+                    return components;
+            }
+        }
+
         /// <summary>
         /// Always returns a bitmap of m_width x m_height. When the data cannot be converted, it
         /// holds a notice image instead of texture content.
@@ -144,9 +181,9 @@ namespace Database.Liaisons.OpenGL
                 uint pitch = (uint)m_data.Length / (uint)m_height;
 
                 // Compressed data needs fewer bytes per row than the width, so the size check
-                // applies only to uncompressed formats. For example, 8192 bytes at 64x32 gives a
-                // pitch of 256, which is at least 64 and passes.
-                if (m_compressedFormat || pitch >= m_width)
+                // applies only to uncompressed formats. For example, 8192 bytes at 64x32 RGBA gives a
+                // pitch of 256, which is at least 64 pixels of 4 bytes and passes.
+                if (m_compressedFormat || pitch >= (uint)m_width * MinBytesPerPixel())
                 {
 
                     // The native converters write pixels straight into Scan0. Those writes must
@@ -199,7 +236,7 @@ namespace Database.Liaisons.OpenGL
                 }
                 else
                 {
-                    // The data holds fewer bytes per row than the width, so conversion is skipped
+                    // The data holds fewer bytes per row than the width needs, so conversion is skipped
                     // and a notice is drawn instead.
                     System.Drawing.Graphics gf = System.Drawing.Graphics.FromImage(bitmap);
                     gf.FillRectangle(System.Drawing.Brushes.DarkBlue, rect);
