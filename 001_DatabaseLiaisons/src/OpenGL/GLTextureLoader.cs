@@ -124,7 +124,7 @@ namespace Database.Liaisons.OpenGL
                 uint faceIndex = GetTargetIndex((GL_ENUMS)gLResource.m_GLTextureResource[mipCounter].TextureTarget);
 
                 //sound of the liaison
-                if (gLData != null)
+                if (gLData != null && faceIndex < m_bitmaps.Length)
                 {
                     gLData.SetIndex(mipCounter);
                     // context will be null since we won't be doing a swizzle, we'll just be decompressing.
@@ -135,7 +135,7 @@ namespace Database.Liaisons.OpenGL
                 }
                 else
                 {
-                    // we got a non-matching liaison, could be crippled
+                    // we got a non-matching liaison or an entry with no face target, could be crippled
                     success = false;
                     // A single non-GL data block abandons the whole texture. Bitmaps already
                     // placed are never announced.
