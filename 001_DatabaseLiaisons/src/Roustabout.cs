@@ -828,13 +828,12 @@ namespace Database.Liaisons
 
             public void AddData(int value)
             {
-                for (int shifty = 0; (value != 0) || (shifty == 0); value >>= s_bitsPerPass, shifty++)
+                for (int shifty = 0; (value != 0) || (shifty == 0); value = (int)((uint)value >> s_bitsPerPass), shifty++)
                 {
                     // Reads the value two bits at a time from the low end, and each pair picks
                     // which state slot to mix. The loop runs at least once so that zero still
-                    // changes the state. For a negative value the arithmetic shift keeps filling
-                    // with sign bits, so the value never reaches zero and the loop only ends once
-                    // the shift count itself wraps, which takes many passes.
+                    // changes the state. The shift is done on the unsigned value, so zeros fill
+                    // from the top and a negative value also reaches zero.
                     int nibble = value & s_mask;
                     int i1 = nibble;
                     int i2 = (nibble + 1) & s_mask;
