@@ -91,6 +91,10 @@ namespace ThreeD
                 Quaternion quat = new ThreeD.Quaternion(ux2, angle);
                 matPureRotation = Matrix.FromQuaternion(quat);
             }
+            else if (dotProductCos < 0.0f)
+            {
+                matPureRotation = Matrix.FromQuaternion(new ThreeD.Quaternion(new Vector(0, 1, 0), (float)Math.PI));
+            }
             else
             {
                 matPureRotation = new Matrix();
