@@ -323,11 +323,11 @@ namespace ThreeD
             shaderVersion = "4_0";
             SlimDX.Direct3D11.FeatureLevel feature_level;
 
-                 if (level <= 9.1) feature_level = SlimDX.Direct3D11.FeatureLevel.Level_9_1;
-            else if (level <= 9.2) feature_level = SlimDX.Direct3D11.FeatureLevel.Level_9_2;
-            else if (level <= 9.3) feature_level = SlimDX.Direct3D11.FeatureLevel.Level_9_3;
-            else if (level <= 10.0) feature_level = SlimDX.Direct3D11.FeatureLevel.Level_10_0;
-            else if (level <= 10.1) feature_level = SlimDX.Direct3D11.FeatureLevel.Level_10_1;
+                 if (level <= 9.1f) feature_level = SlimDX.Direct3D11.FeatureLevel.Level_9_1;
+            else if (level <= 9.2f) feature_level = SlimDX.Direct3D11.FeatureLevel.Level_9_2;
+            else if (level <= 9.3f) feature_level = SlimDX.Direct3D11.FeatureLevel.Level_9_3;
+            else if (level <= 10.0f) feature_level = SlimDX.Direct3D11.FeatureLevel.Level_10_0;
+            else if (level <= 10.1f) feature_level = SlimDX.Direct3D11.FeatureLevel.Level_10_1;
             else
             {
 		shaderVersion = "5_0";
@@ -397,8 +397,10 @@ namespace ThreeD
                 if (m_alreadyCleanedUp) return;
 
                 bool initialized = m_renderTarget11 != null;
+                if (initialized && (Width == 0 || Height == 0)) return;
                 if (initialized)
                 {
+                    m_3dDevice.Device.ImmediateContext.OutputMerger.SetTargets(null, (RenderTargetView)null);
                     // All references to the back buffer must be released before ResizeBuffers, or
                     // the resize fails.
                     m_renderTarget11.Dispose();
@@ -450,7 +452,10 @@ namespace ThreeD
                 description.SampleDescription = new SampleDescription(1, 0);
 
                 using (Texture2D target = new Texture2D(m_3dDevice.Device, description)) {
-                   m_3dDevice.Device.ImmediateContext.ResolveSubresource(backBuffer, 0, target, 0, description.Format);
+                   if (backBuffer.Description.SampleDescription.Count > 1)
+                       m_3dDevice.Device.ImmediateContext.ResolveSubresource(backBuffer, 0, target, 0, description.Format);
+                   else
+                       m_3dDevice.Device.ImmediateContext.CopyResource(backBuffer, target);
 
                    ImageFileFormat fileFormat;
                    if (format == System.Drawing.Imaging.ImageFormat.Bmp) fileFormat = ImageFileFormat.Bmp;
