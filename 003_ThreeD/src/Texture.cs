@@ -212,6 +212,7 @@ namespace ThreeD
 
             // Figure out how many bytes each texel is so we know how to pitch our texture
             float bytesPerTexel = GetBytesPerPixel(desc.Format);
+            bool blockCompressed = IsBlockCompressed(desc.Format);
 
             List<DataRectangle> rects = new List<DataRectangle>(desc2D.ArraySize * numMipMaps);
             List<DataStream> datastreams = new List<DataStream>();
@@ -246,7 +247,9 @@ namespace ThreeD
                     for (int j = 0; j < numMipMaps; ++j)
                     {
                         // Create a DataStream that contains this texture (array index i, mip level j)
-                        int rowPitch = (int)(bytesPerTexel * width * height);
+                        int rowPitch = blockCompressed
+                            ? (int)(bytesPerTexel * 16) * ((width + 3) / 4) * ((height + 3) / 4)
+                            : (int)(bytesPerTexel * width * height);
 
                         // Despite the name, this is the whole mip surface: e.g. 64x64 at 4 bytes
                         // is 16384 bytes, and BC1 at 0.5 bytes is 2048.
@@ -255,9 +258,13 @@ namespace ThreeD
 
                         // Get one-dimensional row length
                         int pitchWidth = 0;
-                        // Below one byte per texel the pitch falls back to width, e.g. 64 for a
-                        // 64-wide BC1 level, rather than half of it.
-                        if (bytesPerTexel < 1)
+                        // Block-compressed formats are pitched by rows of 4x4 blocks; otherwise,
+                        // below one byte per texel the pitch falls back to width.
+                        if (blockCompressed)
+                        {
+                            pitchWidth = (int)(bytesPerTexel * 16) * ((width + 3) / 4);
+                        }
+                        else if (bytesPerTexel < 1)
                         {
                             pitchWidth = width;
                         }
@@ -520,9 +527,9 @@ namespace ThreeD
                         ElementCount = descBuffer.SRVNumElements,
                         Flags = (ShaderResourceViewExtendedBufferFlags)descBuffer.SRVFlags
                     };
-                    // The same fallback to R8_UInt as the plain buffer constructor when no format
-                    // is given.
-                    if (desc2.Format == Format.Unknown) desc2.Format = Format.R8_UInt;
+                    // When no format is given, raw views take the 32-bit typeless format they need;
+                    // other views fall back to R8_UInt as the plain buffer constructor does.
+                    if (desc2.Format == Format.Unknown) desc2.Format = (desc2.Flags & ShaderResourceViewExtendedBufferFlags.RawData) != 0 ? Format.R32_Typeless : Format.R8_UInt;
                     m_resource = new ShaderResourceView(device, buffer, desc2);
                 }
             }
@@ -695,6 +702,15 @@ namespace ThreeD
             }
 
             return bytesPerTexel;
+        }
+
+        /// <summary>
+        /// Returns true if the format is stored in 4x4 compressed blocks
+        /// </summary>
+        private static bool IsBlockCompressed(Format format)
+        {
+            return (format >= Format.BC1_Typeless && format <= Format.BC5_SNorm) ||
+                (format >= Format.BC6_Typeless && format <= Format.BC7_UNorm_SRGB);
         }
 
         /// <summary>
