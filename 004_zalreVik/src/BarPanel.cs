@@ -705,6 +705,9 @@ namespace zalreVik
 				m_unselectedBrushes.Clear();
 			if (m_selectedBrushes != null)
 				m_selectedBrushes.Clear();
+			if (m_partialSelectedBrushes != null)
+				m_partialSelectedBrushes.Clear();
+			m_barTypes = null;
 		}
 
 		public void SetRegions(List<GraphRegion> regions)
@@ -1489,34 +1492,37 @@ namespace zalreVik
 				if (ret.bHit)
 				{
 					float lastBorder = 0.0f;
-					// We can ignore the bottom-most data value, as it is calculated from the segment
-					// total time, minus the other pieces of data
-					for (int ii = m_ySeries.Count - 1; ii > 0; --ii)
+					float upperTotal = 0.0f;
+					// The bottom-most data value is the segment total, so its drawn part is the
+					// total minus the other pieces of data.
+					for (int ii = 1; ii < m_ySeries.Count; ++ii)
 					{
 						if (ret.index >= m_ySeries[ii].Count)
 						{
 							ret.bHit = false;
 							return ret;
 						}
+						var upperValue = m_ySeries[ii].GetDataPoint(ret.index).dataValue;
+						if (upperValue > 0f)
+							upperTotal += upperValue;
+					}
+					// Measured from the baseline, the stack is the bottom remainder, then levels
+					// 1 upward, matching the drawn order.
+					var bottomValue = m_ySeries[0].GetDataPoint(ret.index).dataValue;
+					if (bottomValue < 0f)
+						bottomValue = 0f;
+					if (bottomValue > upperTotal)
+						lastBorder = (bottomValue - upperTotal) * m_scaley * m_zoomy;
+					ret.bHit = pixY <= lastBorder;
+					for (int ii = 1; ii < m_ySeries.Count && !ret.bHit; ++ii)
+					{
 						var dataValue = m_ySeries[ii].GetDataPoint(ret.index).dataValue;
 						if (dataValue < 0f)
 							dataValue = 0f;
 						lastBorder += dataValue * m_scaley * m_zoomy;
 						ret.bHit = pixY <= lastBorder;
 						if (ret.bHit)
-						{
 							ret.level = ii;
-							break;
-						}
-					}
-					// No upper level was hit, so the bottom level is tested against its full
-					// value, measured from the baseline.
-					if (ret.level == 0 && m_ySeries.Count > 0)
-					{
-						var dataValue = m_ySeries[0].GetDataPoint(ret.index).dataValue;
-						if (dataValue < 0f)
-							dataValue = 0f;
-						ret.bHit = pixY <= dataValue * m_scaley * m_zoomy;
 					}
 				}
 
