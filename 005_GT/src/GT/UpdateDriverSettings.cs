@@ -5,10 +5,15 @@ namespace GT
     public class UpdateDriverSettings
     {
         /// <summary>
-        /// No constructor calls Reset, so a new instance starts false, unlike the other settings
-        /// classes which start true.
+        /// The constructor calls Reset, so a new instance starts true, like the other settings
+        /// classes.
         /// </summary>
         private bool m_updateDriverDialog;
+
+        public UpdateDriverSettings()
+        {
+            Reset();
+        }
 
         public void Reset()
         {
