@@ -230,9 +230,11 @@ namespace ProgressDial
 			DoInvoke(delegate()
 			{
 				// Setting DialogResult closes the form only while it is shown modally; since Show
-				// uses the modeless base.Show, this goes through FormClosing, which also sets the
-				// canceled flag.
+				// uses the modeless base.Show, Close is called as well, which goes through
+				// FormClosing, which also sets the canceled flag.
 				DialogResult = DialogResult.OK;
+				m_parent.Enabled = true;
+				Close();
 			});
 		}
 		#endregion
@@ -292,7 +294,7 @@ namespace ProgressDial
             // 
             // statusLabel
             // 
-            this.statusLabel.Location = new System.Drawing.Point(15, 12);
+            this.statusLabel.Location = new System.Drawing.Point(15, 22);
             this.statusLabel.Name = "statusLabel";
             this.statusLabel.Size = new System.Drawing.Size(347, 35);
             this.statusLabel.TabIndex = 3;
