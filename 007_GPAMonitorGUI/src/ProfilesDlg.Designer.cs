@@ -54,8 +54,7 @@ namespace GPAMonitorGUI
                 if (prof.allHUDGroupName != "")
                     colon = ";";
                 prof.allHUDGroupName += colon + newGroupName;
-                colon = "";
-                if (prof.allHUDMetricsInAllGroups != "")
+                if (colon != "")
                     colon = ":";
                 prof.allHUDMetricsInAllGroups += colon + GetMetricsListFromDialog();
                 prof.activeHUDGroup = newGroupName;
