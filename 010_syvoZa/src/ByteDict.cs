@@ -421,6 +421,7 @@ namespace syvoZa {
             if (n.isLeaf) {
                 n.getkey(0, ref key);
                 n.getval(0, ref val);
+                doneWithNode(n);
             } else {
                 privateMin(ref key, n.childIndex(-1), ref val, n.myIndex);
                 doneWithNode(n);
@@ -436,6 +437,7 @@ namespace syvoZa {
             if (n.isLeaf) {
                 n.getkey(count, ref key);
                 n.getval(count, ref val);
+                doneWithNode(n);
             } else {
                 privateMax(ref key, n.childIndex(count), ref val, n.myIndex);
                 doneWithNode(n);
