@@ -130,9 +130,11 @@ namespace syvoZa {
             }
         }
         public bool TableExists(string name) {
+            name = storedName(name);
             lock (m_stream) { return m_tableName.Contains(name); }
         }
         public void GetTableRootBlock(string name, ref byte[] headerData, out int rootBlockNum) {
+            name = storedName(name);
             lock (m_stream) {
                 // Returns the stored root and header of an existing table; otherwise registers the
                 // name with a new root block and the caller's headerData.
@@ -156,6 +158,7 @@ namespace syvoZa {
             }
         }
         public void SetHeaderData(string name, byte[] headerData, int rootBlockNum) {
+            name = storedName(name);
             lock (m_stream)
             {
                 if (m_tableName.Contains(name))
@@ -217,6 +220,17 @@ namespace syvoZa {
 
         public static void BreakError() {
 			throw new InvalidOperationException();
+        }
+
+        /// <summary>
+        /// Returns the name as it reads back from the header after add2buf and buf2var.
+        /// </summary>
+        private static string storedName(string name) {
+            var bytes = Encoding.UTF8.GetBytes(name);
+            int max = Math.Min(bytes.Length, TABLE_NAME_LENGTH);
+            int i = 0;
+            for (; i < max && bytes[i] != 0; i++);
+            return Encoding.UTF8.GetString(bytes, 0, i);
         }
 
         /// <summary>
