@@ -279,12 +279,12 @@ namespace PlatformAnalyzer
                 {
                     closeToolStripMenuItem.Enabled = true;
 
-                    m_OpenFileList.Add(in_Filename);
+                    m_OpenFileList.Add(m_PA.DocumentManager.CurrentDocument.Name);
                     UpdateTitle();
 
-                    // The recent entry uses the name PaRoot gives the new document, which can
-                    // differ from the string passed in.
-                    AddToRecentFiles(m_PA.DocumentManager.CurrentDocument.Name);
+                    // The recent entry uses the path that was loaded, so it can be opened again
+                    // from the menu.
+                    AddToRecentFiles(in_Filename);
                 }
                 closeToolStripMenuItem.Enabled = true;
             }
