@@ -51,7 +51,7 @@ namespace PlatformAnalyzer
                     m_MessageCount++;
                 }
 
-                if (m_MessageCount == SHUTDOWN_MESSAGE_COUNT)
+                if (m.Msg == WM_PAINT && m_MessageCount == SHUTDOWN_MESSAGE_COUNT)
                 {
                     Program.mainForm.SmokeTestCloseFile();
                     return false;
