@@ -385,12 +385,12 @@ namespace PaCore.Common
 			{
 				// A listener matches when its pattern is a case-insensitive substring of the
 				// setting name, so "Color" matches "TrackColor".
-				functionList = from pair in ms_Listeners.Cast<KeyValuePair<String, Listeners> >()
+				functionList = ( from pair in ms_Listeners.Cast<KeyValuePair<String, Listeners> >()
 							   where pattern.ToLower().Contains( pair.Key.ToLower() )
-							   select pair.Value;
+							   select pair.Value ).ToList();
 			}
-			// The query is deferred, so the dictionary is actually enumerated here, outside the
-			// lock, while the callbacks run.
+			// The matches were copied inside the lock, so the callbacks run here on that copy,
+			// outside the lock.
 			foreach( var func in functionList )
 			{
 				func( pattern, data );
