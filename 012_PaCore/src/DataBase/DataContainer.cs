@@ -165,14 +165,14 @@ namespace PaCore.DataBase
 	public class SubsampleRowCompareDuration : IComparer<SubsampleRow>
 	{
 		/// <summary>
-		/// Sorts by duration, longest first. A zero-length row A always sorts after B, even when B
-		/// is also zero length.
+		/// Sorts by duration, longest first. A zero-length row A sorts after a B of nonzero length;
+		/// two zero-length rows compare equal.
 		/// </summary>
 		public Int32 Compare( SubsampleRow in_RowA, SubsampleRow in_RowB )
 		{
 			double durA = in_RowA.EndTime - in_RowA.StartTime;
 			double durB = in_RowB.EndTime - in_RowB.StartTime;
-			if( durA == 0 )
+			if( durA == 0 && durB != 0 )
 			{
 				return 1;
 			}
