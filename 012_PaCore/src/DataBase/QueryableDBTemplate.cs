@@ -554,7 +554,9 @@ namespace PaCore.DataBase
                         //value that we get back that tells us the wall time
                         data_DETAIL_OBJECT foundVal;
                         //while we can keep going
-                        while (!Cancelled && dstIt.GetCurrentMovePrev(out foundKey, out foundVal))
+                        //depth of the nearest ancestor found so far
+                        int ancestorDepth = iter_key.SUBTASK_DEPTH;
+                        while (!Cancelled && ancestorDepth > 0 && dstIt.GetCurrentMovePrev(out foundKey, out foundVal))
                         {
                             //if this is not the object type we wanted
                             //or if it's not the same track
@@ -567,13 +569,12 @@ namespace PaCore.DataBase
                                 break;
                             }
 
-                            //otherwise put it in the new tree so the GUI can show it.
-                            in_TreeOp(dst_Tree, foundKey, foundVal);
-
-                            //stop once the found task is not above this one in the stack
-                            if (foundKey.SUBTASK_DEPTH >= iter_key.SUBTASK_DEPTH)
+                            //only a task shallower than the nearest ancestor so far is the next ancestor
+                            if (foundKey.SUBTASK_DEPTH < ancestorDepth)
                             {
-                                break;
+                                //put it in the new tree so the GUI can show it.
+                                in_TreeOp(dst_Tree, foundKey, foundVal);
+                                ancestorDepth = foundKey.SUBTASK_DEPTH;
                             }
                         }
                     }
@@ -1083,9 +1084,9 @@ namespace PaCore.DataBase
 
                 while (relationKey.LHS_PARSE_ID == value.PARSE_ID)
                 {
-                    // Removal follows RelTaskGroupChildren relations, and each child reached that
+                    // Removal follows RelTaskGroupTaskGroup relations, and each child reached that
                     // way is removed recursively before the group itself is deleted.
-                    if ((byte)RelationType.RelTaskGroupChildren == relationValue.RELATION_TYPE)
+                    if ((byte)RelationType.RelTaskGroupTaskGroup == relationValue.RELATION_TYPE)
                     {
                         key_DETAIL_OBJECT passKey;
                         data_DETAIL_OBJECT passVal;
@@ -1123,9 +1124,9 @@ namespace PaCore.DataBase
 
         public virtual IStringHandle FindStringHandle(string s, params object[] values)
         {
-            // The format string is expanded with the given values before the lookup. A plain name
-            // with braces in it would be read as a format string.
-            string find_this = string.Format(s, values);
+            // The format string is expanded with the given values before the lookup. Without
+            // values the string is used as given.
+            string find_this = (values == null || values.Length == 0) ? s : string.Format(s, values);
             var local_sh = new key_STRING_HANDLE();
             // Names starting with "CPU Frame " or "GPU Frame " are never looked up, so
             // FindStringHandle always returns null for them and name queries for such frames find
@@ -1159,7 +1160,7 @@ namespace PaCore.DataBase
         /// </summary>
         public virtual IStringHandle GetStringHandle(string s, params object[] values)
         {
-            string local_string = string.Format(s, values);
+            string local_string = (values == null || values.Length == 0) ? s : string.Format(s, values);
             return new StringHandleImpl(this, local_string);
         }
         #endregion
@@ -1329,7 +1330,8 @@ namespace PaCore.DataBase
                         // text of that handle.
                         case DbParameterEncoding.ParamTypeStringHandle:
                             key_STRING_HANDLE local_sh = new key_STRING_HANDLE(metadataVal.PARAMETER_VALUE);
-                            item.Value = FindStringHandle(local_sh).ToString();
+                            IStringHandle found_sh = FindStringHandle(local_sh);
+                            item.Value = found_sh == null ? "" : found_sh.ToString();
                             break;
                         // Unknown encodings are shown as an empty string, so the item still
                         // appears in the list.
