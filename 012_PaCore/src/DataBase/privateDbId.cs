@@ -214,6 +214,10 @@ namespace PaCore.DataBase
             {
                 return (m_queryId.ELEMENT_NUM.CompareTo(other.m_queryId.ELEMENT_NUM));
             }
+            if (null != other)
+            {
+                return (m_queryId.BLOCK_INDEX.CompareTo(other.m_queryId.BLOCK_INDEX));
+            }
             return (1);
         }
 
