@@ -149,6 +149,7 @@ namespace PaCore.PaRoot.Dialogs
             // DialogResult.Cancel.
             if (in_Cancelled)
             {
+                m_Cancelled = true;
                 DialogResult = DialogResult.Cancel;
                 m_Task.Cancel();
             }
@@ -171,6 +172,7 @@ namespace PaCore.PaRoot.Dialogs
 
         public void FileVersionError(string in_ErrorMsg)
         {
+            m_Cancelled = true;
             DialogResult = DialogResult.Cancel;
             m_Task.Cancel();
             if (PaRoot.IsSmokeTest == false)
