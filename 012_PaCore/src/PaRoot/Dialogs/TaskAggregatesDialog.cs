@@ -109,7 +109,8 @@ namespace PaCore.PaRoot.Dialogs
                 // same name set comes back.
                 foreach (int index in this.m_CheckedTaskIndices)
                 {
-                    this.listBoxTaskName.SetItemChecked(index, true);
+                    if (index < this.listBoxTaskName.Items.Count)
+                        this.listBoxTaskName.SetItemChecked(index, true);
                 }
             }
         }
