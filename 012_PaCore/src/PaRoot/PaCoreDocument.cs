@@ -64,10 +64,10 @@ namespace PaCore.PaRoot
         {
             bool result = true;
             string extension = Path.GetExtension(m_Filename);
-            // Extension checks are case-sensitive, so a file named with upper-case extension
-            // matches neither branch and no database is opened.
-            bool tracefile = extension.Equals(".gpa_trace");
-            bool tracedbfile = extension.Equals(".gpa_trace_db");
+            // Extension checks ignore case. A file with any other extension matches neither
+            // branch, so no database is opened and the caller reports it as not a trace file.
+            bool tracefile = extension.Equals(".gpa_trace", StringComparison.OrdinalIgnoreCase);
+            bool tracedbfile = extension.Equals(".gpa_trace_db", StringComparison.OrdinalIgnoreCase);
 
             m_Logger = PaCore.Logging.LoggingEngine.Singleton.CreateLoggingContext(Path.GetFileNameWithoutExtension(m_Filename));
             m_Logger.Message("Loading file {0}", m_Filename);
