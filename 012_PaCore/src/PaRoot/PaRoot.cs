@@ -294,8 +294,8 @@ namespace PaCore.PaRoot
 
         public void RemoveDocument()
         {
-            // Re-read from the manager because RemoveWindowsMenuItem matches the menu entry by the
-            // name of m_CurrentDocument. That must be the document about to be destroyed.
+            // Re-read from the manager because RemoveWindowsMenuItem matches the menu entry by
+            // m_CurrentDocument. That must be the document about to be destroyed.
             m_CurrentDocument = m_PaCoreDocumentManager.CurrentDocument;
             RemoveWindowsMenuItem();
 
@@ -634,8 +634,8 @@ namespace PaCore.PaRoot
             {
                 ToolStripMenuItem menuItem = (ToolStripMenuItem)windowItems[item];
 
-                // Removes only the first entry whose name equals the current document's name.
-                if (menuItem.Name == m_CurrentDocument.Name)
+                // Removes only the entry whose Tag holds the current document.
+                if (m_CurrentDocument.Equals(menuItem.Tag))
                 {
                     windowItems.RemoveAt(item);
 
