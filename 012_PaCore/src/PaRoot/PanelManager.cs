@@ -210,10 +210,8 @@ namespace PaCore.PaRoot
             // if task group bar is being closed remove setting so it won't open on restart
             foreach (PAPanel panel in m_Panels)
             {
-                // This matches whenever any panel's view is a BarChartPanel, not only when the
-                // clicked pane is the chart, so clicking a button on any pane clears the
-                // show-chart setting.
-                if ((panel.View is BarChartPanel))
+                // This matches only when the clicked pane is the one holding the BarChartPanel.
+                if ((panel.View is BarChartPanel) && e.Pane.Key == panel.Key)
                 {
                     SettingsManager.Singleton.Set<bool>(PaRoot.AssemblyQualifiedName + PaRoot.ShowTaskGroupChart, false);
                     break;
