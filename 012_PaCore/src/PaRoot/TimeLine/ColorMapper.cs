@@ -192,6 +192,7 @@ namespace PaCore.PaRoot.TimeLine
                 if (mPalette.Length == 0) {
                     mPalette = new Color[] { Color.Gray };
                 }
+                mPaletteIndex = mPaletteIndex % mPalette.Length;
             }
         }
 
