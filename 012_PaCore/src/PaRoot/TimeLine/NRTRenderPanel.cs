@@ -120,9 +120,9 @@ namespace PaCore.PaRoot.TimeLine
             int windowEndPosition = Timeline.ConvertTimeStampToX(WindowEndTS);
             int start = Timeline.ConvertTimeStampToX(Timeline.SelectionRect.MouseDown.m_Time);
             int currentMousePos = Timeline.ConvertTimeStampToX(Timeline.SelectionRect.MouseDrag.m_Time);
-            int StartpositionX = Convert.ToInt32(windowEndPosition * Timeline.SelectionRect.MouseDown.m_Time / WindowEndTS);
+            int StartpositionX = start;
             int StartpositionY = PointToClient(Timeline.SelectionRect.MouseDown.m_Point).Y;
-            int endpositionX = Convert.ToInt32(windowEndPosition * Timeline.SelectionRect.MouseDrag.m_Time / WindowEndTS);
+            int endpositionX = currentMousePos;
             int endpositionY = PointToClient(Timeline.SelectionRect.MouseDrag.m_Point).Y;
             Timeline.SelectionRect.ComputeSelectionRect(new Point(StartpositionX, StartpositionY), new Point(endpositionX, endpositionY));
 
@@ -196,7 +196,7 @@ namespace PaCore.PaRoot.TimeLine
                         int currentPos = (topPosY - 5) / 15;
                         if (SelectableRenderPanel.s_IntersectSelection)
                         {
-                            m_MinDepthSelected = currentPos;
+                            m_MinDepthSelected = Math.Max(currentPos, 0);
                         }
                         else
                         {
