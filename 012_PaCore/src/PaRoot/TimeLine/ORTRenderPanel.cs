@@ -123,10 +123,10 @@ namespace PaCore.PaRoot.TimeLine
             int iXMouseDrag = this.Timeline.ConvertTimeStampToX(Timeline.SelectionRect.MouseDrag.m_Time);
 
             //Get abscissas in appropriate values for positions based on relative positions to Timeline start.
-            int convMouseDownX = Convert.ToInt32(nWidth * (Timeline.SelectionRect.MouseDown.m_Time) / endTimestamp);
+            int convMouseDownX = iXMouseDown;
             int convMouseDownY = this.PointToClient(Timeline.SelectionRect.MouseDown.m_Point).Y;
 
-            int convMouseDragX = Convert.ToInt32(nWidth * (Timeline.SelectionRect.MouseDrag.m_Time) / endTimestamp);
+            int convMouseDragX = iXMouseDrag;
             int convMouseDragY = this.PointToClient(Timeline.SelectionRect.MouseDrag.m_Point).Y;
 
             Timeline.SelectionRect.ComputeSelectionRect(new Point(convMouseDownX, convMouseDownY), new Point(convMouseDragX, convMouseDragY));
