@@ -516,7 +516,7 @@ namespace PaCore.PaRoot.TimeLine
             double startTime, endTime;
             if (m_Parent.Timeline.SelectionExists(out startTime, out endTime))
             {
-                HashSet<PaObjectType> acceptedTypes = new HashSet<PaObjectType> { PaObjectType.Task, PaObjectType.Marker, PaObjectType.TaskGroup, PaObjectType.QueueTask, PaObjectType.Frame, PaObjectType.Event };
+                HashSet<PaObjectType> acceptedTypes = new HashSet<PaObjectType> { PaObjectType.Task, PaObjectType.TaskGroup, PaObjectType.QueueTask, PaObjectType.Frame, PaObjectType.Event };
                 if (s_ShowMarkers) acceptedTypes.Add(PaObjectType.Marker);
 
                 //Update every track with a SelectionItem/TaskRenderPanel with all the items that are between the Start and End times
@@ -539,7 +539,7 @@ namespace PaCore.PaRoot.TimeLine
             double startTime, endTime;
             if (m_Parent.Timeline.SelectionExists(out startTime, out endTime))
             {
-                HashSet<PaObjectType> acceptedTypes = new HashSet<PaObjectType> { PaObjectType.Task, PaObjectType.Marker, PaObjectType.TaskGroup, PaObjectType.QueueTask, PaObjectType.Frame, PaObjectType.Event };
+                HashSet<PaObjectType> acceptedTypes = new HashSet<PaObjectType> { PaObjectType.Task, PaObjectType.TaskGroup, PaObjectType.QueueTask, PaObjectType.Frame, PaObjectType.Event };
                 if (s_ShowMarkers) acceptedTypes.Add(PaObjectType.Marker); 
 
                 //Update every track with a SelectionItem/TaskRenderPanel with all the items that intersect the Start and End times
