@@ -41,15 +41,18 @@ namespace PaCore.PaRoot.TimeLine
                 uint color = (uint)TimelineConsts.HWTrackPalette[(int)i % numColors].ToArgb();
 
                 m_Timeline.InitializeRenderData(color, rowId, ref stateData);
-                cpuColorBrush[i] = stateData.BrushAndPens.SelectedColorBrush;
-                cpuColorPen[i] = stateData.BrushAndPens.SelectedBorderColorPen;
-                if (i == 0)
+                lock (m_Timeline.DrawLock)
                 {
-                    // Key in_TrackDepth, one past the last row, also gets row 0's brush. That way
-                    // a task whose Depth equals the track depth still finds a brush in UseCPUColor
-                    // mode.
-                    cpuColorBrush[(uint)in_TrackDepth] = stateData.BrushAndPens.SelectedColorBrush;
+                    cpuColorBrush[i] = stateData.BrushAndPens.SelectedColorBrush;
                     cpuColorPen[i] = stateData.BrushAndPens.SelectedBorderColorPen;
+                    if (i == 0)
+                    {
+                        // Key in_TrackDepth, one past the last row, also gets row 0's brush. That way
+                        // a task whose Depth equals the track depth still finds a brush in UseCPUColor
+                        // mode.
+                        cpuColorBrush[(uint)in_TrackDepth] = stateData.BrushAndPens.SelectedColorBrush;
+                        cpuColorPen[i] = stateData.BrushAndPens.SelectedBorderColorPen;
+                    }
                 }
             }
             
@@ -481,8 +484,8 @@ namespace PaCore.PaRoot.TimeLine
                 base.ClearDrawingSurfaces();
 
                 m_HWTaskDataFinal = null;
-                m_HWTaskDataFront = null;
-                m_HWTaskDataBack = null;
+                m_HWTaskDataFront.Clear();
+                m_HWTaskDataBack.Clear();
             }
         }
 
