@@ -228,9 +228,8 @@ namespace PaCore.Panels
         }
 
         /// <summary>
-        /// Restores each default column's display position and width by matching names. A column
-        /// already at its default index is skipped, so its width is left as it is. Names not in the
-        /// list are ignored.
+        /// Restores each default column's display position and width by matching names. Names not
+        /// in the list are ignored.
         /// </summary>
         public void ResetColumnsToDefault(string[] defaultOrder, int[] defaultWidths)
         {
@@ -249,7 +248,7 @@ namespace PaCore.Panels
                         }
                     }
 
-                    if (co >= 0 && co != i)
+                    if (co >= 0)
                     {
                         m_ListView.Columns[co].DisplayIndex = i;
                         m_ListView.Columns[co].Width = defaultWidths[i];
@@ -324,15 +323,18 @@ namespace PaCore.Panels
         }
 
         /// <summary>
-        /// Hiding removes the row from the ListView but keeps its entry in m_ListItems, so the two
-        /// lists no longer line up by index. Setting visible to true does nothing, so a hidden row
+        /// Hiding removes the row from both the ListView and m_ListItems, so the two lists stay
+        /// aligned by index. Setting visible to true does nothing, so a hidden row
         /// cannot be shown again.
         /// </summary>
         public void SetRowVisibility(int index, bool visible)
         {
             if (index < m_ListView.Items.Count)
                 if (!visible)
+                {
                     m_ListView.Items[index].Remove();
+                    m_ListItems.RemoveAt(index);
+                }
         }
 
         /// <summary>
@@ -376,9 +378,8 @@ namespace PaCore.Panels
             if (m_HasDefaultContextMenuItems)
             {
                 // Once the defaults are present, new items go 3 slots before the end. With only
-                // Export and Copy appended, that index is negative unless at least one other item
-                // was added first.
-                m_ListView.ContextMenuStrip.Items.Insert(m_ListView.ContextMenuStrip.Items.Count - 3, item);
+                // Export and Copy appended, the item goes first.
+                m_ListView.ContextMenuStrip.Items.Insert(Math.Max(0, m_ListView.ContextMenuStrip.Items.Count - 3), item);
             }
             else
             {
