@@ -118,6 +118,7 @@ namespace PaCore.Panels
         public void SetColors( HashSet<Color> colors )
         {
             m_BarTypes = new List<BarTypeProperties>( );
+            m_BarSytleLUT.Clear( );
             BarTypeProperties props = new BarTypeProperties( );
             props.name = "default";
             props.normal = cDefaultBarColor;
@@ -133,8 +134,7 @@ namespace PaCore.Panels
                     props.normal = color;
                     props.selected = cSelectingBarColor;
                     m_BarTypes.Add( props );
-                    // The lookup is not cleared here, so a color from an earlier call keeps its
-                    // old index even when it is absent from this set.
+                    // The lookup is cleared above, so only colors from this set have an index.
                     m_BarSytleLUT[color] = barIndex;
                     barIndex++;
                 }
