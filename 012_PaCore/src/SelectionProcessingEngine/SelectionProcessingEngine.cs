@@ -327,9 +327,15 @@ namespace PaCore.SelectionProcessingEngine
                 //
                 // The "selection" setting here is the "all inclusive" selection. Essentially this used to be a traversal
                 // of all of the selectable elements in the tree. We now store that value at construction, so this operation
-                // is dirt cheap: copy a pointer and go!
+                // is a straight copy of its entries into the selection tree, which stays owned by this engine.
                 //
-                m_SelectionTree = m_Database.GetSelectableDetailObjectTree();
+                ITreeIterator<key_DETAIL_OBJECT, data_DETAIL_OBJECT> itr = m_Database.GetSelectableDetailObjectTree().GetIterator();
+                key_DETAIL_OBJECT key = default(key_DETAIL_OBJECT);
+                data_DETAIL_OBJECT val = default(data_DETAIL_OBJECT);
+                while (itr.GetCurrentMoveNext(ref key, ref val))
+                {
+                    m_SelectionTree.Put(key, val);
+                }
                 RunTraversals();
             }
         }
