@@ -648,7 +648,11 @@ namespace PaCore.TaskingEngine
             IEnumerable<WaitHandle> waitHandles = nonNullTasks.Select(t => t.CompletedEvent);
             // WaitAll is limited to 64 handles and throws on an STA thread when more than one
             // handle is passed.
-            WaitHandle.WaitAll(waitHandles.ToArray());
+            WaitHandle[] handleArray = waitHandles.ToArray();
+            if (handleArray.Length > 0)
+            {
+                WaitHandle.WaitAll(handleArray);
+            }
 
             // if there were errors, figure out what they were
             // and transport the error out to the client.
