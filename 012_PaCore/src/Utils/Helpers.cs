@@ -371,21 +371,21 @@ namespace PaCore.Utils
                 return 0.0;
             if (p.X < rect.Left)
             {
-                Point q = new Point(rect.Left, rect.Top + rect.Height / 2);
+                Point q = new Point(rect.Left, Clamp(rect.Top, p.Y, rect.Bottom));
                 return Distance(q, p);
             }
             if (p.X >= rect.Right)
             {
-                Point q = new Point(rect.Right, rect.Top + rect.Height / 2);
+                Point q = new Point(rect.Right, Clamp(rect.Top, p.Y, rect.Bottom));
                 return Distance(q, p);
             }
             if (p.Y < rect.Top)
             {
-                Point q = new Point(rect.Left + rect.Width / 2, rect.Top);
+                Point q = new Point(p.X, rect.Top);
                 return Distance(q, p);
             }
             {
-                Point q = new Point(rect.Left + rect.Width / 2, rect.Bottom);
+                Point q = new Point(p.X, rect.Bottom);
                 return Distance(q, p);
             }
         }
