@@ -71,9 +71,8 @@ namespace PaCore.Utils
 
         public string ToStringWithUnit(double time, TimeFormat format)
         {
-            // The unit follows the current format even when another format is passed, so the
-            // suffix can mismatch the number.
-            return ToString(time, format) + " " + Unit;
+            // The unit follows the passed format, so the suffix matches the number.
+            return ToString(time, format) + " " + units[(int)format];
         }
     }
 }
