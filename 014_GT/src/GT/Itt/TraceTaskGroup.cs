@@ -6,10 +6,12 @@ namespace GT.Itt
     {
         void DisposeManagedResources()
         {
-            // Destroy runs before the null check, so a null m_Id throws here.
-            m_Id.Destroy(m_Domain);
+            // Destroy and dispose the id when it is present.
             if (m_Id != null)
+            {
+                m_Id.Destroy(m_Domain);
                 m_Id.Dispose();
+            }
         }
 
         //
