@@ -1204,11 +1204,11 @@ internal partial class Module1
    
    /// <summary>
    /// Divides by 12, the size of a command, on the distance from the first pointer to the pointer
-   /// at offset 8.
+   /// at offset 4.
    /// </summary>
    internal static unsafe uint CommandCount(NativeStd.pg* vector)
    {
-      return ((uint)((*((byte**)((byte*)vector + 8)) - *((byte**)vector)))) / 12;
+      return ((uint)((*((byte**)((byte*)vector + 4)) - *((byte**)vector)))) / 12;
    }
    
    
