@@ -110,7 +110,7 @@ namespace Database.Liaisons.DX10
             pWriter.Write(in_pObject.Return);
             // This uses the same prefix rule as the name. The written count is one more than the
             // number of ASCII bytes that follow.
-            pWriter.Write(Encoding.ASCII.GetByteCount(in_pObject.Semantic) + 1);
+            pWriter.Write(Encoding.ASCII.GetByteCount(in_pObject.Semantic ?? "") + 1);
             pWriter.Write(Encoding.ASCII.GetBytes(in_pObject.Semantic + "\0"));
             return pData;
         }
