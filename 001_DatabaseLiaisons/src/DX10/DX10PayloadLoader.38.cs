@@ -252,7 +252,7 @@ namespace Database.Liaisons.DX10
 			Writer.Write(temp);
 
 			Writer.Write(in_pObject.Return);
-			Writer.Write(Encoding.ASCII.GetByteCount(in_pObject.Name) + 1);
+			Writer.Write(Encoding.ASCII.GetByteCount(in_pObject.Name ?? "") + 1);
 			Writer.Write(Encoding.ASCII.GetBytes(in_pObject.Name + "\0"));
 
 			return pArray;
