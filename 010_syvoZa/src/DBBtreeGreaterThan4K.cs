@@ -653,8 +653,7 @@ namespace syvoZa
             {
                 n.getkey(0, ref k);
                 n.getval(0, ref v);
-                // This return skips doneWithNode, so the leaf keeps the reference it got from
-                // getBPTreeNode.
+                doneWithNode(n);
                 return;
             }
 
@@ -671,7 +670,7 @@ namespace syvoZa
             if (n.isLeaf)
             {
                 nodeIndex = n.myIndex;
-                // The leaf reference is kept here as well, because this return skips doneWithNode.
+                doneWithNode(n);
                 return;
             }
 
@@ -692,6 +691,7 @@ namespace syvoZa
             {
                 n.getkey(cnt, ref k);
                 n.getval(cnt, ref v);
+                doneWithNode(n);
                 return;
             }
 
