@@ -1871,7 +1871,7 @@ namespace PaCore.DataBase
 
         public IStringHandle GetStringHandle(SHTypes type, string s, params object[] values)
         {
-            string temp = String.Format(s, values);
+            string temp = (values == null || values.Length == 0) ? s : String.Format(s, values);
 
             return new StringHandleImpl(this, temp, (byte)type);
         }
