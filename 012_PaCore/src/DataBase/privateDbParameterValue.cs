@@ -117,7 +117,8 @@ namespace PaCore.DataBase
                 case DbParameterEncoding.ParamTypeStringHandle:
                     {
                         key_STRING_HANDLE handleKey = new key_STRING_HANDLE(m_value);
-                        return m_db.FindStringHandle(handleKey).ToString();
+                        IStringHandle found = m_db.FindStringHandle(handleKey);
+                        return found == null ? "" : found.ToString();
                     }
                 default:
                 case DbParameterEncoding.ParamTypeUnknown:
