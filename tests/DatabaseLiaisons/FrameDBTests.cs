@@ -245,5 +245,42 @@ namespace Tests.DatabaseLiaisonsTests
             Assert.True(SpinWait.SpinUntil(() => !manager.IsRequestPending(), 5000));
             manager.Shutdown();
         }
+
+        [Fact]
+        public void TheRequestQueueGoesOnPastAnUnsupportedRequest()
+        {
+            var received = new ManualResetEvent(false);
+            var manager = new GetRequestManager("test", null, null, r =>
+            {
+                if (r.Id.value == 1)
+                    throw new ManagedException(MANAGED_ERROR_CLASS.IO, MANAGED_RETURN.UNSUPPORTED, "unsupported");
+                return true;
+            });
+            manager.ProcessRequest(1, 1, (id, data) => { });
+            manager.ProcessRequest(2, 1, (id, data) => received.Set());
+            Assert.True(received.WaitOne(5000));
+            manager.Shutdown();
+        }
+
+        [Fact]
+        public void ACaptureOpensAgainAfterItIsClosed()
+        {
+            var manager = new LocalFileManager_GL();
+            for (int i = 0; i < 2; i++)
+            {
+                var opened = new ManualResetEvent(false);
+                manager.Open(null, m_path, (p, loaded, share) => opened.Set(), false, false);
+                Assert.True(opened.WaitOne(5000));
+                manager.Close(null);
+            }
+        }
+
+        [Fact]
+        public void LoadsTheFinalRenderTarget()
+        {
+            Open(m_path);
+            FinalRenderTargetLoader loader = Wait<FinalRenderTargetLoader>(cb => LiaisonsBase.MisterOfficer.SudoLoadMeTheFinalRenderTarget(new FinalRenderTargetLoaderCallback(cb)));
+            Assert.Equal(40u, loader.RenderTargetResource.Id.value);
+        }
     }
 }

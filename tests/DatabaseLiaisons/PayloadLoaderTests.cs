@@ -1,4 +1,7 @@
+using System;
+using System.Collections.Generic;
 using System.Linq;
+using Database.Liaisons.DX_Common;
 using Xunit;
 using DX10 = Database.Liaisons.DX10.DX10PayloadLoader;
 using DX11 = Database.Liaisons.DX11.DX11PayloadLoader;
@@ -90,6 +93,19 @@ namespace Tests.DatabaseLiaisonsTests
         }
 
         [Fact]
+        public void StencilOfArraySliceShowsThatSlice()
+        {
+            var desc = new DX10.D3D10_TEXTURE2D_DESC { Width = 2, Height = 2, MipLevels = 1, ArraySize = 3, Format = DX10.DXGI_FORMAT.DXGI_FORMAT_D32_FLOAT_S8X24_UINT };
+            byte[] data = new byte[3 * 4 * 8];
+            for (int p = 0; p < 12; p++)
+                data[p * 8 + 4] = (byte)(50 * (p / 4 + 1));
+            var type = typeof(DX10).Assembly.GetType("Database.Liaisons.DX10.DX10SurfaceBitmap");
+            var surface = (Database.Liaisons.SurfaceBitmap)Activator.CreateInstance(type, desc, data, 1u, 0u);
+            surface.ConvertAsStencil();
+            Assert.Equal(100, surface.Bitmap.GetPixel(1, 1).R);
+        }
+
+        [Fact]
         public void StateBlocksRoundTrip()
         {
             var dx10 = Slots<DX10.StateBlockD3D10>();
@@ -103,6 +119,14 @@ namespace Tests.DatabaseLiaisonsTests
             dx11.ProcessingOptionsFlags = 5;
             var b = (DX11.StateBlockD3D11)DX11.LoadStateBlock(DX11.STATEBLOCK_TYPE.STATEBLOCK_DX11, DX11.EncodeStateBlock(DX11.STATEBLOCK_TYPE.STATEBLOCK_DX11, dx11));
             Assert.Equal(new object[] { 77u, 5u, 8u, 0.75f }, new object[] { b.ComputeShaderID, b.ProcessingOptionsFlags, b.ComputeShaderUnorderedAccessViewIDs[7], b.BlendFactor[2] });
+        }
+
+        [Fact]
+        public void PixelConverterReadsRGBAIntegersHalfZeroAndSnormMaximum()
+        {
+            Assert.Equal(new float[] { 1, 2, 3, 4 }, new PixelConverterDX(DXGI.DXGI_FORMAT.DXGI_FORMAT_R8G8B8A8_UINT).Convert(new List<byte> { 1, 2, 3, 4 }, 1)[0].channels);
+            Assert.Equal(0f, new PixelConverterDX(DXGI.DXGI_FORMAT.DXGI_FORMAT_R16_FLOAT).Convert(new List<byte> { 0, 0 }, 1)[0].channels[0]);
+            Assert.Equal(1f, new PixelConverterDX(DXGI.DXGI_FORMAT.DXGI_FORMAT_R8G8B8A8_SNORM).Convert(new List<byte> { 127, 0, 0, 0 }, 1)[0].channels[0]);
         }
     }
 }

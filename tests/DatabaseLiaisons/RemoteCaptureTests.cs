@@ -119,5 +119,29 @@ namespace Tests.DatabaseLiaisonsTests
             var data = Wait<List<DataBlock>>(cb => FrameDB.MrsCutie.GetDataBlocks(buffer.MyLiaison.GetDataDependencies(), new DataBlocksCallback(cb))).Single();
             Assert.Equal(1f, BitConverter.ToSingle(((DX9PayloadLoader.BlobData)((Database.Liaisons.DX9.Data)data.MyLiaison).GetPayloadData()).Data, 12));
         }
+
+        [Fact]
+        public void DX9TextureWithASurfaceWithoutDataKeepsEachSurfaceInItsSlot()
+        {
+            uint texture = 0;
+            Open((path, device) =>
+            {
+                DXCaptureWriter w = new DXCaptureWriter("DX9", 13, device);
+                uint data = w.Add(ENTRY_TYPE.DATA_RESOURCE, (ushort)DX9PayloadLoader.DATA_TYPE.DATA_IDIRECT3DSURFACE9, DX9PayloadLoader.EncodeData(DX9PayloadLoader.DATA_TYPE.DATA_IDIRECT3DSURFACE9,
+                    new DX9PayloadLoader.IDirect3DSurface9Data { DataSize = 64, Data = Enumerable.Range(0, 64).Select(i => (byte)(i * 4)).ToArray() }));
+                uint[] surfaces = new uint[] { 0, data }.Select(id => w.Add(ENTRY_TYPE.RESOURCE, (ushort)DX9PayloadLoader.RESINFO_TYPE.RESINFO_IDIRECT3DSURFACE9, DX9PayloadLoader.EncodeResource(DX9PayloadLoader.RESINFO_TYPE.RESINFO_IDIRECT3DSURFACE9,
+                    new DX9PayloadLoader.IDirect3DSurface9Rsc { DataID = id, Description = new DX9PayloadLoader.D3DSURFACE_DESC { Format = DX9PayloadLoader.D3DFORMAT.D3DFMT_A8R8G8B8, Width = 4, Height = 4 } }))).ToArray();
+                uint list = w.Add(ENTRY_TYPE.DATA_RESOURCE, (ushort)DX9PayloadLoader.DATA_TYPE.DATA_IDIRECT3DTEXTURE9, DX9PayloadLoader.EncodeData(DX9PayloadLoader.DATA_TYPE.DATA_IDIRECT3DTEXTURE9, new DX9PayloadLoader.IDirect3DTexture9Data { SurfIDs = surfaces }));
+                texture = w.Add(ENTRY_TYPE.RESOURCE, (ushort)DX9PayloadLoader.RESINFO_TYPE.RESINFO_IDIRECT3DTEXTURE9, DX9PayloadLoader.EncodeResource(DX9PayloadLoader.RESINFO_TYPE.RESINFO_IDIRECT3DTEXTURE9, new DX9PayloadLoader.IDirect3DTexture9Rsc { DataID = list }));
+                uint block = w.Add(ENTRY_TYPE.STATE_BLOCK, (ushort)DX9PayloadLoader.STATEBLOCK_TYPE.STATEBLOCK_DX9, DX9PayloadLoader.EncodeStateBlock(DX9PayloadLoader.STATEBLOCK_TYPE.STATEBLOCK_DX9,
+                    new DX9PayloadLoader.StateBlockD3D9 { Viewport = new DX9PayloadLoader.D3DVIEWPORT9 { Width = 4, Height = 4, MaxZ = 1 }, Material = new DX9PayloadLoader.D3DMATERIAL9() }));
+                w.Add(ENTRY_TYPE.API_CALL, (ushort)DX9PayloadLoader.API_TYPE.API_IGPA_DRAWPRIM, DX9PayloadLoader.EncodeApiLog(DX9PayloadLoader.API_TYPE.API_IGPA_DRAWPRIM,
+                    new DX9PayloadLoader.IDIRECT3DDEVICE9_DRAWPRIMITIVE { StateblockId = block, PrimitiveType = DX9PayloadLoader.D3DPRIMITIVETYPE.D3DPT_TRIANGLELIST, PrimitiveCount = 1 }));
+                w.Save(path);
+            });
+
+            TextureLoader loader = Wait<TextureLoader>(cb => LiaisonsBase.MisterOfficer.SudoLoadMeATexture(ID.Zero, texture, new TextureLoaderCallback(cb)));
+            Assert.Equal(Color.FromArgb(28, 24, 20, 16), loader.Surfaces[0][1].Bitmap.GetPixel(1, 0));
+        }
     }
 }

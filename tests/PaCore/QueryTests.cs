@@ -72,6 +72,9 @@ namespace Tests.PaCoreTests
             var super = Tree();
             m_Db.SupertaskQuery(Range(Tasks, 1400, 1400), super, m_Db.AddToTree, ref cancel);
             Assert.Contains("Outer", Names(super));
+            var noSuper = Tree();
+            m_Db.SupertaskQuery(Range(Tasks, 3000, 3000), noSuper, m_Db.AddToTree, ref cancel);
+            Assert.Empty(Names(noSuper));
 
             var related = Tree();
             m_Db.RelationQuery(Range(Tasks, 3000, 3000), related, m_Db.AddToTree, Tasks, RelationType.All, ref cancel);
@@ -85,6 +88,8 @@ namespace Tests.PaCoreTests
             Assert.Equal(new[] { "Inner" }, Names(next));
 
             Assert.Subset(new HashSet<string>(m_Db.GetNames(Tasks, null)), new HashSet<string> { "Outer", "Inner", "Later" });
+            Assert.Null(m_Db.FindStringHandle("Later{0}"));
+            Assert.Equal("Later{0}", m_Db.GetStringHandle(PaCore.DataBase.SHTypes.Task, "Later{0}").ToString());
         }
 
         [Fact]

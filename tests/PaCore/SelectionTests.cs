@@ -85,5 +85,33 @@ namespace Tests.PaCoreTests
                 db.Close(false);
             }
         }
+
+        [Fact]
+        public void RemovingFromSelectAllLeavesTheTraceWhole()
+        {
+            bool parsed;
+            DBMain db = m_Trace.Open(false, out parsed);
+            Engine engine = new Engine(db);
+            NamesKernel kernel = new NamesKernel(engine);
+            engine.RegisterSelectionProcessingKernel(kernel);
+            try
+            {
+                engine.SelectionSetAll();
+                string[] all = kernel.Wait();
+                Assert.Contains("Later", all);
+
+                var early = Ranges(db, 0.00005, 0.00015);
+                engine.SelectionRemove(early, Types(early.Count));
+                Assert.Equal(all.Except(new[] { "Inner", "Outer" }), kernel.Wait());
+
+                engine.SelectionSetAll();
+                Assert.Equal(all, kernel.Wait());
+            }
+            finally
+            {
+                engine.Shutdown();
+                db.Close(false);
+            }
+        }
     }
 }

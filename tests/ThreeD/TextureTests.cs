@@ -96,7 +96,7 @@ namespace Tests.ThreeDTests
             Assert.Equal(12, rgb32.GetBytesPerPixel());
             Assert.Equal(Format.Unknown, rgb8.GetFormat());
 
-            // A texture from a pixel format is pitched by its bytes per pixel; block-compressed levels by width.
+            // A texture from a pixel format is pitched by its bytes per pixel; block-compressed levels by rows of 4x4 blocks.
             var view = Bound(new Texture(m_manager.Device, Counting(2 * 3 * 4), 2, 3, rgba8));
             int pitch;
             Subresource(view, 0, out pitch);
@@ -105,7 +105,17 @@ namespace Tests.ThreeDTests
                 SRVDimension = (int)ShaderResourceViewDimension.Texture2D, SRVFormat = (int)Format.BC1_UNorm };
             byte[] bytes = Subresource(Bound(m_manager.CreateTexture(Counting(32), bc1)), 0, out pitch);
             Assert.Equal(32, bytes.Length);
-            Assert.Equal(8, pitch);
+            Assert.Equal(16, pitch);
+        }
+
+        [Fact]
+        public void BlockCompressedMipsBelowFourByFourTakeAWholeBlock()
+        {
+            // 4x4 BC1 with 3 mips: the 4x4, 2x2 and 1x1 levels are one 8-byte block each.
+            var bc1 = new TextureDesc2D { Width = 4, Height = 4, MipLevels = 3, ArraySize = 1, Format = (int)Format.BC1_UNorm, SampleCount = 1,
+                SRVDimension = (int)ShaderResourceViewDimension.Texture2D, SRVFormat = (int)Format.BC1_UNorm };
+            int pitch;
+            Assert.Equal(Counting(24).Skip(16), Subresource(Bound(m_manager.CreateTexture(Counting(24), bc1)), 2, out pitch));
         }
 
         [Fact]

@@ -91,6 +91,30 @@ namespace Tests.zalreVikTests
         }
 
         [Fact]
+        public void HoveringTheBaseOfAStackedBarReportsTheBottomLevel()
+        {
+            using (var form = new Form())
+            {
+                var graph = Chart(form);
+                var panel = graph.Controls[0];
+                var totals = new List<GraphDataPoint>();
+                var upper = new List<GraphDataPoint>();
+                foreach (float h in new float[] { 5, 8, 3, 6 })
+                {
+                    totals.Add(new GraphDataPoint { dataValue = h });
+                    upper.Add(new GraphDataPoint { dataValue = 1 });
+                }
+                graph.SetSeriesY(new List<List<GraphDataPoint>> { totals, upper });
+                graph.SetBarStringCallback((index, yval, level, levels, types, xval) => "level " + level);
+                var tip = (ToolTip)typeof(BarGraph).GetField("m_toolTip", Private).GetValue(graph);
+
+                Mouse(panel, "Move", Bar(panel, 3));
+                typeof(BarGraph).GetMethod("toolTip_Show", Private).Invoke(graph, null);
+                Assert.Equal("level 0", tip.GetToolTip(panel));
+            }
+        }
+
+        [Fact]
         public void ClosingTheGraphEndsItsTooltipWait()
         {
             var faults = new List<object>();
