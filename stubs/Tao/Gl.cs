@@ -1,4 +1,4 @@
-// Stand-in for the Tao.OpenGl binding: only the GL constants that 001_DatabaseLiaisons'
+// Stand-in for the Tao.OpenGl binding: only the GL constants that DatabaseLiaisons'
 // GL texture state reader uses as defaults, with their OpenGL values.
 namespace Tao.OpenGl
 {

@@ -1,6 +1,6 @@
 /*
  * Stand-in for the product's native FrameDataManagedWrappers.dll entry GLFF_TexImage2Bmp
- * (libFrameDataManagedWrappers.so), which the GL surface of 001_DatabaseLiaisons calls to turn a
+ * (libFrameDataManagedWrappers.so), which the GL surface of DatabaseLiaisons calls to turn a
  * texture level's texels into its locked 32-bit bitmap (width x height, 4 bytes a pixel in
  * B, G, R, A order, top row first). It converts the uncompressed formats GL_RGBA, GL_BGRA, GL_RGB,
  * GL_LUMINANCE_ALPHA, GL_LUMINANCE and GL_ALPHA (shown as grey) of type GL_UNSIGNED_BYTE or GL_FLOAT,

@@ -1,6 +1,6 @@
 /*
  * Stand-in for the product's native FrameElements.dll (libFrameElements.so): the OpenGL frame-capture
- * reader under 002_FrameFileManaged (FrameFile, FrameFileInfo) and 009_FrameElementsManaged
+ * reader under FrameFileManaged (FrameFile, FrameFileInfo) and FrameElementsManaged
  * (FrameElementsInfo, StateBlockMgrGL, StateBlockGL). It reads a capture format of its own:
  *
  * Numbers are little-endian u32 unless said; str = u32 byte length, then that many UTF-8 bytes.

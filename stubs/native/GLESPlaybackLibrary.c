@@ -1,6 +1,6 @@
 /*
  * Stand-in for the product's native GLESPlaybackLibrary.dll (libGLESPlaybackLibrary.so), the player
- * on a GLES device, which 001_DatabaseLiaisons calls through Database/IO/PlaybackImports.cs for
+ * on a GLES device, which DatabaseLiaisons calls through Database/IO/PlaybackImports.cs for
  * RemoteFileManager_GL. It plays on the one device of PlaybackDeviceMgr (libPlaybackDeviceMgr.so),
  * the "Loopback GLES device", whose player port is "loopback:0"; Connect takes no other address.
  * Open reads the OpenGL capture format of FrameElements.c with its reader (glcapture.h), a name without a

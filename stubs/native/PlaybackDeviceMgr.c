@@ -1,6 +1,6 @@
 /*
  * Stand-in for the product's native PlaybackDeviceMgr.dll (libPlaybackDeviceMgr.so), the manager of
- * the GLES devices a player can be launched on, which 001_DatabaseLiaisons calls through
+ * the GLES devices a player can be launched on, which DatabaseLiaisons calls through
  * Database/IO/PlaybackImports.cs for RemoteFileManager_GL. There is one device, the
  * "Loopback GLES device" (id 0): its player is GLESPlaybackLibrary (libGLESPlaybackLibrary.so) in this
  * process. Devices are AndroidDeviceName_cs records, packed: u32 id, u32 type (0), 256 ANSI chars of

@@ -1,6 +1,6 @@
 /*
  * Stand-in for the product's native D3DX 10/11 helper gpadx10hlp.dll (libgpadx10hlp.so), which
- * 001_DatabaseLiaisons calls from DX10/GPADXHLP.cs, DX11/GPADXHLP.cs and DX10/DX10Liaisons.cs.
+ * DatabaseLiaisons calls from DX10/GPADXHLP.cs, DX11/GPADXHLP.cs and DX10/DX10Liaisons.cs.
  * ConvertDx10SurfaceToRGB decodes mip level in_mipLevel of a surface given by its DXGI_FORMAT (the
  * levels stored back to back from in_dataOffset) into the caller's locked 32-bit bitmap (B, G, R, A,
  * top row first); an sRGB source asked for as linear R8G8B8A8_UNORM is turned linear. It returns 0

@@ -1,6 +1,6 @@
 /*
  * Stand-in for the product's native D3DX 11 helper gpadx11hlp.dll (libgpadx11hlp.so), whose one
- * entry CompileDx11Shader 001_DatabaseLiaisons calls from DX11/DX11ShaderLoader.cs. There is no
+ * entry CompileDx11Shader DatabaseLiaisons calls from DX11/DX11ShaderLoader.cs. There is no
  * shader compiler here: it returns 0 bytes of bytecode and the message "no shader compiler here",
  * which the shader editor shows as the compile error.
  */

@@ -1,6 +1,6 @@
 /*
  * Stand-in for the product's native D3DX 9 helper gpadxhlp.dll (libgpadxhlp.so), which
- * 001_DatabaseLiaisons calls from DX9/GPADXHLP.cs, DX9/DX9ShaderLoader.cs, DX10/DX10Liaisons.cs,
+ * DatabaseLiaisons calls from DX9/GPADXHLP.cs, DX9/DX9ShaderLoader.cs, DX10/DX10Liaisons.cs,
  * DX11/DX11ShaderLoader.cs and OpenGL/GLSurface.cs. ConvertSurfaceToRGB decodes a surface given by
  * its D3DFORMAT number (or the FourCC DXT1-5) into the caller's locked 32-bit bitmap (B, G, R, A,
  * top row first; 0 done, -1 a format it can't decode, the bitmap untouched); SaveSurfaceToDDS

@@ -1,6 +1,6 @@
 /*
  * Stand-in for the target machine's file server, on 127.0.0.1 only, speaking the protocol of
- * 005_GT/src/FileTransferProtocol/FileClientAPI.cs. It really lists, reads, writes, seeks and deletes files and
+ * GT/src/FileTransferProtocol/FileClientAPI.cs. It really lists, reads, writes, seeks and deletes files and
  * folders under its root folder. Previews come from a renderer and are not rebuilt: the reply has no image.
  * Started by PlaybackServer.exe when a third argument gives its port.
  */

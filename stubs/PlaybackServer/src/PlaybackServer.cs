@@ -1,6 +1,6 @@
 /*
  * Stand-in for the playback server of the target machine, on 127.0.0.1 only. It speaks the RPC wire format of
- * 014_GT/src/rpc_stub/RPCTransport.cs (API, callback and keep-alive connections on one port).
+ * GT/src/rpc_stub/RPCTransport.cs (API, callback and keep-alive connections on one port).
  * - Core services describe this machine (processors, memory, OS, the first display device under /sys/class/drm).
  * - The file cache is real: the files of the folder given on the command line are listed, created, read and
  *   written in chunks, and deleted.

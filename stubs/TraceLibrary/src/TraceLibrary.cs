@@ -1,5 +1,5 @@
 // Stand-in for the product's native trace library: the native structs and the PInvoke functions that the
-// GT.TraceAnalysis.Trace wrappers (014_GT/src/GT/TraceAnalysis/Trace) call. Native memory is Marshal.AllocHGlobal;
+// GT.TraceAnalysis.Trace wrappers (GT/src/GT/TraceAnalysis/Trace) call. Native memory is Marshal.AllocHGlobal;
 // pointers are 64-bit. Streams are FileStreams held through GCHandles.
 //
 // Trace file format of this stand-in (little-endian):
