@@ -67,9 +67,9 @@ namespace Database.Liaisons.DX10
             BinaryWriter writer = new BinaryWriter(output);
             // The ids are widened back to 8 bytes so the layout matches the loader's ulong reads.
             ulong parentId = in_pObject.ParentId;
-            writer.Write((ulong) parentId);
+            writer.Write(parentId);
             ulong objectId = in_pObject.ObjectId;
-            writer.Write((ulong) objectId);
+            writer.Write(objectId);
             writer.Write(in_pObject.Return);
             writer.Write(in_pObject.Count);
             writer.Write(in_pObject.Offset);
@@ -120,13 +120,13 @@ namespace Database.Liaisons.DX10
             MemoryStream output = new MemoryStream(buffer, 0, buffer.Length);
             BinaryWriter writer = new BinaryWriter(output);
             ulong parentId = in_pObject.ParentId;
-            writer.Write((ulong) parentId);
+            writer.Write(parentId);
             ulong objectId = in_pObject.ObjectId;
-            writer.Write((ulong) objectId);
+            writer.Write(objectId);
             writer.Write(in_pObject.Return);
             // This widens the handle to 8 bytes to match the loader's ulong read.
             ulong resource = in_pObject.pResource;
-            writer.Write((ulong) resource);
+            writer.Write(resource);
             return buffer;
         }
 
@@ -177,9 +177,9 @@ namespace Database.Liaisons.DX10
             MemoryStream output = new MemoryStream(buffer, 0, buffer.Length);
             BinaryWriter writer = new BinaryWriter(output);
             ulong parentId = in_pObject.ParentId;
-            writer.Write((ulong) parentId);
+            writer.Write(parentId);
             ulong objectId = in_pObject.ObjectId;
-            writer.Write((ulong) objectId);
+            writer.Write(objectId);
             writer.Write(in_pObject.Return);
             writer.Write(in_pObject.Count);
             writer.Write(in_pObject.Offset);
@@ -223,9 +223,9 @@ namespace Database.Liaisons.DX10
             MemoryStream output = new MemoryStream(buffer, 0, buffer.Length);
             BinaryWriter writer = new BinaryWriter(output);
             ulong parentId = in_pObject.ParentId;
-            writer.Write((ulong) parentId);
+            writer.Write(parentId);
             ulong objectId = in_pObject.ObjectId;
-            writer.Write((ulong) objectId);
+            writer.Write(objectId);
             writer.Write(in_pObject.Return);
             return buffer;
         }
@@ -254,9 +254,9 @@ namespace Database.Liaisons.DX10
             MemoryStream output = new MemoryStream(buffer, 0, buffer.Length);
             BinaryWriter writer = new BinaryWriter(output);
             ulong parentId = in_pObject.ParentId;
-            writer.Write((ulong) parentId);
+            writer.Write(parentId);
             ulong objectId = in_pObject.ObjectId;
-            writer.Write((ulong) objectId);
+            writer.Write(objectId);
             writer.Write(in_pObject.Return);
             return buffer;
         }
@@ -285,9 +285,9 @@ namespace Database.Liaisons.DX10
             MemoryStream output = new MemoryStream(buffer, 0, buffer.Length);
             BinaryWriter writer = new BinaryWriter(output);
             ulong parentId = in_pObject.ParentId;
-            writer.Write((ulong) parentId);
+            writer.Write(parentId);
             ulong objectId = in_pObject.ObjectId;
-            writer.Write((ulong) objectId);
+            writer.Write(objectId);
             writer.Write(in_pObject.Return);
             return buffer;
         }
@@ -316,9 +316,9 @@ namespace Database.Liaisons.DX10
             MemoryStream output = new MemoryStream(buffer, 0, buffer.Length);
             BinaryWriter writer = new BinaryWriter(output);
             ulong parentId = in_pObject.ParentId;
-            writer.Write((ulong) parentId);
+            writer.Write(parentId);
             ulong objectId = in_pObject.ObjectId;
-            writer.Write((ulong) objectId);
+            writer.Write(objectId);
             writer.Write(in_pObject.Return);
             return buffer;
         }
@@ -347,9 +347,9 @@ namespace Database.Liaisons.DX10
             MemoryStream output = new MemoryStream(buffer, 0, buffer.Length);
             BinaryWriter writer = new BinaryWriter(output);
             ulong parentId = in_pObject.ParentId;
-            writer.Write((ulong) parentId);
+            writer.Write(parentId);
             ulong objectId = in_pObject.ObjectId;
-            writer.Write((ulong) objectId);
+            writer.Write(objectId);
             writer.Write(in_pObject.Return);
             return buffer;
         }
@@ -378,9 +378,9 @@ namespace Database.Liaisons.DX10
             MemoryStream output = new MemoryStream(buffer, 0, buffer.Length);
             BinaryWriter writer = new BinaryWriter(output);
             ulong parentId = in_pObject.ParentId;
-            writer.Write((ulong) parentId);
+            writer.Write(parentId);
             ulong objectId = in_pObject.ObjectId;
-            writer.Write((ulong) objectId);
+            writer.Write(objectId);
             writer.Write(in_pObject.Return);
             return buffer;
         }
@@ -409,9 +409,9 @@ namespace Database.Liaisons.DX10
             MemoryStream output = new MemoryStream(buffer, 0, buffer.Length);
             BinaryWriter writer = new BinaryWriter(output);
             ulong parentId = in_pObject.ParentId;
-            writer.Write((ulong) parentId);
+            writer.Write(parentId);
             ulong objectId = in_pObject.ObjectId;
-            writer.Write((ulong) objectId);
+            writer.Write(objectId);
             writer.Write(in_pObject.Return);
             return buffer;
         }
@@ -440,9 +440,9 @@ namespace Database.Liaisons.DX10
             MemoryStream output = new MemoryStream(buffer, 0, buffer.Length);
             BinaryWriter writer = new BinaryWriter(output);
             ulong parentId = in_pObject.ParentId;
-            writer.Write((ulong) parentId);
+            writer.Write(parentId);
             ulong objectId = in_pObject.ObjectId;
-            writer.Write((ulong) objectId);
+            writer.Write(objectId);
             writer.Write(in_pObject.Return);
             return buffer;
         }
@@ -471,9 +471,9 @@ namespace Database.Liaisons.DX10
             MemoryStream output = new MemoryStream(buffer, 0, buffer.Length);
             BinaryWriter writer = new BinaryWriter(output);
             ulong parentId = in_pObject.ParentId;
-            writer.Write((ulong) parentId);
+            writer.Write(parentId);
             ulong objectId = in_pObject.ObjectId;
-            writer.Write((ulong) objectId);
+            writer.Write(objectId);
             writer.Write(in_pObject.Return);
             return buffer;
         }
@@ -502,9 +502,9 @@ namespace Database.Liaisons.DX10
             MemoryStream output = new MemoryStream(buffer, 0, buffer.Length);
             BinaryWriter writer = new BinaryWriter(output);
             ulong parentId = in_pObject.ParentId;
-            writer.Write((ulong) parentId);
+            writer.Write(parentId);
             ulong objectId = in_pObject.ObjectId;
-            writer.Write((ulong) objectId);
+            writer.Write(objectId);
             writer.Write(in_pObject.Return);
             return buffer;
         }
@@ -533,9 +533,9 @@ namespace Database.Liaisons.DX10
             MemoryStream output = new MemoryStream(buffer, 0, buffer.Length);
             BinaryWriter writer = new BinaryWriter(output);
             ulong parentId = in_pObject.ParentId;
-            writer.Write((ulong) parentId);
+            writer.Write(parentId);
             ulong objectId = in_pObject.ObjectId;
-            writer.Write((ulong) objectId);
+            writer.Write(objectId);
             writer.Write(in_pObject.Return);
             return buffer;
         }
@@ -564,9 +564,9 @@ namespace Database.Liaisons.DX10
             MemoryStream output = new MemoryStream(buffer, 0, buffer.Length);
             BinaryWriter writer = new BinaryWriter(output);
             ulong parentId = in_pObject.ParentId;
-            writer.Write((ulong) parentId);
+            writer.Write(parentId);
             ulong objectId = in_pObject.ObjectId;
-            writer.Write((ulong) objectId);
+            writer.Write(objectId);
             writer.Write(in_pObject.Return);
             return buffer;
         }
@@ -595,9 +595,9 @@ namespace Database.Liaisons.DX10
             MemoryStream output = new MemoryStream(buffer, 0, buffer.Length);
             BinaryWriter writer = new BinaryWriter(output);
             ulong parentId = in_pObject.ParentId;
-            writer.Write((ulong) parentId);
+            writer.Write(parentId);
             ulong objectId = in_pObject.ObjectId;
-            writer.Write((ulong) objectId);
+            writer.Write(objectId);
             writer.Write(in_pObject.Return);
             return buffer;
         }
@@ -634,9 +634,9 @@ namespace Database.Liaisons.DX10
             MemoryStream output = new MemoryStream(buffer, 0, buffer.Length);
             BinaryWriter writer = new BinaryWriter(output);
             ulong parentId = in_pObject.ParentId;
-            writer.Write((ulong) parentId);
+            writer.Write(parentId);
             ulong objectId = in_pObject.ObjectId;
-            writer.Write((ulong) objectId);
+            writer.Write(objectId);
             writer.Write(in_pObject.Return);
             writer.Write(in_pObject.Index);
             return buffer;
@@ -673,9 +673,9 @@ namespace Database.Liaisons.DX10
             MemoryStream output = new MemoryStream(buffer, 0, buffer.Length);
             BinaryWriter writer = new BinaryWriter(output);
             ulong parentId = in_pObject.ParentId;
-            writer.Write((ulong) parentId);
+            writer.Write(parentId);
             ulong objectId = in_pObject.ObjectId;
-            writer.Write((ulong) objectId);
+            writer.Write(objectId);
             writer.Write(in_pObject.Return);
             // The length is written as a four-byte int, taken from GetByteCount plus one, ahead of
             // the name's ASCII bytes. Characters outside ASCII each become a single substitute
