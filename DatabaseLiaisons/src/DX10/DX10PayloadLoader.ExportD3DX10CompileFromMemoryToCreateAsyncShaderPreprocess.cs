@@ -450,15 +450,15 @@ namespace Database.Liaisons.DX10
             // The id is widened to 8 bytes to match the loader, which reads a ulong and then
             // narrows it.
             ulong i_TempLong = in_pObject.ParentId;
-            i_BW.Write((ulong)i_TempLong);
+            i_BW.Write(i_TempLong);
             i_BW.Write(in_pObject.Return);
             i_BW.Write(in_pObject.SrcDataLen);
             ulong i_TempLong2 = in_pObject.pPump;
-            i_BW.Write((ulong)i_TempLong2);
+            i_BW.Write(i_TempLong2);
             ulong i_TempLong3 = in_pObject.ppShader;
-            i_BW.Write((ulong)i_TempLong3);
+            i_BW.Write(i_TempLong3);
             ulong i_TempLong4 = in_pObject.ppErrorMsgs;
-            i_BW.Write((ulong)i_TempLong4);
+            i_BW.Write(i_TempLong4);
             i_BW.Write((bool)in_pObject.bpHResultPtr);
             // pHResult is written only when the flag is set, so EncodeSize must not count it when
             // the flag is false.
@@ -500,15 +500,15 @@ namespace Database.Liaisons.DX10
             MemoryStream i_MS = new MemoryStream(i_Data, 0, i_Data.Length);
             BinaryWriter i_BW = new BinaryWriter(i_MS);
             ulong i_TempLong = in_pObject.ParentId;
-            i_BW.Write((ulong)i_TempLong);
+            i_BW.Write(i_TempLong);
             i_BW.Write(in_pObject.Return);
             i_BW.Write(in_pObject.hSrcModule);
             ulong i_TempLong2 = in_pObject.pPump;
-            i_BW.Write((ulong)i_TempLong2);
+            i_BW.Write(i_TempLong2);
             ulong i_TempLong3 = in_pObject.ppShader;
-            i_BW.Write((ulong)i_TempLong3);
+            i_BW.Write(i_TempLong3);
             ulong i_TempLong4 = in_pObject.ppErrorMsgs;
-            i_BW.Write((ulong)i_TempLong4);
+            i_BW.Write(i_TempLong4);
             i_BW.Write((bool)in_pObject.bpHResultPtr);
             if (in_pObject.bpHResultPtr)
             {
@@ -543,15 +543,15 @@ namespace Database.Liaisons.DX10
             MemoryStream i_MS = new MemoryStream(i_Data, 0, i_Data.Length);
             BinaryWriter i_BW = new BinaryWriter(i_MS);
             ulong i_TempLong = in_pObject.ParentId;
-            i_BW.Write((ulong)i_TempLong);
+            i_BW.Write(i_TempLong);
             i_BW.Write(in_pObject.Return);
             i_BW.Write(in_pObject.hSrcModule);
             ulong i_TempLong2 = in_pObject.pPump;
-            i_BW.Write((ulong)i_TempLong2);
+            i_BW.Write(i_TempLong2);
             ulong i_TempLong3 = in_pObject.ppShader;
-            i_BW.Write((ulong)i_TempLong3);
+            i_BW.Write(i_TempLong3);
             ulong i_TempLong4 = in_pObject.ppErrorMsgs;
-            i_BW.Write((ulong)i_TempLong4);
+            i_BW.Write(i_TempLong4);
             i_BW.Write((bool)in_pObject.bpHResultPtr);
             if (in_pObject.bpHResultPtr)
             {
@@ -590,12 +590,12 @@ namespace Database.Liaisons.DX10
             MemoryStream i_MS = new MemoryStream(i_Data, 0, i_Data.Length);
             BinaryWriter i_BW = new BinaryWriter(i_MS);
             ulong i_TempLong = in_pObject.ParentId;
-            i_BW.Write((ulong)i_TempLong);
+            i_BW.Write(i_TempLong);
             i_BW.Write(in_pObject.Return);
             i_BW.Write((int)(System.Text.Encoding.ASCII.GetByteCount(in_pObject.pFileName) + 1));
             i_BW.Write((byte[])System.Text.Encoding.ASCII.GetBytes(in_pObject.pFileName + "\0"));
             ulong i_TempLong2 = in_pObject.ppProcessor;
-            i_BW.Write((ulong)i_TempLong2);
+            i_BW.Write(i_TempLong2);
             i_BW.Write((bool)in_pObject.bpDefinesPtr);
             if (in_pObject.bpDefinesPtr)
             {
@@ -609,9 +609,9 @@ namespace Database.Liaisons.DX10
             i_BW.Write(in_pObject.Flags1);
             i_BW.Write(in_pObject.Flags2);
             ulong i_TempLong3 = in_pObject.ppCompiledShader;
-            i_BW.Write((ulong)i_TempLong3);
+            i_BW.Write(i_TempLong3);
             ulong i_TempLong4 = in_pObject.ppErrorBuffer;
-            i_BW.Write((ulong)i_TempLong4);
+            i_BW.Write(i_TempLong4);
             return i_Data;
         } // End EncodeEXPORT_D3DX10CREATEASYNCCOMPILERPROCESSOR()
 
@@ -625,12 +625,12 @@ namespace Database.Liaisons.DX10
             MemoryStream i_MS = new MemoryStream(i_Data, 0, i_Data.Length);
             BinaryWriter i_BW = new BinaryWriter(i_MS);
             ulong i_TempLong = in_pObject.ParentId;
-            i_BW.Write((ulong)i_TempLong);
+            i_BW.Write(i_TempLong);
             i_BW.Write(in_pObject.Return);
             i_BW.Write((int)(System.Text.Encoding.ASCII.GetByteCount(in_pObject.pFileName) + 1));
             i_BW.Write((byte[])System.Text.Encoding.ASCII.GetBytes(in_pObject.pFileName + "\0"));
             ulong i_TempLong2 = in_pObject.ppProcessor;
-            i_BW.Write((ulong)i_TempLong2);
+            i_BW.Write(i_TempLong2);
             i_BW.Write((bool)in_pObject.bpDefinesPtr);
             if (in_pObject.bpDefinesPtr)
             {
@@ -642,11 +642,11 @@ namespace Database.Liaisons.DX10
             i_BW.Write(in_pObject.Flags);
             i_BW.Write(in_pObject.FXFlags);
             ulong i_TempLong3 = in_pObject.pDevice;
-            i_BW.Write((ulong)i_TempLong3);
+            i_BW.Write(i_TempLong3);
             ulong i_TempLong4 = in_pObject.pPool;
-            i_BW.Write((ulong)i_TempLong4);
+            i_BW.Write(i_TempLong4);
             ulong i_TempLong5 = in_pObject.ppErrorBuffer;
-            i_BW.Write((ulong)i_TempLong5);
+            i_BW.Write(i_TempLong5);
             return i_Data;
         } // End EncodeEXPORT_D3DX10CREATEASYNCEFFECTCREATEPROCESSOR()
 
@@ -660,7 +660,7 @@ namespace Database.Liaisons.DX10
             MemoryStream i_MS = new MemoryStream(i_Data, 0, i_Data.Length);
             BinaryWriter i_BW = new BinaryWriter(i_MS);
             ulong i_TempLong = in_pObject.ParentId;
-            i_BW.Write((ulong)i_TempLong);
+            i_BW.Write(i_TempLong);
             i_BW.Write(in_pObject.Return);
             i_BW.Write((int)(System.Text.Encoding.ASCII.GetByteCount(in_pObject.pFileName) + 1));
             i_BW.Write((byte[])System.Text.Encoding.ASCII.GetBytes(in_pObject.pFileName + "\0"));
@@ -675,11 +675,11 @@ namespace Database.Liaisons.DX10
             i_BW.Write(in_pObject.Flags);
             i_BW.Write(in_pObject.FXFlags);
             ulong i_TempLong2 = in_pObject.pDevice;
-            i_BW.Write((ulong)i_TempLong2);
+            i_BW.Write(i_TempLong2);
             ulong i_TempLong3 = in_pObject.ppErrorBuffer;
-            i_BW.Write((ulong)i_TempLong3);
+            i_BW.Write(i_TempLong3);
             ulong i_TempLong4 = in_pObject.ppProcessor;
-            i_BW.Write((ulong)i_TempLong4);
+            i_BW.Write(i_TempLong4);
             return i_Data;
         } // End EncodeEXPORT_D3DX10CREATEASYNCEFFECTPOOLCREATEPROCESSOR()
 
@@ -689,12 +689,12 @@ namespace Database.Liaisons.DX10
             MemoryStream i_MS = new MemoryStream(i_Data, 0, i_Data.Length);
             BinaryWriter i_BW = new BinaryWriter(i_MS);
             ulong i_TempLong = in_pObject.ParentId;
-            i_BW.Write((ulong)i_TempLong);
+            i_BW.Write(i_TempLong);
             i_BW.Write(in_pObject.Return);
             i_BW.Write((int)(System.Text.Encoding.ASCII.GetByteCount(in_pObject.pFileName) + 1));
             i_BW.Write((byte[])System.Text.Encoding.ASCII.GetBytes(in_pObject.pFileName + "\0"));
             ulong i_TempLong2 = in_pObject.ppDataLoader;
-            i_BW.Write((ulong)i_TempLong2);
+            i_BW.Write(i_TempLong2);
             return i_Data;
         } // End EncodeEXPORT_D3DX10CREATEASYNCFILELOADERA()
 
@@ -707,12 +707,12 @@ namespace Database.Liaisons.DX10
             MemoryStream i_MS = new MemoryStream(i_Data, 0, i_Data.Length);
             BinaryWriter i_BW = new BinaryWriter(i_MS);
             ulong i_TempLong = in_pObject.ParentId;
-            i_BW.Write((ulong)i_TempLong);
+            i_BW.Write(i_TempLong);
             i_BW.Write(in_pObject.Return);
             i_BW.Write((int)(System.Text.Encoding.Unicode.GetByteCount(in_pObject.pFileName) + 2));
             i_BW.Write((byte[])System.Text.Encoding.Unicode.GetBytes(in_pObject.pFileName + "\0"));
             ulong i_TempLong2 = in_pObject.ppDataLoader;
-            i_BW.Write((ulong)i_TempLong2);
+            i_BW.Write(i_TempLong2);
             return i_Data;
         } // End EncodeEXPORT_D3DX10CREATEASYNCFILELOADERW()
 
@@ -727,7 +727,7 @@ namespace Database.Liaisons.DX10
             MemoryStream i_MS = new MemoryStream(i_Data, 0, i_Data.Length);
             BinaryWriter i_BW = new BinaryWriter(i_MS);
             ulong i_TempLong = in_pObject.ParentId;
-            i_BW.Write((ulong)i_TempLong);
+            i_BW.Write(i_TempLong);
             i_BW.Write(in_pObject.Return);
             i_BW.Write(in_pObject.cbData);
             i_BW.Write((bool)in_pObject.bpDataPtr);
@@ -739,7 +739,7 @@ namespace Database.Liaisons.DX10
                 EncodeArray( i_BW, in_pObject.pData, i_Index);
             } // End if()
             ulong i_TempLong2 = in_pObject.ppDataLoader;
-            i_BW.Write((ulong)i_TempLong2);
+            i_BW.Write(i_TempLong2);
             return i_Data;
         } // End EncodeEXPORT_D3DX10CREATEASYNCMEMORYLOADER()
 
@@ -749,13 +749,13 @@ namespace Database.Liaisons.DX10
             MemoryStream i_MS = new MemoryStream(i_Data, 0, i_Data.Length);
             BinaryWriter i_BW = new BinaryWriter(i_MS);
             ulong i_TempLong = in_pObject.ParentId;
-            i_BW.Write((ulong)i_TempLong);
+            i_BW.Write(i_TempLong);
             i_BW.Write(in_pObject.Return);
             i_BW.Write(in_pObject.hSrcModule);
             i_BW.Write((int)(System.Text.Encoding.ASCII.GetByteCount(in_pObject.pSrcResource) + 1));
             i_BW.Write((byte[])System.Text.Encoding.ASCII.GetBytes(in_pObject.pSrcResource + "\0"));
             ulong i_TempLong2 = in_pObject.ppDataLoader;
-            i_BW.Write((ulong)i_TempLong2);
+            i_BW.Write(i_TempLong2);
             return i_Data;
         } // End EncodeEXPORT_D3DX10CREATEASYNCRESOURCELOADERA()
 
@@ -768,13 +768,13 @@ namespace Database.Liaisons.DX10
             MemoryStream i_MS = new MemoryStream(i_Data, 0, i_Data.Length);
             BinaryWriter i_BW = new BinaryWriter(i_MS);
             ulong i_TempLong = in_pObject.ParentId;
-            i_BW.Write((ulong)i_TempLong);
+            i_BW.Write(i_TempLong);
             i_BW.Write(in_pObject.Return);
             i_BW.Write(in_pObject.hSrcModule);
             i_BW.Write((int)(System.Text.Encoding.Unicode.GetByteCount(in_pObject.pSrcResource) + 2));
             i_BW.Write((byte[])System.Text.Encoding.Unicode.GetBytes(in_pObject.pSrcResource + "\0"));
             ulong i_TempLong2 = in_pObject.ppDataLoader;
-            i_BW.Write((ulong)i_TempLong2);
+            i_BW.Write(i_TempLong2);
             return i_Data;
         } // End EncodeEXPORT_D3DX10CREATEASYNCRESOURCELOADERW()
         #endregion // End [ ENCODING METHODS ]
