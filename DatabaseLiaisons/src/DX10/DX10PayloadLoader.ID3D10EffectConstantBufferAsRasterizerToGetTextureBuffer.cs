@@ -344,7 +344,7 @@ public static byte[] EncodeID3D10EFFECTCONSTANTBUFFER_GETANNOTATIONBYNAME(ID3D10
 	// written here. Non-ASCII characters are replaced by
 	// the encoder, and GetByteCount throws on a null Name.
 	int u0 = System.Text.Encoding.ASCII.GetByteCount(in_pObject.Name) + 1;
-	stream.Write((int)u0);
+	stream.Write(u0);
 	stream.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.Name + "\0"));
 	return ret;
 }
@@ -540,7 +540,7 @@ public static byte[] EncodeID3D10EFFECTCONSTANTBUFFER_GETMEMBERBYNAME(ID3D10EFFE
 	// The length prefix is the ASCII byte count plus one for the trailing zero written after
 	// the text. A member name "abc" is stored as the int 4 followed by three bytes and a zero.
 	int u0 = System.Text.Encoding.ASCII.GetByteCount(in_pObject.Name) + 1;
-	stream.Write((int)u0);
+	stream.Write(u0);
 	stream.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.Name + "\0"));
 	return ret;
 }
@@ -578,7 +578,7 @@ public static byte[] EncodeID3D10EFFECTCONSTANTBUFFER_GETMEMBERBYSEMANTIC(ID3D10
 	// The same length-prefixed layout is used for the semantic. The count includes one byte that
 	// relies on the zeroed tail of the array sized by EncodeSize.
 	int u0 = System.Text.Encoding.ASCII.GetByteCount(in_pObject.Semantic) + 1;
-	stream.Write((int)u0);
+	stream.Write(u0);
 	stream.Write(System.Text.Encoding.ASCII.GetBytes(in_pObject.Semantic + "\0"));
 	return ret;
 }
