@@ -21,7 +21,7 @@ namespace Database.Liaisons.DX10
 
 			
 
-			MemoryStream ms = new MemoryStream(pData, 0, (int)pData.Length); 
+			MemoryStream ms = new MemoryStream(pData, 0, pData.Length); 
 			BinaryWriter bw = new BinaryWriter(ms);
 
 			UInt64 iVal;
@@ -102,7 +102,7 @@ namespace Database.Liaisons.DX10
 			
 			
 
-			MemoryStream ms = new MemoryStream(pData, 0, (int)pData.Length); 
+			MemoryStream ms = new MemoryStream(pData, 0, pData.Length); 
 			BinaryWriter bw = new BinaryWriter(ms);
 
 			UInt64 iVal;
@@ -176,7 +176,7 @@ namespace Database.Liaisons.DX10
 			
 			
 
-			MemoryStream ms = new MemoryStream(pData, 0, (int)pData.Length); 
+			MemoryStream ms = new MemoryStream(pData, 0, pData.Length); 
 			BinaryWriter bw = new BinaryWriter(ms);
 
 			UInt64 iVal;
@@ -239,7 +239,7 @@ namespace Database.Liaisons.DX10
 			
 			
 
-			MemoryStream ms = new MemoryStream(pData, 0, (int)pData.Length); 
+			MemoryStream ms = new MemoryStream(pData, 0, pData.Length); 
 			BinaryWriter bw = new BinaryWriter(ms);
 
 			UInt64 iVal;
@@ -307,7 +307,7 @@ namespace Database.Liaisons.DX10
 			
 			
 
-			MemoryStream ms = new MemoryStream(pData, 0, (int)pData.Length); 
+			MemoryStream ms = new MemoryStream(pData, 0, pData.Length); 
 			BinaryWriter bw = new BinaryWriter(ms);
 
 			UInt64 iVal;
@@ -374,7 +374,7 @@ namespace Database.Liaisons.DX10
 			
 			
 
-			MemoryStream ms = new MemoryStream(pData, 0, (int)pData.Length); 
+			MemoryStream ms = new MemoryStream(pData, 0, pData.Length); 
 			BinaryWriter bw = new BinaryWriter(ms);
 
 			UInt64 iVal;
@@ -445,7 +445,7 @@ namespace Database.Liaisons.DX10
 			
 			
 
-			MemoryStream ms = new MemoryStream(pData, 0, (int)pData.Length); 
+			MemoryStream ms = new MemoryStream(pData, 0, pData.Length); 
 			BinaryWriter bw = new BinaryWriter(ms);
 
 			UInt64 iVal;
@@ -514,7 +514,7 @@ namespace Database.Liaisons.DX10
 			
 			
 
-			MemoryStream ms = new MemoryStream(pData, 0, (int)pData.Length); 
+			MemoryStream ms = new MemoryStream(pData, 0, pData.Length); 
 			BinaryWriter bw = new BinaryWriter(ms);
 
 			UInt64 iVal;
@@ -572,7 +572,7 @@ namespace Database.Liaisons.DX10
 			
 			
 
-			MemoryStream ms = new MemoryStream(pData, 0, (int)pData.Length); 
+			MemoryStream ms = new MemoryStream(pData, 0, pData.Length); 
 			BinaryWriter bw = new BinaryWriter(ms);
 
 			UInt64 iVal;
@@ -635,7 +635,7 @@ namespace Database.Liaisons.DX10
 			
 			
 
-			MemoryStream ms = new MemoryStream(pData, 0, (int)pData.Length); 
+			MemoryStream ms = new MemoryStream(pData, 0, pData.Length); 
 			BinaryWriter bw = new BinaryWriter(ms);
 
 			UInt64 iVal;
@@ -701,7 +701,7 @@ namespace Database.Liaisons.DX10
 			
 			
 
-			MemoryStream ms = new MemoryStream(pData, 0, (int)pData.Length); 
+			MemoryStream ms = new MemoryStream(pData, 0, pData.Length); 
 			BinaryWriter bw = new BinaryWriter(ms);
 
 			UInt64 iVal;
@@ -761,7 +761,7 @@ namespace Database.Liaisons.DX10
 			
 			
 
-			MemoryStream ms = new MemoryStream(pData, 0, (int)pData.Length); 
+			MemoryStream ms = new MemoryStream(pData, 0, pData.Length); 
 			BinaryWriter bw = new BinaryWriter(ms);
 
 			UInt64 iVal;
@@ -821,7 +821,7 @@ namespace Database.Liaisons.DX10
 			
 			
 
-			MemoryStream ms = new MemoryStream(pData, 0, (int)pData.Length); 
+			MemoryStream ms = new MemoryStream(pData, 0, pData.Length); 
 			BinaryWriter bw = new BinaryWriter(ms);
 
 			UInt64 iVal;
@@ -875,7 +875,7 @@ namespace Database.Liaisons.DX10
 			
 			
 
-			MemoryStream ms = new MemoryStream(pData, 0, (int)pData.Length); 
+			MemoryStream ms = new MemoryStream(pData, 0, pData.Length); 
 			BinaryWriter bw = new BinaryWriter(ms);
 
 			UInt64 iVal;
@@ -942,7 +942,7 @@ namespace Database.Liaisons.DX10
 			
 			
 
-			MemoryStream ms = new MemoryStream(pData, 0, (int)pData.Length); 
+			MemoryStream ms = new MemoryStream(pData, 0, pData.Length); 
 			BinaryWriter bw = new BinaryWriter(ms);
 
 			UInt64 iVal;
@@ -1005,7 +1005,7 @@ namespace Database.Liaisons.DX10
 			
 			
 
-			MemoryStream ms = new MemoryStream(pData, 0, (int)pData.Length); 
+			MemoryStream ms = new MemoryStream(pData, 0, pData.Length); 
 			BinaryWriter bw = new BinaryWriter(ms);
 
 			UInt64 iVal;
@@ -1060,7 +1060,7 @@ namespace Database.Liaisons.DX10
 			
 			
 
-			MemoryStream ms = new MemoryStream(pData, 0, (int)pData.Length); 
+			MemoryStream ms = new MemoryStream(pData, 0, pData.Length); 
 			BinaryWriter bw = new BinaryWriter(ms);
 
 			UInt64 iVal;
@@ -1123,7 +1123,7 @@ namespace Database.Liaisons.DX10
 			
 			
 
-			MemoryStream ms = new MemoryStream(pData, 0, (int)pData.Length); 
+			MemoryStream ms = new MemoryStream(pData, 0, pData.Length); 
 			BinaryWriter bw = new BinaryWriter(ms);
 
 			UInt64 iVal;
@@ -1184,7 +1184,7 @@ namespace Database.Liaisons.DX10
 			
 			
 
-			MemoryStream ms = new MemoryStream(pData, 0, (int)pData.Length); 
+			MemoryStream ms = new MemoryStream(pData, 0, pData.Length); 
 			BinaryWriter bw = new BinaryWriter(ms);
 
 			UInt64 iVal;
@@ -1244,7 +1244,7 @@ namespace Database.Liaisons.DX10
 			
 			
 
-			MemoryStream ms = new MemoryStream(pData, 0, (int)pData.Length); 
+			MemoryStream ms = new MemoryStream(pData, 0, pData.Length); 
 			BinaryWriter bw = new BinaryWriter(ms);
 
 			UInt64 iVal;
@@ -1307,7 +1307,7 @@ namespace Database.Liaisons.DX10
 			
 			
 
-			MemoryStream ms = new MemoryStream(pData, 0, (int)pData.Length); 
+			MemoryStream ms = new MemoryStream(pData, 0, pData.Length); 
 			BinaryWriter bw = new BinaryWriter(ms);
 
 			UInt64 iVal;
