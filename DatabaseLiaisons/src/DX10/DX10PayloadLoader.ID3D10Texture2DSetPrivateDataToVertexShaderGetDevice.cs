@@ -61,7 +61,7 @@ namespace Database.Liaisons.DX10
             // NotSupportedException, and if it is larger the tail stays zero.
             byte[] ret = new byte[in_pObject.EncodeSize];
 
-            System.IO.MemoryStream   Out = new System.IO.MemoryStream(ret, 0, (int) ret.Length);
+            System.IO.MemoryStream   Out = new System.IO.MemoryStream(ret, 0, ret.Length);
             System.IO.BinaryWriter Write = new System.IO.BinaryWriter(Out);
 
             // Ids are widened to ulong so every record starts with two eight-byte fields, giving a
@@ -124,7 +124,7 @@ namespace Database.Liaisons.DX10
         {
             byte[] ret = new byte[in_pObject.EncodeSize];
 
-            System.IO.MemoryStream   Out = new System.IO.MemoryStream(ret, 0, (int) ret.Length);
+            System.IO.MemoryStream   Out = new System.IO.MemoryStream(ret, 0, ret.Length);
             System.IO.BinaryWriter Write = new System.IO.BinaryWriter(Out);
 
             ulong _ParentIdTemp= (ulong)in_pObject.ParentId;
@@ -175,7 +175,7 @@ namespace Database.Liaisons.DX10
         {
             byte[] ret = new byte[in_pObject.EncodeSize];
 
-            System.IO.MemoryStream   Out = new System.IO.MemoryStream(ret, 0, (int) ret.Length);
+            System.IO.MemoryStream   Out = new System.IO.MemoryStream(ret, 0, ret.Length);
             System.IO.BinaryWriter Write = new System.IO.BinaryWriter(Out);
 
             ulong _ParentIdTemp= (ulong)in_pObject.ParentId;
@@ -225,7 +225,7 @@ namespace Database.Liaisons.DX10
         {
             byte[] ret = new byte[in_pObject.EncodeSize];
 
-            System.IO.MemoryStream   Out = new System.IO.MemoryStream(ret, 0, (int) ret.Length);
+            System.IO.MemoryStream   Out = new System.IO.MemoryStream(ret, 0, ret.Length);
             System.IO.BinaryWriter Write = new System.IO.BinaryWriter(Out);
 
             ulong _ParentIdTemp= (ulong)in_pObject.ParentId;
@@ -279,7 +279,7 @@ namespace Database.Liaisons.DX10
         {
             byte[] ret = new byte[in_pObject.EncodeSize];
 
-            System.IO.MemoryStream   Out = new System.IO.MemoryStream(ret, 0, (int) ret.Length);
+            System.IO.MemoryStream   Out = new System.IO.MemoryStream(ret, 0, ret.Length);
             System.IO.BinaryWriter Write = new System.IO.BinaryWriter(Out);
 
             ulong _ParentIdTemp= (ulong)in_pObject.ParentId;
@@ -332,7 +332,7 @@ namespace Database.Liaisons.DX10
         {
             byte[] ret = new byte[in_pObject.EncodeSize];
 
-            System.IO.MemoryStream   Out = new System.IO.MemoryStream(ret, 0, (int) ret.Length);
+            System.IO.MemoryStream   Out = new System.IO.MemoryStream(ret, 0, ret.Length);
             System.IO.BinaryWriter Write = new System.IO.BinaryWriter(Out);
 
             ulong _ParentIdTemp= (ulong)in_pObject.ParentId;
@@ -378,7 +378,7 @@ namespace Database.Liaisons.DX10
         {
             byte[] ret = new byte[in_pObject.EncodeSize];
 
-            System.IO.MemoryStream   Out = new System.IO.MemoryStream(ret, 0, (int) ret.Length);
+            System.IO.MemoryStream   Out = new System.IO.MemoryStream(ret, 0, ret.Length);
             System.IO.BinaryWriter Write = new System.IO.BinaryWriter(Out);
 
             ulong _ParentIdTemp= (ulong)in_pObject.ParentId;
@@ -431,7 +431,7 @@ namespace Database.Liaisons.DX10
         {
             byte[] ret = new byte[in_pObject.EncodeSize];
 
-            System.IO.MemoryStream   Out = new System.IO.MemoryStream(ret, 0, (int) ret.Length);
+            System.IO.MemoryStream   Out = new System.IO.MemoryStream(ret, 0, ret.Length);
             System.IO.BinaryWriter Write = new System.IO.BinaryWriter(Out);
 
             ulong _ParentIdTemp= (ulong)in_pObject.ParentId;
@@ -489,7 +489,7 @@ namespace Database.Liaisons.DX10
         {
             byte[] ret = new byte[in_pObject.EncodeSize];
 
-            System.IO.MemoryStream   Out = new System.IO.MemoryStream(ret, 0, (int) ret.Length);
+            System.IO.MemoryStream   Out = new System.IO.MemoryStream(ret, 0, ret.Length);
             System.IO.BinaryWriter Write = new System.IO.BinaryWriter(Out);
 
             ulong _ParentIdTemp= (ulong)in_pObject.ParentId;
@@ -548,7 +548,7 @@ namespace Database.Liaisons.DX10
         {
             byte[] ret = new byte[in_pObject.EncodeSize];
 
-            System.IO.MemoryStream   Out = new System.IO.MemoryStream(ret, 0, (int) ret.Length);
+            System.IO.MemoryStream   Out = new System.IO.MemoryStream(ret, 0, ret.Length);
             System.IO.BinaryWriter Write = new System.IO.BinaryWriter(Out);
 
             ulong _ParentIdTemp= (ulong)in_pObject.ParentId;
@@ -604,7 +604,7 @@ namespace Database.Liaisons.DX10
         {
             byte[] ret = new byte[in_pObject.EncodeSize];
 
-            System.IO.MemoryStream   Out = new System.IO.MemoryStream(ret, 0, (int) ret.Length);
+            System.IO.MemoryStream   Out = new System.IO.MemoryStream(ret, 0, ret.Length);
             System.IO.BinaryWriter Write = new System.IO.BinaryWriter(Out);
 
             ulong _ParentIdTemp= (ulong)in_pObject.ParentId;
@@ -653,7 +653,7 @@ namespace Database.Liaisons.DX10
         {
             byte[] ret = new byte[in_pObject.EncodeSize];
 
-            System.IO.MemoryStream   Out = new System.IO.MemoryStream(ret, 0, (int) ret.Length);
+            System.IO.MemoryStream   Out = new System.IO.MemoryStream(ret, 0, ret.Length);
             System.IO.BinaryWriter Write = new System.IO.BinaryWriter(Out);
 
             ulong _ParentIdTemp= (ulong)in_pObject.ParentId;
@@ -702,7 +702,7 @@ namespace Database.Liaisons.DX10
         {
             byte[] ret = new byte[in_pObject.EncodeSize];
 
-            System.IO.MemoryStream   Out = new System.IO.MemoryStream(ret, 0, (int) ret.Length);
+            System.IO.MemoryStream   Out = new System.IO.MemoryStream(ret, 0, ret.Length);
             System.IO.BinaryWriter Write = new System.IO.BinaryWriter(Out);
 
             ulong _ParentIdTemp= (ulong)in_pObject.ParentId;
@@ -752,7 +752,7 @@ namespace Database.Liaisons.DX10
         {
             byte[] ret = new byte[in_pObject.EncodeSize];
 
-            System.IO.MemoryStream   Out = new System.IO.MemoryStream(ret, 0, (int) ret.Length);
+            System.IO.MemoryStream   Out = new System.IO.MemoryStream(ret, 0, ret.Length);
             System.IO.BinaryWriter Write = new System.IO.BinaryWriter(Out);
 
             ulong _ParentIdTemp= (ulong)in_pObject.ParentId;
@@ -805,7 +805,7 @@ namespace Database.Liaisons.DX10
         {
             byte[] ret = new byte[in_pObject.EncodeSize];
 
-            System.IO.MemoryStream   Out = new System.IO.MemoryStream(ret, 0, (int) ret.Length);
+            System.IO.MemoryStream   Out = new System.IO.MemoryStream(ret, 0, ret.Length);
             System.IO.BinaryWriter Write = new System.IO.BinaryWriter(Out);
 
             ulong _ParentIdTemp= (ulong)in_pObject.ParentId;
@@ -854,7 +854,7 @@ namespace Database.Liaisons.DX10
         {
             byte[] ret = new byte[in_pObject.EncodeSize];
 
-            System.IO.MemoryStream   Out = new System.IO.MemoryStream(ret, 0, (int) ret.Length);
+            System.IO.MemoryStream   Out = new System.IO.MemoryStream(ret, 0, ret.Length);
             System.IO.BinaryWriter Write = new System.IO.BinaryWriter(Out);
 
             ulong _ParentIdTemp= (ulong)in_pObject.ParentId;
@@ -903,7 +903,7 @@ namespace Database.Liaisons.DX10
         {
             byte[] ret = new byte[in_pObject.EncodeSize];
 
-            System.IO.MemoryStream   Out = new System.IO.MemoryStream(ret, 0, (int) ret.Length);
+            System.IO.MemoryStream   Out = new System.IO.MemoryStream(ret, 0, ret.Length);
             System.IO.BinaryWriter Write = new System.IO.BinaryWriter(Out);
 
             // Pointer is written with its field's own width, while ParentID and DataID are widened
@@ -946,7 +946,7 @@ namespace Database.Liaisons.DX10
         {
             byte[] ret = new byte[in_pObject.EncodeSize];
 
-            System.IO.MemoryStream   Out = new System.IO.MemoryStream(ret, 0, (int) ret.Length);
+            System.IO.MemoryStream   Out = new System.IO.MemoryStream(ret, 0, ret.Length);
             System.IO.BinaryWriter Write = new System.IO.BinaryWriter(Out);
 
             // Same layout as the 1D resource record with a 2D description in the middle.
@@ -988,7 +988,7 @@ namespace Database.Liaisons.DX10
         {
             byte[] ret = new byte[in_pObject.EncodeSize];
 
-            System.IO.MemoryStream   Out = new System.IO.MemoryStream(ret, 0, (int) ret.Length);
+            System.IO.MemoryStream   Out = new System.IO.MemoryStream(ret, 0, ret.Length);
             System.IO.BinaryWriter Write = new System.IO.BinaryWriter(Out);
 
             // Same layout as the 1D resource record with a 3D description, encoded by the routine
@@ -1036,7 +1036,7 @@ namespace Database.Liaisons.DX10
         {
             byte[] ret = new byte[in_pObject.EncodeSize];
 
-            System.IO.MemoryStream   Out = new System.IO.MemoryStream(ret, 0, (int) ret.Length);
+            System.IO.MemoryStream   Out = new System.IO.MemoryStream(ret, 0, ret.Length);
             System.IO.BinaryWriter Write = new System.IO.BinaryWriter(Out);
 
             ulong _ParentIdTemp= (ulong)in_pObject.ParentId;
