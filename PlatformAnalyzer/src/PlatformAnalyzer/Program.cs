@@ -352,7 +352,7 @@ namespace PlatformAnalyzer
                     // GetBuffer returns the whole internal array, which can be longer than the
                     // bytes written; the reader stops at the string's length prefix.
                     var buf = memstream.GetBuffer();
-                    client.Write(buf, 0, (int)buf.Length);
+                    client.Write(buf, 0, buf.Length);
                 }
             }
             catch (Exception)
