@@ -215,7 +215,7 @@ namespace Database.Liaisons.DX11
 				desc2D.MiscFlags = (int)m_desc2D.MiscFlags;
 				desc2D.SRVDimension = (int)m_srvDesc.ViewDimension;
 				desc2D.SRVFormat = (int)m_srvDesc.Format;
-				desc2D.SRVMostDetailedMip = (int)0;
+				desc2D.SRVMostDetailedMip = 0;
 				desc2D.SRVFirstArraySlice = 0;
 				desc2D.SRVNumCubes = 0;
 				desc2D.SRVFirst2DArrayFace = 0;
@@ -235,7 +235,7 @@ namespace Database.Liaisons.DX11
 				desc2D.SRVDimension = (int)m_srvDesc.ViewDimension;
 				desc2D.SRVFormat = (int)m_srvDesc.Format;
 				desc2D.SRVFirstArraySlice = (int)m_srvDesc.Texture2DMSArray.FirstArraySlice;
-				desc2D.SRVMostDetailedMip = (int)0;
+				desc2D.SRVMostDetailedMip = 0;
 				desc2D.SRVNumCubes = 0;
 				desc2D.SRVFirst2DArrayFace = 0;
 				tex = (Texture)(device.Manager.CreateTexture (m_rawData, desc2D));
