@@ -328,7 +328,7 @@ namespace Database.Liaisons.DX_Common
 
                            // 5-bit values are widened by a shift, so 31 shows as 248, not 255; the
                            // 6-bit green ends at 252.
-                           pixel.color = Color.FromArgb((int)255, r << 3, g << 2, b << 3);
+                           pixel.color = Color.FromArgb(255, r << 3, g << 2, b << 3);
                            pixel.description = string.Format("R={0:X2} G={1:X2} B={2:X2}", r, g, b);
                            break;
                        }
