@@ -68,7 +68,7 @@ namespace Database.Liaisons.DX11
                 // Reopens the payload from byte 17, the length of the fixed header ahead of it (8
                 // + 8 + 1). That is two 8-byte ids plus the one-byte presence flag, so stream4
                 // starts exactly where the description begins in the main stream.
-                MemoryStream stream4 = new MemoryStream(in_Data, (int)17, (int)(in_Data.Length - 17));
+                MemoryStream stream4 = new MemoryStream(in_Data, 17, in_Data.Length - 17);
                 BinaryReader reader5 = new BinaryReader(stream4);
                 // Skips the description's first 4 bytes without consuming them from the main
                 // reader. The next UInt32 is then taken as the dimension selector that
