@@ -37,7 +37,7 @@ namespace Database.Liaisons.DX11
                 // The expression reduces to NumBuffers, so this is an element count, not a byte
                 // count. For example, NumBuffers = 3 writes three 8-byte handles, which is 24
                 // bytes.
-                NumberOfEntries = (uint) ((in_pObject.NumBuffers*8)/8);
+                NumberOfEntries = (in_pObject.NumBuffers*8)/8;
                 UInt64[] ppConstantBuffersTEMP = new UInt64[NumberOfEntries];
                 // In-memory handles are 32-bit. They are widened to 64-bit on disk so the payload
                 // layout stays fixed regardless of handle width.
@@ -50,13 +50,13 @@ namespace Database.Liaisons.DX11
                 // This is one 4-byte value per buffer, so NumBuffers = 3 gives 12 bytes. It uses
                 // the same count as the handle array, so all three arrays describe the same range
                 // of slots.
-                NumberOfEntries = (uint) ((in_pObject.NumBuffers*4)/4);
+                NumberOfEntries = (in_pObject.NumBuffers*4)/4;
                 EncodeArray(binWriter, in_pObject.pFirstConstant, NumberOfEntries);
             }
             binWriter.Write(in_pObject.bpNumConstantsPtr);
             if(in_pObject.bpNumConstantsPtr)
             {
-                NumberOfEntries = (uint) ((in_pObject.NumBuffers*4)/4);
+                NumberOfEntries = (in_pObject.NumBuffers*4)/4;
                 EncodeArray(binWriter, in_pObject.pNumConstants, NumberOfEntries);
             }
             return result;
@@ -94,7 +94,7 @@ namespace Database.Liaisons.DX11
             {
                 // The count comes from NumSamplers, which was read above. The count field must
                 // therefore precede the array in the payload.
-                NumberOfEntries = (uint) ((pObject.NumSamplers*8)/8);
+                NumberOfEntries = (pObject.NumSamplers*8)/8;
                 UInt64[] ppSamplersTEMP = new UInt64[NumberOfEntries];
                 LoadArray(ref ppSamplersTEMP, NumberOfEntries, binReader);
                 pObject.ppSamplers = new uint[NumberOfEntries];
@@ -128,7 +128,7 @@ namespace Database.Liaisons.DX11
             binWriter.Write(in_pObject.bppSamplersPtr);
             if(in_pObject.bppSamplersPtr)
             {
-                NumberOfEntries = (uint) ((in_pObject.NumSamplers*8)/8);
+                NumberOfEntries = (in_pObject.NumSamplers*8)/8;
                 UInt64[] ppSamplersTEMP = new UInt64[NumberOfEntries];
                 CopyArray32to64(in_pObject.ppSamplers, ref ppSamplersTEMP, NumberOfEntries);
                 EncodeArray(binWriter, ppSamplersTEMP, NumberOfEntries);
@@ -174,7 +174,7 @@ namespace Database.Liaisons.DX11
                 // false, zero entries are read even when this flag is true, so no array bytes
                 // follow. For example, count flag true with count 2 gives 16 bytes; count flag
                 // false gives 0 bytes.
-                NumberOfEntries = (uint) ((((pObject.bpNumClassInstancesPtr == true) ? pObject.pNumClassInstances : 0)*8)/8);
+                NumberOfEntries = (((pObject.bpNumClassInstancesPtr == true) ? pObject.pNumClassInstances : 0)*8)/8;
                 UInt64[] ppClassInstancesTEMP = new UInt64[NumberOfEntries];
                 LoadArray(ref ppClassInstancesTEMP, NumberOfEntries, binReader);
                 pObject.ppClassInstances = new uint[NumberOfEntries];
@@ -213,7 +213,7 @@ namespace Database.Liaisons.DX11
             {
                 // This must compute the same length as the loader. If the count pointer flag is
                 // false, no entries are written, so the reader and writer stay in step.
-                NumberOfEntries = (uint) (((((in_pObject.bpNumClassInstancesPtr == true) ? in_pObject.pNumClassInstances : 0)*8)/8));
+                NumberOfEntries = ((((in_pObject.bpNumClassInstancesPtr == true) ? in_pObject.pNumClassInstances : 0)*8)/8);
                 UInt64[] ppClassInstancesTEMP = new UInt64[NumberOfEntries];
                 // Widens each 32-bit handle to 64 bits, giving 8 bytes per class instance on disk.
                 CopyArray32to64(in_pObject.ppClassInstances, ref ppClassInstancesTEMP, NumberOfEntries);
@@ -250,7 +250,7 @@ namespace Database.Liaisons.DX11
             {
                 // The element count equals NumViews. For example, 4 views read 32 bytes of
                 // handles.
-                NumberOfEntries = (uint) ((pObject.NumViews*8)/8);
+                NumberOfEntries = (pObject.NumViews*8)/8;
                 UInt64[] ppShaderResourceViewsTEMP = new UInt64[NumberOfEntries];
                 LoadArray(ref ppShaderResourceViewsTEMP, NumberOfEntries, binReader);
                 pObject.ppShaderResourceViews = new uint[NumberOfEntries];
@@ -278,7 +278,7 @@ namespace Database.Liaisons.DX11
             binWriter.Write(in_pObject.bppShaderResourceViewsPtr);
             if(in_pObject.bppShaderResourceViewsPtr)
             {
-                NumberOfEntries = (uint) ((in_pObject.NumViews*8)/8);
+                NumberOfEntries = (in_pObject.NumViews*8)/8;
                 UInt64[] ppShaderResourceViewsTEMP = new UInt64[NumberOfEntries];
                 CopyArray32to64(in_pObject.ppShaderResourceViews, ref ppShaderResourceViewsTEMP, NumberOfEntries);
                 EncodeArray(binWriter, ppShaderResourceViewsTEMP, NumberOfEntries);
@@ -312,7 +312,7 @@ namespace Database.Liaisons.DX11
             pObject.bppConstantBuffersPtr = binReader.ReadBoolean();
             if(pObject.bppConstantBuffersPtr)
             {
-                NumberOfEntries = (uint) ((pObject.NumBuffers*8)/8);
+                NumberOfEntries = (pObject.NumBuffers*8)/8;
                 UInt64[] ppConstantBuffersTEMP = new UInt64[NumberOfEntries];
                 LoadArray(ref ppConstantBuffersTEMP, NumberOfEntries, binReader);
                 pObject.ppConstantBuffers = new uint[NumberOfEntries];
@@ -340,7 +340,7 @@ namespace Database.Liaisons.DX11
             binWriter.Write(in_pObject.bppConstantBuffersPtr);
             if(in_pObject.bppConstantBuffersPtr)
             {
-                NumberOfEntries = (uint) ((in_pObject.NumBuffers*8)/8);
+                NumberOfEntries = (in_pObject.NumBuffers*8)/8;
                 UInt64[] ppConstantBuffersTEMP = new UInt64[NumberOfEntries];
                 CopyArray32to64(in_pObject.ppConstantBuffers, ref ppConstantBuffersTEMP, NumberOfEntries);
                 EncodeArray(binWriter, ppConstantBuffersTEMP, NumberOfEntries);
@@ -374,7 +374,7 @@ namespace Database.Liaisons.DX11
             pObject.bppConstantBuffersPtr = binReader.ReadBoolean();
             if(pObject.bppConstantBuffersPtr)
             {
-                NumberOfEntries = (uint) ((pObject.NumBuffers*8)/8);
+                NumberOfEntries = (pObject.NumBuffers*8)/8;
                 UInt64[] ppConstantBuffersTEMP = new UInt64[NumberOfEntries];
                 LoadArray(ref ppConstantBuffersTEMP, NumberOfEntries, binReader);
                 pObject.ppConstantBuffers = new uint[NumberOfEntries];
@@ -385,7 +385,7 @@ namespace Database.Liaisons.DX11
             {
                 // Plain 32-bit values, read directly with no widening. Only handles go through the
                 // 64-bit temporary.
-                NumberOfEntries = (uint) ((pObject.NumBuffers*4)/4);
+                NumberOfEntries = (pObject.NumBuffers*4)/4;
                 // Allocated before LoadArray fills it in place. The array length fixes how many
                 // entries are consumed.
                 pObject.pFirstConstant = new uint[NumberOfEntries];
@@ -394,7 +394,7 @@ namespace Database.Liaisons.DX11
             pObject.bpNumConstantsPtr = binReader.ReadBoolean();
             if(pObject.bpNumConstantsPtr)
             {
-                NumberOfEntries = (uint) ((pObject.NumBuffers*4)/4);
+                NumberOfEntries = (pObject.NumBuffers*4)/4;
                 pObject.pNumConstants = new uint[NumberOfEntries];
                 LoadArray(ref pObject.pNumConstants, NumberOfEntries, binReader);
             }
@@ -424,7 +424,7 @@ namespace Database.Liaisons.DX11
             binWriter.Write(in_pObject.bppConstantBuffersPtr);
             if(in_pObject.bppConstantBuffersPtr)
             {
-                NumberOfEntries = (uint) ((in_pObject.NumBuffers*8)/8);
+                NumberOfEntries = (in_pObject.NumBuffers*8)/8;
                 UInt64[] ppConstantBuffersTEMP = new UInt64[NumberOfEntries];
                 CopyArray32to64(in_pObject.ppConstantBuffers, ref ppConstantBuffersTEMP, NumberOfEntries);
                 EncodeArray(binWriter, ppConstantBuffersTEMP, NumberOfEntries);
@@ -434,13 +434,13 @@ namespace Database.Liaisons.DX11
             {
                 // This is one first-constant value per buffer, 4 bytes each. NumBuffers = 2 writes
                 // 8 bytes.
-                NumberOfEntries = (uint) ((in_pObject.NumBuffers*4)/4);
+                NumberOfEntries = (in_pObject.NumBuffers*4)/4;
                 EncodeArray(binWriter, in_pObject.pFirstConstant, NumberOfEntries);
             }
             binWriter.Write(in_pObject.bpNumConstantsPtr);
             if(in_pObject.bpNumConstantsPtr)
             {
-                NumberOfEntries = (uint) ((in_pObject.NumBuffers*4)/4);
+                NumberOfEntries = (in_pObject.NumBuffers*4)/4;
                 EncodeArray(binWriter, in_pObject.pNumConstants, NumberOfEntries);
             }
             return result;
@@ -468,7 +468,7 @@ namespace Database.Liaisons.DX11
             pObject.bppSamplersPtr = binReader.ReadBoolean();
             if(pObject.bppSamplersPtr)
             {
-                NumberOfEntries = (uint) ((pObject.NumSamplers*8)/8);
+                NumberOfEntries = (pObject.NumSamplers*8)/8;
                 UInt64[] ppSamplersTEMP = new UInt64[NumberOfEntries];
                 LoadArray(ref ppSamplersTEMP, NumberOfEntries, binReader);
                 pObject.ppSamplers = new uint[NumberOfEntries];
@@ -496,7 +496,7 @@ namespace Database.Liaisons.DX11
             binWriter.Write(in_pObject.bppSamplersPtr);
             if(in_pObject.bppSamplersPtr)
             {
-                NumberOfEntries = (uint) ((in_pObject.NumSamplers*8)/8);
+                NumberOfEntries = (in_pObject.NumSamplers*8)/8;
                 UInt64[] ppSamplersTEMP = new UInt64[NumberOfEntries];
                 CopyArray32to64(in_pObject.ppSamplers, ref ppSamplersTEMP, NumberOfEntries);
                 EncodeArray(binWriter, ppSamplersTEMP, NumberOfEntries);
@@ -533,7 +533,7 @@ namespace Database.Liaisons.DX11
             if(pObject.bppClassInstancesPtr)
             {
                 // The element count equals NumClassInstances, which is always read above.
-                NumberOfEntries = (uint) ((pObject.NumClassInstances*8)/8);
+                NumberOfEntries = (pObject.NumClassInstances*8)/8;
                 UInt64[] ppClassInstancesTEMP = new UInt64[NumberOfEntries];
                 LoadArray(ref ppClassInstancesTEMP, NumberOfEntries, binReader);
                 pObject.ppClassInstances = new uint[NumberOfEntries];
@@ -566,7 +566,7 @@ namespace Database.Liaisons.DX11
             binWriter.Write(in_pObject.bppClassInstancesPtr);
             if(in_pObject.bppClassInstancesPtr)
             {
-                NumberOfEntries = (uint) ((in_pObject.NumClassInstances*8)/8);
+                NumberOfEntries = (in_pObject.NumClassInstances*8)/8;
                 UInt64[] ppClassInstancesTEMP = new UInt64[NumberOfEntries];
                 CopyArray32to64(in_pObject.ppClassInstances, ref ppClassInstancesTEMP, NumberOfEntries);
                 EncodeArray(binWriter, ppClassInstancesTEMP, NumberOfEntries);
@@ -600,7 +600,7 @@ namespace Database.Liaisons.DX11
             pObject.bppShaderResourceViewsPtr = binReader.ReadBoolean();
             if(pObject.bppShaderResourceViewsPtr)
             {
-                NumberOfEntries = (uint) ((pObject.NumViews*8)/8);
+                NumberOfEntries = (pObject.NumViews*8)/8;
                 UInt64[] ppShaderResourceViewsTEMP = new UInt64[NumberOfEntries];
                 LoadArray(ref ppShaderResourceViewsTEMP, NumberOfEntries, binReader);
                 pObject.ppShaderResourceViews = new uint[NumberOfEntries];
@@ -628,7 +628,7 @@ namespace Database.Liaisons.DX11
             binWriter.Write(in_pObject.bppShaderResourceViewsPtr);
             if(in_pObject.bppShaderResourceViewsPtr)
             {
-                NumberOfEntries = (uint) ((in_pObject.NumViews*8)/8);
+                NumberOfEntries = (in_pObject.NumViews*8)/8;
                 UInt64[] ppShaderResourceViewsTEMP = new UInt64[NumberOfEntries];
                 CopyArray32to64(in_pObject.ppShaderResourceViews, ref ppShaderResourceViewsTEMP, NumberOfEntries);
                 EncodeArray(binWriter, ppShaderResourceViewsTEMP, NumberOfEntries);
@@ -838,7 +838,7 @@ namespace Database.Liaisons.DX11
             {
                 // The element count equals NumBuffers. For example, 2 buffers read 16 bytes of
                 // handles.
-                NumberOfEntries = (uint) ((pObject.NumBuffers*8)/8);
+                NumberOfEntries = (pObject.NumBuffers*8)/8;
                 UInt64[] ppVertexBuffersTEMP = new UInt64[NumberOfEntries];
                 LoadArray(ref ppVertexBuffersTEMP, NumberOfEntries, binReader);
                 pObject.ppVertexBuffers = new uint[NumberOfEntries];
@@ -849,14 +849,14 @@ namespace Database.Liaisons.DX11
             {
                 // Strides are 4 bytes each and are not widened. For example, 2 buffers read 8
                 // bytes.
-                NumberOfEntries = (uint) ((pObject.NumBuffers*4)/4);
+                NumberOfEntries = (pObject.NumBuffers*4)/4;
                 pObject.pStrides = new uint[NumberOfEntries];
                 LoadArray(ref pObject.pStrides, NumberOfEntries, binReader);
             }
             pObject.bpOffsetsPtr = binReader.ReadBoolean();
             if(pObject.bpOffsetsPtr)
             {
-                NumberOfEntries = (uint) ((pObject.NumBuffers*4)/4);
+                NumberOfEntries = (pObject.NumBuffers*4)/4;
                 pObject.pOffsets = new uint[NumberOfEntries];
                 LoadArray(ref pObject.pOffsets, NumberOfEntries, binReader);
             }
@@ -886,7 +886,7 @@ namespace Database.Liaisons.DX11
             binWriter.Write(in_pObject.bppVertexBuffersPtr);
             if(in_pObject.bppVertexBuffersPtr)
             {
-                NumberOfEntries = (uint) ((in_pObject.NumBuffers*8)/8);
+                NumberOfEntries = (in_pObject.NumBuffers*8)/8;
                 UInt64[] ppVertexBuffersTEMP = new UInt64[NumberOfEntries];
                 // Widens the 32-bit buffer handles to 64 bits for the fixed on-disk layout.
                 CopyArray32to64(in_pObject.ppVertexBuffers, ref ppVertexBuffersTEMP, NumberOfEntries);
@@ -895,14 +895,14 @@ namespace Database.Liaisons.DX11
             binWriter.Write(in_pObject.bpStridesPtr);
             if(in_pObject.bpStridesPtr)
             {
-                NumberOfEntries = (uint) ((in_pObject.NumBuffers*4)/4);
+                NumberOfEntries = (in_pObject.NumBuffers*4)/4;
                 // Writes NumBuffers stride values directly as 32-bit entries.
                 EncodeArray(binWriter, in_pObject.pStrides, NumberOfEntries);
             }
             binWriter.Write(in_pObject.bpOffsetsPtr);
             if(in_pObject.bpOffsetsPtr)
             {
-                NumberOfEntries = (uint) ((in_pObject.NumBuffers*4)/4);
+                NumberOfEntries = (in_pObject.NumBuffers*4)/4;
                 EncodeArray(binWriter, in_pObject.pOffsets, NumberOfEntries);
             }
             return result;
