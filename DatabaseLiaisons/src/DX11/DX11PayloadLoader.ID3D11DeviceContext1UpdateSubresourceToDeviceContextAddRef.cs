@@ -183,7 +183,7 @@ namespace Database.Liaisons.DX11
             if (pObject.bppConstantBuffersPtr)
             {
                 // 64-bit arrays converted to 32
-                count = (uint)(pObject.NumBuffers * 8 / 8);
+                count = pObject.NumBuffers * 8 / 8;
                 // The expression reduces to NumBuffers. For example, NumBuffers = 3 gives 24 / 8 =
                 // 3 entries, which take 24 bytes on disk at eight bytes each. The array length
                 // comes from NumBuffers read earlier, so NumBuffers must be loaded before this
@@ -231,7 +231,7 @@ namespace Database.Liaisons.DX11
             if (in_pObject.bppConstantBuffersPtr)
             {
                 // 64-bit arrays converted to 32
-                count = (uint)(in_pObject.NumBuffers * 8 / 8);
+                count = in_pObject.NumBuffers * 8 / 8;
                 UInt64[] temp_ppConstantBuffers = new UInt64[count];
                 // The 32-bit handles are widened into a temporary 64-bit array so each one takes
                 // eight bytes on disk. The array must hold at least NumBuffers entries for the
@@ -274,7 +274,7 @@ namespace Database.Liaisons.DX11
             if (pObject.bppConstantBuffersPtr)
             {
                 // 64-bit arrays converted to 32
-                count = (uint)(pObject.NumBuffers * 8 / 8);
+                count = pObject.NumBuffers * 8 / 8;
                 // Same handle layout as the VSGETCONSTANTBUFFERS loader. The two optional uint
                 // arrays follow it.
                 UInt64[] temp_ppConstantBuffers = new UInt64[count];
@@ -287,7 +287,7 @@ namespace Database.Liaisons.DX11
             if (pObject.bpFirstConstantPtr)
             {
                 // UINT*
-                count = (uint)(pObject.NumBuffers * 4 / 4);
+                count = pObject.NumBuffers * 4 / 4;
                 // pFirstConstant holds four-byte uints, not handles, so it is read directly
                 // without widening. NumBuffers = 3 gives 3 entries of 12 bytes.
                 pObject.pFirstConstant = new uint[count];
@@ -298,7 +298,7 @@ namespace Database.Liaisons.DX11
             if (pObject.bpNumConstantsPtr)
             {
                 // UINT*
-                count = (uint)(pObject.NumBuffers * 4 / 4);
+                count = pObject.NumBuffers * 4 / 4;
                 // pNumConstants is sized from NumBuffers as well, so all three arrays share one
                 // length.
                 pObject.pNumConstants = new uint[count];
@@ -337,7 +337,7 @@ namespace Database.Liaisons.DX11
             if (in_pObject.bppConstantBuffersPtr)
             {
                 // 64-bit arrays converted to 32
-                count = (uint)(in_pObject.NumBuffers * 8 / 8);
+                count = in_pObject.NumBuffers * 8 / 8;
                 UInt64[] temp_ppConstantBuffers = new UInt64[count];
                 CopyArray32to64(in_pObject.ppConstantBuffers, ref temp_ppConstantBuffers, count);
                 EncodeArray(writer, temp_ppConstantBuffers, count);
@@ -347,7 +347,7 @@ namespace Database.Liaisons.DX11
             // optional: UINT*
             if (in_pObject.bpFirstConstantPtr)
             {
-                count = (uint)(in_pObject.NumBuffers * 4 / 4);
+                count = in_pObject.NumBuffers * 4 / 4;
                 // The uint arrays are written at four bytes per entry, unlike the eight-byte
                 // handle array above. The loader reads them at that same width.
                 EncodeArray(writer, in_pObject.pFirstConstant, count);
@@ -357,7 +357,7 @@ namespace Database.Liaisons.DX11
             // optional: UINT*
             if (in_pObject.bpNumConstantsPtr)
             {
-                count = (uint)(in_pObject.NumBuffers * 4 / 4);
+                count = in_pObject.NumBuffers * 4 / 4;
                 // Written only when its flag is true, matching the loader's conditional read.
                 EncodeArray(writer, in_pObject.pNumConstants, count);
             }
@@ -395,7 +395,7 @@ namespace Database.Liaisons.DX11
             if (pObject.bppSamplersPtr)
             {
                 // 64-bit converted to 32-bit
-                count = (uint)(pObject.NumSamplers * 8 / 8);
+                count = pObject.NumSamplers * 8 / 8;
                 UInt64[] temp_ppSamplers = new UInt64[count];
                 LoadArray(ref temp_ppSamplers, count, reader);
                 pObject.ppSamplers = new uint[count];
@@ -433,7 +433,7 @@ namespace Database.Liaisons.DX11
             if (in_pObject.bppSamplersPtr)
             {
                 // 64-bit converted to 32-bit
-                count = (uint)(in_pObject.NumSamplers * 8 / 8);
+                count = in_pObject.NumSamplers * 8 / 8;
                 UInt64[] temp_ppSamplers = new UInt64[count];
                 CopyArray32to64(in_pObject.ppSamplers, ref temp_ppSamplers, count);
                 EncodeArray(writer, temp_ppSamplers, count);
@@ -479,7 +479,7 @@ namespace Database.Liaisons.DX11
             if (pObject.bppClassInstancesPtr)
             {
                 // 64-bit converted to 32-bit
-                count = (uint)((pObject.bpNumClassInstancesPtr ? pObject.pNumClassInstances * 8 : 0) / 8);
+                count = (pObject.bpNumClassInstancesPtr ? pObject.pNumClassInstances * 8 : 0) / 8;
                 // The array length comes from pNumClassInstances, not a separate field. If
                 // bpNumClassInstancesPtr is false, count is zero and no entries are read, even
                 // when bppClassInstancesPtr is true. With pNumClassInstances = 4 and both flags
@@ -530,7 +530,7 @@ namespace Database.Liaisons.DX11
             if (in_pObject.bppClassInstancesPtr)
             {
                 // 64-bit converted to 32-bit
-                count = (uint)((in_pObject.bpNumClassInstancesPtr ? in_pObject.pNumClassInstances * 8 : 0) / 8);
+                count = (in_pObject.bpNumClassInstancesPtr ? in_pObject.pNumClassInstances * 8 : 0) / 8;
                 // Same length rule as the loader: zero entries when the count flag is false. The
                 // encoder and loader must stay in step on this, or the loader misreads everything
                 // after.
@@ -570,7 +570,7 @@ namespace Database.Liaisons.DX11
             if (pObject.bppShaderResourceViewsPtr)
             {
                 // 64-bit converted to 32-bit
-                count = (uint)(pObject.NumViews * 8 / 8);
+                count = pObject.NumViews * 8 / 8;
                 UInt64[] temp_ppShaderResourceViews = new UInt64[count];
                 LoadArray(ref temp_ppShaderResourceViews, count, reader);
                 pObject.ppShaderResourceViews = new uint[count];
@@ -607,7 +607,7 @@ namespace Database.Liaisons.DX11
             if (in_pObject.bppShaderResourceViewsPtr)
             {
                 // 64-bit converted to 32-bit
-                count = (uint)(in_pObject.NumViews * 8 / 8);
+                count = in_pObject.NumViews * 8 / 8;
                 UInt64[] temp_ppShaderResourceViews = new UInt64[count];
                 CopyArray32to64(in_pObject.ppShaderResourceViews, ref temp_ppShaderResourceViews, count);
                 EncodeArray(writer, temp_ppShaderResourceViews, count);
@@ -644,7 +644,7 @@ namespace Database.Liaisons.DX11
             if (pObject.bppConstantBuffersPtr)
             {
                 // 64-bit arrays converted to 32
-                count = (uint)(pObject.NumBuffers * 8 / 8);
+                count = pObject.NumBuffers * 8 / 8;
                 UInt64[] temp_ppConstantBuffers = new UInt64[count];
                 LoadArray(ref temp_ppConstantBuffers, count, reader);
                 pObject.ppConstantBuffers = new uint[count];
@@ -681,7 +681,7 @@ namespace Database.Liaisons.DX11
             if (in_pObject.bppConstantBuffersPtr)
             {
                 // 64-bit arrays converted to 32
-                count = (uint)(in_pObject.NumBuffers * 8 / 8);
+                count = in_pObject.NumBuffers * 8 / 8;
                 UInt64[] temp_ppConstantBuffers = new UInt64[count];
                 CopyArray32to64(in_pObject.ppConstantBuffers, ref temp_ppConstantBuffers, count);
                 EncodeArray(writer, temp_ppConstantBuffers, count);
@@ -718,7 +718,7 @@ namespace Database.Liaisons.DX11
             if (pObject.bppConstantBuffersPtr)
             {
                 // 64-bit arrays converted to 32
-                count = (uint)(pObject.NumBuffers * 8 / 8);
+                count = pObject.NumBuffers * 8 / 8;
                 UInt64[] temp_ppConstantBuffers = new UInt64[count];
                 LoadArray(ref temp_ppConstantBuffers, count, reader);
                 pObject.ppConstantBuffers = new uint[count];
@@ -729,7 +729,7 @@ namespace Database.Liaisons.DX11
             if (pObject.bpFirstConstantPtr)
             {
                 // UINT*
-                count = (uint)(pObject.NumBuffers * 4 / 4);
+                count = pObject.NumBuffers * 4 / 4;
                 pObject.pFirstConstant = new uint[count];
                 LoadArray(ref pObject.pFirstConstant, count, reader);
             }
@@ -738,7 +738,7 @@ namespace Database.Liaisons.DX11
             if (pObject.bpNumConstantsPtr)
             {
                 // UINT*
-                count = (uint)(pObject.NumBuffers * 4 / 4);
+                count = pObject.NumBuffers * 4 / 4;
                 pObject.pNumConstants = new uint[count];
                 LoadArray(ref pObject.pNumConstants, count, reader);
             }
@@ -772,7 +772,7 @@ namespace Database.Liaisons.DX11
             if (in_pObject.bppConstantBuffersPtr)
             {
                 // 64-bit arrays converted to 32
-                count = (uint)(in_pObject.NumBuffers * 8 / 8);
+                count = in_pObject.NumBuffers * 8 / 8;
                 UInt64[] temp_ppConstantBuffers = new UInt64[count];
                 CopyArray32to64(in_pObject.ppConstantBuffers, ref temp_ppConstantBuffers, count);
                 EncodeArray(writer, temp_ppConstantBuffers, count);
@@ -782,7 +782,7 @@ namespace Database.Liaisons.DX11
             // optional: UINT*
             if (in_pObject.bpFirstConstantPtr)
             {
-                count = (uint)(in_pObject.NumBuffers * 4 / 4);
+                count = in_pObject.NumBuffers * 4 / 4;
                 EncodeArray(writer, in_pObject.pFirstConstant, count);
             }
             // bool pNumConstantsPtr;
@@ -790,7 +790,7 @@ namespace Database.Liaisons.DX11
             // optional: UINT*
             if (in_pObject.bpNumConstantsPtr)
             {
-                count = (uint)(in_pObject.NumBuffers * 4 / 4);
+                count = in_pObject.NumBuffers * 4 / 4;
                 EncodeArray(writer, in_pObject.pNumConstants, count);
             }
 
@@ -825,7 +825,7 @@ namespace Database.Liaisons.DX11
             if (pObject.bppSamplersPtr)
             {
                 // 64-bit converted to 32-bit
-                count = (uint)(pObject.NumSamplers * 8 / 8);
+                count = pObject.NumSamplers * 8 / 8;
                 UInt64[] temp_ppSamplers = new UInt64[count];
                 LoadArray(ref temp_ppSamplers, count, reader);
                 pObject.ppSamplers = new uint[count];
@@ -862,7 +862,7 @@ namespace Database.Liaisons.DX11
             if (in_pObject.bppSamplersPtr)
             {
                 // 64-bit converted to 32-bit
-                count = (uint)(in_pObject.NumSamplers * 8 / 8);
+                count = in_pObject.NumSamplers * 8 / 8;
                 UInt64[] temp_ppSamplers = new UInt64[count];
                 CopyArray32to64(in_pObject.ppSamplers, ref temp_ppSamplers, count);
                 EncodeArray(writer, temp_ppSamplers, count);
@@ -903,7 +903,7 @@ namespace Database.Liaisons.DX11
             if (pObject.bppClassInstancesPtr)
             {
                 // 64-bit converted to 32-bit
-                count = (uint)(pObject.NumClassInstances * 8 / 8);
+                count = pObject.NumClassInstances * 8 / 8;
                 // The instance array is sized from NumClassInstances. Zero instances with the flag
                 // set reads no entries.
                 UInt64[] temp_ppClassInstances = new UInt64[count];
@@ -945,7 +945,7 @@ namespace Database.Liaisons.DX11
             if (in_pObject.bppClassInstancesPtr)
             {
                 // 64-bit converted to 32-bit
-                count = (uint)(in_pObject.NumClassInstances * 8 / 8);
+                count = in_pObject.NumClassInstances * 8 / 8;
                 UInt64[] temp_ppClassInstances = new UInt64[count];
                 CopyArray32to64(in_pObject.ppClassInstances, ref temp_ppClassInstances, count);
                 EncodeArray(writer, temp_ppClassInstances, count);
@@ -982,7 +982,7 @@ namespace Database.Liaisons.DX11
             if (pObject.bppShaderResourceViewsPtr)
             {
                 // 64-bit converted to 32-bit
-                count = (uint)(pObject.NumViews * 8 / 8);
+                count = pObject.NumViews * 8 / 8;
                 // View handles are stored at eight bytes each, with NumViews entries. NumViews = 5
                 // gives 40 bytes after the flag byte.
                 UInt64[] temp_ppShaderResourceViews = new UInt64[count];
@@ -1022,7 +1022,7 @@ namespace Database.Liaisons.DX11
             if (in_pObject.bppShaderResourceViewsPtr)
             {
                 // 64-bit converted to 32-bit
-                count = (uint)(in_pObject.NumViews * 8 / 8);
+                count = in_pObject.NumViews * 8 / 8;
                 UInt64[] temp_ppShaderResourceViews = new UInt64[count];
                 CopyArray32to64(in_pObject.ppShaderResourceViews, ref temp_ppShaderResourceViews, count);
                 EncodeArray(writer, temp_ppShaderResourceViews, count);
