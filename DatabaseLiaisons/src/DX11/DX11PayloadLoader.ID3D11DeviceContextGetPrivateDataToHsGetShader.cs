@@ -170,7 +170,7 @@ namespace Database.Liaisons.DX11
                 // width, so it equals NumBuffers. Example: NumBuffers = 4 reads 32 bytes into 4
                 // handles. The handles are stored as 64-bit values and narrowed to 32 bits here,
                 // so any high bits are dropped.
-                uiNumToDecode = (UInt32)((obj.NumBuffers*8)/8);
+                uiNumToDecode = (obj.NumBuffers*8)/8;
                 UInt64[] ppConstantBuffers__temp__03 = new UInt64[uiNumToDecode];
                 LoadArray(ref ppConstantBuffers__temp__03, uiNumToDecode, reader);
                 obj.ppConstantBuffers = new UInt32[uiNumToDecode];
@@ -201,7 +201,7 @@ namespace Database.Liaisons.DX11
                 // This must match the loader's count, or the reader drifts out of step. Handles
                 // are widened to 64 bits so each entry takes 8 bytes, which is the width the
                 // loader expects.
-                count = (UInt32)((in_pObject.NumBuffers*8)/8);
+                count = (in_pObject.NumBuffers*8)/8;
                 UInt64[] ppConstantBuffers__temp__03 = new UInt64[count];
                 CopyArray32to64(in_pObject.ppConstantBuffers, ref ppConstantBuffers__temp__03, count);
                 EncodeArray(writer, ppConstantBuffers__temp__03, count);
@@ -229,7 +229,7 @@ namespace Database.Liaisons.DX11
             {
                 // The count equals NumSamplers, expressed as bytes over the 8-byte handle width.
                 // Example: 16 samplers read 128 bytes.
-                uiNumToDecode = (UInt32)((obj.NumSamplers*8)/8);
+                uiNumToDecode = (obj.NumSamplers*8)/8;
                 UInt64[] ppSamplers__temp__03 = new UInt64[uiNumToDecode];
                 LoadArray(ref ppSamplers__temp__03, uiNumToDecode, reader);
                 obj.ppSamplers = new UInt32[uiNumToDecode];
@@ -257,7 +257,7 @@ namespace Database.Liaisons.DX11
             {
                 // The length comes from NumSamplers, not from the length of ppSamplers, so the two
                 // must agree when encoding.
-                count = (UInt32)((in_pObject.NumSamplers*8)/8);
+                count = (in_pObject.NumSamplers*8)/8;
                 UInt64[] ppSamplers__temp__03 = new UInt64[count];
                 CopyArray32to64(in_pObject.ppSamplers, ref ppSamplers__temp__03, count);
                 EncodeArray(writer, ppSamplers__temp__03, count);
@@ -297,7 +297,7 @@ namespace Database.Liaisons.DX11
                 // set, so that field must be read before this array. Without the flag the count is
                 // zero and no elements are read, even though the array flag is set. Example: flag
                 // set and pNumClassInstances = 3 gives (3*8)/8 = 3 handles, or 24 bytes.
-                uiNumToDecode = (UInt32)(((!obj.bpNumClassInstancesPtr ? 0 : obj.pNumClassInstances*8))/8);
+                uiNumToDecode = ((!obj.bpNumClassInstancesPtr ? 0 : obj.pNumClassInstances*8))/8;
                 UInt64[] ppClassInstances__temp__04 = new UInt64[uiNumToDecode];
                 LoadArray(ref ppClassInstances__temp__04, uiNumToDecode, reader);
                 obj.ppClassInstances = new UInt32[uiNumToDecode];
@@ -331,7 +331,7 @@ namespace Database.Liaisons.DX11
                 // This must derive the same count as the loader, from pNumClassInstances and its
                 // flag, or the two sides disagree on the array length. When the count flag is
                 // clear, nothing is written even if ppClassInstances holds entries.
-                count = (UInt32)(((!in_pObject.bpNumClassInstancesPtr ? 0 : in_pObject.pNumClassInstances*8))/8);
+                count = ((!in_pObject.bpNumClassInstancesPtr ? 0 : in_pObject.pNumClassInstances*8))/8;
                 UInt64[] ppClassInstances__temp__04 = new UInt64[count];
                 CopyArray32to64(in_pObject.ppClassInstances, ref ppClassInstances__temp__04, count);
                 EncodeArray(writer, ppClassInstances__temp__04, count);
@@ -358,7 +358,7 @@ namespace Database.Liaisons.DX11
             if (obj.bppShaderResourceViewsPtr)
             {
                 // The count equals NumViews. Example: 3 views read 24 bytes into 3 handles.
-                uiNumToDecode = (UInt32)((obj.NumViews*8)/8);
+                uiNumToDecode = (obj.NumViews*8)/8;
                 UInt64[] ppShaderResourceViews__temp__03 = new UInt64[uiNumToDecode];
                 LoadArray(ref ppShaderResourceViews__temp__03, uiNumToDecode, reader);
                 obj.ppShaderResourceViews = new UInt32[uiNumToDecode];
@@ -386,7 +386,7 @@ namespace Database.Liaisons.DX11
             {
                 // The length comes from NumViews, so ppShaderResourceViews must hold at least that
                 // many entries.
-                count = (UInt32)((in_pObject.NumViews*8)/8);
+                count = (in_pObject.NumViews*8)/8;
                 UInt64[] ppShaderResourceViews__temp__03 = new UInt64[count];
                 CopyArray32to64(in_pObject.ppShaderResourceViews, ref ppShaderResourceViews__temp__03, count);
                 EncodeArray(writer, ppShaderResourceViews__temp__03, count);
@@ -412,7 +412,7 @@ namespace Database.Liaisons.DX11
             obj.bppConstantBuffersPtr = reader.ReadBoolean();
             if (obj.bppConstantBuffersPtr)
             {
-                uiNumToDecode = (UInt32)((obj.NumBuffers*8)/8);
+                uiNumToDecode = (obj.NumBuffers*8)/8;
                 UInt64[] ppConstantBuffers__temp__03 = new UInt64[uiNumToDecode];
                 LoadArray(ref ppConstantBuffers__temp__03, uiNumToDecode, reader);
                 obj.ppConstantBuffers = new UInt32[uiNumToDecode];
@@ -438,7 +438,7 @@ namespace Database.Liaisons.DX11
             writer.Write(in_pObject.bppConstantBuffersPtr);
             if (in_pObject.bppConstantBuffersPtr)
             {
-                count = (UInt32)((in_pObject.NumBuffers*8)/8);
+                count = (in_pObject.NumBuffers*8)/8;
                 UInt64[] ppConstantBuffers__temp__03 = new UInt64[count];
                 CopyArray32to64(in_pObject.ppConstantBuffers, ref ppConstantBuffers__temp__03, count);
                 EncodeArray(writer, ppConstantBuffers__temp__03, count);
@@ -464,7 +464,7 @@ namespace Database.Liaisons.DX11
             obj.bppSamplersPtr = reader.ReadBoolean();
             if (obj.bppSamplersPtr)
             {
-                uiNumToDecode = (UInt32)((obj.NumSamplers*8)/8);
+                uiNumToDecode = (obj.NumSamplers*8)/8;
                 UInt64[] ppSamplers__temp__03 = new UInt64[uiNumToDecode];
                 LoadArray(ref ppSamplers__temp__03, uiNumToDecode, reader);
                 obj.ppSamplers = new UInt32[uiNumToDecode];
@@ -490,7 +490,7 @@ namespace Database.Liaisons.DX11
             writer.Write(in_pObject.bppSamplersPtr);
             if (in_pObject.bppSamplersPtr)
             {
-                count = (UInt32)((in_pObject.NumSamplers*8)/8);
+                count = (in_pObject.NumSamplers*8)/8;
                 UInt64[] ppSamplers__temp__03 = new UInt64[count];
                 CopyArray32to64(in_pObject.ppSamplers, ref ppSamplers__temp__03, count);
                 EncodeArray(writer, ppSamplers__temp__03, count);
@@ -523,7 +523,7 @@ namespace Database.Liaisons.DX11
             if (obj.bppClassInstancesPtr)
             {
                 // Example: NumClassInstances = 5 reads 40 bytes into 5 handles.
-                uiNumToDecode = (UInt32)((obj.NumClassInstances*8)/8);
+                uiNumToDecode = (obj.NumClassInstances*8)/8;
                 UInt64[] ppClassInstances__temp__04 = new UInt64[uiNumToDecode];
                 LoadArray(ref ppClassInstances__temp__04, uiNumToDecode, reader);
                 obj.ppClassInstances = new UInt32[uiNumToDecode];
@@ -552,7 +552,7 @@ namespace Database.Liaisons.DX11
             if (in_pObject.bppClassInstancesPtr)
             {
                 // The length comes from NumClassInstances, matching the loader's count.
-                count = (UInt32)((in_pObject.NumClassInstances*8)/8);
+                count = (in_pObject.NumClassInstances*8)/8;
                 UInt64[] ppClassInstances__temp__04 = new UInt64[count];
                 CopyArray32to64(in_pObject.ppClassInstances, ref ppClassInstances__temp__04, count);
                 EncodeArray(writer, ppClassInstances__temp__04, count);
@@ -578,7 +578,7 @@ namespace Database.Liaisons.DX11
             obj.bppShaderResourceViewsPtr = reader.ReadBoolean();
             if (obj.bppShaderResourceViewsPtr)
             {
-                uiNumToDecode = (UInt32)((obj.NumViews*8)/8);
+                uiNumToDecode = (obj.NumViews*8)/8;
                 UInt64[] ppShaderResourceViews__temp__03 = new UInt64[uiNumToDecode];
                 LoadArray(ref ppShaderResourceViews__temp__03, uiNumToDecode, reader);
                 obj.ppShaderResourceViews = new UInt32[uiNumToDecode];
@@ -605,7 +605,7 @@ namespace Database.Liaisons.DX11
             if (in_pObject.bppShaderResourceViewsPtr)
             {
                 // This must equal the loader's count, which also comes from NumViews.
-                count = (UInt32)((in_pObject.NumViews*8)/8);
+                count = (in_pObject.NumViews*8)/8;
                 UInt64[] ppShaderResourceViews__temp__03 = new UInt64[count];
                 CopyArray32to64(in_pObject.ppShaderResourceViews, ref ppShaderResourceViews__temp__03, count);
                 EncodeArray(writer, ppShaderResourceViews__temp__03, count);
@@ -633,7 +633,7 @@ namespace Database.Liaisons.DX11
             {
                 // As in the other stages, the count equals NumBuffers, and each handle takes 8
                 // bytes in the payload.
-                uiNumToDecode = (UInt32)((obj.NumBuffers*8)/8);
+                uiNumToDecode = (obj.NumBuffers*8)/8;
                 UInt64[] ppConstantBuffers__temp__03 = new UInt64[uiNumToDecode];
                 LoadArray(ref ppConstantBuffers__temp__03, uiNumToDecode, reader);
                 obj.ppConstantBuffers = new UInt32[uiNumToDecode];
@@ -659,7 +659,7 @@ namespace Database.Liaisons.DX11
             writer.Write(in_pObject.bppConstantBuffersPtr);
             if (in_pObject.bppConstantBuffersPtr)
             {
-                count = (UInt32)((in_pObject.NumBuffers*8)/8);
+                count = (in_pObject.NumBuffers*8)/8;
                 UInt64[] ppConstantBuffers__temp__03 = new UInt64[count];
                 CopyArray32to64(in_pObject.ppConstantBuffers, ref ppConstantBuffers__temp__03, count);
                 EncodeArray(writer, ppConstantBuffers__temp__03, count);
@@ -687,7 +687,7 @@ namespace Database.Liaisons.DX11
             {
                 // The count equals NumSamplers, and each handle is narrowed from 64 to 32 bits
                 // after reading.
-                uiNumToDecode = (UInt32)((obj.NumSamplers*8)/8);
+                uiNumToDecode = (obj.NumSamplers*8)/8;
                 UInt64[] ppSamplers__temp__03 = new UInt64[uiNumToDecode];
                 LoadArray(ref ppSamplers__temp__03, uiNumToDecode, reader);
                 obj.ppSamplers = new UInt32[uiNumToDecode];
@@ -713,7 +713,7 @@ namespace Database.Liaisons.DX11
             writer.Write(in_pObject.bppSamplersPtr);
             if (in_pObject.bppSamplersPtr)
             {
-                count = (UInt32)((in_pObject.NumSamplers*8)/8);
+                count = (in_pObject.NumSamplers*8)/8;
                 UInt64[] ppSamplers__temp__03 = new UInt64[count];
                 CopyArray32to64(in_pObject.ppSamplers, ref ppSamplers__temp__03, count);
                 EncodeArray(writer, ppSamplers__temp__03, count);
@@ -752,7 +752,7 @@ namespace Database.Liaisons.DX11
                 // count must be decoded first. If the count flag is clear, zero handles are read
                 // regardless of the array flag. Example: pNumClassInstances = 2 gives (2*8)/8 = 2
                 // handles of 8 bytes each.
-                uiNumToDecode = (UInt32)(((!obj.bpNumClassInstancesPtr ? 0 : obj.pNumClassInstances*8))/8);
+                uiNumToDecode = ((!obj.bpNumClassInstancesPtr ? 0 : obj.pNumClassInstances*8))/8;
                 UInt64[] ppClassInstances__temp__04 = new UInt64[uiNumToDecode];
                 LoadArray(ref ppClassInstances__temp__04, uiNumToDecode, reader);
                 obj.ppClassInstances = new UInt32[uiNumToDecode];
