@@ -167,7 +167,7 @@ namespace Database.Liaisons.DX11
 				// The array size comes from NumBuffers; the record stores no length of its own.
 				// Each target handle takes 8 bytes on disk and is narrowed to uint in memory, so 3
 				// buffers take 24 bytes.
-				Count =(uint) (in_pObject.NumBuffers*8)/8;
+				Count = (in_pObject.NumBuffers*8)/8;
 				UInt64[] Temp64 = new UInt64[Count];
 				LoadArray(ref Temp64,Count,(BR));
 				in_pObject.ppSOTargets = new uint[Count];
@@ -198,7 +198,7 @@ namespace Database.Liaisons.DX11
 				// The writer sizes the array from NumBuffers, not from ppSOTargets.Length, so the
 				// loader's Count rule must stay identical. If NumBuffers exceeds the array length,
 				// the 32-to-64 copy is asked for more elements than exist.
-				Count = (uint) (in_pObject.NumBuffers * 8 / 8);
+				Count = in_pObject.NumBuffers * 8 / 8;
 				UInt64[] Temp64 = new UInt64[Count];
 				CopyArray32to64(in_pObject.ppSOTargets,ref Temp64, Count);
 				EncodeArray(BW, Temp64,Count);
@@ -226,7 +226,7 @@ namespace Database.Liaisons.DX11
 			in_pObject.bppSOTargetsPtr = BR.ReadBoolean();
 			if(in_pObject.bppSOTargetsPtr == true)
 			{
-				Count =(uint) (in_pObject.NumBuffers*8)/8;
+				Count = (in_pObject.NumBuffers*8)/8;
 				UInt64[] Temp64 = new UInt64[Count];
 				LoadArray(ref Temp64,Count,(BR));
 				in_pObject.ppSOTargets = new uint[Count];
@@ -240,7 +240,7 @@ namespace Database.Liaisons.DX11
 			{
 				// The offsets are stored as raw uint, 4 bytes each, with no widening. Their count
 				// also comes from NumBuffers, so targets and offsets always have the same length.
-				Count = (uint) (in_pObject.NumBuffers*4)/4;
+				Count = (in_pObject.NumBuffers*4)/4;
 				in_pObject.pOffsets = new uint[Count];
 				LoadArray(ref in_pObject.pOffsets,Count,(BR));
 			}
@@ -266,7 +266,7 @@ namespace Database.Liaisons.DX11
 			BW.Write(in_pObject.bppSOTargetsPtr);
 			if(in_pObject.bppSOTargetsPtr == true)
 			{
-				Count = (uint) (in_pObject.NumBuffers * 8 / 8);
+				Count = in_pObject.NumBuffers * 8 / 8;
 				UInt64[] Temp64 = new UInt64[Count];
 				CopyArray32to64(in_pObject.ppSOTargets,ref Temp64, Count);
 				EncodeArray(BW, Temp64,Count);
@@ -274,7 +274,7 @@ namespace Database.Liaisons.DX11
 			BW.Write(in_pObject.bpOffsetsPtr);
 			if(in_pObject.bpOffsetsPtr == true)
 			{
-				Count = (uint) (in_pObject.NumBuffers * 4 / 4);
+				Count = in_pObject.NumBuffers * 4 / 4;
 				EncodeArray(BW, in_pObject.pOffsets,Count);
 			}
 			return Data;
@@ -405,7 +405,7 @@ namespace Database.Liaisons.DX11
 			{
 				// Count equals NumBuffers; the *8/8 turns a byte size back into an element count.
 				// A NumBuffers of 0 with the flag set gives an empty array, not null.
-				Count =(uint) (in_pObject.NumBuffers*8)/8;
+				Count = (in_pObject.NumBuffers*8)/8;
 				UInt64[] Temp64 = new UInt64[Count];
 				LoadArray(ref Temp64,Count,(BR));
 				in_pObject.ppConstantBuffers = new uint[Count];
@@ -436,7 +436,7 @@ namespace Database.Liaisons.DX11
 			{
 				// Handles are widened to 8 bytes each before writing. ppConstantBuffers must hold
 				// at least NumBuffers entries when the flag is set.
-				Count = (uint) (in_pObject.NumBuffers * 8 / 8);
+				Count = in_pObject.NumBuffers * 8 / 8;
 				UInt64[] Temp64 = new UInt64[Count];
 				CopyArray32to64(in_pObject.ppConstantBuffers,ref Temp64, Count);
 				EncodeArray(BW, Temp64,Count);
@@ -467,7 +467,7 @@ namespace Database.Liaisons.DX11
 			{
 				// Count equals NumSamplers, so a record with 4 samplers carries 32 bytes of
 				// handles after the flag byte.
-				Count =(uint) (in_pObject.NumSamplers*8)/8;
+				Count = (in_pObject.NumSamplers*8)/8;
 				UInt64[] Temp64 = new UInt64[Count];
 				LoadArray(ref Temp64,Count,(BR));
 				in_pObject.ppSamplers = new uint[Count];
@@ -496,7 +496,7 @@ namespace Database.Liaisons.DX11
 			BW.Write(in_pObject.bppSamplersPtr);
 			if(in_pObject.bppSamplersPtr == true)
 			{
-				Count = (uint) (in_pObject.NumSamplers * 8 / 8);
+				Count = in_pObject.NumSamplers * 8 / 8;
 				UInt64[] Temp64 = new UInt64[Count];
 				CopyArray32to64(in_pObject.ppSamplers,ref Temp64, Count);
 				EncodeArray(BW, Temp64,Count);
@@ -536,7 +536,7 @@ namespace Database.Liaisons.DX11
 				// Count is the element count: the byte size pNumClassInstances*8 divided by the 8
 				// bytes per handle. If bpNumClassInstancesPtr is false, no count was recorded, so
 				// Count is 0 and no handles are read even when bppClassInstancesPtr is true.
-				Count =(uint) (in_pObject.bpNumClassInstancesPtr == false?(uint)0:in_pObject.pNumClassInstances*8)/8;
+				Count = (in_pObject.bpNumClassInstancesPtr == false?(uint)0:in_pObject.pNumClassInstances*8)/8;
 				UInt64[] Temp64 = new UInt64[Count];
 				LoadArray(ref Temp64,Count,(BR));
 				in_pObject.ppClassInstances = new uint[Count];
@@ -572,7 +572,7 @@ namespace Database.Liaisons.DX11
 				// This must match the loader's Count rule exactly. When bpNumClassInstancesPtr is
 				// false, zero handles are written, even if ppClassInstances holds entries, so the
 				// reader stays aligned.
-				Count = (uint) (in_pObject.bpNumClassInstancesPtr == false?(uint)0:in_pObject.pNumClassInstances*8) / 8;
+				Count = (in_pObject.bpNumClassInstancesPtr == false?(uint)0:in_pObject.pNumClassInstances*8) / 8;
 				UInt64[] Temp64 = new UInt64[Count];
 				CopyArray32to64(in_pObject.ppClassInstances,ref Temp64, Count);
 				EncodeArray(BW, Temp64,Count);
@@ -603,7 +603,7 @@ namespace Database.Liaisons.DX11
 			{
 				// NumViews drives the element count. The 8-byte handles become uint, so 2 views
 				// mean 16 bytes read.
-				Count =(uint) (in_pObject.NumViews*8)/8;
+				Count = (in_pObject.NumViews*8)/8;
 				UInt64[] Temp64 = new UInt64[Count];
 				LoadArray(ref Temp64,Count,(BR));
 				in_pObject.ppShaderResourceViews = new uint[Count];
@@ -632,7 +632,7 @@ namespace Database.Liaisons.DX11
 			BW.Write(in_pObject.bppShaderResourceViewsPtr);
 			if(in_pObject.bppShaderResourceViewsPtr == true)
 			{
-				Count = (uint) (in_pObject.NumViews * 8 / 8);
+				Count = in_pObject.NumViews * 8 / 8;
 				UInt64[] Temp64 = new UInt64[Count];
 				CopyArray32to64(in_pObject.ppShaderResourceViews,ref Temp64, Count);
 				EncodeArray(BW, Temp64,Count);
@@ -661,7 +661,7 @@ namespace Database.Liaisons.DX11
 			in_pObject.bppConstantBuffersPtr = BR.ReadBoolean();
 			if(in_pObject.bppConstantBuffersPtr == true)
 			{
-				Count =(uint) (in_pObject.NumBuffers*8)/8;
+				Count = (in_pObject.NumBuffers*8)/8;
 				UInt64[] Temp64 = new UInt64[Count];
 				LoadArray(ref Temp64,Count,(BR));
 				in_pObject.ppConstantBuffers = new uint[Count];
@@ -690,7 +690,7 @@ namespace Database.Liaisons.DX11
 			BW.Write(in_pObject.bppConstantBuffersPtr);
 			if(in_pObject.bppConstantBuffersPtr == true)
 			{
-				Count = (uint) (in_pObject.NumBuffers * 8 / 8);
+				Count = in_pObject.NumBuffers * 8 / 8;
 				UInt64[] Temp64 = new UInt64[Count];
 				CopyArray32to64(in_pObject.ppConstantBuffers,ref Temp64, Count);
 				EncodeArray(BW, Temp64,Count);
@@ -719,7 +719,7 @@ namespace Database.Liaisons.DX11
 			in_pObject.bppSamplersPtr = BR.ReadBoolean();
 			if(in_pObject.bppSamplersPtr == true)
 			{
-				Count =(uint) (in_pObject.NumSamplers*8)/8;
+				Count = (in_pObject.NumSamplers*8)/8;
 				UInt64[] Temp64 = new UInt64[Count];
 				LoadArray(ref Temp64,Count,(BR));
 				in_pObject.ppSamplers = new uint[Count];
@@ -748,7 +748,7 @@ namespace Database.Liaisons.DX11
 			BW.Write(in_pObject.bppSamplersPtr);
 			if(in_pObject.bppSamplersPtr == true)
 			{
-				Count = (uint) (in_pObject.NumSamplers * 8 / 8);
+				Count = in_pObject.NumSamplers * 8 / 8;
 				UInt64[] Temp64 = new UInt64[Count];
 				CopyArray32to64(in_pObject.ppSamplers,ref Temp64, Count);
 				EncodeArray(BW, Temp64,Count);
@@ -779,7 +779,7 @@ namespace Database.Liaisons.DX11
 			{
 				// Here the count field is always present, unlike VSGETSHADER, so Count is simply
 				// NumClassInstances.
-				Count =(uint) (in_pObject.NumClassInstances*8)/8;
+				Count = (in_pObject.NumClassInstances*8)/8;
 				UInt64[] Temp64 = new UInt64[Count];
 				LoadArray(ref Temp64,Count,(BR));
 				in_pObject.ppClassInstances = new uint[Count];
@@ -810,7 +810,7 @@ namespace Database.Liaisons.DX11
 			{
 				// The count comes from NumClassInstances, which must not exceed
 				// ppClassInstances.Length while the flag is set.
-				Count = (uint) (in_pObject.NumClassInstances * 8 / 8);
+				Count = in_pObject.NumClassInstances * 8 / 8;
 				UInt64[] Temp64 = new UInt64[Count];
 				CopyArray32to64(in_pObject.ppClassInstances,ref Temp64, Count);
 				EncodeArray(BW, Temp64,Count);
