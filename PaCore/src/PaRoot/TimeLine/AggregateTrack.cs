@@ -79,10 +79,10 @@ namespace PaCore.PaRoot.TimeLine
         {
             // Reposition the selection panel to make it appear below the header.
 
-            Point renderPanelLocation = new Point(150, 0);
+            Point renderPanelLocation = new Point(TimelineConsts.TrackLabelWidth, 0);
             // The panel starts after a 150 pixel header. For example, a track 1000 wide gets a
             // panel 850 wide.
-            Size renderPanelSize = new Size(in_Width - 150, Size.Height);
+            Size renderPanelSize = new Size(in_Width - TimelineConsts.TrackLabelWidth, Size.Height);
 
             m_ATRenderPanel = new ATRenderPanel(this, renderPanelLocation, renderPanelSize);
    			Controls.Add(m_ATRenderPanel);
