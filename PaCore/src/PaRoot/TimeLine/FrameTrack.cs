@@ -13,7 +13,7 @@ namespace PaCore.PaRoot.TimeLine
 			: base(in_PaRoot, in_Document, in_Timeline, in_Handle, in_Id, in_TrackId, in_Width, in_Depth, in_Type)
 		{
 			// The panel is offset 150 pixels to the right, leaving room on the left of the track.
-			m_RenderPanel = new FrameRenderPanel(this, new System.Drawing.Point(150, 0), this.Size, in_TrackId);
+			m_RenderPanel = new FrameRenderPanel(this, new System.Drawing.Point(TimelineConsts.TrackLabelWidth, 0), this.Size, in_TrackId);
 			this.Controls.Add(m_RenderPanel);
 		}
 	}
