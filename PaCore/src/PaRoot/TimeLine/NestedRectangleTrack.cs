@@ -39,7 +39,7 @@ namespace PaCore.PaRoot.TimeLine
                 in_Handle, in_Id, in_TrackId, in_Width, in_Depth, in_Type)
         {
             // Construct the render panel for this track type and store it on base;
-            m_RenderPanel = new NRTRenderPanel(this, new Point(150, 0), this.Size, in_TrackId);
+            m_RenderPanel = new NRTRenderPanel(this, new Point(TimelineConsts.TrackLabelWidth, 0), this.Size, in_TrackId);
             // The render panel starts at x = 150 so the first 150 pixels of the track stay free
             // for the track label, which is docked on the left.
             this.Controls.Add(m_RenderPanel);
