@@ -27,7 +27,7 @@ namespace PaCore.PaRoot.TimeLine
 			: base(in_PaRoot, in_Document, in_Timeline, in_Handle, in_Id, in_TrackId, in_Width, in_Depth, in_Type)
 		{
 			// The render panel sits 150 pixels from the left edge of the track.
-			m_RenderPanel = new QTRenderPanel(this, new Point(150, 0), this.Size, in_TrackId);
+			m_RenderPanel = new QTRenderPanel(this, new Point(TimelineConsts.TrackLabelWidth, 0), this.Size, in_TrackId);
 			this.Controls.Add(m_RenderPanel);
 		}
 		#endregion
