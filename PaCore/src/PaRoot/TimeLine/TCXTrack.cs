@@ -25,7 +25,7 @@ namespace PaCore.PaRoot.TimeLine
         {
             // The render panel sits at x = 150, just past the label, and shares the track's fixed
             // thread id.
-            m_TCXRenderPanel = new TCXRenderPanel(this, new Point(150, 0), this.Size, 0xE000F000u);
+            m_TCXRenderPanel = new TCXRenderPanel(this, new Point(TimelineConsts.TrackLabelWidth, 0), this.Size, 0xE000F000u);
             this.Controls.Add(m_TCXRenderPanel);
         }
 
