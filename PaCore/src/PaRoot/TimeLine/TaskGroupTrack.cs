@@ -36,7 +36,7 @@ namespace PaCore.PaRoot.TimeLine
                 in_Handle, in_Id, in_TrackId, in_Width, in_Depth, in_Type)
         {
             // Construct the render panel for this track type and add it to the track;
-            m_RenderPanel = new TGTRenderPanel(this, new Point(150, 0), this.Size, in_TrackId);
+            m_RenderPanel = new TGTRenderPanel(this, new Point(TimelineConsts.TrackLabelWidth, 0), this.Size, in_TrackId);
             // As in the other track types, the panel sits at x = 150 next to the 150 pixel label.
             this.Controls.Add(m_RenderPanel);
         }
