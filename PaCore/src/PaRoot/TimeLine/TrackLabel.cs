@@ -201,13 +201,13 @@ namespace PaCore.PaRoot.TimeLine
 
                     rect.X = 0;
                     rect.Y = y;
-                    rect.Width = 150;
+                    rect.Width = TimelineConsts.TrackLabelWidth;
                     rect.Height = 18;
                     e.Graphics.FillRectangle(colorBrush, rect);
 
                     rect.X = 0;
                     rect.Y = line;
-                    rect.Width = 150;
+                    rect.Width = TimelineConsts.TrackLabelWidth;
                     rect.Height = 2;
                     e.Graphics.FillRectangle(m_SeparatorColor, rect);
 
@@ -286,7 +286,7 @@ namespace PaCore.PaRoot.TimeLine
             m_SWTrackLabel.Font = m_TrackLabelFont;
             // Text is measured against 150 - 27 = 123 pixels, the space to the right of the
             // button, and the band grows to fit.
-            int textHeight    = getTextSize(m_SWTrackLabel.Text, 150 - (BUTTON_LOCATION.X + BUTTON_SIZE + 4));
+            int textHeight    = getTextSize(m_SWTrackLabel.Text, TimelineConsts.TrackLabelWidth - (BUTTON_LOCATION.X + BUTTON_SIZE + 4));
             int trackLabelHeight    = textHeight + 8;
             m_SWTrackLabel.Location =
                 new System.Drawing.Point(BUTTON_LOCATION.X + BUTTON_SIZE + 4, TEXT_PADDING);
