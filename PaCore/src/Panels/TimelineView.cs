@@ -73,7 +73,7 @@ namespace PaCore.Panels
 			m_TimeRuler = new PaCore.PaRoot.TimeLine.TimeRuler(this);
 			m_TimeRuler.Parent = m_TimeRulerPanel.ClientArea;
 			m_TimeRuler.Height = 23;
-			m_TimeRuler.Location = new Point(150, 3);
+			m_TimeRuler.Location = new Point(TimelineConsts.TrackLabelWidth, 3);
 			m_TimeRuler.Width = 1024;
 			m_TimeRuler.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
 
@@ -82,7 +82,7 @@ namespace PaCore.Panels
 			m_HScroll.Parent = m_ScrollPanel.ClientArea;
 			m_HScroll.Enabled = true;
 			m_HScroll.Visible = false;
-			m_HScroll.Location = new Point(150, 0);
+			m_HScroll.Location = new Point(TimelineConsts.TrackLabelWidth, 0);
 			m_HScroll.Width = 1024;
 			m_HScroll.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
 			m_HScroll.Height = SystemInformation.HorizontalScrollBarHeight;
@@ -2155,7 +2155,7 @@ namespace PaCore.Panels
 		{
 			// The 150 px offset matches WindowLeft, the width of the label column left of the
 			// track area.
-			return new Point(in_p.X - 150, in_p.Y);
+			return new Point(in_p.X - TimelineConsts.TrackLabelWidth, in_p.Y);
 		}
 
 		private void GetDragSelectionSet(List<RectangleSelectionRange> in_Ranges, List<HashSet<PaObjectType>> in_SelectableTypes)
@@ -2315,7 +2315,7 @@ namespace PaCore.Panels
 		}
 		public int WindowLeft
 		{
-			get{ return 150; }
+			get{ return TimelineConsts.TrackLabelWidth; }
 		}
 		internal int WindowWidth
 		{
