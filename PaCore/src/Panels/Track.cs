@@ -81,7 +81,7 @@ namespace PaCore.Panels
             this.Size = new Size(trackWidth, height);
             // The label is kept 150 pixels wide, matching the render panel offset used by derived
             // tracks, and as tall as the track.
-            m_TrackLabel.Size = new Size(150, this.Size.Height);
+            m_TrackLabel.Size = new Size(TimelineConsts.TrackLabelWidth, this.Size.Height);
             m_TrackLabel.Location = new Point(0, 0);
             this.ResumeLayout(false);
             m_TrackLabel.ResumeLayout(false);
