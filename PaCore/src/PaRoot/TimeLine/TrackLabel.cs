@@ -286,10 +286,10 @@ namespace PaCore.PaRoot.TimeLine
             m_SWTrackLabel.Font = m_TrackLabelFont;
             // Text is measured against 150 - 27 = 123 pixels, the space to the right of the
             // button, and the band grows to fit.
-            int textHeight    = getTextSize(m_SWTrackLabel.Text, TimelineConsts.TrackLabelWidth - (BUTTON_LOCATION.X + BUTTON_SIZE + 4));
+            int textHeight    = getTextSize(m_SWTrackLabel.Text, TimelineConsts.TrackLabelWidth - (BUTTON_LOCATION.X + BUTTON_SIZE + TEXT_PADDING));
             int trackLabelHeight    = textHeight + 8;
             m_SWTrackLabel.Location =
-                new System.Drawing.Point(BUTTON_LOCATION.X + BUTTON_SIZE + 4, TEXT_PADDING);
+                new System.Drawing.Point(BUTTON_LOCATION.X + BUTTON_SIZE + TEXT_PADDING, TEXT_PADDING);
             m_SWTrackLabel.Size =
                 new Size(this.Size.Width - (BUTTON_LOCATION.X + BUTTON_SIZE + (TEXT_PADDING*2)), this.Size.Height - (TEXT_PADDING*2));
             m_SWTrackLabel.Parent = this.ClientArea;
