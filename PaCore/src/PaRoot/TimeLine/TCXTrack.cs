@@ -21,11 +21,11 @@ namespace PaCore.PaRoot.TimeLine
 
 
         public TCXTrack(PaRoot in_PaRoot, PaCoreDocument in_Document, TimelineView in_Timeline, int in_NumHWTracks, int in_Width)
-            : base(in_PaRoot, in_Document, in_Timeline, "", "", 0xE000F000u, in_Width, in_NumHWTracks, TrackType.ThreadContextSwitch)
+            : base(in_PaRoot, in_Document, in_Timeline, "", "", TimelineView.TCX_PID_TID, in_Width, in_NumHWTracks, TrackType.ThreadContextSwitch)
         {
             // The render panel sits at x = 150, just past the label, and shares the track's fixed
             // thread id.
-            m_TCXRenderPanel = new TCXRenderPanel(this, new Point(TimelineConsts.TrackLabelWidth, 0), this.Size, 0xE000F000u);
+            m_TCXRenderPanel = new TCXRenderPanel(this, new Point(TimelineConsts.TrackLabelWidth, 0), this.Size, TimelineView.TCX_PID_TID);
             this.Controls.Add(m_TCXRenderPanel);
         }
 
