@@ -42,29 +42,29 @@ namespace Database.Liaisons.DX10
             uint arraySize = 0;
             MemoryStream input = new MemoryStream(in_Data, 0, in_Data.Length);
             BinaryReader reader = new BinaryReader(input);
-            ID3D10EFFECTMATRIXVARIABLE_SETMATRIX ydr = new ID3D10EFFECTMATRIXVARIABLE_SETMATRIX();
+            ID3D10EFFECTMATRIXVARIABLE_SETMATRIX result = new ID3D10EFFECTMATRIXVARIABLE_SETMATRIX();
             ulong num3 = 0L;
             Load(ref num3, reader);
             // The id is read as a 64-bit value and kept as uint, so only its low 32 bits survive.
             // For example, a stored value of 0x1_0000_0005 loads as 5.
-            ydr.ParentId = (uint) num3;
+            result.ParentId = (uint) num3;
             ulong num4 = 0L;
             Load(ref num4, reader);
-            ydr.ObjectId = (uint) num4;
-            Load(ref ydr.Return, reader);
+            result.ObjectId = (uint) num4;
+            Load(ref result.Return, reader);
             // A single boolean byte records whether the call had a data pointer. When it is false,
             // no payload follows and pData stays null, so readers must check bpDataPtr before
             // using pData.
-            ydr.bpDataPtr = reader.ReadBoolean();
-            if (ydr.bpDataPtr)
+            result.bpDataPtr = reader.ReadBoolean();
+            if (result.bpDataPtr)
             {
                 // A single matrix is 16 floats (4 x 4), which is 64 bytes on disk. This count has
                 // to match the encoder's, because nothing else in the record stores the length.
                 arraySize = 0x10;
-                ydr.pData = new float[arraySize];
-                LoadArray(ref ydr.pData, arraySize, reader);
+                result.pData = new float[arraySize];
+                LoadArray(ref result.pData, arraySize, reader);
             }
-            return ydr;
+            return result;
         }
 
         /// <summary>
@@ -102,30 +102,30 @@ namespace Database.Liaisons.DX10
             uint arraySize = 0;
             MemoryStream input = new MemoryStream(in_Data, 0, in_Data.Length);
             BinaryReader reader = new BinaryReader(input);
-            ID3D10EFFECTMATRIXVARIABLE_SETMATRIXARRAY ydr = new ID3D10EFFECTMATRIXVARIABLE_SETMATRIXARRAY();
+            ID3D10EFFECTMATRIXVARIABLE_SETMATRIXARRAY result = new ID3D10EFFECTMATRIXVARIABLE_SETMATRIXARRAY();
             ulong num3 = 0L;
             Load(ref num3, reader);
-            ydr.ParentId = (uint) num3;
+            result.ParentId = (uint) num3;
             ulong num4 = 0L;
             Load(ref num4, reader);
-            ydr.ObjectId = (uint) num4;
-            Load(ref ydr.Return, reader);
+            result.ObjectId = (uint) num4;
+            Load(ref result.Return, reader);
             // Count has to be read before the payload, because the payload size is computed from
             // it.
-            Load(ref ydr.Count, reader);
+            Load(ref result.Count, reader);
             // Offset is kept in the record but plays no part in sizing the payload.
-            Load(ref ydr.Offset, reader);
-            ydr.bpDataPtr = reader.ReadBoolean();
-            if (ydr.bpDataPtr)
+            Load(ref result.Offset, reader);
+            result.bpDataPtr = reader.ReadBoolean();
+            if (result.bpDataPtr)
             {
                 // Works out to 16 floats per matrix; the multiply and divide by 4 cancel. For
                 // example, Count = 3 gives 48 floats, or 192 bytes. When Count is 0, an empty
                 // array is allocated and nothing is read.
-                arraySize = (((0x10 * ydr.Count) * 4) / 4);
-                ydr.pData = new float[arraySize];
-                LoadArray(ref ydr.pData, arraySize, reader);
+                arraySize = (((0x10 * result.Count) * 4) / 4);
+                result.pData = new float[arraySize];
+                LoadArray(ref result.pData, arraySize, reader);
             }
-            return ydr;
+            return result;
         }
 
         /// <summary>
@@ -165,22 +165,22 @@ namespace Database.Liaisons.DX10
             uint arraySize = 0;
             MemoryStream input = new MemoryStream(in_Data, 0, in_Data.Length);
             BinaryReader reader = new BinaryReader(input);
-            ID3D10EFFECTMATRIXVARIABLE_SETMATRIXTRANSPOSE yds = new ID3D10EFFECTMATRIXVARIABLE_SETMATRIXTRANSPOSE();
+            ID3D10EFFECTMATRIXVARIABLE_SETMATRIXTRANSPOSE result = new ID3D10EFFECTMATRIXVARIABLE_SETMATRIXTRANSPOSE();
             ulong num3 = 0L;
             Load(ref num3, reader);
-            yds.ParentId = (uint) num3;
+            result.ParentId = (uint) num3;
             ulong num4 = 0L;
             Load(ref num4, reader);
-            yds.ObjectId = (uint) num4;
-            Load(ref yds.Return, reader);
-            yds.bpDataPtr = reader.ReadBoolean();
-            if (yds.bpDataPtr)
+            result.ObjectId = (uint) num4;
+            Load(ref result.Return, reader);
+            result.bpDataPtr = reader.ReadBoolean();
+            if (result.bpDataPtr)
             {
                 arraySize = 0x10;
-                yds.pData = new float[arraySize];
-                LoadArray(ref yds.pData, arraySize, reader);
+                result.pData = new float[arraySize];
+                LoadArray(ref result.pData, arraySize, reader);
             }
-            return yds;
+            return result;
         }
 
         public static byte[] EncodeID3D10EFFECTMATRIXVARIABLE_SETMATRIXTRANSPOSE(ID3D10EFFECTMATRIXVARIABLE_SETMATRIXTRANSPOSE in_pObject)
@@ -212,24 +212,24 @@ namespace Database.Liaisons.DX10
             uint arraySize = 0;
             MemoryStream input = new MemoryStream(in_Data, 0, in_Data.Length);
             BinaryReader reader = new BinaryReader(input);
-            ID3D10EFFECTMATRIXVARIABLE_SETMATRIXTRANSPOSEARRAY ydt = new ID3D10EFFECTMATRIXVARIABLE_SETMATRIXTRANSPOSEARRAY();
+            ID3D10EFFECTMATRIXVARIABLE_SETMATRIXTRANSPOSEARRAY result = new ID3D10EFFECTMATRIXVARIABLE_SETMATRIXTRANSPOSEARRAY();
             ulong num3 = 0L;
             Load(ref num3, reader);
-            ydt.ParentId = (uint) num3;
+            result.ParentId = (uint) num3;
             ulong num4 = 0L;
             Load(ref num4, reader);
-            ydt.ObjectId = (uint) num4;
-            Load(ref ydt.Return, reader);
-            Load(ref ydt.Count, reader);
-            Load(ref ydt.Offset, reader);
-            ydt.bpDataPtr = reader.ReadBoolean();
-            if (ydt.bpDataPtr)
+            result.ObjectId = (uint) num4;
+            Load(ref result.Return, reader);
+            Load(ref result.Count, reader);
+            Load(ref result.Offset, reader);
+            result.bpDataPtr = reader.ReadBoolean();
+            if (result.bpDataPtr)
             {
-                arraySize = (((0x10 * ydt.Count) * 4) / 4);
-                ydt.pData = new float[arraySize];
-                LoadArray(ref ydt.pData, arraySize, reader);
+                arraySize = (((0x10 * result.Count) * 4) / 4);
+                result.pData = new float[arraySize];
+                LoadArray(ref result.pData, arraySize, reader);
             }
-            return ydt;
+            return result;
         }
 
         public static byte[] EncodeID3D10EFFECTMATRIXVARIABLE_SETMATRIXTRANSPOSEARRAY(ID3D10EFFECTMATRIXVARIABLE_SETMATRIXTRANSPOSEARRAY in_pObject)
@@ -263,28 +263,28 @@ namespace Database.Liaisons.DX10
             uint arraySize = 0;
             MemoryStream input = new MemoryStream(in_Data, 0, in_Data.Length);
             BinaryReader reader = new BinaryReader(input);
-            ID3D10EFFECTMATRIXVARIABLE_SETRAWVALUE ydu = new ID3D10EFFECTMATRIXVARIABLE_SETRAWVALUE();
+            ID3D10EFFECTMATRIXVARIABLE_SETRAWVALUE result = new ID3D10EFFECTMATRIXVARIABLE_SETRAWVALUE();
             ulong num3 = 0L;
             Load(ref num3, reader);
-            ydu.ParentId = (uint) num3;
+            result.ParentId = (uint) num3;
             ulong num4 = 0L;
             Load(ref num4, reader);
-            ydu.ObjectId = (uint) num4;
-            Load(ref ydu.Return, reader);
+            result.ObjectId = (uint) num4;
+            Load(ref result.Return, reader);
             // ByteCount and ByteOffset must both be read before the payload, because its length
             // depends on both of them.
-            Load(ref ydu.ByteCount, reader);
-            Load(ref ydu.ByteOffset, reader);
-            ydu.bpDataPtr = reader.ReadBoolean();
-            if (ydu.bpDataPtr)
+            Load(ref result.ByteCount, reader);
+            Load(ref result.ByteOffset, reader);
+            result.bpDataPtr = reader.ReadBoolean();
+            if (result.bpDataPtr)
             {
                 // The payload covers the bytes from zero up to ByteOffset + ByteCount, not just
                 // ByteCount. For example, offset 8 and count 16 gives 24 bytes.
-                arraySize = (ydu.ByteOffset + ydu.ByteCount) / 1;
-                ydu.pData = new byte[arraySize];
-                LoadArray(ref ydu.pData, arraySize, reader);
+                arraySize = (result.ByteOffset + result.ByteCount) / 1;
+                result.pData = new byte[arraySize];
+                LoadArray(ref result.pData, arraySize, reader);
             }
-            return ydu;
+            return result;
         }
 
         /// <summary>
@@ -321,16 +321,16 @@ namespace Database.Liaisons.DX10
         {
             MemoryStream input = new MemoryStream(in_Data, 0, in_Data.Length);
             BinaryReader reader = new BinaryReader(input);
-            ID3D10EFFECTPASS_APPLY ydv = new ID3D10EFFECTPASS_APPLY();
+            ID3D10EFFECTPASS_APPLY result = new ID3D10EFFECTPASS_APPLY();
             ulong num = 0L;
             Load(ref num, reader);
-            ydv.ParentId = (uint) num;
+            result.ParentId = (uint) num;
             ulong num2 = 0L;
             Load(ref num2, reader);
-            ydv.ObjectId = (uint) num2;
-            Load(ref ydv.Return, reader);
-            Load(ref ydv.Flags, reader);
-            return ydv;
+            result.ObjectId = (uint) num2;
+            Load(ref result.Return, reader);
+            Load(ref result.Flags, reader);
+            return result;
         }
 
         public static byte[] EncodeID3D10EFFECTPASS_APPLY(ID3D10EFFECTPASS_APPLY in_pObject)
@@ -355,21 +355,21 @@ namespace Database.Liaisons.DX10
         {
             MemoryStream input = new MemoryStream(in_Data, 0, in_Data.Length);
             BinaryReader reader = new BinaryReader(input);
-            ID3D10EFFECTPASS_COMPUTESTATEBLOCKMASK ydw = new ID3D10EFFECTPASS_COMPUTESTATEBLOCKMASK();
+            ID3D10EFFECTPASS_COMPUTESTATEBLOCKMASK result = new ID3D10EFFECTPASS_COMPUTESTATEBLOCKMASK();
             ulong num = 0L;
             Load(ref num, reader);
-            ydw.ParentId = (uint) num;
+            result.ParentId = (uint) num;
             ulong num2 = 0L;
             Load(ref num2, reader);
-            ydw.ObjectId = (uint) num2;
-            Load(ref ydw.Return, reader);
+            result.ObjectId = (uint) num2;
+            Load(ref result.Return, reader);
             // When this flag is false, pStateBlockMask keeps its default value.
-            ydw.bpStateBlockMaskPtr = reader.ReadBoolean();
-            if (ydw.bpStateBlockMaskPtr)
+            result.bpStateBlockMaskPtr = reader.ReadBoolean();
+            if (result.bpStateBlockMaskPtr)
             {
-                ydw.pStateBlockMask = LoadD3D10_STATE_BLOCK_MASK(reader);
+                result.pStateBlockMask = LoadD3D10_STATE_BLOCK_MASK(reader);
             }
-            return ydw;
+            return result;
         }
 
         public static byte[] EncodeID3D10EFFECTPASS_COMPUTESTATEBLOCKMASK(ID3D10EFFECTPASS_COMPUTESTATEBLOCKMASK in_pObject)
@@ -397,16 +397,16 @@ namespace Database.Liaisons.DX10
         {
             MemoryStream input = new MemoryStream(in_Data, 0, in_Data.Length);
             BinaryReader reader = new BinaryReader(input);
-            ID3D10EFFECTPASS_GETANNOTATIONBYINDEX ydx = new ID3D10EFFECTPASS_GETANNOTATIONBYINDEX();
+            ID3D10EFFECTPASS_GETANNOTATIONBYINDEX result = new ID3D10EFFECTPASS_GETANNOTATIONBYINDEX();
             ulong num = 0L;
             Load(ref num, reader);
-            ydx.ParentId = (uint) num;
+            result.ParentId = (uint) num;
             ulong num2 = 0L;
             Load(ref num2, reader);
-            ydx.ObjectId = (uint) num2;
-            Load(ref ydx.Return, reader);
-            Load(ref ydx.Index, reader);
-            return ydx;
+            result.ObjectId = (uint) num2;
+            Load(ref result.Return, reader);
+            Load(ref result.Index, reader);
+            return result;
         }
 
         public static byte[] EncodeID3D10EFFECTPASS_GETANNOTATIONBYINDEX(ID3D10EFFECTPASS_GETANNOTATIONBYINDEX in_pObject)
@@ -430,18 +430,18 @@ namespace Database.Liaisons.DX10
         {
             MemoryStream input = new MemoryStream(in_Data, 0, in_Data.Length);
             BinaryReader reader = new BinaryReader(input);
-            ID3D10EFFECTPASS_GETANNOTATIONBYNAME ydy = new ID3D10EFFECTPASS_GETANNOTATIONBYNAME();
+            ID3D10EFFECTPASS_GETANNOTATIONBYNAME result = new ID3D10EFFECTPASS_GETANNOTATIONBYNAME();
             ulong num = 0L;
             Load(ref num, reader);
-            ydy.ParentId = (uint) num;
+            result.ParentId = (uint) num;
             ulong num2 = 0L;
             Load(ref num2, reader);
-            ydy.ObjectId = (uint) num2;
-            Load(ref ydy.Return, reader);
+            result.ObjectId = (uint) num2;
+            Load(ref result.Return, reader);
             // This reads the length-prefixed form that EncodeID3D10EFFECTPASS_GETANNOTATIONBYNAME
             // writes.
-            Load(ref ydy.Name, reader, false);
-            return ydy;
+            Load(ref result.Name, reader, false);
+            return result;
         }
 
         /// <summary>
@@ -474,20 +474,20 @@ namespace Database.Liaisons.DX10
         {
             MemoryStream input = new MemoryStream(in_Data, 0, in_Data.Length);
             BinaryReader reader = new BinaryReader(input);
-            ID3D10EFFECTPASS_GETDESC ydz = new ID3D10EFFECTPASS_GETDESC();
+            ID3D10EFFECTPASS_GETDESC result = new ID3D10EFFECTPASS_GETDESC();
             ulong num = 0L;
             Load(ref num, reader);
-            ydz.ParentId = (uint) num;
+            result.ParentId = (uint) num;
             ulong num2 = 0L;
             Load(ref num2, reader);
-            ydz.ObjectId = (uint) num2;
-            Load(ref ydz.Return, reader);
-            ydz.bpDescPtr = reader.ReadBoolean();
-            if (ydz.bpDescPtr)
+            result.ObjectId = (uint) num2;
+            Load(ref result.Return, reader);
+            result.bpDescPtr = reader.ReadBoolean();
+            if (result.bpDescPtr)
             {
-                ydz.pDesc = LoadD3D10_PASS_DESC(reader);
+                result.pDesc = LoadD3D10_PASS_DESC(reader);
             }
-            return ydz;
+            return result;
         }
 
         public static byte[] EncodeID3D10EFFECTPASS_GETDESC(ID3D10EFFECTPASS_GETDESC in_pObject)
@@ -516,20 +516,20 @@ namespace Database.Liaisons.DX10
         {
             MemoryStream input = new MemoryStream(in_Data, 0, in_Data.Length);
             BinaryReader reader = new BinaryReader(input);
-            ID3D10EFFECTPASS_GETGEOMETRYSHADERDESC yea = new ID3D10EFFECTPASS_GETGEOMETRYSHADERDESC();
+            ID3D10EFFECTPASS_GETGEOMETRYSHADERDESC result = new ID3D10EFFECTPASS_GETGEOMETRYSHADERDESC();
             ulong num = 0L;
             Load(ref num, reader);
-            yea.ParentId = (uint) num;
+            result.ParentId = (uint) num;
             ulong num2 = 0L;
             Load(ref num2, reader);
-            yea.ObjectId = (uint) num2;
-            Load(ref yea.Return, reader);
-            yea.bpDescPtr = reader.ReadBoolean();
-            if (yea.bpDescPtr)
+            result.ObjectId = (uint) num2;
+            Load(ref result.Return, reader);
+            result.bpDescPtr = reader.ReadBoolean();
+            if (result.bpDescPtr)
             {
-                yea.pDesc = LoadD3D10_PASS_SHADER_DESC(reader);
+                result.pDesc = LoadD3D10_PASS_SHADER_DESC(reader);
             }
-            return yea;
+            return result;
         }
 
         public static byte[] EncodeID3D10EFFECTPASS_GETGEOMETRYSHADERDESC(ID3D10EFFECTPASS_GETGEOMETRYSHADERDESC in_pObject)
@@ -554,20 +554,20 @@ namespace Database.Liaisons.DX10
         {
             MemoryStream input = new MemoryStream(in_Data, 0, in_Data.Length);
             BinaryReader reader = new BinaryReader(input);
-            ID3D10EFFECTPASS_GETPIXELSHADERDESC yeb = new ID3D10EFFECTPASS_GETPIXELSHADERDESC();
+            ID3D10EFFECTPASS_GETPIXELSHADERDESC result = new ID3D10EFFECTPASS_GETPIXELSHADERDESC();
             ulong num = 0L;
             Load(ref num, reader);
-            yeb.ParentId = (uint) num;
+            result.ParentId = (uint) num;
             ulong num2 = 0L;
             Load(ref num2, reader);
-            yeb.ObjectId = (uint) num2;
-            Load(ref yeb.Return, reader);
-            yeb.bpDescPtr = reader.ReadBoolean();
-            if (yeb.bpDescPtr)
+            result.ObjectId = (uint) num2;
+            Load(ref result.Return, reader);
+            result.bpDescPtr = reader.ReadBoolean();
+            if (result.bpDescPtr)
             {
-                yeb.pDesc = LoadD3D10_PASS_SHADER_DESC(reader);
+                result.pDesc = LoadD3D10_PASS_SHADER_DESC(reader);
             }
-            return yeb;
+            return result;
         }
 
         public static byte[] EncodeID3D10EFFECTPASS_GETPIXELSHADERDESC(ID3D10EFFECTPASS_GETPIXELSHADERDESC in_pObject)
@@ -592,20 +592,20 @@ namespace Database.Liaisons.DX10
         {
             MemoryStream input = new MemoryStream(in_Data, 0, in_Data.Length);
             BinaryReader reader = new BinaryReader(input);
-            ID3D10EFFECTPASS_GETVERTEXSHADERDESC yec = new ID3D10EFFECTPASS_GETVERTEXSHADERDESC();
+            ID3D10EFFECTPASS_GETVERTEXSHADERDESC result = new ID3D10EFFECTPASS_GETVERTEXSHADERDESC();
             ulong num = 0L;
             Load(ref num, reader);
-            yec.ParentId = (uint) num;
+            result.ParentId = (uint) num;
             ulong num2 = 0L;
             Load(ref num2, reader);
-            yec.ObjectId = (uint) num2;
-            Load(ref yec.Return, reader);
-            yec.bpDescPtr = reader.ReadBoolean();
-            if (yec.bpDescPtr)
+            result.ObjectId = (uint) num2;
+            Load(ref result.Return, reader);
+            result.bpDescPtr = reader.ReadBoolean();
+            if (result.bpDescPtr)
             {
-                yec.pDesc = LoadD3D10_PASS_SHADER_DESC(reader);
+                result.pDesc = LoadD3D10_PASS_SHADER_DESC(reader);
             }
-            return yec;
+            return result;
         }
 
         public static byte[] EncodeID3D10EFFECTPASS_GETVERTEXSHADERDESC(ID3D10EFFECTPASS_GETVERTEXSHADERDESC in_pObject)
@@ -633,15 +633,15 @@ namespace Database.Liaisons.DX10
         {
             MemoryStream input = new MemoryStream(in_Data, 0, in_Data.Length);
             BinaryReader reader = new BinaryReader(input);
-            ID3D10EFFECTPASS_ISVALID yed = new ID3D10EFFECTPASS_ISVALID();
+            ID3D10EFFECTPASS_ISVALID result = new ID3D10EFFECTPASS_ISVALID();
             ulong num = 0L;
             Load(ref num, reader);
-            yed.ParentId = (uint) num;
+            result.ParentId = (uint) num;
             ulong num2 = 0L;
             Load(ref num2, reader);
-            yed.ObjectId = (uint) num2;
-            Load(ref yed.Return, reader);
-            return yed;
+            result.ObjectId = (uint) num2;
+            Load(ref result.Return, reader);
+            return result;
         }
 
         public static byte[] EncodeID3D10EFFECTPASS_ISVALID(ID3D10EFFECTPASS_ISVALID in_pObject)
@@ -664,15 +664,15 @@ namespace Database.Liaisons.DX10
         {
             MemoryStream input = new MemoryStream(in_Data, 0, in_Data.Length);
             BinaryReader reader = new BinaryReader(input);
-            ID3D10EFFECTPOOL_ADDREF yee = new ID3D10EFFECTPOOL_ADDREF();
+            ID3D10EFFECTPOOL_ADDREF result = new ID3D10EFFECTPOOL_ADDREF();
             ulong num = 0L;
             Load(ref num, reader);
-            yee.ParentId = (uint) num;
+            result.ParentId = (uint) num;
             ulong num2 = 0L;
             Load(ref num2, reader);
-            yee.ObjectId = (uint) num2;
-            Load(ref yee.Return, reader);
-            return yee;
+            result.ObjectId = (uint) num2;
+            Load(ref result.Return, reader);
+            return result;
         }
 
         public static byte[] EncodeID3D10EFFECTPOOL_ADDREF(ID3D10EFFECTPOOL_ADDREF in_pObject)
@@ -692,15 +692,15 @@ namespace Database.Liaisons.DX10
         {
             MemoryStream input = new MemoryStream(in_Data, 0, in_Data.Length);
             BinaryReader reader = new BinaryReader(input);
-            ID3D10EFFECTPOOL_ASEFFECT yef = new ID3D10EFFECTPOOL_ASEFFECT();
+            ID3D10EFFECTPOOL_ASEFFECT result = new ID3D10EFFECTPOOL_ASEFFECT();
             ulong num = 0L;
             Load(ref num, reader);
-            yef.ParentId = (uint) num;
+            result.ParentId = (uint) num;
             ulong num2 = 0L;
             Load(ref num2, reader);
-            yef.ObjectId = (uint) num2;
-            Load(ref yef.Return, reader);
-            return yef;
+            result.ObjectId = (uint) num2;
+            Load(ref result.Return, reader);
+            return result;
         }
 
         public static byte[] EncodeID3D10EFFECTPOOL_ASEFFECT(ID3D10EFFECTPOOL_ASEFFECT in_pObject)
@@ -724,24 +724,24 @@ namespace Database.Liaisons.DX10
         {
             MemoryStream input = new MemoryStream(in_Data, 0, in_Data.Length);
             BinaryReader reader = new BinaryReader(input);
-            ID3D10EFFECTPOOL_QUERYINTERFACE yeg = new ID3D10EFFECTPOOL_QUERYINTERFACE();
+            ID3D10EFFECTPOOL_QUERYINTERFACE result = new ID3D10EFFECTPOOL_QUERYINTERFACE();
             ulong num = 0L;
             Load(ref num, reader);
-            yeg.ParentId = (uint) num;
+            result.ParentId = (uint) num;
             ulong num2 = 0L;
             Load(ref num2, reader);
-            yeg.ObjectId = (uint) num2;
-            Load(ref yeg.Return, reader);
+            result.ObjectId = (uint) num2;
+            Load(ref result.Return, reader);
             // The GUID comes before the flag. EncodeGUID must write the same number of bytes that
             // LoadGUID reads.
-            yeg.iid = LoadGUID(reader);
+            result.iid = LoadGUID(reader);
             // When bppvPtr is false, no ppv bytes follow and ppv keeps its default value.
-            yeg.bppvPtr = reader.ReadBoolean();
-            if (yeg.bppvPtr)
+            result.bppvPtr = reader.ReadBoolean();
+            if (result.bppvPtr)
             {
-                Load(ref yeg.ppv, reader);
+                Load(ref result.ppv, reader);
             }
-            return yeg;
+            return result;
         }
 
         public static byte[] EncodeID3D10EFFECTPOOL_QUERYINTERFACE(ID3D10EFFECTPOOL_QUERYINTERFACE in_pObject)
