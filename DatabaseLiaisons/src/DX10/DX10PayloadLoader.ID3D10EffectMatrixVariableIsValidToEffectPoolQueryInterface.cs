@@ -43,14 +43,14 @@ namespace Database.Liaisons.DX10
             MemoryStream input = new MemoryStream(in_Data, 0, in_Data.Length);
             BinaryReader reader = new BinaryReader(input);
             ID3D10EFFECTMATRIXVARIABLE_SETMATRIX result = new ID3D10EFFECTMATRIXVARIABLE_SETMATRIX();
-            ulong num3 = 0L;
-            Load(ref num3, reader);
+            ulong parentValue = 0L;
+            Load(ref parentValue, reader);
             // The id is read as a 64-bit value and kept as uint, so only its low 32 bits survive.
             // For example, a stored value of 0x1_0000_0005 loads as 5.
-            result.ParentId = (uint) num3;
-            ulong num4 = 0L;
-            Load(ref num4, reader);
-            result.ObjectId = (uint) num4;
+            result.ParentId = (uint) parentValue;
+            ulong objectValue = 0L;
+            Load(ref objectValue, reader);
+            result.ObjectId = (uint) objectValue;
             Load(ref result.Return, reader);
             // A single boolean byte records whether the call had a data pointer. When it is false,
             // no payload follows and pData stays null, so readers must check bpDataPtr before
@@ -103,12 +103,12 @@ namespace Database.Liaisons.DX10
             MemoryStream input = new MemoryStream(in_Data, 0, in_Data.Length);
             BinaryReader reader = new BinaryReader(input);
             ID3D10EFFECTMATRIXVARIABLE_SETMATRIXARRAY result = new ID3D10EFFECTMATRIXVARIABLE_SETMATRIXARRAY();
-            ulong num3 = 0L;
-            Load(ref num3, reader);
-            result.ParentId = (uint) num3;
-            ulong num4 = 0L;
-            Load(ref num4, reader);
-            result.ObjectId = (uint) num4;
+            ulong parentValue = 0L;
+            Load(ref parentValue, reader);
+            result.ParentId = (uint) parentValue;
+            ulong objectValue = 0L;
+            Load(ref objectValue, reader);
+            result.ObjectId = (uint) objectValue;
             Load(ref result.Return, reader);
             // Count has to be read before the payload, because the payload size is computed from
             // it.
@@ -166,12 +166,12 @@ namespace Database.Liaisons.DX10
             MemoryStream input = new MemoryStream(in_Data, 0, in_Data.Length);
             BinaryReader reader = new BinaryReader(input);
             ID3D10EFFECTMATRIXVARIABLE_SETMATRIXTRANSPOSE result = new ID3D10EFFECTMATRIXVARIABLE_SETMATRIXTRANSPOSE();
-            ulong num3 = 0L;
-            Load(ref num3, reader);
-            result.ParentId = (uint) num3;
-            ulong num4 = 0L;
-            Load(ref num4, reader);
-            result.ObjectId = (uint) num4;
+            ulong parentValue = 0L;
+            Load(ref parentValue, reader);
+            result.ParentId = (uint) parentValue;
+            ulong objectValue = 0L;
+            Load(ref objectValue, reader);
+            result.ObjectId = (uint) objectValue;
             Load(ref result.Return, reader);
             result.bpDataPtr = reader.ReadBoolean();
             if (result.bpDataPtr)
@@ -213,12 +213,12 @@ namespace Database.Liaisons.DX10
             MemoryStream input = new MemoryStream(in_Data, 0, in_Data.Length);
             BinaryReader reader = new BinaryReader(input);
             ID3D10EFFECTMATRIXVARIABLE_SETMATRIXTRANSPOSEARRAY result = new ID3D10EFFECTMATRIXVARIABLE_SETMATRIXTRANSPOSEARRAY();
-            ulong num3 = 0L;
-            Load(ref num3, reader);
-            result.ParentId = (uint) num3;
-            ulong num4 = 0L;
-            Load(ref num4, reader);
-            result.ObjectId = (uint) num4;
+            ulong parentValue = 0L;
+            Load(ref parentValue, reader);
+            result.ParentId = (uint) parentValue;
+            ulong objectValue = 0L;
+            Load(ref objectValue, reader);
+            result.ObjectId = (uint) objectValue;
             Load(ref result.Return, reader);
             Load(ref result.Count, reader);
             Load(ref result.Offset, reader);
@@ -264,12 +264,12 @@ namespace Database.Liaisons.DX10
             MemoryStream input = new MemoryStream(in_Data, 0, in_Data.Length);
             BinaryReader reader = new BinaryReader(input);
             ID3D10EFFECTMATRIXVARIABLE_SETRAWVALUE result = new ID3D10EFFECTMATRIXVARIABLE_SETRAWVALUE();
-            ulong num3 = 0L;
-            Load(ref num3, reader);
-            result.ParentId = (uint) num3;
-            ulong num4 = 0L;
-            Load(ref num4, reader);
-            result.ObjectId = (uint) num4;
+            ulong parentValue = 0L;
+            Load(ref parentValue, reader);
+            result.ParentId = (uint) parentValue;
+            ulong objectValue = 0L;
+            Load(ref objectValue, reader);
+            result.ObjectId = (uint) objectValue;
             Load(ref result.Return, reader);
             // ByteCount and ByteOffset must both be read before the payload, because its length
             // depends on both of them.
@@ -322,12 +322,12 @@ namespace Database.Liaisons.DX10
             MemoryStream input = new MemoryStream(in_Data, 0, in_Data.Length);
             BinaryReader reader = new BinaryReader(input);
             ID3D10EFFECTPASS_APPLY result = new ID3D10EFFECTPASS_APPLY();
-            ulong num = 0L;
-            Load(ref num, reader);
-            result.ParentId = (uint) num;
-            ulong num2 = 0L;
-            Load(ref num2, reader);
-            result.ObjectId = (uint) num2;
+            ulong parentValue = 0L;
+            Load(ref parentValue, reader);
+            result.ParentId = (uint) parentValue;
+            ulong objectValue = 0L;
+            Load(ref objectValue, reader);
+            result.ObjectId = (uint) objectValue;
             Load(ref result.Return, reader);
             Load(ref result.Flags, reader);
             return result;
@@ -356,12 +356,12 @@ namespace Database.Liaisons.DX10
             MemoryStream input = new MemoryStream(in_Data, 0, in_Data.Length);
             BinaryReader reader = new BinaryReader(input);
             ID3D10EFFECTPASS_COMPUTESTATEBLOCKMASK result = new ID3D10EFFECTPASS_COMPUTESTATEBLOCKMASK();
-            ulong num = 0L;
-            Load(ref num, reader);
-            result.ParentId = (uint) num;
-            ulong num2 = 0L;
-            Load(ref num2, reader);
-            result.ObjectId = (uint) num2;
+            ulong parentValue = 0L;
+            Load(ref parentValue, reader);
+            result.ParentId = (uint) parentValue;
+            ulong objectValue = 0L;
+            Load(ref objectValue, reader);
+            result.ObjectId = (uint) objectValue;
             Load(ref result.Return, reader);
             // When this flag is false, pStateBlockMask keeps its default value.
             result.bpStateBlockMaskPtr = reader.ReadBoolean();
@@ -398,12 +398,12 @@ namespace Database.Liaisons.DX10
             MemoryStream input = new MemoryStream(in_Data, 0, in_Data.Length);
             BinaryReader reader = new BinaryReader(input);
             ID3D10EFFECTPASS_GETANNOTATIONBYINDEX result = new ID3D10EFFECTPASS_GETANNOTATIONBYINDEX();
-            ulong num = 0L;
-            Load(ref num, reader);
-            result.ParentId = (uint) num;
-            ulong num2 = 0L;
-            Load(ref num2, reader);
-            result.ObjectId = (uint) num2;
+            ulong parentValue = 0L;
+            Load(ref parentValue, reader);
+            result.ParentId = (uint) parentValue;
+            ulong objectValue = 0L;
+            Load(ref objectValue, reader);
+            result.ObjectId = (uint) objectValue;
             Load(ref result.Return, reader);
             Load(ref result.Index, reader);
             return result;
@@ -431,12 +431,12 @@ namespace Database.Liaisons.DX10
             MemoryStream input = new MemoryStream(in_Data, 0, in_Data.Length);
             BinaryReader reader = new BinaryReader(input);
             ID3D10EFFECTPASS_GETANNOTATIONBYNAME result = new ID3D10EFFECTPASS_GETANNOTATIONBYNAME();
-            ulong num = 0L;
-            Load(ref num, reader);
-            result.ParentId = (uint) num;
-            ulong num2 = 0L;
-            Load(ref num2, reader);
-            result.ObjectId = (uint) num2;
+            ulong parentValue = 0L;
+            Load(ref parentValue, reader);
+            result.ParentId = (uint) parentValue;
+            ulong objectValue = 0L;
+            Load(ref objectValue, reader);
+            result.ObjectId = (uint) objectValue;
             Load(ref result.Return, reader);
             // This reads the length-prefixed form that EncodeID3D10EFFECTPASS_GETANNOTATIONBYNAME
             // writes.
@@ -475,12 +475,12 @@ namespace Database.Liaisons.DX10
             MemoryStream input = new MemoryStream(in_Data, 0, in_Data.Length);
             BinaryReader reader = new BinaryReader(input);
             ID3D10EFFECTPASS_GETDESC result = new ID3D10EFFECTPASS_GETDESC();
-            ulong num = 0L;
-            Load(ref num, reader);
-            result.ParentId = (uint) num;
-            ulong num2 = 0L;
-            Load(ref num2, reader);
-            result.ObjectId = (uint) num2;
+            ulong parentValue = 0L;
+            Load(ref parentValue, reader);
+            result.ParentId = (uint) parentValue;
+            ulong objectValue = 0L;
+            Load(ref objectValue, reader);
+            result.ObjectId = (uint) objectValue;
             Load(ref result.Return, reader);
             result.bpDescPtr = reader.ReadBoolean();
             if (result.bpDescPtr)
@@ -517,12 +517,12 @@ namespace Database.Liaisons.DX10
             MemoryStream input = new MemoryStream(in_Data, 0, in_Data.Length);
             BinaryReader reader = new BinaryReader(input);
             ID3D10EFFECTPASS_GETGEOMETRYSHADERDESC result = new ID3D10EFFECTPASS_GETGEOMETRYSHADERDESC();
-            ulong num = 0L;
-            Load(ref num, reader);
-            result.ParentId = (uint) num;
-            ulong num2 = 0L;
-            Load(ref num2, reader);
-            result.ObjectId = (uint) num2;
+            ulong parentValue = 0L;
+            Load(ref parentValue, reader);
+            result.ParentId = (uint) parentValue;
+            ulong objectValue = 0L;
+            Load(ref objectValue, reader);
+            result.ObjectId = (uint) objectValue;
             Load(ref result.Return, reader);
             result.bpDescPtr = reader.ReadBoolean();
             if (result.bpDescPtr)
@@ -555,12 +555,12 @@ namespace Database.Liaisons.DX10
             MemoryStream input = new MemoryStream(in_Data, 0, in_Data.Length);
             BinaryReader reader = new BinaryReader(input);
             ID3D10EFFECTPASS_GETPIXELSHADERDESC result = new ID3D10EFFECTPASS_GETPIXELSHADERDESC();
-            ulong num = 0L;
-            Load(ref num, reader);
-            result.ParentId = (uint) num;
-            ulong num2 = 0L;
-            Load(ref num2, reader);
-            result.ObjectId = (uint) num2;
+            ulong parentValue = 0L;
+            Load(ref parentValue, reader);
+            result.ParentId = (uint) parentValue;
+            ulong objectValue = 0L;
+            Load(ref objectValue, reader);
+            result.ObjectId = (uint) objectValue;
             Load(ref result.Return, reader);
             result.bpDescPtr = reader.ReadBoolean();
             if (result.bpDescPtr)
@@ -593,12 +593,12 @@ namespace Database.Liaisons.DX10
             MemoryStream input = new MemoryStream(in_Data, 0, in_Data.Length);
             BinaryReader reader = new BinaryReader(input);
             ID3D10EFFECTPASS_GETVERTEXSHADERDESC result = new ID3D10EFFECTPASS_GETVERTEXSHADERDESC();
-            ulong num = 0L;
-            Load(ref num, reader);
-            result.ParentId = (uint) num;
-            ulong num2 = 0L;
-            Load(ref num2, reader);
-            result.ObjectId = (uint) num2;
+            ulong parentValue = 0L;
+            Load(ref parentValue, reader);
+            result.ParentId = (uint) parentValue;
+            ulong objectValue = 0L;
+            Load(ref objectValue, reader);
+            result.ObjectId = (uint) objectValue;
             Load(ref result.Return, reader);
             result.bpDescPtr = reader.ReadBoolean();
             if (result.bpDescPtr)
@@ -634,12 +634,12 @@ namespace Database.Liaisons.DX10
             MemoryStream input = new MemoryStream(in_Data, 0, in_Data.Length);
             BinaryReader reader = new BinaryReader(input);
             ID3D10EFFECTPASS_ISVALID result = new ID3D10EFFECTPASS_ISVALID();
-            ulong num = 0L;
-            Load(ref num, reader);
-            result.ParentId = (uint) num;
-            ulong num2 = 0L;
-            Load(ref num2, reader);
-            result.ObjectId = (uint) num2;
+            ulong parentValue = 0L;
+            Load(ref parentValue, reader);
+            result.ParentId = (uint) parentValue;
+            ulong objectValue = 0L;
+            Load(ref objectValue, reader);
+            result.ObjectId = (uint) objectValue;
             Load(ref result.Return, reader);
             return result;
         }
@@ -665,12 +665,12 @@ namespace Database.Liaisons.DX10
             MemoryStream input = new MemoryStream(in_Data, 0, in_Data.Length);
             BinaryReader reader = new BinaryReader(input);
             ID3D10EFFECTPOOL_ADDREF result = new ID3D10EFFECTPOOL_ADDREF();
-            ulong num = 0L;
-            Load(ref num, reader);
-            result.ParentId = (uint) num;
-            ulong num2 = 0L;
-            Load(ref num2, reader);
-            result.ObjectId = (uint) num2;
+            ulong parentValue = 0L;
+            Load(ref parentValue, reader);
+            result.ParentId = (uint) parentValue;
+            ulong objectValue = 0L;
+            Load(ref objectValue, reader);
+            result.ObjectId = (uint) objectValue;
             Load(ref result.Return, reader);
             return result;
         }
@@ -693,12 +693,12 @@ namespace Database.Liaisons.DX10
             MemoryStream input = new MemoryStream(in_Data, 0, in_Data.Length);
             BinaryReader reader = new BinaryReader(input);
             ID3D10EFFECTPOOL_ASEFFECT result = new ID3D10EFFECTPOOL_ASEFFECT();
-            ulong num = 0L;
-            Load(ref num, reader);
-            result.ParentId = (uint) num;
-            ulong num2 = 0L;
-            Load(ref num2, reader);
-            result.ObjectId = (uint) num2;
+            ulong parentValue = 0L;
+            Load(ref parentValue, reader);
+            result.ParentId = (uint) parentValue;
+            ulong objectValue = 0L;
+            Load(ref objectValue, reader);
+            result.ObjectId = (uint) objectValue;
             Load(ref result.Return, reader);
             return result;
         }
@@ -725,12 +725,12 @@ namespace Database.Liaisons.DX10
             MemoryStream input = new MemoryStream(in_Data, 0, in_Data.Length);
             BinaryReader reader = new BinaryReader(input);
             ID3D10EFFECTPOOL_QUERYINTERFACE result = new ID3D10EFFECTPOOL_QUERYINTERFACE();
-            ulong num = 0L;
-            Load(ref num, reader);
-            result.ParentId = (uint) num;
-            ulong num2 = 0L;
-            Load(ref num2, reader);
-            result.ObjectId = (uint) num2;
+            ulong parentValue = 0L;
+            Load(ref parentValue, reader);
+            result.ParentId = (uint) parentValue;
+            ulong objectValue = 0L;
+            Load(ref objectValue, reader);
+            result.ObjectId = (uint) objectValue;
             Load(ref result.Return, reader);
             // The GUID comes before the flag. EncodeGUID must write the same number of bytes that
             // LoadGUID reads.
