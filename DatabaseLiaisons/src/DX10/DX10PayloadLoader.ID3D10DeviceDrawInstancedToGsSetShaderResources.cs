@@ -13,23 +13,23 @@ namespace Database.Liaisons.DX10
         {
             MemoryStream input = new MemoryStream(in_Data, 0, in_Data.Length);
             BinaryReader reader = new BinaryReader(input);
-            ID3D10DEVICE_DRAWINSTANCED iddevice_drawinstanced = new ID3D10DEVICE_DRAWINSTANCED();
-            ulong num = 0;
-            Load(ref num, reader);
+            ID3D10DEVICE_DRAWINSTANCED result = new ID3D10DEVICE_DRAWINSTANCED();
+            ulong stateblockValue = 0;
+            Load(ref stateblockValue, reader);
             // Ids are stored as 64 bits but kept as 32 bits in memory; the cast keeps the low
             // half, so a stored id of 0x1_0000_0005 loads as 5.
-            iddevice_drawinstanced.StateblockId = (uint) num;
-            ulong num2 = 0;
-            Load(ref num2, reader);
-            iddevice_drawinstanced.ParentId = (uint) num2;
-            ulong num3 = 0;
-            Load(ref num3, reader);
-            iddevice_drawinstanced.ObjectId = (uint) num3;
-            Load(ref iddevice_drawinstanced.VertexCountPerInstance, reader);
-            Load(ref iddevice_drawinstanced.InstanceCount, reader);
-            Load(ref iddevice_drawinstanced.StartVertexLocation, reader);
-            Load(ref iddevice_drawinstanced.StartInstanceLocation, reader);
-            return iddevice_drawinstanced;
+            result.StateblockId = (uint) stateblockValue;
+            ulong parentValue = 0;
+            Load(ref parentValue, reader);
+            result.ParentId = (uint) parentValue;
+            ulong objectValue = 0;
+            Load(ref objectValue, reader);
+            result.ObjectId = (uint) objectValue;
+            Load(ref result.VertexCountPerInstance, reader);
+            Load(ref result.InstanceCount, reader);
+            Load(ref result.StartVertexLocation, reader);
+            Load(ref result.StartInstanceLocation, reader);
+            return result;
         }
 
         /// <summary>
@@ -63,14 +63,14 @@ namespace Database.Liaisons.DX10
         {
             MemoryStream input = new MemoryStream(in_Data, 0, in_Data.Length);
             BinaryReader reader = new BinaryReader(input);
-            ID3D10DEVICE_FLUSH iddevice_flush = new ID3D10DEVICE_FLUSH();
-            ulong num = 0;
-            Load(ref num, reader);
-            iddevice_flush.ParentId = (uint) num;
-            ulong num2 = 0;
-            Load(ref num2, reader);
-            iddevice_flush.ObjectId = (uint) num2;
-            return iddevice_flush;
+            ID3D10DEVICE_FLUSH result = new ID3D10DEVICE_FLUSH();
+            ulong parentValue = 0;
+            Load(ref parentValue, reader);
+            result.ParentId = (uint) parentValue;
+            ulong objectValue = 0;
+            Load(ref objectValue, reader);
+            result.ObjectId = (uint) objectValue;
+            return result;
         }
 
         public static byte[] EncodeID3D10DEVICE_FLUSH(ID3D10DEVICE_FLUSH in_pObject)
@@ -93,17 +93,17 @@ namespace Database.Liaisons.DX10
         {
             MemoryStream input = new MemoryStream(in_Data, 0, in_Data.Length);
             BinaryReader reader = new BinaryReader(input);
-            ID3D10DEVICE_GENERATEMIPS igeneratemips = new ID3D10DEVICE_GENERATEMIPS();
-            ulong num = 0;
-            Load(ref num, reader);
-            igeneratemips.ParentId = (uint) num;
-            ulong num2 = 0;
-            Load(ref num2, reader);
-            igeneratemips.ObjectId = (uint) num2;
-            ulong num3 = 0;
-            Load(ref num3, reader);
-            igeneratemips.pShaderResourceView = (uint) num3;
-            return igeneratemips;
+            ID3D10DEVICE_GENERATEMIPS result = new ID3D10DEVICE_GENERATEMIPS();
+            ulong parentValue = 0;
+            Load(ref parentValue, reader);
+            result.ParentId = (uint) parentValue;
+            ulong objectValue = 0;
+            Load(ref objectValue, reader);
+            result.ObjectId = (uint) objectValue;
+            ulong pShaderResourceViewValue = 0;
+            Load(ref pShaderResourceViewValue, reader);
+            result.pShaderResourceView = (uint) pShaderResourceViewValue;
+            return result;
         }
 
         public static byte[] EncodeID3D10DEVICE_GENERATEMIPS(ID3D10DEVICE_GENERATEMIPS in_pObject)
@@ -128,15 +128,15 @@ namespace Database.Liaisons.DX10
         {
             MemoryStream input = new MemoryStream(in_Data, 0, in_Data.Length);
             BinaryReader reader = new BinaryReader(input);
-            ID3D10DEVICE_GETCREATIONFLAGS idevice_getcreationflags = new ID3D10DEVICE_GETCREATIONFLAGS();
-            ulong num = 0;
-            Load(ref num, reader);
-            idevice_getcreationflags.ParentId = (uint) num;
-            ulong num2 = 0;
-            Load(ref num2, reader);
-            idevice_getcreationflags.ObjectId = (uint) num2;
-            Load(ref idevice_getcreationflags.Return, reader);
-            return idevice_getcreationflags;
+            ID3D10DEVICE_GETCREATIONFLAGS result = new ID3D10DEVICE_GETCREATIONFLAGS();
+            ulong parentValue = 0;
+            Load(ref parentValue, reader);
+            result.ParentId = (uint) parentValue;
+            ulong objectValue = 0;
+            Load(ref objectValue, reader);
+            result.ObjectId = (uint) objectValue;
+            Load(ref result.Return, reader);
+            return result;
         }
 
         public static byte[] EncodeID3D10DEVICE_GETCREATIONFLAGS(ID3D10DEVICE_GETCREATIONFLAGS in_pObject)
@@ -156,15 +156,15 @@ namespace Database.Liaisons.DX10
         {
             MemoryStream input = new MemoryStream(in_Data, 0, in_Data.Length);
             BinaryReader reader = new BinaryReader(input);
-            ID3D10DEVICE_GETDEVICEREMOVEDREASON idevice_getdeviceremovedreason = new ID3D10DEVICE_GETDEVICEREMOVEDREASON();
-            ulong num = 0;
-            Load(ref num, reader);
-            idevice_getdeviceremovedreason.ParentId = (uint) num;
-            ulong num2 = 0;
-            Load(ref num2, reader);
-            idevice_getdeviceremovedreason.ObjectId = (uint) num2;
-            Load(ref idevice_getdeviceremovedreason.Return, reader);
-            return idevice_getdeviceremovedreason;
+            ID3D10DEVICE_GETDEVICEREMOVEDREASON result = new ID3D10DEVICE_GETDEVICEREMOVEDREASON();
+            ulong parentValue = 0;
+            Load(ref parentValue, reader);
+            result.ParentId = (uint) parentValue;
+            ulong objectValue = 0;
+            Load(ref objectValue, reader);
+            result.ObjectId = (uint) objectValue;
+            Load(ref result.Return, reader);
+            return result;
         }
 
         public static byte[] EncodeID3D10DEVICE_GETDEVICEREMOVEDREASON(ID3D10DEVICE_GETDEVICEREMOVEDREASON in_pObject)
@@ -184,15 +184,15 @@ namespace Database.Liaisons.DX10
         {
             MemoryStream input = new MemoryStream(in_Data, 0, in_Data.Length);
             BinaryReader reader = new BinaryReader(input);
-            ID3D10DEVICE_GETEXCEPTIONMODE idevice_getexceptionmode = new ID3D10DEVICE_GETEXCEPTIONMODE();
-            ulong num = 0;
-            Load(ref num, reader);
-            idevice_getexceptionmode.ParentId = (uint) num;
-            ulong num2 = 0;
-            Load(ref num2, reader);
-            idevice_getexceptionmode.ObjectId = (uint) num2;
-            Load(ref idevice_getexceptionmode.Return, reader);
-            return idevice_getexceptionmode;
+            ID3D10DEVICE_GETEXCEPTIONMODE result = new ID3D10DEVICE_GETEXCEPTIONMODE();
+            ulong parentValue = 0;
+            Load(ref parentValue, reader);
+            result.ParentId = (uint) parentValue;
+            ulong objectValue = 0;
+            Load(ref objectValue, reader);
+            result.ObjectId = (uint) objectValue;
+            Load(ref result.Return, reader);
+            return result;
         }
 
         public static byte[] EncodeID3D10DEVICE_GETEXCEPTIONMODE(ID3D10DEVICE_GETEXCEPTIONMODE in_pObject)
@@ -212,25 +212,25 @@ namespace Database.Liaisons.DX10
         {
             MemoryStream input = new MemoryStream(in_Data, 0, in_Data.Length);
             BinaryReader reader = new BinaryReader(input);
-            ID3D10DEVICE_GETPREDICATION idevice_getpredication = new ID3D10DEVICE_GETPREDICATION();
-            ulong num = 0;
-            Load(ref num, reader);
-            idevice_getpredication.ParentId = (uint) num;
-            ulong num2 = 0;
-            Load(ref num2, reader);
-            idevice_getpredication.ObjectId = (uint) num2;
-            ulong num3 = 0;
-            Load(ref num3, reader);
-            idevice_getpredication.ppPredicate = (uint) num3;
+            ID3D10DEVICE_GETPREDICATION result = new ID3D10DEVICE_GETPREDICATION();
+            ulong parentValue = 0;
+            Load(ref parentValue, reader);
+            result.ParentId = (uint) parentValue;
+            ulong objectValue = 0;
+            Load(ref objectValue, reader);
+            result.ObjectId = (uint) objectValue;
+            ulong ppPredicateValue = 0;
+            Load(ref ppPredicateValue, reader);
+            result.ppPredicate = (uint) ppPredicateValue;
             // One boolean byte records whether the caller passed a predicate value pointer. The
             // value follows only when this is true, so the record length depends on the flag and
             // the writer must emit the same flag first.
-            idevice_getpredication.bpPredicateValuePtr = reader.ReadBoolean();
-            if (idevice_getpredication.bpPredicateValuePtr)
+            result.bpPredicateValuePtr = reader.ReadBoolean();
+            if (result.bpPredicateValuePtr)
             {
-                Load(ref idevice_getpredication.pPredicateValue, reader);
+                Load(ref result.pPredicateValue, reader);
             }
-            return idevice_getpredication;
+            return result;
         }
 
         public static byte[] EncodeID3D10DEVICE_GETPREDICATION(ID3D10DEVICE_GETPREDICATION in_pObject)
@@ -262,20 +262,20 @@ namespace Database.Liaisons.DX10
         {
             MemoryStream input = new MemoryStream(in_Data, 0, in_Data.Length);
             BinaryReader reader = new BinaryReader(input);
-            ID3D10DEVICE_GETPRIVATEDATA idevice_getprivatedata = new ID3D10DEVICE_GETPRIVATEDATA();
-            ulong num = 0;
-            Load(ref num, reader);
-            idevice_getprivatedata.ParentId = (uint) num;
-            ulong num2 = 0;
-            Load(ref num2, reader);
-            idevice_getprivatedata.ObjectId = (uint) num2;
-            Load(ref idevice_getprivatedata.Return, reader);
-            idevice_getprivatedata.guid = LoadGUID(reader);
-            Load(ref idevice_getprivatedata.pDataSize, reader);
+            ID3D10DEVICE_GETPRIVATEDATA result = new ID3D10DEVICE_GETPRIVATEDATA();
+            ulong parentValue = 0;
+            Load(ref parentValue, reader);
+            result.ParentId = (uint) parentValue;
+            ulong objectValue = 0;
+            Load(ref objectValue, reader);
+            result.ObjectId = (uint) objectValue;
+            Load(ref result.Return, reader);
+            result.guid = LoadGUID(reader);
+            Load(ref result.pDataSize, reader);
             // pData is read through the overload that matches its field type. Its width comes from
             // that type and not from pDataSize.
-            Load(ref idevice_getprivatedata.pData, reader);
-            return idevice_getprivatedata;
+            Load(ref result.pData, reader);
+            return result;
         }
 
         public static byte[] EncodeID3D10DEVICE_GETPRIVATEDATA(ID3D10DEVICE_GETPRIVATEDATA in_pObject)
@@ -298,27 +298,27 @@ namespace Database.Liaisons.DX10
         {
             MemoryStream input = new MemoryStream(in_Data, 0, in_Data.Length);
             BinaryReader reader = new BinaryReader(input);
-            ID3D10DEVICE_GETTEXTFILTERSIZE idevice_gettextfiltersize = new ID3D10DEVICE_GETTEXTFILTERSIZE();
-            ulong num = 0;
-            Load(ref num, reader);
-            idevice_gettextfiltersize.ParentId = (uint) num;
-            ulong num2 = 0;
-            Load(ref num2, reader);
-            idevice_gettextfiltersize.ObjectId = (uint) num2;
+            ID3D10DEVICE_GETTEXTFILTERSIZE result = new ID3D10DEVICE_GETTEXTFILTERSIZE();
+            ulong parentValue = 0;
+            Load(ref parentValue, reader);
+            result.ParentId = (uint) parentValue;
+            ulong objectValue = 0;
+            Load(ref objectValue, reader);
+            result.ObjectId = (uint) objectValue;
             // Each optional out-pointer gets its own flag and is read in a fixed order: width flag
             // and value, then height flag and value. Swapping the order breaks decoding of earlier
             // records.
-            idevice_gettextfiltersize.bpWidthPtr = reader.ReadBoolean();
-            if (idevice_gettextfiltersize.bpWidthPtr)
+            result.bpWidthPtr = reader.ReadBoolean();
+            if (result.bpWidthPtr)
             {
-                Load(ref idevice_gettextfiltersize.pWidth, reader);
+                Load(ref result.pWidth, reader);
             }
-            idevice_gettextfiltersize.bpHeightPtr = reader.ReadBoolean();
-            if (idevice_gettextfiltersize.bpHeightPtr)
+            result.bpHeightPtr = reader.ReadBoolean();
+            if (result.bpHeightPtr)
             {
-                Load(ref idevice_gettextfiltersize.pHeight, reader);
+                Load(ref result.pHeight, reader);
             }
-            return idevice_gettextfiltersize;
+            return result;
         }
 
         public static byte[] EncodeID3D10DEVICE_GETTEXTFILTERSIZE(ID3D10DEVICE_GETTEXTFILTERSIZE in_pObject)
@@ -349,43 +349,43 @@ namespace Database.Liaisons.DX10
         /// </summary>
         public static ID3D10DEVICE_GSGETCONSTANTBUFFERS LoadID3D10DEVICE_GSGETCONSTANTBUFFERS(byte[] in_Data)
         {
-            uint num2;
+            uint elementCount;
             MemoryStream input = new MemoryStream(in_Data, 0, in_Data.Length);
             BinaryReader reader = new BinaryReader(input);
-            ID3D10DEVICE_GSGETCONSTANTBUFFERS igsgetconstantbuffers = new ID3D10DEVICE_GSGETCONSTANTBUFFERS();
-            ulong num = 0;
-            Load(ref num, reader);
-            igsgetconstantbuffers.ParentId = (uint) num;
-            ulong num3 = 0;
-            Load(ref num3, reader);
-            igsgetconstantbuffers.ObjectId = (uint) num3;
-            Load(ref igsgetconstantbuffers.StartSlot, reader);
-            Load(ref igsgetconstantbuffers.NumBuffers, reader);
+            ID3D10DEVICE_GSGETCONSTANTBUFFERS result = new ID3D10DEVICE_GSGETCONSTANTBUFFERS();
+            ulong parentValue = 0;
+            Load(ref parentValue, reader);
+            result.ParentId = (uint) parentValue;
+            ulong objectValue = 0;
+            Load(ref objectValue, reader);
+            result.ObjectId = (uint) objectValue;
+            Load(ref result.StartSlot, reader);
+            Load(ref result.NumBuffers, reader);
             // NumBuffers is read before the flag so the array length is known before any handles
             // are read.
-            igsgetconstantbuffers.bppConstantBuffersPtr = reader.ReadBoolean();
-            if (igsgetconstantbuffers.bppConstantBuffersPtr)
+            result.bppConstantBuffersPtr = reader.ReadBoolean();
+            if (result.bppConstantBuffersPtr)
             {
                 // The element count is NumBuffers handles; "* 8 / 8" multiplies by the 8-byte slot
                 // size and divides it back out, so the result equals NumBuffers unless the
                 // multiply overflows uint. For NumBuffers 3 this gives 24 / 8 = 3 handles, read as
                 // 24 bytes.
-                num2 = (igsgetconstantbuffers.NumBuffers * 8) / 8;
-                ulong[] anArray = new ulong[num2];
-                // Reads num2 consecutive 8-byte values. A count larger than the remaining data
+                elementCount = (result.NumBuffers * 8) / 8;
+                ulong[] anArray = new ulong[elementCount];
+                // Reads elementCount consecutive 8-byte values. A count larger than the remaining data
                 // ends the stream early.
-                LoadArray(ref anArray, num2, reader);
-                igsgetconstantbuffers.ppConstantBuffers = new uint[num2];
+                LoadArray(ref anArray, elementCount, reader);
+                result.ppConstantBuffers = new uint[elementCount];
                 // Narrowing drops the upper 32 bits of each stored handle; a stored value above
                 // uint.MaxValue reads back as a different handle.
-                CopyArray64to32(anArray, ref igsgetconstantbuffers.ppConstantBuffers, num2);
+                CopyArray64to32(anArray, ref result.ppConstantBuffers, elementCount);
             }
-            return igsgetconstantbuffers;
+            return result;
         }
 
         public static byte[] EncodeID3D10DEVICE_GSGETCONSTANTBUFFERS(ID3D10DEVICE_GSGETCONSTANTBUFFERS in_pObject)
         {
-            uint num3;
+            uint elementCount;
             byte[] buffer = new byte[in_pObject.EncodeSize];
             MemoryStream output = new MemoryStream(buffer, 0, buffer.Length);
             BinaryWriter writer = new BinaryWriter(output);
@@ -401,13 +401,13 @@ namespace Database.Liaisons.DX10
                 // Must compute the same count as the loader, or the reader and writer disagree on
                 // how many 8-byte slots follow the flag. For NumBuffers 4 this writes 4 ulongs, 32
                 // bytes.
-                num3 = (in_pObject.NumBuffers * 8) / 8;
-                ulong[] array = new ulong[num3];
+                elementCount = (in_pObject.NumBuffers * 8) / 8;
+                ulong[] array = new ulong[elementCount];
                 // Handles are held as uint in memory but stored as ulong, so each one is widened
                 // before it is written. The loader narrows them back with CopyArray64to32, which
                 // keeps only the low 32 bits.
-                CopyArray32to64(in_pObject.ppConstantBuffers, ref array, num3);
-                EncodeArray(writer, array, num3);
+                CopyArray32to64(in_pObject.ppConstantBuffers, ref array, elementCount);
+                EncodeArray(writer, array, elementCount);
             }
             return buffer;
         }
@@ -418,34 +418,34 @@ namespace Database.Liaisons.DX10
         /// </summary>
         public static ID3D10DEVICE_GSGETSAMPLERS LoadID3D10DEVICE_GSGETSAMPLERS(byte[] in_Data)
         {
-            uint num2;
+            uint elementCount;
             MemoryStream input = new MemoryStream(in_Data, 0, in_Data.Length);
             BinaryReader reader = new BinaryReader(input);
-            ID3D10DEVICE_GSGETSAMPLERS igsgetsamplers = new ID3D10DEVICE_GSGETSAMPLERS();
-            ulong num = 0;
-            Load(ref num, reader);
-            igsgetsamplers.ParentId = (uint) num;
-            ulong num3 = 0;
-            Load(ref num3, reader);
-            igsgetsamplers.ObjectId = (uint) num3;
-            Load(ref igsgetsamplers.StartSlot, reader);
-            Load(ref igsgetsamplers.NumSamplers, reader);
-            igsgetsamplers.bppSamplersPtr = reader.ReadBoolean();
-            if (igsgetsamplers.bppSamplersPtr)
+            ID3D10DEVICE_GSGETSAMPLERS result = new ID3D10DEVICE_GSGETSAMPLERS();
+            ulong parentValue = 0;
+            Load(ref parentValue, reader);
+            result.ParentId = (uint) parentValue;
+            ulong objectValue = 0;
+            Load(ref objectValue, reader);
+            result.ObjectId = (uint) objectValue;
+            Load(ref result.StartSlot, reader);
+            Load(ref result.NumSamplers, reader);
+            result.bppSamplersPtr = reader.ReadBoolean();
+            if (result.bppSamplersPtr)
             {
                 // Evaluates to NumSamplers; each sampler handle takes 8 bytes on the wire.
-                num2 = (igsgetsamplers.NumSamplers * 8) / 8;
-                ulong[] anArray = new ulong[num2];
-                LoadArray(ref anArray, num2, reader);
-                igsgetsamplers.ppSamplers = new uint[num2];
-                CopyArray64to32(anArray, ref igsgetsamplers.ppSamplers, num2);
+                elementCount = (result.NumSamplers * 8) / 8;
+                ulong[] anArray = new ulong[elementCount];
+                LoadArray(ref anArray, elementCount, reader);
+                result.ppSamplers = new uint[elementCount];
+                CopyArray64to32(anArray, ref result.ppSamplers, elementCount);
             }
-            return igsgetsamplers;
+            return result;
         }
 
         public static byte[] EncodeID3D10DEVICE_GSGETSAMPLERS(ID3D10DEVICE_GSGETSAMPLERS in_pObject)
         {
-            uint num2;
+            uint elementCount;
             byte[] buffer = new byte[in_pObject.EncodeSize];
             MemoryStream output = new MemoryStream(buffer, 0, buffer.Length);
             BinaryWriter writer = new BinaryWriter(output);
@@ -458,13 +458,13 @@ namespace Database.Liaisons.DX10
             writer.Write(in_pObject.bppSamplersPtr);
             if (in_pObject.bppSamplersPtr)
             {
-                // Must match the loader's count. CopyArray32to64 reads num2 entries from
+                // Must match the loader's count. CopyArray32to64 reads elementCount entries from
                 // ppSamplers, so the in-memory array needs at least NumSamplers elements when the
                 // flag is set.
-                num2 = (in_pObject.NumSamplers * 8) / 8;
-                ulong[] array = new ulong[num2];
-                CopyArray32to64(in_pObject.ppSamplers, ref array, num2);
-                EncodeArray(writer, array, num2);
+                elementCount = (in_pObject.NumSamplers * 8) / 8;
+                ulong[] array = new ulong[elementCount];
+                CopyArray32to64(in_pObject.ppSamplers, ref array, elementCount);
+                EncodeArray(writer, array, elementCount);
             }
             return buffer;
         }
@@ -477,17 +477,17 @@ namespace Database.Liaisons.DX10
         {
             MemoryStream input = new MemoryStream(in_Data, 0, in_Data.Length);
             BinaryReader reader = new BinaryReader(input);
-            ID3D10DEVICE_GSGETSHADER igsgetshader = new ID3D10DEVICE_GSGETSHADER();
-            ulong num = 0;
-            Load(ref num, reader);
-            igsgetshader.ParentId = (uint) num;
-            ulong num2 = 0;
-            Load(ref num2, reader);
-            igsgetshader.ObjectId = (uint) num2;
-            ulong num3 = 0;
-            Load(ref num3, reader);
-            igsgetshader.ppGeometryShader = (uint) num3;
-            return igsgetshader;
+            ID3D10DEVICE_GSGETSHADER result = new ID3D10DEVICE_GSGETSHADER();
+            ulong parentValue = 0;
+            Load(ref parentValue, reader);
+            result.ParentId = (uint) parentValue;
+            ulong objectValue = 0;
+            Load(ref objectValue, reader);
+            result.ObjectId = (uint) objectValue;
+            ulong ppGeometryShaderValue = 0;
+            Load(ref ppGeometryShaderValue, reader);
+            result.ppGeometryShader = (uint) ppGeometryShaderValue;
+            return result;
         }
 
         public static byte[] EncodeID3D10DEVICE_GSGETSHADER(ID3D10DEVICE_GSGETSHADER in_pObject)
@@ -510,34 +510,34 @@ namespace Database.Liaisons.DX10
         /// </summary>
         public static ID3D10DEVICE_GSGETSHADERRESOURCES LoadID3D10DEVICE_GSGETSHADERRESOURCES(byte[] in_Data)
         {
-            uint num2;
+            uint elementCount;
             MemoryStream input = new MemoryStream(in_Data, 0, in_Data.Length);
             BinaryReader reader = new BinaryReader(input);
-            ID3D10DEVICE_GSGETSHADERRESOURCES igsgetshaderresources = new ID3D10DEVICE_GSGETSHADERRESOURCES();
-            ulong num = 0;
-            Load(ref num, reader);
-            igsgetshaderresources.ParentId = (uint) num;
-            ulong num3 = 0;
-            Load(ref num3, reader);
-            igsgetshaderresources.ObjectId = (uint) num3;
-            Load(ref igsgetshaderresources.StartSlot, reader);
-            Load(ref igsgetshaderresources.NumViews, reader);
-            igsgetshaderresources.bppShaderResourceViewsPtr = reader.ReadBoolean();
-            if (igsgetshaderresources.bppShaderResourceViewsPtr)
+            ID3D10DEVICE_GSGETSHADERRESOURCES result = new ID3D10DEVICE_GSGETSHADERRESOURCES();
+            ulong parentValue = 0;
+            Load(ref parentValue, reader);
+            result.ParentId = (uint) parentValue;
+            ulong objectValue = 0;
+            Load(ref objectValue, reader);
+            result.ObjectId = (uint) objectValue;
+            Load(ref result.StartSlot, reader);
+            Load(ref result.NumViews, reader);
+            result.bppShaderResourceViewsPtr = reader.ReadBoolean();
+            if (result.bppShaderResourceViewsPtr)
             {
                 // Equals NumViews; for NumViews 2 this reads 16 bytes of handles.
-                num2 = (igsgetshaderresources.NumViews * 8) / 8;
-                ulong[] anArray = new ulong[num2];
-                LoadArray(ref anArray, num2, reader);
-                igsgetshaderresources.ppShaderResourceViews = new uint[num2];
-                CopyArray64to32(anArray, ref igsgetshaderresources.ppShaderResourceViews, num2);
+                elementCount = (result.NumViews * 8) / 8;
+                ulong[] anArray = new ulong[elementCount];
+                LoadArray(ref anArray, elementCount, reader);
+                result.ppShaderResourceViews = new uint[elementCount];
+                CopyArray64to32(anArray, ref result.ppShaderResourceViews, elementCount);
             }
-            return igsgetshaderresources;
+            return result;
         }
 
         public static byte[] EncodeID3D10DEVICE_GSGETSHADERRESOURCES(ID3D10DEVICE_GSGETSHADERRESOURCES in_pObject)
         {
-            uint num2;
+            uint elementCount;
             byte[] buffer = new byte[in_pObject.EncodeSize];
             MemoryStream output = new MemoryStream(buffer, 0, buffer.Length);
             BinaryWriter writer = new BinaryWriter(output);
@@ -550,10 +550,10 @@ namespace Database.Liaisons.DX10
             writer.Write(in_pObject.bppShaderResourceViewsPtr);
             if (in_pObject.bppShaderResourceViewsPtr)
             {
-                num2 = (in_pObject.NumViews * 8) / 8;
-                ulong[] array = new ulong[num2];
-                CopyArray32to64(in_pObject.ppShaderResourceViews, ref array, num2);
-                EncodeArray(writer, array, num2);
+                elementCount = (in_pObject.NumViews * 8) / 8;
+                ulong[] array = new ulong[elementCount];
+                CopyArray32to64(in_pObject.ppShaderResourceViews, ref array, elementCount);
+                EncodeArray(writer, array, elementCount);
             }
             return buffer;
         }
@@ -563,33 +563,33 @@ namespace Database.Liaisons.DX10
         /// </summary>
         public static ID3D10DEVICE_GSSETCONSTANTBUFFERS LoadID3D10DEVICE_GSSETCONSTANTBUFFERS(byte[] in_Data)
         {
-            uint num2;
+            uint elementCount;
             MemoryStream input = new MemoryStream(in_Data, 0, in_Data.Length);
             BinaryReader reader = new BinaryReader(input);
             ID3D10DEVICE_GSSETCONSTANTBUFFERS igsgetconstantbuffers = new ID3D10DEVICE_GSSETCONSTANTBUFFERS();
-            ulong num = 0;
-            Load(ref num, reader);
-            igsgetconstantbuffers.ParentId = (uint) num;
-            ulong num3 = 0;
-            Load(ref num3, reader);
-            igsgetconstantbuffers.ObjectId = (uint) num3;
+            ulong parentValue = 0;
+            Load(ref parentValue, reader);
+            igsgetconstantbuffers.ParentId = (uint) parentValue;
+            ulong objectValue = 0;
+            Load(ref objectValue, reader);
+            igsgetconstantbuffers.ObjectId = (uint) objectValue;
             Load(ref igsgetconstantbuffers.StartSlot, reader);
             Load(ref igsgetconstantbuffers.NumBuffers, reader);
             igsgetconstantbuffers.bppConstantBuffersPtr = reader.ReadBoolean();
             if (igsgetconstantbuffers.bppConstantBuffersPtr)
             {
-                num2 = (igsgetconstantbuffers.NumBuffers * 8) / 8;
-                ulong[] anArray = new ulong[num2];
-                LoadArray(ref anArray, num2, reader);
-                igsgetconstantbuffers.ppConstantBuffers = new uint[num2];
-                CopyArray64to32(anArray, ref igsgetconstantbuffers.ppConstantBuffers, num2);
+                elementCount = (igsgetconstantbuffers.NumBuffers * 8) / 8;
+                ulong[] anArray = new ulong[elementCount];
+                LoadArray(ref anArray, elementCount, reader);
+                igsgetconstantbuffers.ppConstantBuffers = new uint[elementCount];
+                CopyArray64to32(anArray, ref igsgetconstantbuffers.ppConstantBuffers, elementCount);
             }
             return igsgetconstantbuffers;
         }
 
         public static byte[] EncodeID3D10DEVICE_GSSETCONSTANTBUFFERS(ID3D10DEVICE_GSSETCONSTANTBUFFERS in_pObject)
         {
-            uint num2;
+            uint elementCount;
             byte[] buffer = new byte[in_pObject.EncodeSize];
             MemoryStream output = new MemoryStream(buffer, 0, buffer.Length);
             BinaryWriter writer = new BinaryWriter(output);
@@ -602,10 +602,10 @@ namespace Database.Liaisons.DX10
             writer.Write(in_pObject.bppConstantBuffersPtr);
             if (in_pObject.bppConstantBuffersPtr)
             {
-                num2 = (in_pObject.NumBuffers * 8) / 8;
-                ulong[] array = new ulong[num2];
-                CopyArray32to64(in_pObject.ppConstantBuffers, ref array, num2);
-                EncodeArray(writer, array, num2);
+                elementCount = (in_pObject.NumBuffers * 8) / 8;
+                ulong[] array = new ulong[elementCount];
+                CopyArray32to64(in_pObject.ppConstantBuffers, ref array, elementCount);
+                EncodeArray(writer, array, elementCount);
             }
             return buffer;
         }
@@ -616,33 +616,33 @@ namespace Database.Liaisons.DX10
         /// </summary>
         public static ID3D10DEVICE_GSSETSAMPLERS LoadID3D10DEVICE_GSSETSAMPLERS(byte[] in_Data)
         {
-            uint num2;
+            uint elementCount;
             MemoryStream input = new MemoryStream(in_Data, 0, in_Data.Length);
             BinaryReader reader = new BinaryReader(input);
-            ID3D10DEVICE_GSSETSAMPLERS igssetsamplers = new ID3D10DEVICE_GSSETSAMPLERS();
-            ulong num = 0;
-            Load(ref num, reader);
-            igssetsamplers.ParentId = (uint) num;
-            ulong num3 = 0;
-            Load(ref num3, reader);
-            igssetsamplers.ObjectId = (uint) num3;
-            Load(ref igssetsamplers.StartSlot, reader);
-            Load(ref igssetsamplers.NumSamplers, reader);
-            igssetsamplers.bppSamplersPtr = reader.ReadBoolean();
-            if (igssetsamplers.bppSamplersPtr)
+            ID3D10DEVICE_GSSETSAMPLERS result = new ID3D10DEVICE_GSSETSAMPLERS();
+            ulong parentValue = 0;
+            Load(ref parentValue, reader);
+            result.ParentId = (uint) parentValue;
+            ulong objectValue = 0;
+            Load(ref objectValue, reader);
+            result.ObjectId = (uint) objectValue;
+            Load(ref result.StartSlot, reader);
+            Load(ref result.NumSamplers, reader);
+            result.bppSamplersPtr = reader.ReadBoolean();
+            if (result.bppSamplersPtr)
             {
-                num2 = (igssetsamplers.NumSamplers * 8) / 8;
-                ulong[] anArray = new ulong[num2];
-                LoadArray(ref anArray, num2, reader);
-                igssetsamplers.ppSamplers = new uint[num2];
-                CopyArray64to32(anArray, ref igssetsamplers.ppSamplers, num2);
+                elementCount = (result.NumSamplers * 8) / 8;
+                ulong[] anArray = new ulong[elementCount];
+                LoadArray(ref anArray, elementCount, reader);
+                result.ppSamplers = new uint[elementCount];
+                CopyArray64to32(anArray, ref result.ppSamplers, elementCount);
             }
-            return igssetsamplers;
+            return result;
         }
 
         public static byte[] EncodeID3D10DEVICE_GSSETSAMPLERS(ID3D10DEVICE_GSSETSAMPLERS in_pObject)
         {
-            uint num2;
+            uint elementCount;
             byte[] buffer = new byte[in_pObject.EncodeSize];
             MemoryStream output = new MemoryStream(buffer, 0, buffer.Length);
             BinaryWriter writer = new BinaryWriter(output);
@@ -655,10 +655,10 @@ namespace Database.Liaisons.DX10
             writer.Write(in_pObject.bppSamplersPtr);
             if (in_pObject.bppSamplersPtr)
             {
-                num2 = (in_pObject.NumSamplers * 8) / 8;
-                ulong[] array = new ulong[num2];
-                CopyArray32to64(in_pObject.ppSamplers, ref array, num2);
-                EncodeArray(writer, array, num2);
+                elementCount = (in_pObject.NumSamplers * 8) / 8;
+                ulong[] array = new ulong[elementCount];
+                CopyArray32to64(in_pObject.ppSamplers, ref array, elementCount);
+                EncodeArray(writer, array, elementCount);
             }
             return buffer;
         }
@@ -671,17 +671,17 @@ namespace Database.Liaisons.DX10
         {
             MemoryStream input = new MemoryStream(in_Data, 0, in_Data.Length);
             BinaryReader reader = new BinaryReader(input);
-            ID3D10DEVICE_GSSETSHADER igssetshader = new ID3D10DEVICE_GSSETSHADER();
-            ulong num = 0;
-            Load(ref num, reader);
-            igssetshader.ParentId = (uint) num;
-            ulong num2 = 0;
-            Load(ref num2, reader);
-            igssetshader.ObjectId = (uint) num2;
-            ulong num3 = 0;
-            Load(ref num3, reader);
-            igssetshader.pShader = (uint) num3;
-            return igssetshader;
+            ID3D10DEVICE_GSSETSHADER result = new ID3D10DEVICE_GSSETSHADER();
+            ulong parentValue = 0;
+            Load(ref parentValue, reader);
+            result.ParentId = (uint) parentValue;
+            ulong objectValue = 0;
+            Load(ref objectValue, reader);
+            result.ObjectId = (uint) objectValue;
+            ulong pShaderValue = 0;
+            Load(ref pShaderValue, reader);
+            result.pShader = (uint) pShaderValue;
+            return result;
         }
 
         public static byte[] EncodeID3D10DEVICE_GSSETSHADER(ID3D10DEVICE_GSSETSHADER in_pObject)
@@ -703,28 +703,28 @@ namespace Database.Liaisons.DX10
         /// </summary>
         public static ID3D10DEVICE_GSSETSHADERRESOURCES LoadID3D10DEVICE_GSSETSHADERRESOURCES(byte[] in_Data)
         {
-            uint num2;
+            uint elementCount;
             MemoryStream input = new MemoryStream(in_Data, 0, in_Data.Length);
             BinaryReader reader = new BinaryReader(input);
-            ID3D10DEVICE_GSSETSHADERRESOURCES igssetshaderresources = new ID3D10DEVICE_GSSETSHADERRESOURCES();
-            ulong num = 0;
-            Load(ref num, reader);
-            igssetshaderresources.ParentId = (uint) num;
-            ulong num3 = 0;
-            Load(ref num3, reader);
-            igssetshaderresources.ObjectId = (uint) num3;
-            Load(ref igssetshaderresources.StartSlot, reader);
-            Load(ref igssetshaderresources.NumViews, reader);
-            igssetshaderresources.bppShaderResourceViewsPtr = reader.ReadBoolean();
-            if (igssetshaderresources.bppShaderResourceViewsPtr)
+            ID3D10DEVICE_GSSETSHADERRESOURCES result = new ID3D10DEVICE_GSSETSHADERRESOURCES();
+            ulong parentValue = 0;
+            Load(ref parentValue, reader);
+            result.ParentId = (uint) parentValue;
+            ulong objectValue = 0;
+            Load(ref objectValue, reader);
+            result.ObjectId = (uint) objectValue;
+            Load(ref result.StartSlot, reader);
+            Load(ref result.NumViews, reader);
+            result.bppShaderResourceViewsPtr = reader.ReadBoolean();
+            if (result.bppShaderResourceViewsPtr)
             {
-                num2 = (igssetshaderresources.NumViews * 8) / 8;
-                ulong[] anArray = new ulong[num2];
-                LoadArray(ref anArray, num2, reader);
-                igssetshaderresources.ppShaderResourceViews = new uint[num2];
-                CopyArray64to32(anArray, ref igssetshaderresources.ppShaderResourceViews, num2);
+                elementCount = (result.NumViews * 8) / 8;
+                ulong[] anArray = new ulong[elementCount];
+                LoadArray(ref anArray, elementCount, reader);
+                result.ppShaderResourceViews = new uint[elementCount];
+                CopyArray64to32(anArray, ref result.ppShaderResourceViews, elementCount);
             }
-            return igssetshaderresources;
+            return result;
         }
 
         /// <summary>
@@ -733,7 +733,7 @@ namespace Database.Liaisons.DX10
         /// </summary>
         public static byte[] EncodeID3D10DEVICE_GSSETSHADERRESOURCES(ID3D10DEVICE_GSSETSHADERRESOURCES in_pObject)
         {
-            uint num2;
+            uint elementCount;
             byte[] buffer = new byte[in_pObject.EncodeSize];
             MemoryStream output = new MemoryStream(buffer, 0, buffer.Length);
             BinaryWriter writer = new BinaryWriter(output);
@@ -746,10 +746,10 @@ namespace Database.Liaisons.DX10
             writer.Write(in_pObject.bppShaderResourceViewsPtr);
             if (in_pObject.bppShaderResourceViewsPtr)
             {
-                num2 = (in_pObject.NumViews * 8) / 8;
-                ulong[] array = new ulong[num2];
-                CopyArray32to64(in_pObject.ppShaderResourceViews, ref array, num2);
-                EncodeArray(writer, array, num2);
+                elementCount = (in_pObject.NumViews * 8) / 8;
+                ulong[] array = new ulong[elementCount];
+                CopyArray32to64(in_pObject.ppShaderResourceViews, ref array, elementCount);
+                EncodeArray(writer, array, elementCount);
             }
             return buffer;
         }
