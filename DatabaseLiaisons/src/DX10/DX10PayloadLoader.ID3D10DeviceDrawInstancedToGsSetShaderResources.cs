@@ -566,25 +566,25 @@ namespace Database.Liaisons.DX10
             uint elementCount;
             MemoryStream input = new MemoryStream(in_Data, 0, in_Data.Length);
             BinaryReader reader = new BinaryReader(input);
-            ID3D10DEVICE_GSSETCONSTANTBUFFERS igsgetconstantbuffers = new ID3D10DEVICE_GSSETCONSTANTBUFFERS();
+            ID3D10DEVICE_GSSETCONSTANTBUFFERS result = new ID3D10DEVICE_GSSETCONSTANTBUFFERS();
             ulong parentValue = 0;
             Load(ref parentValue, reader);
-            igsgetconstantbuffers.ParentId = (uint) parentValue;
+            result.ParentId = (uint) parentValue;
             ulong objectValue = 0;
             Load(ref objectValue, reader);
-            igsgetconstantbuffers.ObjectId = (uint) objectValue;
-            Load(ref igsgetconstantbuffers.StartSlot, reader);
-            Load(ref igsgetconstantbuffers.NumBuffers, reader);
-            igsgetconstantbuffers.bppConstantBuffersPtr = reader.ReadBoolean();
-            if (igsgetconstantbuffers.bppConstantBuffersPtr)
+            result.ObjectId = (uint) objectValue;
+            Load(ref result.StartSlot, reader);
+            Load(ref result.NumBuffers, reader);
+            result.bppConstantBuffersPtr = reader.ReadBoolean();
+            if (result.bppConstantBuffersPtr)
             {
-                elementCount = (igsgetconstantbuffers.NumBuffers * 8) / 8;
+                elementCount = (result.NumBuffers * 8) / 8;
                 ulong[] anArray = new ulong[elementCount];
                 LoadArray(ref anArray, elementCount, reader);
-                igsgetconstantbuffers.ppConstantBuffers = new uint[elementCount];
-                CopyArray64to32(anArray, ref igsgetconstantbuffers.ppConstantBuffers, elementCount);
+                result.ppConstantBuffers = new uint[elementCount];
+                CopyArray64to32(anArray, ref result.ppConstantBuffers, elementCount);
             }
-            return igsgetconstantbuffers;
+            return result;
         }
 
         public static byte[] EncodeID3D10DEVICE_GSSETCONSTANTBUFFERS(ID3D10DEVICE_GSSETCONSTANTBUFFERS in_pObject)
