@@ -28,19 +28,19 @@ namespace Database.Liaisons.DX10
             System.IO.BinaryReader lReader = new System.IO.BinaryReader(lMemory);
             ID3D10DEVICE_VSSETSHADER lObject = new ID3D10DEVICE_VSSETSHADER();
             // Parent
-            ulong lBlahParent = 0;
+            ulong lParentId = 0;
             // Every field here is stored as 64 bits, but the object keeps only the low 32 bits.
             // Values above 4294967295 are truncated by the cast.
-            Load(ref lBlahParent, lReader);
-            lObject.ParentId = (uint)lBlahParent;
+            Load(ref lParentId, lReader);
+            lObject.ParentId = (uint)lParentId;
             // Object
-            ulong lBlahObject = 0;
-            Load(ref lBlahObject, lReader);
-            lObject.ObjectId = (uint)lBlahObject;
+            ulong lObjectId = 0;
+            Load(ref lObjectId, lReader);
+            lObject.ObjectId = (uint)lObjectId;
             // pVertexShader
-            ulong lBlahpVertexShader = 0;
-            Load(ref lBlahpVertexShader, lReader);
-            lObject.pVertexShader = (uint)lBlahpVertexShader;
+            ulong lVertexShader = 0;
+            Load(ref lVertexShader, lReader);
+            lObject.pVertexShader = (uint)lVertexShader;
             return lObject;
         }
         /// <summary>
@@ -55,16 +55,16 @@ namespace Database.Liaisons.DX10
             System.IO.BinaryWriter lWriter = new System.IO.BinaryWriter(lMemory);
             {
                 // Ids are widened to 64 bits so the layout matches what the loader reads.
-                UInt64 lBlah = in_pObject.ParentId;
-                lWriter.Write(lBlah);
+                UInt64 lValue = in_pObject.ParentId;
+                lWriter.Write(lValue);
             }
             {
-                UInt64 lBlah = in_pObject.ObjectId;
-                lWriter.Write(lBlah);
+                UInt64 lValue = in_pObject.ObjectId;
+                lWriter.Write(lValue);
             }
             {
-                UInt64 lBlah = in_pObject.pVertexShader;
-                lWriter.Write(lBlah);
+                UInt64 lValue = in_pObject.pVertexShader;
+                lWriter.Write(lValue);
             }
             return lBuffer;
         }
@@ -75,19 +75,19 @@ namespace Database.Liaisons.DX10
         /// </summary>
         public static ID3D10DEVICE_VSSETSHADERRESOURCES LoadID3D10DEVICE_VSSETSHADERRESOURCES(byte[] in_Data)
         {
-            UInt32 Blah0 = 0;
+            UInt32 lArrayLength = 0;
 
             System.IO.MemoryStream lMemory = new System.IO.MemoryStream(in_Data, 0, in_Data.Length);
             System.IO.BinaryReader lReader = new System.IO.BinaryReader(lMemory);
             ID3D10DEVICE_VSSETSHADERRESOURCES lObject = new ID3D10DEVICE_VSSETSHADERRESOURCES();
             // Parent
-            ulong lBlahParent = 0;
-            Load(ref lBlahParent, lReader);
-            lObject.ParentId = (uint)lBlahParent;
+            ulong lParentId = 0;
+            Load(ref lParentId, lReader);
+            lObject.ParentId = (uint)lParentId;
             // Object
-            ulong lBlahObject = 0;
-            Load(ref lBlahObject, lReader);
-            lObject.ObjectId = (uint)lBlahObject;
+            ulong lObjectId = 0;
+            Load(ref lObjectId, lReader);
+            lObject.ObjectId = (uint)lObjectId;
             // StartSlot
             Load(ref lObject.StartSlot, lReader);
             // NumViews
@@ -102,15 +102,15 @@ namespace Database.Liaisons.DX10
                 // Multiplying by the 8-byte element size and dividing by it again leaves the
                 // element count unchanged. For example, NumViews = 3 gives 3 entries, read as 24
                 // bytes of 64-bit handles.
-                Blah0 = lObject.NumViews * sizeof(UInt64) / sizeof(UInt64);
-                UInt64[] TheOriginalBuffer = new UInt64[Blah0];
+                lArrayLength = lObject.NumViews * sizeof(UInt64) / sizeof(UInt64);
+                UInt64[] TheOriginalBuffer = new UInt64[lArrayLength];
             // Handles are stored as 64-bit values on disk and narrowed to 32 bits in memory, so
             // any high bits in a stored handle are lost on load.
-            LoadArray(ref TheOriginalBuffer, Blah0, lReader);
-            lObject.ppShaderResourceViews = new UInt32[Blah0];
+            LoadArray(ref TheOriginalBuffer, lArrayLength, lReader);
+            lObject.ppShaderResourceViews = new UInt32[lArrayLength];
              // The 32-bit array is sized from the same count used for the 64-bit read, so both
              // arrays hold exactly NumViews entries.
-             CopyArray64to32(TheOriginalBuffer, ref lObject.ppShaderResourceViews, Blah0);
+             CopyArray64to32(TheOriginalBuffer, ref lObject.ppShaderResourceViews, lArrayLength);
             }
             return lObject;
         }
@@ -120,40 +120,40 @@ namespace Database.Liaisons.DX10
         /// </summary>
         public static byte[] EncodeID3D10DEVICE_VSSETSHADERRESOURCES(ID3D10DEVICE_VSSETSHADERRESOURCES in_pObject)
         {
-            UInt32 Blah0 = 0;
+            UInt32 lArrayLength = 0;
 
             byte[] lBuffer = new byte[in_pObject.EncodeSize];
             System.IO.MemoryStream lMemory = new System.IO.MemoryStream(lBuffer, 0, lBuffer.Length);
             System.IO.BinaryWriter lWriter = new System.IO.BinaryWriter(lMemory);
             {
-                UInt64 lBlah = in_pObject.ParentId;
-                lWriter.Write(lBlah);
+                UInt64 lValue = in_pObject.ParentId;
+                lWriter.Write(lValue);
             }
             {
-                UInt64 lBlah = in_pObject.ObjectId;
-                lWriter.Write(lBlah);
+                UInt64 lValue = in_pObject.ObjectId;
+                lWriter.Write(lValue);
             }
             {
-                UInt32 lBlah = in_pObject.StartSlot;
-                lWriter.Write(lBlah);
+                UInt32 lValue = in_pObject.StartSlot;
+                lWriter.Write(lValue);
             }
             {
-                UInt32 lBlah = in_pObject.NumViews;
-                lWriter.Write(lBlah);
+                UInt32 lValue = in_pObject.NumViews;
+                lWriter.Write(lValue);
             }
             {
-                Boolean lBlah = in_pObject.bppShaderResourceViewsPtr;
-                lWriter.Write(lBlah);
+                Boolean lValue = in_pObject.bppShaderResourceViewsPtr;
+                lWriter.Write(lValue);
             }
             // The array is written only when the flag is true, matching the loader.
             // ppShaderResourceViews must then hold at least NumViews entries.
             if (in_pObject.bppShaderResourceViewsPtr == true)
             {
-                Blah0 = in_pObject.NumViews * sizeof(UInt64) / sizeof(UInt64);
-                UInt64[] TheOriginalBuffer = new UInt64[Blah0];
+                lArrayLength = in_pObject.NumViews * sizeof(UInt64) / sizeof(UInt64);
+                UInt64[] TheOriginalBuffer = new UInt64[lArrayLength];
             // Handles are widened back to 64 bits so the on-disk width matches what the loader
             // reads.
-            CopyArray32to64(in_pObject.ppShaderResourceViews, ref TheOriginalBuffer, Blah0);EncodeArray(lWriter, TheOriginalBuffer, Blah0);
+            CopyArray32to64(in_pObject.ppShaderResourceViews, ref TheOriginalBuffer, lArrayLength);EncodeArray(lWriter, TheOriginalBuffer, lArrayLength);
             }
             return lBuffer;
         }
@@ -169,10 +169,10 @@ namespace Database.Liaisons.DX10
             // Pointer
             Load(ref lObject.Pointer, lReader);
             // ParentID
-            ulong lBlahParentID = 0;
-            Load(ref lBlahParentID, lReader);
+            ulong lParentIdValue = 0;
+            Load(ref lParentIdValue, lReader);
             // The parent id is stored as 64 bits but kept as 32, so its high bits are dropped.
-            lObject.ParentID = (uint)lBlahParentID;
+            lObject.ParentID = (uint)lParentIdValue;
             // ResDesc
             lObject.ResDesc = LoadD3D10_DEPTH_STENCIL_DESC(lReader);
             return lObject;
@@ -187,12 +187,12 @@ namespace Database.Liaisons.DX10
             System.IO.MemoryStream lMemory = new System.IO.MemoryStream(lBuffer, 0, lBuffer.Length);
             System.IO.BinaryWriter lWriter = new System.IO.BinaryWriter(lMemory);
             {
-                UInt64 lBlah = in_pObject.Pointer;
-                lWriter.Write(lBlah);
+                UInt64 lValue = in_pObject.Pointer;
+                lWriter.Write(lValue);
             }
             {
-                UInt64 lBlah = in_pObject.ParentID;
-                lWriter.Write(lBlah);
+                UInt64 lValue = in_pObject.ParentID;
+                lWriter.Write(lValue);
             }
             EncodeD3D10_DEPTH_STENCIL_DESC(lWriter, in_pObject.ResDesc);
             return lBuffer;
@@ -210,13 +210,13 @@ namespace Database.Liaisons.DX10
             // Pointer
             Load(ref lObject.Pointer, lReader);
             // ParentID
-            ulong lBlahParentID = 0;
-            Load(ref lBlahParentID, lReader);
-            lObject.ParentID = (uint)lBlahParentID;
+            ulong lParentIdValue = 0;
+            Load(ref lParentIdValue, lReader);
+            lObject.ParentID = (uint)lParentIdValue;
             // ResourceID
-            ulong lBlahResourceID = 0;
-            Load(ref lBlahResourceID, lReader);
-            lObject.ResourceID = (uint)lBlahResourceID;
+            ulong lResourceId = 0;
+            Load(ref lResourceId, lReader);
+            lObject.ResourceID = (uint)lResourceId;
             // What we really want hack. We need to read the view type without changing the stream position
             System.IO.MemoryStream lMemory2 = new System.IO.MemoryStream(in_Data, D3DSP_SRCMOD_SHIFT, in_Data.Length-D3DSP_SRCMOD_SHIFT);
             System.IO.BinaryReader lReader2 = new System.IO.BinaryReader(lMemory2);
@@ -238,16 +238,16 @@ namespace Database.Liaisons.DX10
             System.IO.MemoryStream lMemory = new System.IO.MemoryStream(lBuffer, 0, lBuffer.Length);
             System.IO.BinaryWriter lWriter = new System.IO.BinaryWriter(lMemory);
             {
-                UInt64 lBlah = in_pObject.Pointer;
-                lWriter.Write(lBlah);
+                UInt64 lValue = in_pObject.Pointer;
+                lWriter.Write(lValue);
             }
             {
-                UInt64 lBlah = in_pObject.ParentID;
-                lWriter.Write(lBlah);
+                UInt64 lValue = in_pObject.ParentID;
+                lWriter.Write(lValue);
             }
             {
-                UInt64 lBlah = in_pObject.ResourceID;
-                lWriter.Write(lBlah);
+                UInt64 lValue = in_pObject.ResourceID;
+                lWriter.Write(lValue);
             }
             // The dimension is passed separately, so the description encoder can pick the layout
             // matching what the loader will later peek at bytes 28 to 31.
@@ -266,9 +266,9 @@ namespace Database.Liaisons.DX10
             // Pointer
             Load(ref lObject.Pointer, lReader);
             // DXGIAdapterID
-            ulong lBlahDXGIAdapterID = 0;
-            Load(ref lBlahDXGIAdapterID, lReader);
-            lObject.DXGIAdapterID = (uint)lBlahDXGIAdapterID;
+            ulong lAdapterId = 0;
+            Load(ref lAdapterId, lReader);
+            lObject.DXGIAdapterID = (uint)lAdapterId;
             // DriverType
             lObject.DriverType = (D3D10_DRIVER_TYPE)lReader.ReadUInt32();
             // CreationFlags
@@ -286,24 +286,24 @@ namespace Database.Liaisons.DX10
             System.IO.MemoryStream lMemory = new System.IO.MemoryStream(lBuffer, 0, lBuffer.Length);
             System.IO.BinaryWriter lWriter = new System.IO.BinaryWriter(lMemory);
             {
-                UInt64 lBlah = in_pObject.Pointer;
-                lWriter.Write(lBlah);
+                UInt64 lValue = in_pObject.Pointer;
+                lWriter.Write(lValue);
             }
             {
-                UInt64 lBlah = in_pObject.DXGIAdapterID;
-                lWriter.Write(lBlah);
+                UInt64 lValue = in_pObject.DXGIAdapterID;
+                lWriter.Write(lValue);
             }
             {
-                UInt32 lBlah = (UInt32)in_pObject.DriverType;
-                lWriter.Write(lBlah);
+                UInt32 lValue = (UInt32)in_pObject.DriverType;
+                lWriter.Write(lValue);
             }
             {
-                UInt32 lBlah = in_pObject.CreationFlags;
-                lWriter.Write(lBlah);
+                UInt32 lValue = in_pObject.CreationFlags;
+                lWriter.Write(lValue);
             }
             {
-                UInt32 lBlah = (UInt32)in_pObject.HardwareLevel;
-                lWriter.Write(lBlah);
+                UInt32 lValue = (UInt32)in_pObject.HardwareLevel;
+                lWriter.Write(lValue);
             }
             return lBuffer;
         }
@@ -318,9 +318,9 @@ namespace Database.Liaisons.DX10
             // Pointer
             Load(ref lObject.Pointer, lReader);
             // DXGIAdapterID
-            ulong lBlahDXGIAdapterID = 0;
-            Load(ref lBlahDXGIAdapterID, lReader);
-            lObject.DXGIAdapterID = (uint)lBlahDXGIAdapterID;
+            ulong lAdapterId = 0;
+            Load(ref lAdapterId, lReader);
+            lObject.DXGIAdapterID = (uint)lAdapterId;
             // DriverType
             lObject.DriverType = (D3D10_DRIVER_TYPE)lReader.ReadUInt32();
             // CreationFlags
@@ -337,20 +337,20 @@ namespace Database.Liaisons.DX10
             System.IO.MemoryStream lMemory = new System.IO.MemoryStream(lBuffer, 0, lBuffer.Length);
             System.IO.BinaryWriter lWriter = new System.IO.BinaryWriter(lMemory);
             {
-                UInt64 lBlah = in_pObject.Pointer;
-                lWriter.Write(lBlah);
+                UInt64 lValue = in_pObject.Pointer;
+                lWriter.Write(lValue);
             }
             {
-                UInt64 lBlah = in_pObject.DXGIAdapterID;
-                lWriter.Write(lBlah);
+                UInt64 lValue = in_pObject.DXGIAdapterID;
+                lWriter.Write(lValue);
             }
             {
-                UInt32 lBlah = (UInt32)in_pObject.DriverType;
-                lWriter.Write(lBlah);
+                UInt32 lValue = (UInt32)in_pObject.DriverType;
+                lWriter.Write(lValue);
             }
             {
-                UInt32 lBlah = in_pObject.CreationFlags;
-                lWriter.Write(lBlah);
+                UInt32 lValue = in_pObject.CreationFlags;
+                lWriter.Write(lValue);
             }
             return lBuffer;
         }
@@ -364,13 +364,13 @@ namespace Database.Liaisons.DX10
             System.IO.BinaryReader lReader = new System.IO.BinaryReader(lMemory);
             ID3D10EFFECTBLENDVARIABLE_ASBLEND lObject = new ID3D10EFFECTBLENDVARIABLE_ASBLEND();
             // Parent
-            ulong lBlahParent = 0;
-            Load(ref lBlahParent, lReader);
-            lObject.ParentId = (uint)lBlahParent;
+            ulong lParentId = 0;
+            Load(ref lParentId, lReader);
+            lObject.ParentId = (uint)lParentId;
             // Object
-            ulong lBlahObject = 0;
-            Load(ref lBlahObject, lReader);
-            lObject.ObjectId = (uint)lBlahObject;
+            ulong lObjectId = 0;
+            Load(ref lObjectId, lReader);
+            lObject.ObjectId = (uint)lObjectId;
             // Return
             Load(ref lObject.Return, lReader);
             return lObject;
@@ -385,16 +385,16 @@ namespace Database.Liaisons.DX10
             System.IO.MemoryStream lMemory = new System.IO.MemoryStream(lBuffer, 0, lBuffer.Length);
             System.IO.BinaryWriter lWriter = new System.IO.BinaryWriter(lMemory);
             {
-                UInt64 lBlah = in_pObject.ParentId;
-                lWriter.Write(lBlah);
+                UInt64 lValue = in_pObject.ParentId;
+                lWriter.Write(lValue);
             }
             {
-                UInt64 lBlah = in_pObject.ObjectId;
-                lWriter.Write(lBlah);
+                UInt64 lValue = in_pObject.ObjectId;
+                lWriter.Write(lValue);
             }
             {
-                UInt64 lBlah = in_pObject.Return;
-                lWriter.Write(lBlah);
+                UInt64 lValue = in_pObject.Return;
+                lWriter.Write(lValue);
             }
             return lBuffer;
         }
@@ -404,13 +404,13 @@ namespace Database.Liaisons.DX10
             System.IO.BinaryReader lReader = new System.IO.BinaryReader(lMemory);
             ID3D10EFFECTBLENDVARIABLE_ASCONSTANTBUFFER lObject = new ID3D10EFFECTBLENDVARIABLE_ASCONSTANTBUFFER();
             // Parent
-            ulong lBlahParent = 0;
-            Load(ref lBlahParent, lReader);
-            lObject.ParentId = (uint)lBlahParent;
+            ulong lParentId = 0;
+            Load(ref lParentId, lReader);
+            lObject.ParentId = (uint)lParentId;
             // Object
-            ulong lBlahObject = 0;
-            Load(ref lBlahObject, lReader);
-            lObject.ObjectId = (uint)lBlahObject;
+            ulong lObjectId = 0;
+            Load(ref lObjectId, lReader);
+            lObject.ObjectId = (uint)lObjectId;
             // Return
             Load(ref lObject.Return, lReader);
             return lObject;
@@ -421,16 +421,16 @@ namespace Database.Liaisons.DX10
             System.IO.MemoryStream lMemory = new System.IO.MemoryStream(lBuffer, 0, lBuffer.Length);
             System.IO.BinaryWriter lWriter = new System.IO.BinaryWriter(lMemory);
             {
-                UInt64 lBlah = in_pObject.ParentId;
-                lWriter.Write(lBlah);
+                UInt64 lValue = in_pObject.ParentId;
+                lWriter.Write(lValue);
             }
             {
-                UInt64 lBlah = in_pObject.ObjectId;
-                lWriter.Write(lBlah);
+                UInt64 lValue = in_pObject.ObjectId;
+                lWriter.Write(lValue);
             }
             {
-                UInt64 lBlah = in_pObject.Return;
-                lWriter.Write(lBlah);
+                UInt64 lValue = in_pObject.Return;
+                lWriter.Write(lValue);
             }
             return lBuffer;
         }
@@ -440,13 +440,13 @@ namespace Database.Liaisons.DX10
             System.IO.BinaryReader lReader = new System.IO.BinaryReader(lMemory);
             ID3D10EFFECTBLENDVARIABLE_ASDEPTHSTENCIL lObject = new ID3D10EFFECTBLENDVARIABLE_ASDEPTHSTENCIL();
             // Parent
-            ulong lBlahParent = 0;
-            Load(ref lBlahParent, lReader);
-            lObject.ParentId = (uint)lBlahParent;
+            ulong lParentId = 0;
+            Load(ref lParentId, lReader);
+            lObject.ParentId = (uint)lParentId;
             // Object
-            ulong lBlahObject = 0;
-            Load(ref lBlahObject, lReader);
-            lObject.ObjectId = (uint)lBlahObject;
+            ulong lObjectId = 0;
+            Load(ref lObjectId, lReader);
+            lObject.ObjectId = (uint)lObjectId;
             // Return
             Load(ref lObject.Return, lReader);
             return lObject;
@@ -457,16 +457,16 @@ namespace Database.Liaisons.DX10
             System.IO.MemoryStream lMemory = new System.IO.MemoryStream(lBuffer, 0, lBuffer.Length);
             System.IO.BinaryWriter lWriter = new System.IO.BinaryWriter(lMemory);
             {
-                UInt64 lBlah = in_pObject.ParentId;
-                lWriter.Write(lBlah);
+                UInt64 lValue = in_pObject.ParentId;
+                lWriter.Write(lValue);
             }
             {
-                UInt64 lBlah = in_pObject.ObjectId;
-                lWriter.Write(lBlah);
+                UInt64 lValue = in_pObject.ObjectId;
+                lWriter.Write(lValue);
             }
             {
-                UInt64 lBlah = in_pObject.Return;
-                lWriter.Write(lBlah);
+                UInt64 lValue = in_pObject.Return;
+                lWriter.Write(lValue);
             }
             return lBuffer;
         }
@@ -476,13 +476,13 @@ namespace Database.Liaisons.DX10
             System.IO.BinaryReader lReader = new System.IO.BinaryReader(lMemory);
             ID3D10EFFECTBLENDVARIABLE_ASDEPTHSTENCILVIEW lObject = new ID3D10EFFECTBLENDVARIABLE_ASDEPTHSTENCILVIEW();
             // Parent
-            ulong lBlahParent = 0;
-            Load(ref lBlahParent, lReader);
-            lObject.ParentId = (uint)lBlahParent;
+            ulong lParentId = 0;
+            Load(ref lParentId, lReader);
+            lObject.ParentId = (uint)lParentId;
             // Object
-            ulong lBlahObject = 0;
-            Load(ref lBlahObject, lReader);
-            lObject.ObjectId = (uint)lBlahObject;
+            ulong lObjectId = 0;
+            Load(ref lObjectId, lReader);
+            lObject.ObjectId = (uint)lObjectId;
             // Return
             Load(ref lObject.Return, lReader);
             return lObject;
@@ -493,16 +493,16 @@ namespace Database.Liaisons.DX10
             System.IO.MemoryStream lMemory = new System.IO.MemoryStream(lBuffer, 0, lBuffer.Length);
             System.IO.BinaryWriter lWriter = new System.IO.BinaryWriter(lMemory);
             {
-                UInt64 lBlah = in_pObject.ParentId;
-                lWriter.Write(lBlah);
+                UInt64 lValue = in_pObject.ParentId;
+                lWriter.Write(lValue);
             }
             {
-                UInt64 lBlah = in_pObject.ObjectId;
-                lWriter.Write(lBlah);
+                UInt64 lValue = in_pObject.ObjectId;
+                lWriter.Write(lValue);
             }
             {
-                UInt64 lBlah = in_pObject.Return;
-                lWriter.Write(lBlah);
+                UInt64 lValue = in_pObject.Return;
+                lWriter.Write(lValue);
             }
             return lBuffer;
         }
@@ -512,13 +512,13 @@ namespace Database.Liaisons.DX10
             System.IO.BinaryReader lReader = new System.IO.BinaryReader(lMemory);
             ID3D10EFFECTBLENDVARIABLE_ASMATRIX lObject = new ID3D10EFFECTBLENDVARIABLE_ASMATRIX();
             // Parent
-            ulong lBlahParent = 0;
-            Load(ref lBlahParent, lReader);
-            lObject.ParentId = (uint)lBlahParent;
+            ulong lParentId = 0;
+            Load(ref lParentId, lReader);
+            lObject.ParentId = (uint)lParentId;
             // Object
-            ulong lBlahObject = 0;
-            Load(ref lBlahObject, lReader);
-            lObject.ObjectId = (uint)lBlahObject;
+            ulong lObjectId = 0;
+            Load(ref lObjectId, lReader);
+            lObject.ObjectId = (uint)lObjectId;
             // Return
             Load(ref lObject.Return, lReader);
             return lObject;
@@ -529,16 +529,16 @@ namespace Database.Liaisons.DX10
             System.IO.MemoryStream lMemory = new System.IO.MemoryStream(lBuffer, 0, lBuffer.Length);
             System.IO.BinaryWriter lWriter = new System.IO.BinaryWriter(lMemory);
             {
-                UInt64 lBlah = in_pObject.ParentId;
-                lWriter.Write(lBlah);
+                UInt64 lValue = in_pObject.ParentId;
+                lWriter.Write(lValue);
             }
             {
-                UInt64 lBlah = in_pObject.ObjectId;
-                lWriter.Write(lBlah);
+                UInt64 lValue = in_pObject.ObjectId;
+                lWriter.Write(lValue);
             }
             {
-                UInt64 lBlah = in_pObject.Return;
-                lWriter.Write(lBlah);
+                UInt64 lValue = in_pObject.Return;
+                lWriter.Write(lValue);
             }
             return lBuffer;
         }
@@ -548,13 +548,13 @@ namespace Database.Liaisons.DX10
             System.IO.BinaryReader lReader = new System.IO.BinaryReader(lMemory);
             ID3D10EFFECTBLENDVARIABLE_ASRASTERIZER lObject = new ID3D10EFFECTBLENDVARIABLE_ASRASTERIZER();
             // Parent
-            ulong lBlahParent = 0;
-            Load(ref lBlahParent, lReader);
-            lObject.ParentId = (uint)lBlahParent;
+            ulong lParentId = 0;
+            Load(ref lParentId, lReader);
+            lObject.ParentId = (uint)lParentId;
             // Object
-            ulong lBlahObject = 0;
-            Load(ref lBlahObject, lReader);
-            lObject.ObjectId = (uint)lBlahObject;
+            ulong lObjectId = 0;
+            Load(ref lObjectId, lReader);
+            lObject.ObjectId = (uint)lObjectId;
             // Return
             Load(ref lObject.Return, lReader);
             return lObject;
@@ -565,16 +565,16 @@ namespace Database.Liaisons.DX10
             System.IO.MemoryStream lMemory = new System.IO.MemoryStream(lBuffer, 0, lBuffer.Length);
             System.IO.BinaryWriter lWriter = new System.IO.BinaryWriter(lMemory);
             {
-                UInt64 lBlah = in_pObject.ParentId;
-                lWriter.Write(lBlah);
+                UInt64 lValue = in_pObject.ParentId;
+                lWriter.Write(lValue);
             }
             {
-                UInt64 lBlah = in_pObject.ObjectId;
-                lWriter.Write(lBlah);
+                UInt64 lValue = in_pObject.ObjectId;
+                lWriter.Write(lValue);
             }
             {
-                UInt64 lBlah = in_pObject.Return;
-                lWriter.Write(lBlah);
+                UInt64 lValue = in_pObject.Return;
+                lWriter.Write(lValue);
             }
             return lBuffer;
         }
@@ -584,13 +584,13 @@ namespace Database.Liaisons.DX10
             System.IO.BinaryReader lReader = new System.IO.BinaryReader(lMemory);
             ID3D10EFFECTBLENDVARIABLE_ASRENDERTARGETVIEW lObject = new ID3D10EFFECTBLENDVARIABLE_ASRENDERTARGETVIEW();
             // Parent
-            ulong lBlahParent = 0;
-            Load(ref lBlahParent, lReader);
-            lObject.ParentId = (uint)lBlahParent;
+            ulong lParentId = 0;
+            Load(ref lParentId, lReader);
+            lObject.ParentId = (uint)lParentId;
             // Object
-            ulong lBlahObject = 0;
-            Load(ref lBlahObject, lReader);
-            lObject.ObjectId = (uint)lBlahObject;
+            ulong lObjectId = 0;
+            Load(ref lObjectId, lReader);
+            lObject.ObjectId = (uint)lObjectId;
             // Return
             Load(ref lObject.Return, lReader);
             return lObject;
@@ -601,16 +601,16 @@ namespace Database.Liaisons.DX10
             System.IO.MemoryStream lMemory = new System.IO.MemoryStream(lBuffer, 0, lBuffer.Length);
             System.IO.BinaryWriter lWriter = new System.IO.BinaryWriter(lMemory);
             {
-                UInt64 lBlah = in_pObject.ParentId;
-                lWriter.Write(lBlah);
+                UInt64 lValue = in_pObject.ParentId;
+                lWriter.Write(lValue);
             }
             {
-                UInt64 lBlah = in_pObject.ObjectId;
-                lWriter.Write(lBlah);
+                UInt64 lValue = in_pObject.ObjectId;
+                lWriter.Write(lValue);
             }
             {
-                UInt64 lBlah = in_pObject.Return;
-                lWriter.Write(lBlah);
+                UInt64 lValue = in_pObject.Return;
+                lWriter.Write(lValue);
             }
             return lBuffer;
         }
@@ -620,13 +620,13 @@ namespace Database.Liaisons.DX10
             System.IO.BinaryReader lReader = new System.IO.BinaryReader(lMemory);
             ID3D10EFFECTBLENDVARIABLE_ASSAMPLER lObject = new ID3D10EFFECTBLENDVARIABLE_ASSAMPLER();
             // Parent
-            ulong lBlahParent = 0;
-            Load(ref lBlahParent, lReader);
-            lObject.ParentId = (uint)lBlahParent;
+            ulong lParentId = 0;
+            Load(ref lParentId, lReader);
+            lObject.ParentId = (uint)lParentId;
             // Object
-            ulong lBlahObject = 0;
-            Load(ref lBlahObject, lReader);
-            lObject.ObjectId = (uint)lBlahObject;
+            ulong lObjectId = 0;
+            Load(ref lObjectId, lReader);
+            lObject.ObjectId = (uint)lObjectId;
             // Return
             Load(ref lObject.Return, lReader);
             return lObject;
@@ -637,16 +637,16 @@ namespace Database.Liaisons.DX10
             System.IO.MemoryStream lMemory = new System.IO.MemoryStream(lBuffer, 0, lBuffer.Length);
             System.IO.BinaryWriter lWriter = new System.IO.BinaryWriter(lMemory);
             {
-                UInt64 lBlah = in_pObject.ParentId;
-                lWriter.Write(lBlah);
+                UInt64 lValue = in_pObject.ParentId;
+                lWriter.Write(lValue);
             }
             {
-                UInt64 lBlah = in_pObject.ObjectId;
-                lWriter.Write(lBlah);
+                UInt64 lValue = in_pObject.ObjectId;
+                lWriter.Write(lValue);
             }
             {
-                UInt64 lBlah = in_pObject.Return;
-                lWriter.Write(lBlah);
+                UInt64 lValue = in_pObject.Return;
+                lWriter.Write(lValue);
             }
             return lBuffer;
         }
@@ -656,13 +656,13 @@ namespace Database.Liaisons.DX10
             System.IO.BinaryReader lReader = new System.IO.BinaryReader(lMemory);
             ID3D10EFFECTBLENDVARIABLE_ASSCALAR lObject = new ID3D10EFFECTBLENDVARIABLE_ASSCALAR();
             // Parent
-            ulong lBlahParent = 0;
-            Load(ref lBlahParent, lReader);
-            lObject.ParentId = (uint)lBlahParent;
+            ulong lParentId = 0;
+            Load(ref lParentId, lReader);
+            lObject.ParentId = (uint)lParentId;
             // Object
-            ulong lBlahObject = 0;
-            Load(ref lBlahObject, lReader);
-            lObject.ObjectId = (uint)lBlahObject;
+            ulong lObjectId = 0;
+            Load(ref lObjectId, lReader);
+            lObject.ObjectId = (uint)lObjectId;
             // Return
             Load(ref lObject.Return, lReader);
             return lObject;
@@ -673,16 +673,16 @@ namespace Database.Liaisons.DX10
             System.IO.MemoryStream lMemory = new System.IO.MemoryStream(lBuffer, 0, lBuffer.Length);
             System.IO.BinaryWriter lWriter = new System.IO.BinaryWriter(lMemory);
             {
-                UInt64 lBlah = in_pObject.ParentId;
-                lWriter.Write(lBlah);
+                UInt64 lValue = in_pObject.ParentId;
+                lWriter.Write(lValue);
             }
             {
-                UInt64 lBlah = in_pObject.ObjectId;
-                lWriter.Write(lBlah);
+                UInt64 lValue = in_pObject.ObjectId;
+                lWriter.Write(lValue);
             }
             {
-                UInt64 lBlah = in_pObject.Return;
-                lWriter.Write(lBlah);
+                UInt64 lValue = in_pObject.Return;
+                lWriter.Write(lValue);
             }
             return lBuffer;
         }
@@ -692,13 +692,13 @@ namespace Database.Liaisons.DX10
             System.IO.BinaryReader lReader = new System.IO.BinaryReader(lMemory);
             ID3D10EFFECTBLENDVARIABLE_ASSHADER lObject = new ID3D10EFFECTBLENDVARIABLE_ASSHADER();
             // Parent
-            ulong lBlahParent = 0;
-            Load(ref lBlahParent, lReader);
-            lObject.ParentId = (uint)lBlahParent;
+            ulong lParentId = 0;
+            Load(ref lParentId, lReader);
+            lObject.ParentId = (uint)lParentId;
             // Object
-            ulong lBlahObject = 0;
-            Load(ref lBlahObject, lReader);
-            lObject.ObjectId = (uint)lBlahObject;
+            ulong lObjectId = 0;
+            Load(ref lObjectId, lReader);
+            lObject.ObjectId = (uint)lObjectId;
             // Return
             Load(ref lObject.Return, lReader);
             return lObject;
@@ -709,16 +709,16 @@ namespace Database.Liaisons.DX10
             System.IO.MemoryStream lMemory = new System.IO.MemoryStream(lBuffer, 0, lBuffer.Length);
             System.IO.BinaryWriter lWriter = new System.IO.BinaryWriter(lMemory);
             {
-                UInt64 lBlah = in_pObject.ParentId;
-                lWriter.Write(lBlah);
+                UInt64 lValue = in_pObject.ParentId;
+                lWriter.Write(lValue);
             }
             {
-                UInt64 lBlah = in_pObject.ObjectId;
-                lWriter.Write(lBlah);
+                UInt64 lValue = in_pObject.ObjectId;
+                lWriter.Write(lValue);
             }
             {
-                UInt64 lBlah = in_pObject.Return;
-                lWriter.Write(lBlah);
+                UInt64 lValue = in_pObject.Return;
+                lWriter.Write(lValue);
             }
             return lBuffer;
         }
@@ -728,13 +728,13 @@ namespace Database.Liaisons.DX10
             System.IO.BinaryReader lReader = new System.IO.BinaryReader(lMemory);
             ID3D10EFFECTBLENDVARIABLE_ASSHADERRESOURCE lObject = new ID3D10EFFECTBLENDVARIABLE_ASSHADERRESOURCE();
             // Parent
-            ulong lBlahParent = 0;
-            Load(ref lBlahParent, lReader);
-            lObject.ParentId = (uint)lBlahParent;
+            ulong lParentId = 0;
+            Load(ref lParentId, lReader);
+            lObject.ParentId = (uint)lParentId;
             // Object
-            ulong lBlahObject = 0;
-            Load(ref lBlahObject, lReader);
-            lObject.ObjectId = (uint)lBlahObject;
+            ulong lObjectId = 0;
+            Load(ref lObjectId, lReader);
+            lObject.ObjectId = (uint)lObjectId;
             // Return
             Load(ref lObject.Return, lReader);
             return lObject;
@@ -745,16 +745,16 @@ namespace Database.Liaisons.DX10
             System.IO.MemoryStream lMemory = new System.IO.MemoryStream(lBuffer, 0, lBuffer.Length);
             System.IO.BinaryWriter lWriter = new System.IO.BinaryWriter(lMemory);
             {
-                UInt64 lBlah = in_pObject.ParentId;
-                lWriter.Write(lBlah);
+                UInt64 lValue = in_pObject.ParentId;
+                lWriter.Write(lValue);
             }
             {
-                UInt64 lBlah = in_pObject.ObjectId;
-                lWriter.Write(lBlah);
+                UInt64 lValue = in_pObject.ObjectId;
+                lWriter.Write(lValue);
             }
             {
-                UInt64 lBlah = in_pObject.Return;
-                lWriter.Write(lBlah);
+                UInt64 lValue = in_pObject.Return;
+                lWriter.Write(lValue);
             }
             return lBuffer;
         }
@@ -764,13 +764,13 @@ namespace Database.Liaisons.DX10
             System.IO.BinaryReader lReader = new System.IO.BinaryReader(lMemory);
             ID3D10EFFECTBLENDVARIABLE_ASSTRING lObject = new ID3D10EFFECTBLENDVARIABLE_ASSTRING();
             // Parent
-            ulong lBlahParent = 0;
-            Load(ref lBlahParent, lReader);
-            lObject.ParentId = (uint)lBlahParent;
+            ulong lParentId = 0;
+            Load(ref lParentId, lReader);
+            lObject.ParentId = (uint)lParentId;
             // Object
-            ulong lBlahObject = 0;
-            Load(ref lBlahObject, lReader);
-            lObject.ObjectId = (uint)lBlahObject;
+            ulong lObjectId = 0;
+            Load(ref lObjectId, lReader);
+            lObject.ObjectId = (uint)lObjectId;
             // Return
             Load(ref lObject.Return, lReader);
             return lObject;
@@ -781,16 +781,16 @@ namespace Database.Liaisons.DX10
             System.IO.MemoryStream lMemory = new System.IO.MemoryStream(lBuffer, 0, lBuffer.Length);
             System.IO.BinaryWriter lWriter = new System.IO.BinaryWriter(lMemory);
             {
-                UInt64 lBlah = in_pObject.ParentId;
-                lWriter.Write(lBlah);
+                UInt64 lValue = in_pObject.ParentId;
+                lWriter.Write(lValue);
             }
             {
-                UInt64 lBlah = in_pObject.ObjectId;
-                lWriter.Write(lBlah);
+                UInt64 lValue = in_pObject.ObjectId;
+                lWriter.Write(lValue);
             }
             {
-                UInt64 lBlah = in_pObject.Return;
-                lWriter.Write(lBlah);
+                UInt64 lValue = in_pObject.Return;
+                lWriter.Write(lValue);
             }
             return lBuffer;
         }
@@ -800,13 +800,13 @@ namespace Database.Liaisons.DX10
             System.IO.BinaryReader lReader = new System.IO.BinaryReader(lMemory);
             ID3D10EFFECTBLENDVARIABLE_ASVECTOR lObject = new ID3D10EFFECTBLENDVARIABLE_ASVECTOR();
             // Parent
-            ulong lBlahParent = 0;
-            Load(ref lBlahParent, lReader);
-            lObject.ParentId = (uint)lBlahParent;
+            ulong lParentId = 0;
+            Load(ref lParentId, lReader);
+            lObject.ParentId = (uint)lParentId;
             // Object
-            ulong lBlahObject = 0;
-            Load(ref lBlahObject, lReader);
-            lObject.ObjectId = (uint)lBlahObject;
+            ulong lObjectId = 0;
+            Load(ref lObjectId, lReader);
+            lObject.ObjectId = (uint)lObjectId;
             // Return
             Load(ref lObject.Return, lReader);
             return lObject;
@@ -817,16 +817,16 @@ namespace Database.Liaisons.DX10
             System.IO.MemoryStream lMemory = new System.IO.MemoryStream(lBuffer, 0, lBuffer.Length);
             System.IO.BinaryWriter lWriter = new System.IO.BinaryWriter(lMemory);
             {
-                UInt64 lBlah = in_pObject.ParentId;
-                lWriter.Write(lBlah);
+                UInt64 lValue = in_pObject.ParentId;
+                lWriter.Write(lValue);
             }
             {
-                UInt64 lBlah = in_pObject.ObjectId;
-                lWriter.Write(lBlah);
+                UInt64 lValue = in_pObject.ObjectId;
+                lWriter.Write(lValue);
             }
             {
-                UInt64 lBlah = in_pObject.Return;
-                lWriter.Write(lBlah);
+                UInt64 lValue = in_pObject.Return;
+                lWriter.Write(lValue);
             }
             return lBuffer;
         }
@@ -840,13 +840,13 @@ namespace Database.Liaisons.DX10
             System.IO.BinaryReader lReader = new System.IO.BinaryReader(lMemory);
             ID3D10EFFECTBLENDVARIABLE_GETANNOTATIONBYINDEX lObject = new ID3D10EFFECTBLENDVARIABLE_GETANNOTATIONBYINDEX();
             // Parent
-            ulong lBlahParent = 0;
-            Load(ref lBlahParent, lReader);
-            lObject.ParentId = (uint)lBlahParent;
+            ulong lParentId = 0;
+            Load(ref lParentId, lReader);
+            lObject.ParentId = (uint)lParentId;
             // Object
-            ulong lBlahObject = 0;
-            Load(ref lBlahObject, lReader);
-            lObject.ObjectId = (uint)lBlahObject;
+            ulong lObjectId = 0;
+            Load(ref lObjectId, lReader);
+            lObject.ObjectId = (uint)lObjectId;
             // Return
             Load(ref lObject.Return, lReader);
             // Index
@@ -862,22 +862,22 @@ namespace Database.Liaisons.DX10
             System.IO.MemoryStream lMemory = new System.IO.MemoryStream(lBuffer, 0, lBuffer.Length);
             System.IO.BinaryWriter lWriter = new System.IO.BinaryWriter(lMemory);
             {
-                UInt64 lBlah = in_pObject.ParentId;
-                lWriter.Write(lBlah);
+                UInt64 lValue = in_pObject.ParentId;
+                lWriter.Write(lValue);
             }
             {
-                UInt64 lBlah = in_pObject.ObjectId;
-                lWriter.Write(lBlah);
+                UInt64 lValue = in_pObject.ObjectId;
+                lWriter.Write(lValue);
             }
             {
-                UInt64 lBlah = in_pObject.Return;
-                lWriter.Write(lBlah);
+                UInt64 lValue = in_pObject.Return;
+                lWriter.Write(lValue);
             }
             {
                 // Index stays 32 bits on disk, unlike the ids and Return, which are widened to 64
                 // bits.
-                UInt32 lBlah = in_pObject.Index;
-                lWriter.Write(lBlah);
+                UInt32 lValue = in_pObject.Index;
+                lWriter.Write(lValue);
             }
             return lBuffer;
         }
