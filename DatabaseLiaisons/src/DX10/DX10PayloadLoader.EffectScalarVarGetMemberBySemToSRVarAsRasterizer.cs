@@ -19,12 +19,12 @@ namespace Database.Liaisons.DX10
 			DX10PayloadLoader.ID3D10EFFECTSCALARVARIABLE_GETMEMBERBYSEMANTIC l_Object = new DX10PayloadLoader.ID3D10EFFECTSCALARVARIABLE_GETMEMBERBYSEMANTIC();
 			// Ids are stored as 64-bit values in the record but kept as uint in memory. The cast
 			// on assignment keeps only the low 32 bits of whatever was read.
-			ulong lTmpvar0 = (ulong)0;
-			DX10PayloadLoader.Load(ref lTmpvar0, l_Reader);
-			l_Object.ParentId = (uint)lTmpvar0;
-			ulong lTmpvar1 = (ulong)0;
-			DX10PayloadLoader.Load(ref lTmpvar1, l_Reader);
-			l_Object.ObjectId = (uint)lTmpvar1;
+			ulong lParentId = (ulong)0;
+			DX10PayloadLoader.Load(ref lParentId, l_Reader);
+			l_Object.ParentId = (uint)lParentId;
+			ulong lObjectId = (ulong)0;
+			DX10PayloadLoader.Load(ref lObjectId, l_Reader);
+			l_Object.ObjectId = (uint)lObjectId;
 			DX10PayloadLoader.Load(ref l_Object.Return, l_Reader);
 			// The false argument selects how the semantic string is read. It must agree with the
 			// encoder's layout: an int32 length prefix followed by the ASCII bytes.
@@ -46,10 +46,10 @@ namespace Database.Liaisons.DX10
 			BinaryWriter l_Writer = new BinaryWriter(l_Stream);
 			// Widened to ulong so the record holds an 8-byte id, matching the 64-bit read in the
 			// loader.
-			ulong lTmpvar2 = in_pObject.ParentId;
-			l_Writer.Write(lTmpvar2);
-			ulong lTmpvar3 = in_pObject.ObjectId;
-			l_Writer.Write(lTmpvar3);
+			ulong lParentId = in_pObject.ParentId;
+			l_Writer.Write(lParentId);
+			ulong lObjectId = in_pObject.ObjectId;
+			l_Writer.Write(lObjectId);
 			l_Writer.Write(in_pObject.Return);
 			// The length prefix is the ASCII byte count plus one. The loader's string reader
 			// relies on this exact prefix value.
@@ -69,12 +69,12 @@ namespace Database.Liaisons.DX10
 			MemoryStream l_Stream = new MemoryStream(in_Data, 0, in_Data.Length);
 			BinaryReader l_Reader = new BinaryReader(l_Stream);
 			DX10PayloadLoader.ID3D10EFFECTSCALARVARIABLE_GETPARENTCONSTANTBUFFER l_Object = new DX10PayloadLoader.ID3D10EFFECTSCALARVARIABLE_GETPARENTCONSTANTBUFFER();
-			ulong lTmpvar4 = (ulong)0;
-			DX10PayloadLoader.Load(ref lTmpvar4, l_Reader);
-			l_Object.ParentId = (uint)lTmpvar4;
-			ulong lTmpvar5 = (ulong)0;
-			DX10PayloadLoader.Load(ref lTmpvar5, l_Reader);
-			l_Object.ObjectId = (uint)lTmpvar5;
+			ulong lParentId = (ulong)0;
+			DX10PayloadLoader.Load(ref lParentId, l_Reader);
+			l_Object.ParentId = (uint)lParentId;
+			ulong lObjectId = (ulong)0;
+			DX10PayloadLoader.Load(ref lObjectId, l_Reader);
+			l_Object.ObjectId = (uint)lObjectId;
 			DX10PayloadLoader.Load(ref l_Object.Return, l_Reader);
 			return l_Object;
 		}
@@ -84,10 +84,10 @@ namespace Database.Liaisons.DX10
 			byte[] l_Data = new byte[(long)in_pObject.EncodeSize];
 			MemoryStream l_Stream = new MemoryStream(l_Data, 0, l_Data.Length);
 			BinaryWriter l_Writer = new BinaryWriter(l_Stream);
-			ulong lTmpvar6 = in_pObject.ParentId;
-			l_Writer.Write(lTmpvar6);
-			ulong lTmpvar7 = in_pObject.ObjectId;
-			l_Writer.Write(lTmpvar7);
+			ulong lParentId = in_pObject.ParentId;
+			l_Writer.Write(lParentId);
+			ulong lObjectId = in_pObject.ObjectId;
+			l_Writer.Write(lObjectId);
 			l_Writer.Write(in_pObject.Return);
 			return l_Data;
 		}
@@ -102,12 +102,12 @@ namespace Database.Liaisons.DX10
 			MemoryStream l_Stream = new MemoryStream(in_Data, 0, in_Data.Length);
 			BinaryReader l_Reader = new BinaryReader(l_Stream);
 			DX10PayloadLoader.ID3D10EFFECTSCALARVARIABLE_GETRAWVALUE l_Object = new DX10PayloadLoader.ID3D10EFFECTSCALARVARIABLE_GETRAWVALUE();
-			ulong lTmpvar8 = (ulong)0;
-			DX10PayloadLoader.Load(ref lTmpvar8, l_Reader);
-			l_Object.ParentId = (uint)lTmpvar8;
-			ulong lTmpvar9 = (ulong)0;
-			DX10PayloadLoader.Load(ref lTmpvar9, l_Reader);
-			l_Object.ObjectId = (uint)lTmpvar9;
+			ulong lParentId = (ulong)0;
+			DX10PayloadLoader.Load(ref lParentId, l_Reader);
+			l_Object.ParentId = (uint)lParentId;
+			ulong lObjectId = (ulong)0;
+			DX10PayloadLoader.Load(ref lObjectId, l_Reader);
+			l_Object.ObjectId = (uint)lObjectId;
 			DX10PayloadLoader.Load(ref l_Object.Return, l_Reader);
 			DX10PayloadLoader.Load(ref l_Object.ByteCount, l_Reader);
 			DX10PayloadLoader.Load(ref l_Object.ByteOffset, l_Reader);
@@ -138,10 +138,10 @@ namespace Database.Liaisons.DX10
 			uint lCount = (uint)0;
 			MemoryStream l_Stream = new MemoryStream(l_Data, 0, l_Data.Length);
 			BinaryWriter l_Writer = new BinaryWriter(l_Stream);
-			ulong lTmpvar10 = in_pObject.ParentId;
-			l_Writer.Write(lTmpvar10);
-			ulong lTmpvar11 = in_pObject.ObjectId;
-			l_Writer.Write(lTmpvar11);
+			ulong lParentId = in_pObject.ParentId;
+			l_Writer.Write(lParentId);
+			ulong lObjectId = in_pObject.ObjectId;
+			l_Writer.Write(lObjectId);
 			l_Writer.Write(in_pObject.Return);
 			l_Writer.Write(in_pObject.ByteCount);
 			l_Writer.Write(in_pObject.ByteOffset);
@@ -162,12 +162,12 @@ namespace Database.Liaisons.DX10
 			MemoryStream l_Stream = new MemoryStream(in_Data, 0, in_Data.Length);
 			BinaryReader l_Reader = new BinaryReader(l_Stream);
 			DX10PayloadLoader.ID3D10EFFECTSCALARVARIABLE_GETTYPE l_Object = new DX10PayloadLoader.ID3D10EFFECTSCALARVARIABLE_GETTYPE();
-			ulong lTmpvar12 = (ulong)0;
-			DX10PayloadLoader.Load(ref lTmpvar12, l_Reader);
-			l_Object.ParentId = (uint)lTmpvar12;
-			ulong lTmpvar13 = (ulong)0;
-			DX10PayloadLoader.Load(ref lTmpvar13, l_Reader);
-			l_Object.ObjectId = (uint)lTmpvar13;
+			ulong lParentId = (ulong)0;
+			DX10PayloadLoader.Load(ref lParentId, l_Reader);
+			l_Object.ParentId = (uint)lParentId;
+			ulong lObjectId = (ulong)0;
+			DX10PayloadLoader.Load(ref lObjectId, l_Reader);
+			l_Object.ObjectId = (uint)lObjectId;
 			DX10PayloadLoader.Load(ref l_Object.Return, l_Reader);
 			return l_Object;
 		}
@@ -177,10 +177,10 @@ namespace Database.Liaisons.DX10
 			byte[] l_Data = new byte[(long)in_pObject.EncodeSize];
 			MemoryStream l_Stream = new MemoryStream(l_Data, 0, l_Data.Length);
 			BinaryWriter l_Writer = new BinaryWriter(l_Stream);
-			ulong lTmpvar14 = in_pObject.ParentId;
-			l_Writer.Write(lTmpvar14);
-			ulong lTmpvar15 = in_pObject.ObjectId;
-			l_Writer.Write(lTmpvar15);
+			ulong lParentId = in_pObject.ParentId;
+			l_Writer.Write(lParentId);
+			ulong lObjectId = in_pObject.ObjectId;
+			l_Writer.Write(lObjectId);
 			l_Writer.Write(in_pObject.Return);
 			return l_Data;
 		}
@@ -190,12 +190,12 @@ namespace Database.Liaisons.DX10
 			MemoryStream l_Stream = new MemoryStream(in_Data, 0, in_Data.Length);
 			BinaryReader l_Reader = new BinaryReader(l_Stream);
 			DX10PayloadLoader.ID3D10EFFECTSCALARVARIABLE_ISVALID l_Object = new DX10PayloadLoader.ID3D10EFFECTSCALARVARIABLE_ISVALID();
-			ulong lTmpvar16 = (ulong)0;
-			DX10PayloadLoader.Load(ref lTmpvar16, l_Reader);
-			l_Object.ParentId = (uint)lTmpvar16;
-			ulong lTmpvar17 = (ulong)0;
-			DX10PayloadLoader.Load(ref lTmpvar17, l_Reader);
-			l_Object.ObjectId = (uint)lTmpvar17;
+			ulong lParentId = (ulong)0;
+			DX10PayloadLoader.Load(ref lParentId, l_Reader);
+			l_Object.ParentId = (uint)lParentId;
+			ulong lObjectId = (ulong)0;
+			DX10PayloadLoader.Load(ref lObjectId, l_Reader);
+			l_Object.ObjectId = (uint)lObjectId;
 			DX10PayloadLoader.Load(ref l_Object.Return, l_Reader);
 			return l_Object;
 		}
@@ -205,10 +205,10 @@ namespace Database.Liaisons.DX10
 			byte[] l_Data = new byte[(long)in_pObject.EncodeSize];
 			MemoryStream l_Stream = new MemoryStream(l_Data, 0, l_Data.Length);
 			BinaryWriter l_Writer = new BinaryWriter(l_Stream);
-			ulong lTmpvar18 = in_pObject.ParentId;
-			l_Writer.Write(lTmpvar18);
-			ulong lTmpvar19 = in_pObject.ObjectId;
-			l_Writer.Write(lTmpvar19);
+			ulong lParentId = in_pObject.ParentId;
+			l_Writer.Write(lParentId);
+			ulong lObjectId = in_pObject.ObjectId;
+			l_Writer.Write(lObjectId);
 			l_Writer.Write(in_pObject.Return);
 			return l_Data;
 		}
@@ -218,12 +218,12 @@ namespace Database.Liaisons.DX10
 			MemoryStream l_Stream = new MemoryStream(in_Data, 0, in_Data.Length);
 			BinaryReader l_Reader = new BinaryReader(l_Stream);
 			DX10PayloadLoader.ID3D10EFFECTSCALARVARIABLE_SETBOOL l_Object = new DX10PayloadLoader.ID3D10EFFECTSCALARVARIABLE_SETBOOL();
-			ulong lTmpvar20 = (ulong)0;
-			DX10PayloadLoader.Load(ref lTmpvar20, l_Reader);
-			l_Object.ParentId = (uint)lTmpvar20;
-			ulong lTmpvar21 = (ulong)0;
-			DX10PayloadLoader.Load(ref lTmpvar21, l_Reader);
-			l_Object.ObjectId = (uint)lTmpvar21;
+			ulong lParentId = (ulong)0;
+			DX10PayloadLoader.Load(ref lParentId, l_Reader);
+			l_Object.ParentId = (uint)lParentId;
+			ulong lObjectId = (ulong)0;
+			DX10PayloadLoader.Load(ref lObjectId, l_Reader);
+			l_Object.ObjectId = (uint)lObjectId;
 			DX10PayloadLoader.Load(ref l_Object.Return, l_Reader);
 			DX10PayloadLoader.Load(ref l_Object.Value, l_Reader);
 			return l_Object;
@@ -234,10 +234,10 @@ namespace Database.Liaisons.DX10
 			byte[] l_Data = new byte[(long)in_pObject.EncodeSize];
 			MemoryStream l_Stream = new MemoryStream(l_Data, 0, l_Data.Length);
 			BinaryWriter l_Writer = new BinaryWriter(l_Stream);
-			ulong lTmpvar22 = in_pObject.ParentId;
-			l_Writer.Write(lTmpvar22);
-			ulong lTmpvar23 = in_pObject.ObjectId;
-			l_Writer.Write(lTmpvar23);
+			ulong lParentId = in_pObject.ParentId;
+			l_Writer.Write(lParentId);
+			ulong lObjectId = in_pObject.ObjectId;
+			l_Writer.Write(lObjectId);
 			l_Writer.Write(in_pObject.Return);
 			l_Writer.Write(in_pObject.Value);
 			return l_Data;
@@ -253,12 +253,12 @@ namespace Database.Liaisons.DX10
 			MemoryStream l_Stream = new MemoryStream(in_Data, 0, in_Data.Length);
 			BinaryReader l_Reader = new BinaryReader(l_Stream);
 			DX10PayloadLoader.ID3D10EFFECTSCALARVARIABLE_SETBOOLARRAY l_Object = new DX10PayloadLoader.ID3D10EFFECTSCALARVARIABLE_SETBOOLARRAY();
-			ulong lTmpvar24 = (ulong)0;
-			DX10PayloadLoader.Load(ref lTmpvar24, l_Reader);
-			l_Object.ParentId = (uint)lTmpvar24;
-			ulong lTmpvar25 = (ulong)0;
-			DX10PayloadLoader.Load(ref lTmpvar25, l_Reader);
-			l_Object.ObjectId = (uint)lTmpvar25;
+			ulong lParentId = (ulong)0;
+			DX10PayloadLoader.Load(ref lParentId, l_Reader);
+			l_Object.ParentId = (uint)lParentId;
+			ulong lObjectId = (ulong)0;
+			DX10PayloadLoader.Load(ref lObjectId, l_Reader);
+			l_Object.ObjectId = (uint)lObjectId;
 			DX10PayloadLoader.Load(ref l_Object.Return, l_Reader);
 			DX10PayloadLoader.Load(ref l_Object.Count, l_Reader);
 			DX10PayloadLoader.Load(ref l_Object.Offset, l_Reader);
@@ -283,10 +283,10 @@ namespace Database.Liaisons.DX10
 			uint lCount = (uint)0;
 			MemoryStream l_Stream = new MemoryStream(l_Data, 0, l_Data.Length);
 			BinaryWriter l_Writer = new BinaryWriter(l_Stream);
-			ulong lTmpvar26 = in_pObject.ParentId;
-			l_Writer.Write(lTmpvar26);
-			ulong lTmpvar27 = in_pObject.ObjectId;
-			l_Writer.Write(lTmpvar27);
+			ulong lParentId = in_pObject.ParentId;
+			l_Writer.Write(lParentId);
+			ulong lObjectId = in_pObject.ObjectId;
+			l_Writer.Write(lObjectId);
 			l_Writer.Write(in_pObject.Return);
 			l_Writer.Write(in_pObject.Count);
 			l_Writer.Write(in_pObject.Offset);
@@ -306,12 +306,12 @@ namespace Database.Liaisons.DX10
 			MemoryStream l_Stream = new MemoryStream(in_Data, 0, in_Data.Length);
 			BinaryReader l_Reader = new BinaryReader(l_Stream);
 			DX10PayloadLoader.ID3D10EFFECTSCALARVARIABLE_SETFLOAT l_Object = new DX10PayloadLoader.ID3D10EFFECTSCALARVARIABLE_SETFLOAT();
-			ulong lTmpvar28 = (ulong)0;
-			DX10PayloadLoader.Load(ref lTmpvar28, l_Reader);
-			l_Object.ParentId = (uint)lTmpvar28;
-			ulong lTmpvar29 = (ulong)0;
-			DX10PayloadLoader.Load(ref lTmpvar29, l_Reader);
-			l_Object.ObjectId = (uint)lTmpvar29;
+			ulong lParentId = (ulong)0;
+			DX10PayloadLoader.Load(ref lParentId, l_Reader);
+			l_Object.ParentId = (uint)lParentId;
+			ulong lObjectId = (ulong)0;
+			DX10PayloadLoader.Load(ref lObjectId, l_Reader);
+			l_Object.ObjectId = (uint)lObjectId;
 			DX10PayloadLoader.Load(ref l_Object.Return, l_Reader);
 			DX10PayloadLoader.Load(ref l_Object.Value, l_Reader);
 			return l_Object;
@@ -322,10 +322,10 @@ namespace Database.Liaisons.DX10
 			byte[] l_Data = new byte[(long)in_pObject.EncodeSize];
 			MemoryStream l_Stream = new MemoryStream(l_Data, 0, l_Data.Length);
 			BinaryWriter l_Writer = new BinaryWriter(l_Stream);
-			ulong lTmpvar30 = in_pObject.ParentId;
-			l_Writer.Write(lTmpvar30);
-			ulong lTmpvar31 = in_pObject.ObjectId;
-			l_Writer.Write(lTmpvar31);
+			ulong lParentId = in_pObject.ParentId;
+			l_Writer.Write(lParentId);
+			ulong lObjectId = in_pObject.ObjectId;
+			l_Writer.Write(lObjectId);
 			l_Writer.Write(in_pObject.Return);
 			l_Writer.Write(in_pObject.Value);
 			return l_Data;
@@ -340,12 +340,12 @@ namespace Database.Liaisons.DX10
 			MemoryStream l_Stream = new MemoryStream(in_Data, 0, in_Data.Length);
 			BinaryReader l_Reader = new BinaryReader(l_Stream);
 			DX10PayloadLoader.ID3D10EFFECTSCALARVARIABLE_SETFLOATARRAY l_Object = new DX10PayloadLoader.ID3D10EFFECTSCALARVARIABLE_SETFLOATARRAY();
-			ulong lTmpvar32 = (ulong)0;
-			DX10PayloadLoader.Load(ref lTmpvar32, l_Reader);
-			l_Object.ParentId = (uint)lTmpvar32;
-			ulong lTmpvar33 = (ulong)0;
-			DX10PayloadLoader.Load(ref lTmpvar33, l_Reader);
-			l_Object.ObjectId = (uint)lTmpvar33;
+			ulong lParentId = (ulong)0;
+			DX10PayloadLoader.Load(ref lParentId, l_Reader);
+			l_Object.ParentId = (uint)lParentId;
+			ulong lObjectId = (ulong)0;
+			DX10PayloadLoader.Load(ref lObjectId, l_Reader);
+			l_Object.ObjectId = (uint)lObjectId;
 			DX10PayloadLoader.Load(ref l_Object.Return, l_Reader);
 			DX10PayloadLoader.Load(ref l_Object.Count, l_Reader);
 			DX10PayloadLoader.Load(ref l_Object.Offset, l_Reader);
@@ -368,10 +368,10 @@ namespace Database.Liaisons.DX10
 			uint lCount = (uint)0;
 			MemoryStream l_Stream = new MemoryStream(l_Data, 0, l_Data.Length);
 			BinaryWriter l_Writer = new BinaryWriter(l_Stream);
-			ulong lTmpvar34 = in_pObject.ParentId;
-			l_Writer.Write(lTmpvar34);
-			ulong lTmpvar35 = in_pObject.ObjectId;
-			l_Writer.Write(lTmpvar35);
+			ulong lParentId = in_pObject.ParentId;
+			l_Writer.Write(lParentId);
+			ulong lObjectId = in_pObject.ObjectId;
+			l_Writer.Write(lObjectId);
 			l_Writer.Write(in_pObject.Return);
 			l_Writer.Write(in_pObject.Count);
 			l_Writer.Write(in_pObject.Offset);
@@ -390,12 +390,12 @@ namespace Database.Liaisons.DX10
 			MemoryStream l_Stream = new MemoryStream(in_Data, 0, in_Data.Length);
 			BinaryReader l_Reader = new BinaryReader(l_Stream);
 			DX10PayloadLoader.ID3D10EFFECTSCALARVARIABLE_SETINT l_Object = new DX10PayloadLoader.ID3D10EFFECTSCALARVARIABLE_SETINT();
-			ulong lTmpvar36 = (ulong)0;
-			DX10PayloadLoader.Load(ref lTmpvar36, l_Reader);
-			l_Object.ParentId = (uint)lTmpvar36;
-			ulong lTmpvar37 = (ulong)0;
-			DX10PayloadLoader.Load(ref lTmpvar37, l_Reader);
-			l_Object.ObjectId = (uint)lTmpvar37;
+			ulong lParentId = (ulong)0;
+			DX10PayloadLoader.Load(ref lParentId, l_Reader);
+			l_Object.ParentId = (uint)lParentId;
+			ulong lObjectId = (ulong)0;
+			DX10PayloadLoader.Load(ref lObjectId, l_Reader);
+			l_Object.ObjectId = (uint)lObjectId;
 			DX10PayloadLoader.Load(ref l_Object.Return, l_Reader);
 			DX10PayloadLoader.Load(ref l_Object.Value, l_Reader);
 			return l_Object;
@@ -406,10 +406,10 @@ namespace Database.Liaisons.DX10
 			byte[] l_Data = new byte[(long)in_pObject.EncodeSize];
 			MemoryStream l_Stream = new MemoryStream(l_Data, 0, l_Data.Length);
 			BinaryWriter l_Writer = new BinaryWriter(l_Stream);
-			ulong lTmpvar38 = in_pObject.ParentId;
-			l_Writer.Write(lTmpvar38);
-			ulong lTmpvar39 = in_pObject.ObjectId;
-			l_Writer.Write(lTmpvar39);
+			ulong lParentId = in_pObject.ParentId;
+			l_Writer.Write(lParentId);
+			ulong lObjectId = in_pObject.ObjectId;
+			l_Writer.Write(lObjectId);
 			l_Writer.Write(in_pObject.Return);
 			l_Writer.Write(in_pObject.Value);
 			return l_Data;
@@ -424,12 +424,12 @@ namespace Database.Liaisons.DX10
 			MemoryStream l_Stream = new MemoryStream(in_Data, 0, in_Data.Length);
 			BinaryReader l_Reader = new BinaryReader(l_Stream);
 			DX10PayloadLoader.ID3D10EFFECTSCALARVARIABLE_SETINTARRAY l_Object = new DX10PayloadLoader.ID3D10EFFECTSCALARVARIABLE_SETINTARRAY();
-			ulong lTmpvar40 = (ulong)0;
-			DX10PayloadLoader.Load(ref lTmpvar40, l_Reader);
-			l_Object.ParentId = (uint)lTmpvar40;
-			ulong lTmpvar41 = (ulong)0;
-			DX10PayloadLoader.Load(ref lTmpvar41, l_Reader);
-			l_Object.ObjectId = (uint)lTmpvar41;
+			ulong lParentId = (ulong)0;
+			DX10PayloadLoader.Load(ref lParentId, l_Reader);
+			l_Object.ParentId = (uint)lParentId;
+			ulong lObjectId = (ulong)0;
+			DX10PayloadLoader.Load(ref lObjectId, l_Reader);
+			l_Object.ObjectId = (uint)lObjectId;
 			DX10PayloadLoader.Load(ref l_Object.Return, l_Reader);
 			DX10PayloadLoader.Load(ref l_Object.Count, l_Reader);
 			DX10PayloadLoader.Load(ref l_Object.Offset, l_Reader);
@@ -452,10 +452,10 @@ namespace Database.Liaisons.DX10
 			uint lCount = (uint)0;
 			MemoryStream l_Stream = new MemoryStream(l_Data, 0, l_Data.Length);
 			BinaryWriter l_Writer = new BinaryWriter(l_Stream);
-			ulong lTmpvar42 = in_pObject.ParentId;
-			l_Writer.Write(lTmpvar42);
-			ulong lTmpvar43 = in_pObject.ObjectId;
-			l_Writer.Write(lTmpvar43);
+			ulong lParentId = in_pObject.ParentId;
+			l_Writer.Write(lParentId);
+			ulong lObjectId = in_pObject.ObjectId;
+			l_Writer.Write(lObjectId);
 			l_Writer.Write(in_pObject.Return);
 			l_Writer.Write(in_pObject.Count);
 			l_Writer.Write(in_pObject.Offset);
@@ -479,12 +479,12 @@ namespace Database.Liaisons.DX10
 			MemoryStream l_Stream = new MemoryStream(in_Data, 0, in_Data.Length);
 			BinaryReader l_Reader = new BinaryReader(l_Stream);
 			DX10PayloadLoader.ID3D10EFFECTSCALARVARIABLE_SETRAWVALUE l_Object = new DX10PayloadLoader.ID3D10EFFECTSCALARVARIABLE_SETRAWVALUE();
-			ulong lTmpvar44 = (ulong)0;
-			DX10PayloadLoader.Load(ref lTmpvar44, l_Reader);
-			l_Object.ParentId = (uint)lTmpvar44;
-			ulong lTmpvar45 = (ulong)0;
-			DX10PayloadLoader.Load(ref lTmpvar45, l_Reader);
-			l_Object.ObjectId = (uint)lTmpvar45;
+			ulong lParentId = (ulong)0;
+			DX10PayloadLoader.Load(ref lParentId, l_Reader);
+			l_Object.ParentId = (uint)lParentId;
+			ulong lObjectId = (ulong)0;
+			DX10PayloadLoader.Load(ref lObjectId, l_Reader);
+			l_Object.ObjectId = (uint)lObjectId;
 			DX10PayloadLoader.Load(ref l_Object.Return, l_Reader);
 			DX10PayloadLoader.Load(ref l_Object.ByteCount, l_Reader);
 			DX10PayloadLoader.Load(ref l_Object.ByteOffset, l_Reader);
@@ -507,10 +507,10 @@ namespace Database.Liaisons.DX10
 			uint lCount = (uint)0;
 			MemoryStream l_Stream = new MemoryStream(l_Data, 0, l_Data.Length);
 			BinaryWriter l_Writer = new BinaryWriter(l_Stream);
-			ulong lTmpvar46 = in_pObject.ParentId;
-			l_Writer.Write(lTmpvar46);
-			ulong lTmpvar47 = in_pObject.ObjectId;
-			l_Writer.Write(lTmpvar47);
+			ulong lParentId = in_pObject.ParentId;
+			l_Writer.Write(lParentId);
+			ulong lObjectId = in_pObject.ObjectId;
+			l_Writer.Write(lObjectId);
 			l_Writer.Write(in_pObject.Return);
 			l_Writer.Write(in_pObject.ByteCount);
 			l_Writer.Write(in_pObject.ByteOffset);
@@ -534,12 +534,12 @@ namespace Database.Liaisons.DX10
 			MemoryStream l_Stream = new MemoryStream(in_Data, 0, in_Data.Length);
 			BinaryReader l_Reader = new BinaryReader(l_Stream);
 			DX10PayloadLoader.ID3D10EFFECTSHADERRESOURCEVARIABLE_ASBLEND l_Object = new DX10PayloadLoader.ID3D10EFFECTSHADERRESOURCEVARIABLE_ASBLEND();
-			ulong lTmpvar48 = (ulong)0;
-			DX10PayloadLoader.Load(ref lTmpvar48, l_Reader);
-			l_Object.ParentId = (uint)lTmpvar48;
-			ulong lTmpvar49 = (ulong)0;
-			DX10PayloadLoader.Load(ref lTmpvar49, l_Reader);
-			l_Object.ObjectId = (uint)lTmpvar49;
+			ulong lParentId = (ulong)0;
+			DX10PayloadLoader.Load(ref lParentId, l_Reader);
+			l_Object.ParentId = (uint)lParentId;
+			ulong lObjectId = (ulong)0;
+			DX10PayloadLoader.Load(ref lObjectId, l_Reader);
+			l_Object.ObjectId = (uint)lObjectId;
 			DX10PayloadLoader.Load(ref l_Object.Return, l_Reader);
 			return l_Object;
 		}
@@ -549,10 +549,10 @@ namespace Database.Liaisons.DX10
 			byte[] l_Data = new byte[(long)in_pObject.EncodeSize];
 			MemoryStream l_Stream = new MemoryStream(l_Data, 0, l_Data.Length);
 			BinaryWriter l_Writer = new BinaryWriter(l_Stream);
-			ulong lTmpvar50 = in_pObject.ParentId;
-			l_Writer.Write(lTmpvar50);
-			ulong lTmpvar51 = in_pObject.ObjectId;
-			l_Writer.Write(lTmpvar51);
+			ulong lParentId = in_pObject.ParentId;
+			l_Writer.Write(lParentId);
+			ulong lObjectId = in_pObject.ObjectId;
+			l_Writer.Write(lObjectId);
 			l_Writer.Write(in_pObject.Return);
 			return l_Data;
 		}
@@ -562,12 +562,12 @@ namespace Database.Liaisons.DX10
 			MemoryStream l_Stream = new MemoryStream(in_Data, 0, in_Data.Length);
 			BinaryReader l_Reader = new BinaryReader(l_Stream);
 			DX10PayloadLoader.ID3D10EFFECTSHADERRESOURCEVARIABLE_ASCONSTANTBUFFER l_Object = new DX10PayloadLoader.ID3D10EFFECTSHADERRESOURCEVARIABLE_ASCONSTANTBUFFER();
-			ulong lTmpvar52 = (ulong)0;
-			DX10PayloadLoader.Load(ref lTmpvar52, l_Reader);
-			l_Object.ParentId = (uint)lTmpvar52;
-			ulong lTmpvar53 = (ulong)0;
-			DX10PayloadLoader.Load(ref lTmpvar53, l_Reader);
-			l_Object.ObjectId = (uint)lTmpvar53;
+			ulong lParentId = (ulong)0;
+			DX10PayloadLoader.Load(ref lParentId, l_Reader);
+			l_Object.ParentId = (uint)lParentId;
+			ulong lObjectId = (ulong)0;
+			DX10PayloadLoader.Load(ref lObjectId, l_Reader);
+			l_Object.ObjectId = (uint)lObjectId;
 			DX10PayloadLoader.Load(ref l_Object.Return, l_Reader);
 			return l_Object;
 		}
@@ -577,10 +577,10 @@ namespace Database.Liaisons.DX10
 			byte[] l_Data = new byte[(long)in_pObject.EncodeSize];
 			MemoryStream l_Stream = new MemoryStream(l_Data, 0, l_Data.Length);
 			BinaryWriter l_Writer = new BinaryWriter(l_Stream);
-			ulong lTmpvar54 = in_pObject.ParentId;
-			l_Writer.Write(lTmpvar54);
-			ulong lTmpvar55 = in_pObject.ObjectId;
-			l_Writer.Write(lTmpvar55);
+			ulong lParentId = in_pObject.ParentId;
+			l_Writer.Write(lParentId);
+			ulong lObjectId = in_pObject.ObjectId;
+			l_Writer.Write(lObjectId);
 			l_Writer.Write(in_pObject.Return);
 			return l_Data;
 		}
@@ -590,12 +590,12 @@ namespace Database.Liaisons.DX10
 			MemoryStream l_Stream = new MemoryStream(in_Data, 0, in_Data.Length);
 			BinaryReader l_Reader = new BinaryReader(l_Stream);
 			DX10PayloadLoader.ID3D10EFFECTSHADERRESOURCEVARIABLE_ASDEPTHSTENCIL l_Object = new DX10PayloadLoader.ID3D10EFFECTSHADERRESOURCEVARIABLE_ASDEPTHSTENCIL();
-			ulong lTmpvar56 = (ulong)0;
-			DX10PayloadLoader.Load(ref lTmpvar56, l_Reader);
-			l_Object.ParentId = (uint)lTmpvar56;
-			ulong lTmpvar57 = (ulong)0;
-			DX10PayloadLoader.Load(ref lTmpvar57, l_Reader);
-			l_Object.ObjectId = (uint)lTmpvar57;
+			ulong lParentId = (ulong)0;
+			DX10PayloadLoader.Load(ref lParentId, l_Reader);
+			l_Object.ParentId = (uint)lParentId;
+			ulong lObjectId = (ulong)0;
+			DX10PayloadLoader.Load(ref lObjectId, l_Reader);
+			l_Object.ObjectId = (uint)lObjectId;
 			DX10PayloadLoader.Load(ref l_Object.Return, l_Reader);
 			return l_Object;
 		}
@@ -605,10 +605,10 @@ namespace Database.Liaisons.DX10
 			byte[] l_Data = new byte[(long)in_pObject.EncodeSize];
 			MemoryStream l_Stream = new MemoryStream(l_Data, 0, l_Data.Length);
 			BinaryWriter l_Writer = new BinaryWriter(l_Stream);
-			ulong lTmpvar58 = in_pObject.ParentId;
-			l_Writer.Write(lTmpvar58);
-			ulong lTmpvar59 = in_pObject.ObjectId;
-			l_Writer.Write(lTmpvar59);
+			ulong lParentId = in_pObject.ParentId;
+			l_Writer.Write(lParentId);
+			ulong lObjectId = in_pObject.ObjectId;
+			l_Writer.Write(lObjectId);
 			l_Writer.Write(in_pObject.Return);
 			return l_Data;
 		}
@@ -618,12 +618,12 @@ namespace Database.Liaisons.DX10
 			MemoryStream l_Stream = new MemoryStream(in_Data, 0, in_Data.Length);
 			BinaryReader l_Reader = new BinaryReader(l_Stream);
 			DX10PayloadLoader.ID3D10EFFECTSHADERRESOURCEVARIABLE_ASDEPTHSTENCILVIEW l_Object = new DX10PayloadLoader.ID3D10EFFECTSHADERRESOURCEVARIABLE_ASDEPTHSTENCILVIEW();
-			ulong lTmpvar60 = (ulong)0;
-			DX10PayloadLoader.Load(ref lTmpvar60, l_Reader);
-			l_Object.ParentId = (uint)lTmpvar60;
-			ulong lTmpvar61 = (ulong)0;
-			DX10PayloadLoader.Load(ref lTmpvar61, l_Reader);
-			l_Object.ObjectId = (uint)lTmpvar61;
+			ulong lParentId = (ulong)0;
+			DX10PayloadLoader.Load(ref lParentId, l_Reader);
+			l_Object.ParentId = (uint)lParentId;
+			ulong lObjectId = (ulong)0;
+			DX10PayloadLoader.Load(ref lObjectId, l_Reader);
+			l_Object.ObjectId = (uint)lObjectId;
 			DX10PayloadLoader.Load(ref l_Object.Return, l_Reader);
 			return l_Object;
 		}
@@ -633,10 +633,10 @@ namespace Database.Liaisons.DX10
 			byte[] l_Data = new byte[(long)in_pObject.EncodeSize];
 			MemoryStream l_Stream = new MemoryStream(l_Data, 0, l_Data.Length);
 			BinaryWriter l_Writer = new BinaryWriter(l_Stream);
-			ulong lTmpvar62 = in_pObject.ParentId;
-			l_Writer.Write(lTmpvar62);
-			ulong lTmpvar63 = in_pObject.ObjectId;
-			l_Writer.Write(lTmpvar63);
+			ulong lParentId = in_pObject.ParentId;
+			l_Writer.Write(lParentId);
+			ulong lObjectId = in_pObject.ObjectId;
+			l_Writer.Write(lObjectId);
 			l_Writer.Write(in_pObject.Return);
 			return l_Data;
 		}
@@ -646,12 +646,12 @@ namespace Database.Liaisons.DX10
 			MemoryStream l_Stream = new MemoryStream(in_Data, 0, in_Data.Length);
 			BinaryReader l_Reader = new BinaryReader(l_Stream);
 			DX10PayloadLoader.ID3D10EFFECTSHADERRESOURCEVARIABLE_ASMATRIX l_Object = new DX10PayloadLoader.ID3D10EFFECTSHADERRESOURCEVARIABLE_ASMATRIX();
-			ulong lTmpvar64 = (ulong)0;
-			DX10PayloadLoader.Load(ref lTmpvar64, l_Reader);
-			l_Object.ParentId = (uint)lTmpvar64;
-			ulong lTmpvar65 = (ulong)0;
-			DX10PayloadLoader.Load(ref lTmpvar65, l_Reader);
-			l_Object.ObjectId = (uint)lTmpvar65;
+			ulong lParentId = (ulong)0;
+			DX10PayloadLoader.Load(ref lParentId, l_Reader);
+			l_Object.ParentId = (uint)lParentId;
+			ulong lObjectId = (ulong)0;
+			DX10PayloadLoader.Load(ref lObjectId, l_Reader);
+			l_Object.ObjectId = (uint)lObjectId;
 			DX10PayloadLoader.Load(ref l_Object.Return, l_Reader);
 			return l_Object;
 		}
@@ -661,10 +661,10 @@ namespace Database.Liaisons.DX10
 			byte[] l_Data = new byte[(long)in_pObject.EncodeSize];
 			MemoryStream l_Stream = new MemoryStream(l_Data, 0, l_Data.Length);
 			BinaryWriter l_Writer = new BinaryWriter(l_Stream);
-			ulong lTmpvar66 = in_pObject.ParentId;
-			l_Writer.Write(lTmpvar66);
-			ulong lTmpvar67 = in_pObject.ObjectId;
-			l_Writer.Write(lTmpvar67);
+			ulong lParentId = in_pObject.ParentId;
+			l_Writer.Write(lParentId);
+			ulong lObjectId = in_pObject.ObjectId;
+			l_Writer.Write(lObjectId);
 			l_Writer.Write(in_pObject.Return);
 			return l_Data;
 		}
@@ -674,12 +674,12 @@ namespace Database.Liaisons.DX10
 			MemoryStream l_Stream = new MemoryStream(in_Data, 0, in_Data.Length);
 			BinaryReader l_Reader = new BinaryReader(l_Stream);
 			DX10PayloadLoader.ID3D10EFFECTSHADERRESOURCEVARIABLE_ASRASTERIZER l_Object = new DX10PayloadLoader.ID3D10EFFECTSHADERRESOURCEVARIABLE_ASRASTERIZER();
-			ulong lTmpvar68 = (ulong)0;
-			DX10PayloadLoader.Load(ref lTmpvar68, l_Reader);
-			l_Object.ParentId = (uint)lTmpvar68;
-			ulong lTmpvar69 = (ulong)0;
-			DX10PayloadLoader.Load(ref lTmpvar69, l_Reader);
-			l_Object.ObjectId = (uint)lTmpvar69;
+			ulong lParentId = (ulong)0;
+			DX10PayloadLoader.Load(ref lParentId, l_Reader);
+			l_Object.ParentId = (uint)lParentId;
+			ulong lObjectId = (ulong)0;
+			DX10PayloadLoader.Load(ref lObjectId, l_Reader);
+			l_Object.ObjectId = (uint)lObjectId;
 			DX10PayloadLoader.Load(ref l_Object.Return, l_Reader);
 			return l_Object;
 		}
@@ -689,10 +689,10 @@ namespace Database.Liaisons.DX10
 			byte[] l_Data = new byte[(long)in_pObject.EncodeSize];
 			MemoryStream l_Stream = new MemoryStream(l_Data, 0, l_Data.Length);
 			BinaryWriter l_Writer = new BinaryWriter(l_Stream);
-			ulong lTmpvar70 = in_pObject.ParentId;
-			l_Writer.Write(lTmpvar70);
-			ulong lTmpvar71 = in_pObject.ObjectId;
-			l_Writer.Write(lTmpvar71);
+			ulong lParentId = in_pObject.ParentId;
+			l_Writer.Write(lParentId);
+			ulong lObjectId = in_pObject.ObjectId;
+			l_Writer.Write(lObjectId);
 			l_Writer.Write(in_pObject.Return);
 			return l_Data;
 		}
