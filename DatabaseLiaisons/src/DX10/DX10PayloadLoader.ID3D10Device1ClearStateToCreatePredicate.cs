@@ -21,11 +21,11 @@ namespace Database.Liaisons.DX10
 
             // Identifiers are stored as eight-byte values even though the loaders narrow them back
             // to uint. Every loader reads them with the same eight-byte width.
-            ulong temp29 = in_pObject.ParentId;
-            writer.Write(temp29);
+            ulong parentId = in_pObject.ParentId;
+            writer.Write(parentId);
 
-            ulong temp30 = in_pObject.ObjectId;
-            writer.Write(temp30);
+            ulong objectId = in_pObject.ObjectId;
+            writer.Write(objectId);
 
             return data;
         }
@@ -40,23 +40,23 @@ namespace Database.Liaisons.DX10
             BinaryReader reader = new BinaryReader(memReader);
             ID3D10DEVICE1_COPYRESOURCE ret_val = new ID3D10DEVICE1_COPYRESOURCE();
 
-            ulong temp29 = 0;
-            Load(ref temp29, reader);
+            ulong parentId = 0;
+            Load(ref parentId, reader);
             // The stored value is narrowed to 32 bits on load. Only values written from uint
             // fields round-trip unchanged.
-            ret_val.ParentId = (uint)temp29;
+            ret_val.ParentId = (uint)parentId;
 
-            ulong temp30 = 0;
-            Load(ref temp30, reader);
-            ret_val.ObjectId = (uint)temp30;
+            ulong objectId = 0;
+            Load(ref objectId, reader);
+            ret_val.ObjectId = (uint)objectId;
 
-            ulong temp31 = 0;
-            Load(ref temp31, reader);
-            ret_val.pDstResource = (uint)temp31;
+            ulong dstResourceValue = 0;
+            Load(ref dstResourceValue, reader);
+            ret_val.pDstResource = (uint)dstResourceValue;
 
-            ulong temp32 = 0;
-            Load(ref temp32, reader);
-            ret_val.pSrcResource = (uint)temp32;
+            ulong srcResourceValue = 0;
+            Load(ref srcResourceValue, reader);
+            ret_val.pSrcResource = (uint)srcResourceValue;
 
             return ret_val;
         }
@@ -73,17 +73,17 @@ namespace Database.Liaisons.DX10
             BinaryWriter writer = new BinaryWriter(memWriter);
 
 
-            ulong temp60 = in_pObject.ParentId;
-            writer.Write(temp60);
+            ulong parentId = in_pObject.ParentId;
+            writer.Write(parentId);
 
-            ulong temp61 = in_pObject.ObjectId;
-            writer.Write(temp61);
+            ulong objectId = in_pObject.ObjectId;
+            writer.Write(objectId);
 
-            ulong temp62 = in_pObject.pDstResource;
-            writer.Write(temp62);
+            ulong dstResourceValue = in_pObject.pDstResource;
+            writer.Write(dstResourceValue);
 
-            ulong temp63 = in_pObject.pSrcResource;
-            writer.Write(temp63);
+            ulong srcResourceValue = in_pObject.pSrcResource;
+            writer.Write(srcResourceValue);
 
             return data;
         }
@@ -98,17 +98,17 @@ namespace Database.Liaisons.DX10
             BinaryReader reader = new BinaryReader(memReader);
             ID3D10DEVICE1_COPYSUBRESOURCEREGION ret_val = new ID3D10DEVICE1_COPYSUBRESOURCEREGION();
 
-            ulong temp34 = 0;
-            Load(ref temp34, reader);
-            ret_val.ParentId = (uint)temp34;
+            ulong parentId = 0;
+            Load(ref parentId, reader);
+            ret_val.ParentId = (uint)parentId;
 
-            ulong temp35 = 0;
-            Load(ref temp35, reader);
-            ret_val.ObjectId = (uint)temp35;
+            ulong objectId = 0;
+            Load(ref objectId, reader);
+            ret_val.ObjectId = (uint)objectId;
 
-            ulong temp36 = 0;
-            Load(ref temp36, reader);
-            ret_val.pDstResource = (uint)temp36;
+            ulong dstResourceValue = 0;
+            Load(ref dstResourceValue, reader);
+            ret_val.pDstResource = (uint)dstResourceValue;
 
             // The subresource index and coordinates are read at their own widths, not as
             // eight-byte identifiers. Their sizes must match what the encoder writes.
@@ -120,9 +120,9 @@ namespace Database.Liaisons.DX10
 
             Load(ref ret_val.DstZ, reader);
 
-            ulong temp37 = 0;
-            Load(ref temp37, reader);
-            ret_val.pSrcResource = (uint)temp37;
+            ulong srcResourceValue = 0;
+            Load(ref srcResourceValue, reader);
+            ret_val.pSrcResource = (uint)srcResourceValue;
 
             Load(ref ret_val.SrcSubresource, reader);
 
@@ -150,14 +150,14 @@ namespace Database.Liaisons.DX10
             BinaryWriter writer = new BinaryWriter(memWriter);
 
 
-            ulong temp64 = in_pObject.ParentId;
-            writer.Write(temp64);
+            ulong parentId = in_pObject.ParentId;
+            writer.Write(parentId);
 
-            ulong temp65 = in_pObject.ObjectId;
-            writer.Write(temp65);
+            ulong objectId = in_pObject.ObjectId;
+            writer.Write(objectId);
 
-            ulong temp66 = in_pObject.pDstResource;
-            writer.Write(temp66);
+            ulong dstResourceValue = in_pObject.pDstResource;
+            writer.Write(dstResourceValue);
 
             writer.Write(in_pObject.DstSubresource);
 
@@ -167,8 +167,8 @@ namespace Database.Liaisons.DX10
 
             writer.Write(in_pObject.DstZ);
 
-            ulong temp67 = in_pObject.pSrcResource;
-            writer.Write(temp67);
+            ulong srcResourceValue = in_pObject.pSrcResource;
+            writer.Write(srcResourceValue);
 
             writer.Write(in_pObject.SrcSubresource);
 
@@ -195,13 +195,13 @@ namespace Database.Liaisons.DX10
             BinaryReader reader = new BinaryReader(memReader);
             ID3D10DEVICE1_CREATEBLENDSTATE ret_val = new ID3D10DEVICE1_CREATEBLENDSTATE();
 
-            ulong temp39 = 0;
-            Load(ref temp39, reader);
-            ret_val.ParentId = (uint)temp39;
+            ulong parentId = 0;
+            Load(ref parentId, reader);
+            ret_val.ParentId = (uint)parentId;
 
-            ulong temp40 = 0;
-            Load(ref temp40, reader);
-            ret_val.ObjectId = (uint)temp40;
+            ulong objectId = 0;
+            Load(ref objectId, reader);
+            ret_val.ObjectId = (uint)objectId;
 
             // Return is read before any pointer payloads in every create record, matching the
             // encoder's order.
@@ -216,11 +216,11 @@ namespace Database.Liaisons.DX10
                 ret_val.pBlendStateDesc = LoadD3D10_BLEND_DESC(reader);
             }
 
-            ulong temp42 = 0;
-            Load(ref temp42, reader);
+            ulong blendStateValue = 0;
+            Load(ref blendStateValue, reader);
             // The created object's identifier comes after the optional payload. A wrong payload
             // size therefore shifts this value too.
-            ret_val.ppBlendState = (uint)temp42;
+            ret_val.ppBlendState = (uint)blendStateValue;
 
             return ret_val;
         }
@@ -233,11 +233,11 @@ namespace Database.Liaisons.DX10
             BinaryWriter writer = new BinaryWriter(memWriter);
 
 
-            ulong temp68 = in_pObject.ParentId;
-            writer.Write(temp68);
+            ulong parentId = in_pObject.ParentId;
+            writer.Write(parentId);
 
-            ulong temp69 = in_pObject.ObjectId;
-            writer.Write(temp69);
+            ulong objectId = in_pObject.ObjectId;
+            writer.Write(objectId);
 
             writer.Write(in_pObject.Return);
 
@@ -249,8 +249,8 @@ namespace Database.Liaisons.DX10
                 EncodeD3D10_BLEND_DESC(writer, in_pObject.pBlendStateDesc);
             }
 
-            ulong temp71 = in_pObject.ppBlendState;
-            writer.Write(temp71);
+            ulong blendStateValue = in_pObject.ppBlendState;
+            writer.Write(blendStateValue);
 
             return data;
         }
@@ -265,13 +265,13 @@ namespace Database.Liaisons.DX10
             BinaryReader reader = new BinaryReader(memReader);
             ID3D10DEVICE1_CREATEBLENDSTATE1 ret_val = new ID3D10DEVICE1_CREATEBLENDSTATE1();
 
-            ulong temp44 = 0;
-            Load(ref temp44, reader);
-            ret_val.ParentId = (uint)temp44;
+            ulong parentId = 0;
+            Load(ref parentId, reader);
+            ret_val.ParentId = (uint)parentId;
 
-            ulong temp45 = 0;
-            Load(ref temp45, reader);
-            ret_val.ObjectId = (uint)temp45;
+            ulong objectId = 0;
+            Load(ref objectId, reader);
+            ret_val.ObjectId = (uint)objectId;
 
             Load(ref ret_val.Return, reader);
 
@@ -284,9 +284,9 @@ namespace Database.Liaisons.DX10
                 ret_val.pBlendStateDesc = LoadD3D10_BLEND_DESC1(reader);
             }
 
-            ulong temp47 = 0;
-            Load(ref temp47, reader);
-            ret_val.ppBlendState = (uint)temp47;
+            ulong blendStateValue = 0;
+            Load(ref blendStateValue, reader);
+            ret_val.ppBlendState = (uint)blendStateValue;
 
             return ret_val;
         }
@@ -299,11 +299,11 @@ namespace Database.Liaisons.DX10
             BinaryWriter writer = new BinaryWriter(memWriter);
 
 
-            ulong temp72 = in_pObject.ParentId;
-            writer.Write(temp72);
+            ulong parentId = in_pObject.ParentId;
+            writer.Write(parentId);
 
-            ulong temp73 = in_pObject.ObjectId;
-            writer.Write(temp73);
+            ulong objectId = in_pObject.ObjectId;
+            writer.Write(objectId);
 
             writer.Write(in_pObject.Return);
 
@@ -315,8 +315,8 @@ namespace Database.Liaisons.DX10
                 EncodeD3D10_BLEND_DESC1(writer, in_pObject.pBlendStateDesc);
             }
 
-            ulong temp75 = in_pObject.ppBlendState;
-            writer.Write(temp75);
+            ulong blendStateValue = in_pObject.ppBlendState;
+            writer.Write(blendStateValue);
 
             return data;
         }
@@ -331,13 +331,13 @@ namespace Database.Liaisons.DX10
             BinaryReader reader = new BinaryReader(memReader);
             ID3D10DEVICE1_CREATEBUFFER ret_val = new ID3D10DEVICE1_CREATEBUFFER();
 
-            ulong temp49 = 0;
-            Load(ref temp49, reader);
-            ret_val.ParentId = (uint)temp49;
+            ulong parentId = 0;
+            Load(ref parentId, reader);
+            ret_val.ParentId = (uint)parentId;
 
-            ulong temp50 = 0;
-            Load(ref temp50, reader);
-            ret_val.ObjectId = (uint)temp50;
+            ulong objectId = 0;
+            Load(ref objectId, reader);
+            ret_val.ObjectId = (uint)objectId;
 
             Load(ref ret_val.Return, reader);
 
@@ -356,9 +356,9 @@ namespace Database.Liaisons.DX10
                 ret_val.pInitialData = LoadD3D10_SUBRESOURCE_DATA(reader);
             }
 
-            ulong temp53 = 0;
-            Load(ref temp53, reader);
-            ret_val.ppBuffer = (uint)temp53;
+            ulong bufferValue = 0;
+            Load(ref bufferValue, reader);
+            ret_val.ppBuffer = (uint)bufferValue;
 
             return ret_val;
         }
@@ -375,11 +375,11 @@ namespace Database.Liaisons.DX10
             BinaryWriter writer = new BinaryWriter(memWriter);
 
 
-            ulong temp76 = in_pObject.ParentId;
-            writer.Write(temp76);
+            ulong parentId = in_pObject.ParentId;
+            writer.Write(parentId);
 
-            ulong temp77 = in_pObject.ObjectId;
-            writer.Write(temp77);
+            ulong objectId = in_pObject.ObjectId;
+            writer.Write(objectId);
 
             writer.Write(in_pObject.Return);
 
@@ -398,8 +398,8 @@ namespace Database.Liaisons.DX10
                 EncodeD3D10_SUBRESOURCE_DATA(writer, in_pObject.pInitialData);
             }
 
-            ulong temp80 = in_pObject.ppBuffer;
-            writer.Write(temp80);
+            ulong bufferValue = in_pObject.ppBuffer;
+            writer.Write(bufferValue);
 
             return data;
         }
@@ -413,13 +413,13 @@ namespace Database.Liaisons.DX10
             BinaryReader reader = new BinaryReader(memReader);
             ID3D10DEVICE1_CREATECOUNTER ret_val = new ID3D10DEVICE1_CREATECOUNTER();
 
-            ulong temp55 = 0;
-            Load(ref temp55, reader);
-            ret_val.ParentId = (uint)temp55;
+            ulong parentId = 0;
+            Load(ref parentId, reader);
+            ret_val.ParentId = (uint)parentId;
 
-            ulong temp56 = 0;
-            Load(ref temp56, reader);
-            ret_val.ObjectId = (uint)temp56;
+            ulong objectId = 0;
+            Load(ref objectId, reader);
+            ret_val.ObjectId = (uint)objectId;
 
             Load(ref ret_val.Return, reader);
 
@@ -430,9 +430,9 @@ namespace Database.Liaisons.DX10
                 ret_val.pCounterDesc = LoadD3D10_COUNTER_DESC(reader);
             }
 
-            ulong temp59 = 0;
-            Load(ref temp59, reader);
-            ret_val.ppCounter = (uint)temp59;
+            ulong counterValue = 0;
+            Load(ref counterValue, reader);
+            ret_val.ppCounter = (uint)counterValue;
 
             return ret_val;
         }
@@ -445,11 +445,11 @@ namespace Database.Liaisons.DX10
             BinaryWriter writer = new BinaryWriter(memWriter);
 
 
-            ulong temp81 = in_pObject.ParentId;
-            writer.Write(temp81);
+            ulong parentId = in_pObject.ParentId;
+            writer.Write(parentId);
 
-            ulong temp82 = in_pObject.ObjectId;
-            writer.Write(temp82);
+            ulong objectId = in_pObject.ObjectId;
+            writer.Write(objectId);
 
             writer.Write(in_pObject.Return);
 
@@ -461,8 +461,8 @@ namespace Database.Liaisons.DX10
                 EncodeD3D10_COUNTER_DESC(writer, in_pObject.pCounterDesc);
             }
 
-            ulong temp84 = in_pObject.ppCounter;
-            writer.Write(temp84);
+            ulong counterValue = in_pObject.ppCounter;
+            writer.Write(counterValue);
 
             return data;
         }
@@ -476,13 +476,13 @@ namespace Database.Liaisons.DX10
             BinaryReader reader = new BinaryReader(memReader);
             ID3D10DEVICE1_CREATEDEPTHSTENCILSTATE ret_val = new ID3D10DEVICE1_CREATEDEPTHSTENCILSTATE();
 
-            ulong temp52 = 0;
-            Load(ref temp52, reader);
-            ret_val.ParentId = (uint)temp52;
+            ulong parentId = 0;
+            Load(ref parentId, reader);
+            ret_val.ParentId = (uint)parentId;
 
-            ulong temp53 = 0;
-            Load(ref temp53, reader);
-            ret_val.ObjectId = (uint)temp53;
+            ulong objectId = 0;
+            Load(ref objectId, reader);
+            ret_val.ObjectId = (uint)objectId;
 
             Load(ref ret_val.Return, reader);
 
@@ -493,9 +493,9 @@ namespace Database.Liaisons.DX10
                 ret_val.pDepthStencilDesc = LoadD3D10_DEPTH_STENCIL_DESC(reader);
             }
 
-            ulong temp54 = 0;
-            Load(ref temp54, reader);
-            ret_val.ppDepthStencilState = (uint)temp54;
+            ulong depthStencilStateValue = 0;
+            Load(ref depthStencilStateValue, reader);
+            ret_val.ppDepthStencilState = (uint)depthStencilStateValue;
 
             return ret_val;
         }
@@ -508,11 +508,11 @@ namespace Database.Liaisons.DX10
             BinaryWriter writer = new BinaryWriter(memWriter);
 
 
-            ulong temp85 = in_pObject.ParentId;
-            writer.Write(temp85);
+            ulong parentId = in_pObject.ParentId;
+            writer.Write(parentId);
 
-            ulong temp86 = in_pObject.ObjectId;
-            writer.Write(temp86);
+            ulong objectId = in_pObject.ObjectId;
+            writer.Write(objectId);
 
             writer.Write(in_pObject.Return);
 
@@ -524,8 +524,8 @@ namespace Database.Liaisons.DX10
                 EncodeD3D10_DEPTH_STENCIL_DESC(writer, in_pObject.pDepthStencilDesc);
             }
 
-            ulong temp87 = in_pObject.ppDepthStencilState;
-            writer.Write(temp87);
+            ulong depthStencilStateValue = in_pObject.ppDepthStencilState;
+            writer.Write(depthStencilStateValue);
 
             return data;
         }
@@ -540,20 +540,20 @@ namespace Database.Liaisons.DX10
             BinaryReader reader = new BinaryReader(memReader);
             ID3D10DEVICE1_CREATEDEPTHSTENCILVIEW ret_val = new ID3D10DEVICE1_CREATEDEPTHSTENCILVIEW();
 
-            ulong temp57 = 0;
-            Load(ref temp57, reader);
-            ret_val.ParentId = (uint)temp57;
+            ulong parentId = 0;
+            Load(ref parentId, reader);
+            ret_val.ParentId = (uint)parentId;
 
-            ulong temp58 = 0;
-            Load(ref temp58, reader);
-            ret_val.ObjectId = (uint)temp58;
+            ulong objectId = 0;
+            Load(ref objectId, reader);
+            ret_val.ObjectId = (uint)objectId;
 
             Load(ref ret_val.Return, reader);
 
 
-            ulong temp59 = 0;
-            Load(ref temp59, reader);
-            ret_val.pResource = (uint)temp59;
+            ulong resourceValue = 0;
+            Load(ref resourceValue, reader);
+            ret_val.pResource = (uint)resourceValue;
 
             ret_val.bpDescPtr = reader.ReadBoolean();
             if (ret_val.bpDescPtr)
@@ -575,9 +575,9 @@ namespace Database.Liaisons.DX10
                 ret_val.pDesc = LoadD3D10_DEPTH_STENCIL_VIEW_DESC(reader, tr.ReadUInt32());
             }
 
-            ulong temp65 = 0;
-            Load(ref temp65, reader);
-            ret_val.ppDepthStencilView = (uint)temp65;
+            ulong depthStencilViewValue = 0;
+            Load(ref depthStencilViewValue, reader);
+            ret_val.ppDepthStencilView = (uint)depthStencilViewValue;
 
             return ret_val;
         }
@@ -593,17 +593,17 @@ namespace Database.Liaisons.DX10
             BinaryWriter writer = new BinaryWriter(memWriter);
 
 
-            ulong temp88 = in_pObject.ParentId;
-            writer.Write(temp88);
+            ulong parentId = in_pObject.ParentId;
+            writer.Write(parentId);
 
-            ulong temp89 = in_pObject.ObjectId;
-            writer.Write(temp89);
+            ulong objectId = in_pObject.ObjectId;
+            writer.Write(objectId);
 
             writer.Write(in_pObject.Return);
 
 
-            ulong temp90 = in_pObject.pResource;
-            writer.Write(temp90);
+            ulong resourceValue = in_pObject.pResource;
+            writer.Write(resourceValue);
 
             writer.Write(in_pObject.bpDescPtr);
             if (in_pObject.bpDescPtr)
@@ -612,8 +612,8 @@ namespace Database.Liaisons.DX10
                 EncodeD3D10_DEPTH_STENCIL_VIEW_DESC(writer, in_pObject.pDesc, (uint)in_pObject.pDesc.ViewDimension);
             }
 
-            ulong temp97 = in_pObject.ppDepthStencilView;
-            writer.Write(temp97);
+            ulong depthStencilViewValue = in_pObject.ppDepthStencilView;
+            writer.Write(depthStencilViewValue);
 
             return data;
         }
@@ -628,13 +628,13 @@ namespace Database.Liaisons.DX10
             BinaryReader reader = new BinaryReader(memReader);
             ID3D10DEVICE1_CREATEGEOMETRYSHADER ret_val = new ID3D10DEVICE1_CREATEGEOMETRYSHADER();
 
-            ulong temp60 = 0;
-            Load(ref temp60, reader);
-            ret_val.ParentId = (uint)temp60;
+            ulong parentId = 0;
+            Load(ref parentId, reader);
+            ret_val.ParentId = (uint)parentId;
 
-            ulong temp61 = 0;
-            Load(ref temp61, reader);
-            ret_val.ObjectId = (uint)temp61;
+            ulong objectId = 0;
+            Load(ref objectId, reader);
+            ret_val.ObjectId = (uint)objectId;
 
             Load(ref ret_val.Return, reader);
 
@@ -653,9 +653,9 @@ namespace Database.Liaisons.DX10
                 LoadArray(ref ret_val.pShaderBytecode, iii, reader);
             }
 
-            ulong temp65 = 0;
-            Load(ref temp65, reader);
-            ret_val.ppGeometryShader = (uint)temp65;
+            ulong geometryShaderValue = 0;
+            Load(ref geometryShaderValue, reader);
+            ret_val.ppGeometryShader = (uint)geometryShaderValue;
 
             return ret_val;
         }
@@ -673,11 +673,11 @@ namespace Database.Liaisons.DX10
             BinaryWriter writer = new BinaryWriter(memWriter);
 
 
-            ulong temp98 = in_pObject.ParentId;
-            writer.Write(temp98);
+            ulong parentId = in_pObject.ParentId;
+            writer.Write(parentId);
 
-            ulong temp99 = in_pObject.ObjectId;
-            writer.Write(temp99);
+            ulong objectId = in_pObject.ObjectId;
+            writer.Write(objectId);
 
             writer.Write(in_pObject.Return);
 
@@ -695,8 +695,8 @@ namespace Database.Liaisons.DX10
                 EncodeArray(writer, in_pObject.pShaderBytecode, iii);
             }
 
-            ulong temp103 = in_pObject.ppGeometryShader;
-            writer.Write(temp103);
+            ulong geometryShaderValue = in_pObject.ppGeometryShader;
+            writer.Write(geometryShaderValue);
 
             return data;
         }
@@ -712,13 +712,13 @@ namespace Database.Liaisons.DX10
             BinaryReader reader = new BinaryReader(memReader);
             ID3D10DEVICE1_CREATEGEOMETRYSHADERWITHSTREAMOUTPUT ret_val = new ID3D10DEVICE1_CREATEGEOMETRYSHADERWITHSTREAMOUTPUT();
 
-            ulong temp62 = 0;
-            Load(ref temp62, reader);
-            ret_val.ParentId = (uint)temp62;
+            ulong parentId = 0;
+            Load(ref parentId, reader);
+            ret_val.ParentId = (uint)parentId;
 
-            ulong temp63 = 0;
-            Load(ref temp63, reader);
-            ret_val.ObjectId = (uint)temp63;
+            ulong objectId = 0;
+            Load(ref objectId, reader);
+            ret_val.ObjectId = (uint)objectId;
 
             Load(ref ret_val.Return, reader);
 
@@ -754,9 +754,9 @@ namespace Database.Liaisons.DX10
             // the flag is set.
             Load(ref ret_val.OutputStreamStride, reader);
 
-            ulong temp68 = 0;
-            Load(ref temp68, reader);
-            ret_val.ppGeometryShader = (uint)temp68;
+            ulong geometryShaderValue = 0;
+            Load(ref geometryShaderValue, reader);
+            ret_val.ppGeometryShader = (uint)geometryShaderValue;
 
             return ret_val;
         }
@@ -774,11 +774,11 @@ namespace Database.Liaisons.DX10
             BinaryWriter writer = new BinaryWriter(memWriter);
 
 
-            ulong temp104 = in_pObject.ParentId;
-            writer.Write(temp104);
+            ulong parentId = in_pObject.ParentId;
+            writer.Write(parentId);
 
-            ulong temp105 = in_pObject.ObjectId;
-            writer.Write(temp105);
+            ulong objectId = in_pObject.ObjectId;
+            writer.Write(objectId);
 
             writer.Write(in_pObject.Return);
 
@@ -809,8 +809,8 @@ namespace Database.Liaisons.DX10
 
             writer.Write(in_pObject.OutputStreamStride);
 
-            ulong temp118 = in_pObject.ppGeometryShader;
-            writer.Write(temp118);
+            ulong geometryShaderValue = in_pObject.ppGeometryShader;
+            writer.Write(geometryShaderValue);
 
             return data;
         }
@@ -826,13 +826,13 @@ namespace Database.Liaisons.DX10
             BinaryReader reader = new BinaryReader(memReader);
             ID3D10DEVICE1_CREATEINPUTLAYOUT ret_val = new ID3D10DEVICE1_CREATEINPUTLAYOUT();
 
-            ulong temp64 = 0;
-            Load(ref temp64, reader);
-            ret_val.ParentId = (uint)temp64;
+            ulong parentId = 0;
+            Load(ref parentId, reader);
+            ret_val.ParentId = (uint)parentId;
 
-            ulong temp65 = 0;
-            Load(ref temp65, reader);
-            ret_val.ObjectId = (uint)temp65;
+            ulong objectId = 0;
+            Load(ref objectId, reader);
+            ret_val.ObjectId = (uint)objectId;
 
             Load(ref ret_val.Return, reader);
 
@@ -863,9 +863,9 @@ namespace Database.Liaisons.DX10
                 LoadArray(ref ret_val.pShaderBytecodeWithInputSignature, iii, reader);
             }
 
-            ulong temp72 = 0;
-            Load(ref temp72, reader);
-            ret_val.ppInputLayout = (uint)temp72;
+            ulong inputLayoutValue = 0;
+            Load(ref inputLayoutValue, reader);
+            ret_val.ppInputLayout = (uint)inputLayoutValue;
 
             return ret_val;
         }
@@ -882,11 +882,11 @@ namespace Database.Liaisons.DX10
             BinaryWriter writer = new BinaryWriter(memWriter);
 
 
-            ulong temp119 = in_pObject.ParentId;
-            writer.Write(temp119);
+            ulong parentId = in_pObject.ParentId;
+            writer.Write(parentId);
 
-            ulong temp120 = in_pObject.ObjectId;
-            writer.Write(temp120);
+            ulong objectId = in_pObject.ObjectId;
+            writer.Write(objectId);
 
             writer.Write(in_pObject.Return);
 
@@ -915,8 +915,8 @@ namespace Database.Liaisons.DX10
                 EncodeArray(writer, in_pObject.pShaderBytecodeWithInputSignature, iii);
             }
 
-            ulong temp136 = in_pObject.ppInputLayout;
-            writer.Write(temp136);
+            ulong inputLayoutValue = in_pObject.ppInputLayout;
+            writer.Write(inputLayoutValue);
 
             return data;
         }
@@ -931,13 +931,13 @@ namespace Database.Liaisons.DX10
             BinaryReader reader = new BinaryReader(memReader);
             ID3D10DEVICE1_CREATEPIXELSHADER ret_val = new ID3D10DEVICE1_CREATEPIXELSHADER();
 
-            ulong temp66 = 0;
-            Load(ref temp66, reader);
-            ret_val.ParentId = (uint)temp66;
+            ulong parentId = 0;
+            Load(ref parentId, reader);
+            ret_val.ParentId = (uint)parentId;
 
-            ulong temp67 = 0;
-            Load(ref temp67, reader);
-            ret_val.ObjectId = (uint)temp67;
+            ulong objectId = 0;
+            Load(ref objectId, reader);
+            ret_val.ObjectId = (uint)objectId;
 
             Load(ref ret_val.Return, reader);
 
@@ -953,9 +953,9 @@ namespace Database.Liaisons.DX10
                 LoadArray(ref ret_val.pShaderBytecode, iii, reader);
             }
 
-            ulong temp71 = 0;
-            Load(ref temp71, reader);
-            ret_val.ppPixelShader = (uint)temp71;
+            ulong pixelShaderValue = 0;
+            Load(ref pixelShaderValue, reader);
+            ret_val.ppPixelShader = (uint)pixelShaderValue;
 
             return ret_val;
         }
@@ -972,11 +972,11 @@ namespace Database.Liaisons.DX10
             BinaryWriter writer = new BinaryWriter(memWriter);
 
 
-            ulong temp137 = in_pObject.ParentId;
-            writer.Write(temp137);
+            ulong parentId = in_pObject.ParentId;
+            writer.Write(parentId);
 
-            ulong temp138 = in_pObject.ObjectId;
-            writer.Write(temp138);
+            ulong objectId = in_pObject.ObjectId;
+            writer.Write(objectId);
 
             writer.Write(in_pObject.Return);
 
@@ -992,8 +992,8 @@ namespace Database.Liaisons.DX10
                 EncodeArray(writer, in_pObject.pShaderBytecode, iii);
             }
 
-            ulong temp142 = in_pObject.ppPixelShader;
-            writer.Write(temp142);
+            ulong pixelShaderValue = in_pObject.ppPixelShader;
+            writer.Write(pixelShaderValue);
 
             return data;
         }
@@ -1008,13 +1008,13 @@ namespace Database.Liaisons.DX10
             BinaryReader reader = new BinaryReader(memReader);
             ID3D10DEVICE1_CREATEPREDICATE ret_val = new ID3D10DEVICE1_CREATEPREDICATE();
 
-            ulong temp68 = 0;
-            Load(ref temp68, reader);
-            ret_val.ParentId = (uint)temp68;
+            ulong parentId = 0;
+            Load(ref parentId, reader);
+            ret_val.ParentId = (uint)parentId;
 
-            ulong temp69 = 0;
-            Load(ref temp69, reader);
-            ret_val.ObjectId = (uint)temp69;
+            ulong objectId = 0;
+            Load(ref objectId, reader);
+            ret_val.ObjectId = (uint)objectId;
 
             Load(ref ret_val.Return, reader);
 
@@ -1025,9 +1025,9 @@ namespace Database.Liaisons.DX10
                 ret_val.pPredicateDesc = LoadD3D10_QUERY_DESC(reader);
             }
 
-            ulong temp72 = 0;
-            Load(ref temp72, reader);
-            ret_val.ppPredicate = (uint)temp72;
+            ulong predicateValue = 0;
+            Load(ref predicateValue, reader);
+            ret_val.ppPredicate = (uint)predicateValue;
 
             return ret_val;
         }
@@ -1043,11 +1043,11 @@ namespace Database.Liaisons.DX10
             BinaryWriter writer = new BinaryWriter(memWriter);
 
 
-            ulong temp143 = in_pObject.ParentId;
-            writer.Write(temp143);
+            ulong parentId = in_pObject.ParentId;
+            writer.Write(parentId);
 
-            ulong temp144 = in_pObject.ObjectId;
-            writer.Write(temp144);
+            ulong objectId = in_pObject.ObjectId;
+            writer.Write(objectId);
 
             writer.Write(in_pObject.Return);
 
@@ -1059,8 +1059,8 @@ namespace Database.Liaisons.DX10
                 EncodeD3D10_QUERY_DESC(writer, in_pObject.pPredicateDesc);
             }
 
-            ulong temp146 = in_pObject.ppPredicate;
-            writer.Write(temp146);
+            ulong predicateValue = in_pObject.ppPredicate;
+            writer.Write(predicateValue);
 
             return data;
         }
