@@ -15,12 +15,12 @@ namespace Database.Liaisons.DX11
             MemoryStream stream = new MemoryStream(in_Data);
             BinaryReader reader = new BinaryReader(stream);
             DX11PayloadLoader.ID3D11UNORDEREDACCESSVIEW_ADDREF ret = new DX11PayloadLoader.ID3D11UNORDEREDACCESSVIEW_ADDREF();
-            ulong temp0 = 0;
-            DX11PayloadLoader.Load(ref temp0, reader);
-            ret.ParentId = (uint)temp0;
-            ulong temp1 = 0;
-            DX11PayloadLoader.Load(ref temp1, reader);
-            ret.ObjectId = (uint)temp1;
+            ulong parentId = 0;
+            DX11PayloadLoader.Load(ref parentId, reader);
+            ret.ParentId = (uint)parentId;
+            ulong objectId = 0;
+            DX11PayloadLoader.Load(ref objectId, reader);
+            ret.ObjectId = (uint)objectId;
             DX11PayloadLoader.Load(ref ret.Return, reader);
             return ret;
         }
@@ -38,10 +38,10 @@ namespace Database.Liaisons.DX11
             BinaryWriter writer = new BinaryWriter(stream);
             // Widens the uint id to ulong so that each id takes 8 bytes on disk, matching the
             // 64-bit read on load.
-            ulong temp0 = in_pObject.ParentId;
-            writer.Write(temp0);
-            ulong temp1 = in_pObject.ObjectId;
-            writer.Write(temp1);
+            ulong parentId = in_pObject.ParentId;
+            writer.Write(parentId);
+            ulong objectId = in_pObject.ObjectId;
+            writer.Write(objectId);
             writer.Write(in_pObject.Return);
             return ret;
         }
@@ -56,12 +56,12 @@ namespace Database.Liaisons.DX11
             MemoryStream stream = new MemoryStream(in_Data);
             BinaryReader reader = new BinaryReader(stream);
             DX11PayloadLoader.ID3D11UNORDEREDACCESSVIEW_GETDESC ret = new DX11PayloadLoader.ID3D11UNORDEREDACCESSVIEW_GETDESC();
-            ulong temp0 = 0;
-            DX11PayloadLoader.Load(ref temp0, reader);
-            ret.ParentId = (uint)temp0;
-            ulong temp1 = 0;
-            DX11PayloadLoader.Load(ref temp1, reader);
-            ret.ObjectId = (uint)temp1;
+            ulong parentId = 0;
+            DX11PayloadLoader.Load(ref parentId, reader);
+            ret.ParentId = (uint)parentId;
+            ulong objectId = 0;
+            DX11PayloadLoader.Load(ref objectId, reader);
+            ret.ObjectId = (uint)objectId;
             ret.bpDescPtr = reader.ReadBoolean();
             if (ret.bpDescPtr)
             {
@@ -92,10 +92,10 @@ namespace Database.Liaisons.DX11
             byte[] ret = new byte[in_pObject.EncodeSize];
             MemoryStream stream = new MemoryStream(ret);
             BinaryWriter writer = new BinaryWriter(stream);
-            ulong temp0 = in_pObject.ParentId;
-            writer.Write(temp0);
-            ulong temp1 = in_pObject.ObjectId;
-            writer.Write(temp1);
+            ulong parentId = in_pObject.ParentId;
+            writer.Write(parentId);
+            ulong objectId = in_pObject.ObjectId;
+            writer.Write(objectId);
             writer.Write(in_pObject.bpDescPtr);
             if (in_pObject.bpDescPtr)
                 DX11PayloadLoader.EncodeD3D11_UNORDERED_ACCESS_VIEW_DESC(writer, in_pObject.pDesc, (uint)in_pObject.pDesc.ViewDimension);
@@ -111,15 +111,15 @@ namespace Database.Liaisons.DX11
             MemoryStream stream = new MemoryStream(in_Data);
             BinaryReader reader = new BinaryReader(stream);
             DX11PayloadLoader.ID3D11UNORDEREDACCESSVIEW_GETDEVICE ret = new DX11PayloadLoader.ID3D11UNORDEREDACCESSVIEW_GETDEVICE();
-            ulong temp0 = 0;
-            DX11PayloadLoader.Load(ref temp0, reader);
-            ret.ParentId = (uint)temp0;
-            ulong temp1 = 0;
-            DX11PayloadLoader.Load(ref temp1, reader);
-            ret.ObjectId = (uint)temp1;
-            ulong temp2 = 0;
-            DX11PayloadLoader.Load(ref temp2, reader);
-            ret.ppDevice = (uint)temp2;
+            ulong parentId = 0;
+            DX11PayloadLoader.Load(ref parentId, reader);
+            ret.ParentId = (uint)parentId;
+            ulong objectId = 0;
+            DX11PayloadLoader.Load(ref objectId, reader);
+            ret.ObjectId = (uint)objectId;
+            ulong deviceValue = 0;
+            DX11PayloadLoader.Load(ref deviceValue, reader);
+            ret.ppDevice = (uint)deviceValue;
             return ret;
         }
 
@@ -132,12 +132,12 @@ namespace Database.Liaisons.DX11
             byte[] ret = new byte[in_pObject.EncodeSize];
             MemoryStream stream = new MemoryStream(ret);
             BinaryWriter writer = new BinaryWriter(stream);
-            ulong temp0 = in_pObject.ParentId;
-            writer.Write(temp0);
-            ulong temp1 = in_pObject.ObjectId;
-            writer.Write(temp1);
-            ulong temp2 = in_pObject.ppDevice;
-            writer.Write(temp2);
+            ulong parentId = in_pObject.ParentId;
+            writer.Write(parentId);
+            ulong objectId = in_pObject.ObjectId;
+            writer.Write(objectId);
+            ulong deviceValue = in_pObject.ppDevice;
+            writer.Write(deviceValue);
             return ret;
         }
 
@@ -150,12 +150,12 @@ namespace Database.Liaisons.DX11
             MemoryStream stream = new MemoryStream(in_Data);
             BinaryReader reader = new BinaryReader(stream);
             DX11PayloadLoader.ID3D11UNORDEREDACCESSVIEW_GETPRIVATEDATA ret = new DX11PayloadLoader.ID3D11UNORDEREDACCESSVIEW_GETPRIVATEDATA();
-            ulong temp0 = 0;
-            DX11PayloadLoader.Load(ref temp0, reader);
-            ret.ParentId = (uint)temp0;
-            ulong temp1 = 0;
-            DX11PayloadLoader.Load(ref temp1, reader);
-            ret.ObjectId = (uint)temp1;
+            ulong parentId = 0;
+            DX11PayloadLoader.Load(ref parentId, reader);
+            ret.ParentId = (uint)parentId;
+            ulong objectId = 0;
+            DX11PayloadLoader.Load(ref objectId, reader);
+            ret.ObjectId = (uint)objectId;
             DX11PayloadLoader.Load(ref ret.Return, reader);
             ret.guid = DX11PayloadLoader.LoadGUID(reader);
             ret.bpDataSizePtr = reader.ReadBoolean();
@@ -176,10 +176,10 @@ namespace Database.Liaisons.DX11
             byte[] ret = new byte[in_pObject.EncodeSize];
             MemoryStream stream = new MemoryStream(ret);
             BinaryWriter writer = new BinaryWriter(stream);
-            ulong temp0 = in_pObject.ParentId;
-            writer.Write(temp0);
-            ulong temp1 = in_pObject.ObjectId;
-            writer.Write(temp1);
+            ulong parentId = in_pObject.ParentId;
+            writer.Write(parentId);
+            ulong objectId = in_pObject.ObjectId;
+            writer.Write(objectId);
             writer.Write(in_pObject.Return);
             DX11PayloadLoader.EncodeGUID(writer, in_pObject.guid);
             writer.Write(in_pObject.bpDataSizePtr);
@@ -198,15 +198,15 @@ namespace Database.Liaisons.DX11
             MemoryStream stream = new MemoryStream(in_Data);
             BinaryReader reader = new BinaryReader(stream);
             DX11PayloadLoader.ID3D11UNORDEREDACCESSVIEW_GETRESOURCE ret = new DX11PayloadLoader.ID3D11UNORDEREDACCESSVIEW_GETRESOURCE();
-            ulong temp0 = 0;
-            DX11PayloadLoader.Load(ref temp0, reader);
-            ret.ParentId = (uint)temp0;
-            ulong temp1 = 0;
-            DX11PayloadLoader.Load(ref temp1, reader);
-            ret.ObjectId = (uint)temp1;
-            ulong temp2 = 0;
-            DX11PayloadLoader.Load(ref temp2, reader);
-            ret.ppResource = (uint)temp2;
+            ulong parentId = 0;
+            DX11PayloadLoader.Load(ref parentId, reader);
+            ret.ParentId = (uint)parentId;
+            ulong objectId = 0;
+            DX11PayloadLoader.Load(ref objectId, reader);
+            ret.ObjectId = (uint)objectId;
+            ulong resourceValue = 0;
+            DX11PayloadLoader.Load(ref resourceValue, reader);
+            ret.ppResource = (uint)resourceValue;
             return ret;
         }
 
@@ -218,12 +218,12 @@ namespace Database.Liaisons.DX11
             byte[] ret = new byte[in_pObject.EncodeSize];
             MemoryStream stream = new MemoryStream(ret);
             BinaryWriter writer = new BinaryWriter(stream);
-            ulong temp0 = in_pObject.ParentId;
-            writer.Write(temp0);
-            ulong temp1 = in_pObject.ObjectId;
-            writer.Write(temp1);
-            ulong temp2 = in_pObject.ppResource;
-            writer.Write(temp2);
+            ulong parentId = in_pObject.ParentId;
+            writer.Write(parentId);
+            ulong objectId = in_pObject.ObjectId;
+            writer.Write(objectId);
+            ulong resourceValue = in_pObject.ppResource;
+            writer.Write(resourceValue);
             return ret;
         }
 
@@ -236,17 +236,17 @@ namespace Database.Liaisons.DX11
             MemoryStream stream = new MemoryStream(in_Data);
             BinaryReader reader = new BinaryReader(stream);
             DX11PayloadLoader.ID3D11UNORDEREDACCESSVIEW_QUERYINTERFACE ret = new DX11PayloadLoader.ID3D11UNORDEREDACCESSVIEW_QUERYINTERFACE();
-            ulong temp0 = 0;
-            DX11PayloadLoader.Load(ref temp0, reader);
-            ret.ParentId = (uint)temp0;
-            ulong temp1 = 0;
-            DX11PayloadLoader.Load(ref temp1, reader);
-            ret.ObjectId = (uint)temp1;
+            ulong parentId = 0;
+            DX11PayloadLoader.Load(ref parentId, reader);
+            ret.ParentId = (uint)parentId;
+            ulong objectId = 0;
+            DX11PayloadLoader.Load(ref objectId, reader);
+            ret.ObjectId = (uint)objectId;
             DX11PayloadLoader.Load(ref ret.Return, reader);
             ret.riid = DX11PayloadLoader.LoadGUID(reader);
-            ulong temp2 = 0;
-            DX11PayloadLoader.Load(ref temp2, reader);
-            ret.ppvObject = (uint)temp2;
+            ulong ppvObjectValue = 0;
+            DX11PayloadLoader.Load(ref ppvObjectValue, reader);
+            ret.ppvObject = (uint)ppvObjectValue;
             return ret;
         }
 
@@ -259,14 +259,14 @@ namespace Database.Liaisons.DX11
             byte[] ret = new byte[in_pObject.EncodeSize];
             MemoryStream stream = new MemoryStream(ret);
             BinaryWriter writer = new BinaryWriter(stream);
-            ulong temp0 = in_pObject.ParentId;
-            writer.Write(temp0);
-            ulong temp1 = in_pObject.ObjectId;
-            writer.Write(temp1);
+            ulong parentId = in_pObject.ParentId;
+            writer.Write(parentId);
+            ulong objectId = in_pObject.ObjectId;
+            writer.Write(objectId);
             writer.Write(in_pObject.Return);
             DX11PayloadLoader.EncodeGUID(writer, in_pObject.riid);
-            ulong temp2 = in_pObject.ppvObject;
-            writer.Write(temp2);
+            ulong ppvObjectValue = in_pObject.ppvObject;
+            writer.Write(ppvObjectValue);
             return ret;
         }
 
@@ -278,12 +278,12 @@ namespace Database.Liaisons.DX11
             MemoryStream stream = new MemoryStream(in_Data);
             BinaryReader reader = new BinaryReader(stream);
             DX11PayloadLoader.ID3D11UNORDEREDACCESSVIEW_RELEASE ret = new DX11PayloadLoader.ID3D11UNORDEREDACCESSVIEW_RELEASE();
-            ulong temp0 = 0;
-            DX11PayloadLoader.Load(ref temp0, reader);
-            ret.ParentId = (uint)temp0;
-            ulong temp1 = 0;
-            DX11PayloadLoader.Load(ref temp1, reader);
-            ret.ObjectId = (uint)temp1;
+            ulong parentId = 0;
+            DX11PayloadLoader.Load(ref parentId, reader);
+            ret.ParentId = (uint)parentId;
+            ulong objectId = 0;
+            DX11PayloadLoader.Load(ref objectId, reader);
+            ret.ObjectId = (uint)objectId;
             DX11PayloadLoader.Load(ref ret.Return, reader);
             return ret;
         }
@@ -296,10 +296,10 @@ namespace Database.Liaisons.DX11
             byte[] ret = new byte[in_pObject.EncodeSize];
             MemoryStream stream = new MemoryStream(ret);
             BinaryWriter writer = new BinaryWriter(stream);
-            ulong temp0 = in_pObject.ParentId;
-            writer.Write(temp0);
-            ulong temp1 = in_pObject.ObjectId;
-            writer.Write(temp1);
+            ulong parentId = in_pObject.ParentId;
+            writer.Write(parentId);
+            ulong objectId = in_pObject.ObjectId;
+            writer.Write(objectId);
             writer.Write(in_pObject.Return);
             return ret;
         }
@@ -313,12 +313,12 @@ namespace Database.Liaisons.DX11
             MemoryStream stream = new MemoryStream(in_Data);
             BinaryReader reader = new BinaryReader(stream);
             DX11PayloadLoader.ID3D11UNORDEREDACCESSVIEW_SETPRIVATEDATA ret = new DX11PayloadLoader.ID3D11UNORDEREDACCESSVIEW_SETPRIVATEDATA();
-            ulong temp0 = 0;
-            DX11PayloadLoader.Load(ref temp0, reader);
-            ret.ParentId = (uint)temp0;
-            ulong temp1 = 0;
-            DX11PayloadLoader.Load(ref temp1, reader);
-            ret.ObjectId = (uint)temp1;
+            ulong parentId = 0;
+            DX11PayloadLoader.Load(ref parentId, reader);
+            ret.ParentId = (uint)parentId;
+            ulong objectId = 0;
+            DX11PayloadLoader.Load(ref objectId, reader);
+            ret.ObjectId = (uint)objectId;
             DX11PayloadLoader.Load(ref ret.Return, reader);
             ret.guid = DX11PayloadLoader.LoadGUID(reader);
             DX11PayloadLoader.Load(ref ret.DataSize, reader);
@@ -334,10 +334,10 @@ namespace Database.Liaisons.DX11
             byte[] ret = new byte[in_pObject.EncodeSize];
             MemoryStream stream = new MemoryStream(ret);
             BinaryWriter writer = new BinaryWriter(stream);
-            ulong temp0 = in_pObject.ParentId;
-            writer.Write(temp0);
-            ulong temp1 = in_pObject.ObjectId;
-            writer.Write(temp1);
+            ulong parentId = in_pObject.ParentId;
+            writer.Write(parentId);
+            ulong objectId = in_pObject.ObjectId;
+            writer.Write(objectId);
             writer.Write(in_pObject.Return);
             DX11PayloadLoader.EncodeGUID(writer, in_pObject.guid);
             writer.Write(in_pObject.DataSize);
@@ -354,12 +354,12 @@ namespace Database.Liaisons.DX11
             MemoryStream stream = new MemoryStream(in_Data);
             BinaryReader reader = new BinaryReader(stream);
             DX11PayloadLoader.ID3D11UNORDEREDACCESSVIEW_SETPRIVATEDATAINTERFACE ret = new DX11PayloadLoader.ID3D11UNORDEREDACCESSVIEW_SETPRIVATEDATAINTERFACE();
-            ulong temp0 = 0;
-            DX11PayloadLoader.Load(ref temp0, reader);
-            ret.ParentId = (uint)temp0;
-            ulong temp1 = 0;
-            DX11PayloadLoader.Load(ref temp1, reader);
-            ret.ObjectId = (uint)temp1;
+            ulong parentId = 0;
+            DX11PayloadLoader.Load(ref parentId, reader);
+            ret.ParentId = (uint)parentId;
+            ulong objectId = 0;
+            DX11PayloadLoader.Load(ref objectId, reader);
+            ret.ObjectId = (uint)objectId;
             DX11PayloadLoader.Load(ref ret.Return, reader);
             ret.guid = DX11PayloadLoader.LoadGUID(reader);
             DX11PayloadLoader.Load(ref ret.pData, reader);
@@ -374,10 +374,10 @@ namespace Database.Liaisons.DX11
             byte[] ret = new byte[in_pObject.EncodeSize];
             MemoryStream stream = new MemoryStream(ret);
             BinaryWriter writer = new BinaryWriter(stream);
-            ulong temp0 = in_pObject.ParentId;
-            writer.Write(temp0);
-            ulong temp1 = in_pObject.ObjectId;
-            writer.Write(temp1);
+            ulong parentId = in_pObject.ParentId;
+            writer.Write(parentId);
+            ulong objectId = in_pObject.ObjectId;
+            writer.Write(objectId);
             writer.Write(in_pObject.Return);
             DX11PayloadLoader.EncodeGUID(writer, in_pObject.guid);
             writer.Write(in_pObject.pData);
@@ -395,12 +395,12 @@ namespace Database.Liaisons.DX11
             BinaryReader reader = new BinaryReader(stream);
             DX11PayloadLoader.ID3D11UnorderedAccessViewRsc ret = new DX11PayloadLoader.ID3D11UnorderedAccessViewRsc();
             DX11PayloadLoader.Load(ref ret.Pointer, reader);
-            ulong temp0 = 0;
-            DX11PayloadLoader.Load(ref temp0, reader);
-            ret.ParentID = (uint)temp0;
-            ulong temp1 = 0;
-            DX11PayloadLoader.Load(ref temp1, reader);
-            ret.ResourceID = (uint)temp1;
+            ulong parentId = 0;
+            DX11PayloadLoader.Load(ref parentId, reader);
+            ret.ParentID = (uint)parentId;
+            ulong resourceId = 0;
+            DX11PayloadLoader.Load(ref resourceId, reader);
+            ret.ResourceID = (uint)resourceId;
             // Same peek as in the GETDESC loader, but the description here starts at offset
             // D3DSP_SRCMOD_SHIFT. That constant must equal the byte size of Pointer plus the two
             // 8-byte ids, or the dimension is read from the wrong place.
@@ -423,10 +423,10 @@ namespace Database.Liaisons.DX11
             MemoryStream stream = new MemoryStream(ret);
             BinaryWriter writer = new BinaryWriter(stream);
             writer.Write(in_pObject.Pointer);
-            ulong temp0 = in_pObject.ParentID;
-            writer.Write(temp0);
-            ulong temp1 = in_pObject.ResourceID;
-            writer.Write(temp1);
+            ulong parentId = in_pObject.ParentID;
+            writer.Write(parentId);
+            ulong resourceId = in_pObject.ResourceID;
+            writer.Write(resourceId);
             // The dimension is passed separately so that the encoder picks the same layout that
             // the loader will later select from the peeked value. The two must stay in step.
             DX11PayloadLoader.EncodeD3D11_UNORDERED_ACCESS_VIEW_DESC(writer, in_pObject.ViewDesc, (uint)in_pObject.ViewDesc.ViewDimension);
@@ -442,12 +442,12 @@ namespace Database.Liaisons.DX11
             MemoryStream stream = new MemoryStream(in_Data);
             BinaryReader reader = new BinaryReader(stream);
             DX11PayloadLoader.ID3D11VERTEXSHADER_ADDREF ret = new DX11PayloadLoader.ID3D11VERTEXSHADER_ADDREF();
-            ulong temp0 = 0;
-            DX11PayloadLoader.Load(ref temp0, reader);
-            ret.ParentId = (uint)temp0;
-            ulong temp1 = 0;
-            DX11PayloadLoader.Load(ref temp1, reader);
-            ret.ObjectId = (uint)temp1;
+            ulong parentId = 0;
+            DX11PayloadLoader.Load(ref parentId, reader);
+            ret.ParentId = (uint)parentId;
+            ulong objectId = 0;
+            DX11PayloadLoader.Load(ref objectId, reader);
+            ret.ObjectId = (uint)objectId;
             DX11PayloadLoader.Load(ref ret.Return, reader);
             return ret;
         }
@@ -460,10 +460,10 @@ namespace Database.Liaisons.DX11
             byte[] ret = new byte[in_pObject.EncodeSize];
             MemoryStream stream = new MemoryStream(ret);
             BinaryWriter writer = new BinaryWriter(stream);
-            ulong temp0 = in_pObject.ParentId;
-            writer.Write(temp0);
-            ulong temp1 = in_pObject.ObjectId;
-            writer.Write(temp1);
+            ulong parentId = in_pObject.ParentId;
+            writer.Write(parentId);
+            ulong objectId = in_pObject.ObjectId;
+            writer.Write(objectId);
             writer.Write(in_pObject.Return);
             return ret;
         }
@@ -476,15 +476,15 @@ namespace Database.Liaisons.DX11
             MemoryStream stream = new MemoryStream(in_Data);
             BinaryReader reader = new BinaryReader(stream);
             DX11PayloadLoader.ID3D11VERTEXSHADER_GETDEVICE ret = new DX11PayloadLoader.ID3D11VERTEXSHADER_GETDEVICE();
-            ulong temp0 = 0;
-            DX11PayloadLoader.Load(ref temp0, reader);
-            ret.ParentId = (uint)temp0;
-            ulong temp1 = 0;
-            DX11PayloadLoader.Load(ref temp1, reader);
-            ret.ObjectId = (uint)temp1;
-            ulong temp2 = 0;
-            DX11PayloadLoader.Load(ref temp2, reader);
-            ret.ppDevice = (uint)temp2;
+            ulong parentId = 0;
+            DX11PayloadLoader.Load(ref parentId, reader);
+            ret.ParentId = (uint)parentId;
+            ulong objectId = 0;
+            DX11PayloadLoader.Load(ref objectId, reader);
+            ret.ObjectId = (uint)objectId;
+            ulong deviceValue = 0;
+            DX11PayloadLoader.Load(ref deviceValue, reader);
+            ret.ppDevice = (uint)deviceValue;
             return ret;
         }
 
@@ -496,12 +496,12 @@ namespace Database.Liaisons.DX11
             byte[] ret = new byte[in_pObject.EncodeSize];
             MemoryStream stream = new MemoryStream(ret);
             BinaryWriter writer = new BinaryWriter(stream);
-            ulong temp0 = in_pObject.ParentId;
-            writer.Write(temp0);
-            ulong temp1 = in_pObject.ObjectId;
-            writer.Write(temp1);
-            ulong temp2 = in_pObject.ppDevice;
-            writer.Write(temp2);
+            ulong parentId = in_pObject.ParentId;
+            writer.Write(parentId);
+            ulong objectId = in_pObject.ObjectId;
+            writer.Write(objectId);
+            ulong deviceValue = in_pObject.ppDevice;
+            writer.Write(deviceValue);
             return ret;
         }
 
@@ -514,12 +514,12 @@ namespace Database.Liaisons.DX11
             MemoryStream stream = new MemoryStream(in_Data);
             BinaryReader reader = new BinaryReader(stream);
             DX11PayloadLoader.ID3D11VERTEXSHADER_GETPRIVATEDATA ret = new DX11PayloadLoader.ID3D11VERTEXSHADER_GETPRIVATEDATA();
-            ulong temp0 = 0;
-            DX11PayloadLoader.Load(ref temp0, reader);
-            ret.ParentId = (uint)temp0;
-            ulong temp1 = 0;
-            DX11PayloadLoader.Load(ref temp1, reader);
-            ret.ObjectId = (uint)temp1;
+            ulong parentId = 0;
+            DX11PayloadLoader.Load(ref parentId, reader);
+            ret.ParentId = (uint)parentId;
+            ulong objectId = 0;
+            DX11PayloadLoader.Load(ref objectId, reader);
+            ret.ObjectId = (uint)objectId;
             DX11PayloadLoader.Load(ref ret.Return, reader);
             ret.guid = DX11PayloadLoader.LoadGUID(reader);
             ret.bpDataSizePtr = reader.ReadBoolean();
@@ -538,10 +538,10 @@ namespace Database.Liaisons.DX11
             byte[] ret = new byte[in_pObject.EncodeSize];
             MemoryStream stream = new MemoryStream(ret);
             BinaryWriter writer = new BinaryWriter(stream);
-            ulong temp0 = in_pObject.ParentId;
-            writer.Write(temp0);
-            ulong temp1 = in_pObject.ObjectId;
-            writer.Write(temp1);
+            ulong parentId = in_pObject.ParentId;
+            writer.Write(parentId);
+            ulong objectId = in_pObject.ObjectId;
+            writer.Write(objectId);
             writer.Write(in_pObject.Return);
             DX11PayloadLoader.EncodeGUID(writer, in_pObject.guid);
             writer.Write(in_pObject.bpDataSizePtr);
@@ -559,17 +559,17 @@ namespace Database.Liaisons.DX11
             MemoryStream stream = new MemoryStream(in_Data);
             BinaryReader reader = new BinaryReader(stream);
             DX11PayloadLoader.ID3D11VERTEXSHADER_QUERYINTERFACE ret = new DX11PayloadLoader.ID3D11VERTEXSHADER_QUERYINTERFACE();
-            ulong temp0 = 0;
-            DX11PayloadLoader.Load(ref temp0, reader);
-            ret.ParentId = (uint)temp0;
-            ulong temp1 = 0;
-            DX11PayloadLoader.Load(ref temp1, reader);
-            ret.ObjectId = (uint)temp1;
+            ulong parentId = 0;
+            DX11PayloadLoader.Load(ref parentId, reader);
+            ret.ParentId = (uint)parentId;
+            ulong objectId = 0;
+            DX11PayloadLoader.Load(ref objectId, reader);
+            ret.ObjectId = (uint)objectId;
             DX11PayloadLoader.Load(ref ret.Return, reader);
             ret.riid = DX11PayloadLoader.LoadGUID(reader);
-            ulong temp2 = 0;
-            DX11PayloadLoader.Load(ref temp2, reader);
-            ret.ppvObject = (uint)temp2;
+            ulong ppvObjectValue = 0;
+            DX11PayloadLoader.Load(ref ppvObjectValue, reader);
+            ret.ppvObject = (uint)ppvObjectValue;
             return ret;
         }
 
@@ -581,14 +581,14 @@ namespace Database.Liaisons.DX11
             byte[] ret = new byte[in_pObject.EncodeSize];
             MemoryStream stream = new MemoryStream(ret);
             BinaryWriter writer = new BinaryWriter(stream);
-            ulong temp0 = in_pObject.ParentId;
-            writer.Write(temp0);
-            ulong temp1 = in_pObject.ObjectId;
-            writer.Write(temp1);
+            ulong parentId = in_pObject.ParentId;
+            writer.Write(parentId);
+            ulong objectId = in_pObject.ObjectId;
+            writer.Write(objectId);
             writer.Write(in_pObject.Return);
             DX11PayloadLoader.EncodeGUID(writer, in_pObject.riid);
-            ulong temp2 = in_pObject.ppvObject;
-            writer.Write(temp2);
+            ulong ppvObjectValue = in_pObject.ppvObject;
+            writer.Write(ppvObjectValue);
             return ret;
         }
 
@@ -600,12 +600,12 @@ namespace Database.Liaisons.DX11
             MemoryStream stream = new MemoryStream(in_Data);
             BinaryReader reader = new BinaryReader(stream);
             DX11PayloadLoader.ID3D11VERTEXSHADER_RELEASE ret = new DX11PayloadLoader.ID3D11VERTEXSHADER_RELEASE();
-            ulong temp0 = 0;
-            DX11PayloadLoader.Load(ref temp0, reader);
-            ret.ParentId = (uint)temp0;
-            ulong temp1 = 0;
-            DX11PayloadLoader.Load(ref temp1, reader);
-            ret.ObjectId = (uint)temp1;
+            ulong parentId = 0;
+            DX11PayloadLoader.Load(ref parentId, reader);
+            ret.ParentId = (uint)parentId;
+            ulong objectId = 0;
+            DX11PayloadLoader.Load(ref objectId, reader);
+            ret.ObjectId = (uint)objectId;
             DX11PayloadLoader.Load(ref ret.Return, reader);
             return ret;
         }
@@ -618,10 +618,10 @@ namespace Database.Liaisons.DX11
             byte[] ret = new byte[in_pObject.EncodeSize];
             MemoryStream stream = new MemoryStream(ret);
             BinaryWriter writer = new BinaryWriter(stream);
-            ulong temp0 = in_pObject.ParentId;
-            writer.Write(temp0);
-            ulong temp1 = in_pObject.ObjectId;
-            writer.Write(temp1);
+            ulong parentId = in_pObject.ParentId;
+            writer.Write(parentId);
+            ulong objectId = in_pObject.ObjectId;
+            writer.Write(objectId);
             writer.Write(in_pObject.Return);
             return ret;
         }
@@ -634,12 +634,12 @@ namespace Database.Liaisons.DX11
             MemoryStream stream = new MemoryStream(in_Data);
             BinaryReader reader = new BinaryReader(stream);
             DX11PayloadLoader.ID3D11VERTEXSHADER_SETPRIVATEDATA ret = new DX11PayloadLoader.ID3D11VERTEXSHADER_SETPRIVATEDATA();
-            ulong temp0 = 0;
-            DX11PayloadLoader.Load(ref temp0, reader);
-            ret.ParentId = (uint)temp0;
-            ulong temp1 = 0;
-            DX11PayloadLoader.Load(ref temp1, reader);
-            ret.ObjectId = (uint)temp1;
+            ulong parentId = 0;
+            DX11PayloadLoader.Load(ref parentId, reader);
+            ret.ParentId = (uint)parentId;
+            ulong objectId = 0;
+            DX11PayloadLoader.Load(ref objectId, reader);
+            ret.ObjectId = (uint)objectId;
             DX11PayloadLoader.Load(ref ret.Return, reader);
             ret.guid = DX11PayloadLoader.LoadGUID(reader);
             DX11PayloadLoader.Load(ref ret.DataSize, reader);
@@ -655,10 +655,10 @@ namespace Database.Liaisons.DX11
             byte[] ret = new byte[in_pObject.EncodeSize];
             MemoryStream stream = new MemoryStream(ret);
             BinaryWriter writer = new BinaryWriter(stream);
-            ulong temp0 = in_pObject.ParentId;
-            writer.Write(temp0);
-            ulong temp1 = in_pObject.ObjectId;
-            writer.Write(temp1);
+            ulong parentId = in_pObject.ParentId;
+            writer.Write(parentId);
+            ulong objectId = in_pObject.ObjectId;
+            writer.Write(objectId);
             writer.Write(in_pObject.Return);
             DX11PayloadLoader.EncodeGUID(writer, in_pObject.guid);
             writer.Write(in_pObject.DataSize);
@@ -675,12 +675,12 @@ namespace Database.Liaisons.DX11
             MemoryStream stream = new MemoryStream(in_Data);
             BinaryReader reader = new BinaryReader(stream);
             DX11PayloadLoader.ID3D11VERTEXSHADER_SETPRIVATEDATAINTERFACE ret = new DX11PayloadLoader.ID3D11VERTEXSHADER_SETPRIVATEDATAINTERFACE();
-            ulong temp0 = 0;
-            DX11PayloadLoader.Load(ref temp0, reader);
-            ret.ParentId = (uint)temp0;
-            ulong temp1 = 0;
-            DX11PayloadLoader.Load(ref temp1, reader);
-            ret.ObjectId = (uint)temp1;
+            ulong parentId = 0;
+            DX11PayloadLoader.Load(ref parentId, reader);
+            ret.ParentId = (uint)parentId;
+            ulong objectId = 0;
+            DX11PayloadLoader.Load(ref objectId, reader);
+            ret.ObjectId = (uint)objectId;
             DX11PayloadLoader.Load(ref ret.Return, reader);
             ret.guid = DX11PayloadLoader.LoadGUID(reader);
             DX11PayloadLoader.Load(ref ret.pData, reader);
@@ -695,10 +695,10 @@ namespace Database.Liaisons.DX11
             byte[] ret = new byte[in_pObject.EncodeSize];
             MemoryStream stream = new MemoryStream(ret);
             BinaryWriter writer = new BinaryWriter(stream);
-            ulong temp0 = in_pObject.ParentId;
-            writer.Write(temp0);
-            ulong temp1 = in_pObject.ObjectId;
-            writer.Write(temp1);
+            ulong parentId = in_pObject.ParentId;
+            writer.Write(parentId);
+            ulong objectId = in_pObject.ObjectId;
+            writer.Write(objectId);
             writer.Write(in_pObject.Return);
             DX11PayloadLoader.EncodeGUID(writer, in_pObject.guid);
             writer.Write(in_pObject.pData);
@@ -713,12 +713,12 @@ namespace Database.Liaisons.DX11
             MemoryStream stream = new MemoryStream(in_Data);
             BinaryReader reader = new BinaryReader(stream);
             DX11PayloadLoader.ID3D11VIEW_ADDREF ret = new DX11PayloadLoader.ID3D11VIEW_ADDREF();
-            ulong temp0 = 0;
-            DX11PayloadLoader.Load(ref temp0, reader);
-            ret.ParentId = (uint)temp0;
-            ulong temp1 = 0;
-            DX11PayloadLoader.Load(ref temp1, reader);
-            ret.ObjectId = (uint)temp1;
+            ulong parentId = 0;
+            DX11PayloadLoader.Load(ref parentId, reader);
+            ret.ParentId = (uint)parentId;
+            ulong objectId = 0;
+            DX11PayloadLoader.Load(ref objectId, reader);
+            ret.ObjectId = (uint)objectId;
             DX11PayloadLoader.Load(ref ret.Return, reader);
             return ret;
         }
@@ -731,10 +731,10 @@ namespace Database.Liaisons.DX11
             byte[] ret = new byte[in_pObject.EncodeSize];
             MemoryStream stream = new MemoryStream(ret);
             BinaryWriter writer = new BinaryWriter(stream);
-            ulong temp0 = in_pObject.ParentId;
-            writer.Write(temp0);
-            ulong temp1 = in_pObject.ObjectId;
-            writer.Write(temp1);
+            ulong parentId = in_pObject.ParentId;
+            writer.Write(parentId);
+            ulong objectId = in_pObject.ObjectId;
+            writer.Write(objectId);
             writer.Write(in_pObject.Return);
             return ret;
         }
@@ -747,15 +747,15 @@ namespace Database.Liaisons.DX11
             MemoryStream stream = new MemoryStream(in_Data);
             BinaryReader reader = new BinaryReader(stream);
             DX11PayloadLoader.ID3D11VIEW_GETDEVICE ret = new DX11PayloadLoader.ID3D11VIEW_GETDEVICE();
-            ulong temp0 = 0;
-            DX11PayloadLoader.Load(ref temp0, reader);
-            ret.ParentId = (uint)temp0;
-            ulong temp1 = 0;
-            DX11PayloadLoader.Load(ref temp1, reader);
-            ret.ObjectId = (uint)temp1;
-            ulong temp2 = 0;
-            DX11PayloadLoader.Load(ref temp2, reader);
-            ret.ppDevice = (uint)temp2;
+            ulong parentId = 0;
+            DX11PayloadLoader.Load(ref parentId, reader);
+            ret.ParentId = (uint)parentId;
+            ulong objectId = 0;
+            DX11PayloadLoader.Load(ref objectId, reader);
+            ret.ObjectId = (uint)objectId;
+            ulong deviceValue = 0;
+            DX11PayloadLoader.Load(ref deviceValue, reader);
+            ret.ppDevice = (uint)deviceValue;
             return ret;
         }
 
@@ -767,12 +767,12 @@ namespace Database.Liaisons.DX11
             byte[] ret = new byte[in_pObject.EncodeSize];
             MemoryStream stream = new MemoryStream(ret);
             BinaryWriter writer = new BinaryWriter(stream);
-            ulong temp0 = in_pObject.ParentId;
-            writer.Write(temp0);
-            ulong temp1 = in_pObject.ObjectId;
-            writer.Write(temp1);
-            ulong temp2 = in_pObject.ppDevice;
-            writer.Write(temp2);
+            ulong parentId = in_pObject.ParentId;
+            writer.Write(parentId);
+            ulong objectId = in_pObject.ObjectId;
+            writer.Write(objectId);
+            ulong deviceValue = in_pObject.ppDevice;
+            writer.Write(deviceValue);
             return ret;
         }
 
