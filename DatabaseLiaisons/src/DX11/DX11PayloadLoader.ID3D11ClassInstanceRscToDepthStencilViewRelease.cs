@@ -15,15 +15,15 @@ namespace Database.Liaisons.DX11
             BinaryReader PayloadReader = new BinaryReader(reader);
             ID3D11ClassInstanceRsc pObject = new ID3D11ClassInstanceRsc();
             Load(ref pObject.Pointer, PayloadReader);
-            ulong temp0 = 0;
-            Load(ref temp0, PayloadReader);
+            ulong parentId = 0;
+            Load(ref parentId, PayloadReader);
             // IDs are stored as 8-byte values but kept as uint, so any upper 32 bits in the stored
             // value are dropped here.
-            pObject.ParentID = (uint)temp0;
+            pObject.ParentID = (uint)parentId;
             pObject.ClassInstanceDesc = LoadD3D11_CLASS_INSTANCE_DESC(PayloadReader);
-            ulong temp1 = 0;
-            Load(ref temp1, PayloadReader);
-            pObject.DataID = (uint)temp1;
+            ulong dataId = 0;
+            Load(ref dataId, PayloadReader);
+            pObject.DataID = (uint)dataId;
         	return pObject;
         }
 
@@ -42,13 +42,13 @@ namespace Database.Liaisons.DX11
            writer.Write(in_pObject.Pointer);
            // Widening the uint to ulong gives each ID a fixed 8 bytes, matching the ulong read on
            // load.
-           ulong temp0 = (ulong)in_pObject.ParentID;
-           writer.Write(temp0);
+           ulong parentId = (ulong)in_pObject.ParentID;
+           writer.Write(parentId);
            // The description sits between ParentID and DataID, so its encoded size shifts the
            // DataID offset.
            EncodeD3D11_CLASS_INSTANCE_DESC(writer, in_pObject.ClassInstanceDesc);
-           ulong temp1 = (ulong)in_pObject.DataID;
-           writer.Write(temp1);
+           ulong dataId = (ulong)in_pObject.DataID;
+           writer.Write(dataId);
            return msg;
         }
         
@@ -59,9 +59,9 @@ namespace Database.Liaisons.DX11
             BinaryReader PayloadReader = new BinaryReader(reader);
             ID3D11ClassLinkageRsc pObject = new ID3D11ClassLinkageRsc();
             Load(ref pObject.Pointer, PayloadReader);
-            ulong temp0 = 0;
-            Load(ref temp0, PayloadReader);
-            pObject.ParentID = (uint)temp0;
+            ulong parentId = 0;
+            Load(ref parentId, PayloadReader);
+            pObject.ParentID = (uint)parentId;
         	return pObject;
         }
 
@@ -73,8 +73,8 @@ namespace Database.Liaisons.DX11
            MemoryStream stream = new MemoryStream(msg, 0, msg.Length);
            BinaryWriter writer = new BinaryWriter(stream);
            writer.Write(in_pObject.Pointer);
-           ulong temp0 = (ulong)in_pObject.ParentID;
-           writer.Write(temp0);
+           ulong parentId = (ulong)in_pObject.ParentID;
+           writer.Write(parentId);
            return msg;
         }
 
@@ -85,9 +85,9 @@ namespace Database.Liaisons.DX11
             BinaryReader PayloadReader = new BinaryReader(reader);
             ID3D11CommandListRsc pObject = new ID3D11CommandListRsc();
             Load(ref pObject.Pointer, PayloadReader);
-            ulong temp0 = 0;
-            Load(ref temp0, PayloadReader);
-            pObject.ParentID = (uint)temp0;
+            ulong parentId = 0;
+            Load(ref parentId, PayloadReader);
+            pObject.ParentID = (uint)parentId;
         	return pObject;
         }
 
@@ -99,8 +99,8 @@ namespace Database.Liaisons.DX11
            MemoryStream stream = new MemoryStream(msg, 0, msg.Length);
            BinaryWriter writer = new BinaryWriter(stream);
            writer.Write(in_pObject.Pointer);
-           ulong temp0 = (ulong)in_pObject.ParentID;
-           writer.Write(temp0);
+           ulong parentId = (ulong)in_pObject.ParentID;
+           writer.Write(parentId);
            return msg;
         }
 
@@ -111,25 +111,25 @@ namespace Database.Liaisons.DX11
             BinaryReader PayloadReader = new BinaryReader(reader);
             ID3D11ComputeShaderRsc pObject = new ID3D11ComputeShaderRsc();
             Load(ref pObject.Pointer, PayloadReader);
-            ulong temp0 = 0;
-            Load(ref temp0, PayloadReader);
-            pObject.ParentID = (uint)temp0;
+            ulong parentId = 0;
+            Load(ref parentId, PayloadReader);
+            pObject.ParentID = (uint)parentId;
             // FXCompilationFlags and FXModel are read with their own field types, not as ulong
             // IDs. Their widths must match what the encoder writes.
             Load(ref pObject.FXCompilationFlags, PayloadReader);
             Load(ref pObject.FXModel, PayloadReader);
-            ulong temp1 = 0;
-            Load(ref temp1, PayloadReader);
-            pObject.EffectID = (uint)temp1;
-            ulong temp2 = 0;
-            Load(ref temp2, PayloadReader);
-            pObject.ClassLinkageID = (uint)temp2;
-            ulong temp3 = 0;
-            Load(ref temp3, PayloadReader);
-            pObject.StreamOutDataID = (uint)temp3;
-            ulong temp4 = 0;
-            Load(ref temp4, PayloadReader);
-            pObject.DataID = (uint)temp4;
+            ulong effectId = 0;
+            Load(ref effectId, PayloadReader);
+            pObject.EffectID = (uint)effectId;
+            ulong classLinkageId = 0;
+            Load(ref classLinkageId, PayloadReader);
+            pObject.ClassLinkageID = (uint)classLinkageId;
+            ulong streamOutDataId = 0;
+            Load(ref streamOutDataId, PayloadReader);
+            pObject.StreamOutDataID = (uint)streamOutDataId;
+            ulong dataId = 0;
+            Load(ref dataId, PayloadReader);
+            pObject.DataID = (uint)dataId;
         	return pObject;
         }
 
@@ -141,20 +141,20 @@ namespace Database.Liaisons.DX11
            MemoryStream stream = new MemoryStream(msg, 0, msg.Length);
            BinaryWriter writer = new BinaryWriter(stream);
            writer.Write(in_pObject.Pointer);
-           ulong temp0 = (ulong)in_pObject.ParentID;
-           writer.Write(temp0);
+           ulong parentId = (ulong)in_pObject.ParentID;
+           writer.Write(parentId);
            // These two fields are written at their native width, unlike the IDs around them, which
            // are widened to ulong.
            writer.Write(in_pObject.FXCompilationFlags);
            writer.Write(in_pObject.FXModel);
-           ulong temp1 = (ulong)in_pObject.EffectID;
-           writer.Write(temp1);
-           ulong temp2 = (ulong)in_pObject.ClassLinkageID;
-           writer.Write(temp2);
-           ulong temp3 = (ulong)in_pObject.StreamOutDataID;
-           writer.Write(temp3);
-           ulong temp4 = (ulong)in_pObject.DataID;
-           writer.Write(temp4);
+           ulong effectId = (ulong)in_pObject.EffectID;
+           writer.Write(effectId);
+           ulong classLinkageId = (ulong)in_pObject.ClassLinkageID;
+           writer.Write(classLinkageId);
+           ulong streamOutDataId = (ulong)in_pObject.StreamOutDataID;
+           writer.Write(streamOutDataId);
+           ulong dataId = (ulong)in_pObject.DataID;
+           writer.Write(dataId);
            return msg;
         }
 
@@ -166,12 +166,12 @@ namespace Database.Liaisons.DX11
             ID3D11DEPTHSTENCILSTATE_ADDREF pObject = new ID3D11DEPTHSTENCILSTATE_ADDREF();
             // State and view call records start with ParentId then ObjectId, 8 bytes each, for a
             // 16-byte header. Resource records instead start with Pointer.
-            ulong temp0 = 0;
-            Load(ref temp0, PayloadReader);
-            pObject.ParentId = (uint)temp0;
-            ulong temp1 = 0;
-            Load(ref temp1, PayloadReader);
-            pObject.ObjectId = (uint)temp1;
+            ulong parentId = 0;
+            Load(ref parentId, PayloadReader);
+            pObject.ParentId = (uint)parentId;
+            ulong objectId = 0;
+            Load(ref objectId, PayloadReader);
+            pObject.ObjectId = (uint)objectId;
             Load(ref pObject.Return, PayloadReader);
         	return pObject;
         }
@@ -185,10 +185,10 @@ namespace Database.Liaisons.DX11
            BinaryWriter writer = new BinaryWriter(stream);
            // Header layout: ParentId then ObjectId, each 8 bytes, 16 bytes in all, before any
            // call-specific field.
-           ulong temp0 = (ulong)in_pObject.ParentId;
-           writer.Write(temp0);
-           ulong temp1 = (ulong)in_pObject.ObjectId;
-           writer.Write(temp1);
+           ulong parentId = (ulong)in_pObject.ParentId;
+           writer.Write(parentId);
+           ulong objectId = (ulong)in_pObject.ObjectId;
+           writer.Write(objectId);
            writer.Write(in_pObject.Return);
            return msg;
         }
@@ -199,12 +199,12 @@ namespace Database.Liaisons.DX11
             MemoryStream reader = new MemoryStream(in_Data, 0, in_Data.Length);
             BinaryReader PayloadReader = new BinaryReader(reader);
             ID3D11DEPTHSTENCILSTATE_GETDESC pObject = new ID3D11DEPTHSTENCILSTATE_GETDESC();
-            ulong temp0 = 0;
-            Load(ref temp0, PayloadReader);
-            pObject.ParentId = (uint)temp0;
-            ulong temp1 = 0;
-            Load(ref temp1, PayloadReader);
-            pObject.ObjectId = (uint)temp1;
+            ulong parentId = 0;
+            Load(ref parentId, PayloadReader);
+            pObject.ParentId = (uint)parentId;
+            ulong objectId = 0;
+            Load(ref objectId, PayloadReader);
+            pObject.ObjectId = (uint)objectId;
             // A one-byte flag records whether a description is present. When it is false, no
             // description bytes follow and pDesc keeps its default.
             pObject.bpDescPtr = PayloadReader.ReadBoolean();
@@ -220,10 +220,10 @@ namespace Database.Liaisons.DX11
            byte[] msg = new byte[in_pObject.EncodeSize];
            MemoryStream stream = new MemoryStream(msg, 0, msg.Length);
            BinaryWriter writer = new BinaryWriter(stream);
-           ulong temp0 = (ulong)in_pObject.ParentId;
-           writer.Write(temp0);
-           ulong temp1 = (ulong)in_pObject.ObjectId;
-           writer.Write(temp1);
+           ulong parentId = (ulong)in_pObject.ParentId;
+           writer.Write(parentId);
+           ulong objectId = (ulong)in_pObject.ObjectId;
+           writer.Write(objectId);
            // The flag must be written before the optional description so the loader knows whether
            // to read it. When it is false, EncodeSize must not count the description.
            writer.Write(in_pObject.bpDescPtr);
@@ -238,17 +238,17 @@ namespace Database.Liaisons.DX11
             MemoryStream reader = new MemoryStream(in_Data, 0, in_Data.Length);
             BinaryReader PayloadReader = new BinaryReader(reader);
             ID3D11DEPTHSTENCILSTATE_GETDEVICE pObject = new ID3D11DEPTHSTENCILSTATE_GETDEVICE();
-            ulong temp0 = 0;
-            Load(ref temp0, PayloadReader);
-            pObject.ParentId = (uint)temp0;
-            ulong temp1 = 0;
-            Load(ref temp1, PayloadReader);
-            pObject.ObjectId = (uint)temp1;
-            ulong temp2 = 0;
-            Load(ref temp2, PayloadReader);
+            ulong parentId = 0;
+            Load(ref parentId, PayloadReader);
+            pObject.ParentId = (uint)parentId;
+            ulong objectId = 0;
+            Load(ref objectId, PayloadReader);
+            pObject.ObjectId = (uint)objectId;
+            ulong deviceValue = 0;
+            Load(ref deviceValue, PayloadReader);
             // ppDevice is kept as a 32-bit value, so only the low half of the stored 8 bytes
             // survives the load.
-            pObject.ppDevice = (uint)temp2;
+            pObject.ppDevice = (uint)deviceValue;
         	return pObject;
         }
 
@@ -259,12 +259,12 @@ namespace Database.Liaisons.DX11
            byte[] msg = new byte[in_pObject.EncodeSize];
            MemoryStream stream = new MemoryStream(msg, 0, msg.Length);
            BinaryWriter writer = new BinaryWriter(stream);
-           ulong temp0 = (ulong)in_pObject.ParentId;
-           writer.Write(temp0);
-           ulong temp1 = (ulong)in_pObject.ObjectId;
-           writer.Write(temp1);
-           ulong temp2 = (ulong)in_pObject.ppDevice;
-           writer.Write(temp2);
+           ulong parentId = (ulong)in_pObject.ParentId;
+           writer.Write(parentId);
+           ulong objectId = (ulong)in_pObject.ObjectId;
+           writer.Write(objectId);
+           ulong deviceValue = (ulong)in_pObject.ppDevice;
+           writer.Write(deviceValue);
            return msg;
         }
 
@@ -274,12 +274,12 @@ namespace Database.Liaisons.DX11
             MemoryStream reader = new MemoryStream(in_Data, 0, in_Data.Length);
             BinaryReader PayloadReader = new BinaryReader(reader);
             ID3D11DEPTHSTENCILSTATE_GETPRIVATEDATA pObject = new ID3D11DEPTHSTENCILSTATE_GETPRIVATEDATA();
-            ulong temp0 = 0;
-            Load(ref temp0, PayloadReader);
-            pObject.ParentId = (uint)temp0;
-            ulong temp1 = 0;
-            Load(ref temp1, PayloadReader);
-            pObject.ObjectId = (uint)temp1;
+            ulong parentId = 0;
+            Load(ref parentId, PayloadReader);
+            pObject.ParentId = (uint)parentId;
+            ulong objectId = 0;
+            Load(ref objectId, PayloadReader);
+            pObject.ObjectId = (uint)objectId;
             Load(ref pObject.Return, PayloadReader);
             pObject.guid = LoadGUID(PayloadReader);
             // pDataSize is present only when this flag is set. pData is read in both cases, so its
@@ -299,10 +299,10 @@ namespace Database.Liaisons.DX11
            byte[] msg = new byte[in_pObject.EncodeSize];
            MemoryStream stream = new MemoryStream(msg, 0, msg.Length);
            BinaryWriter writer = new BinaryWriter(stream);
-           ulong temp0 = (ulong)in_pObject.ParentId;
-           writer.Write(temp0);
-           ulong temp1 = (ulong)in_pObject.ObjectId;
-           writer.Write(temp1);
+           ulong parentId = (ulong)in_pObject.ParentId;
+           writer.Write(parentId);
+           ulong objectId = (ulong)in_pObject.ObjectId;
+           writer.Write(objectId);
            writer.Write(in_pObject.Return);
            EncodeGUID(writer, in_pObject.guid);
            writer.Write(in_pObject.bpDataSizePtr);
@@ -322,20 +322,20 @@ namespace Database.Liaisons.DX11
             MemoryStream reader = new MemoryStream(in_Data, 0, in_Data.Length);
             BinaryReader PayloadReader = new BinaryReader(reader);
             ID3D11DEPTHSTENCILSTATE_QUERYINTERFACE pObject = new ID3D11DEPTHSTENCILSTATE_QUERYINTERFACE();
-            ulong temp0 = 0;
-            Load(ref temp0, PayloadReader);
-            pObject.ParentId = (uint)temp0;
-            ulong temp1 = 0;
-            Load(ref temp1, PayloadReader);
-            pObject.ObjectId = (uint)temp1;
+            ulong parentId = 0;
+            Load(ref parentId, PayloadReader);
+            pObject.ParentId = (uint)parentId;
+            ulong objectId = 0;
+            Load(ref objectId, PayloadReader);
+            pObject.ObjectId = (uint)objectId;
             // Return comes before riid here. The same order is used by the encoder.
             Load(ref pObject.Return, PayloadReader);
             pObject.riid = LoadGUID(PayloadReader);
-            ulong temp2 = 0;
-            Load(ref temp2, PayloadReader);
+            ulong ppvObjectValue = 0;
+            Load(ref ppvObjectValue, PayloadReader);
             // The output pointer slot is stored as an 8-byte value and narrowed to uint, so upper
             // bits are lost.
-            pObject.ppvObject = (uint)temp2;
+            pObject.ppvObject = (uint)ppvObjectValue;
         	return pObject;
         }
 
@@ -346,14 +346,14 @@ namespace Database.Liaisons.DX11
            byte[] msg = new byte[in_pObject.EncodeSize];
            MemoryStream stream = new MemoryStream(msg, 0, msg.Length);
            BinaryWriter writer = new BinaryWriter(stream);
-           ulong temp0 = (ulong)in_pObject.ParentId;
-           writer.Write(temp0);
-           ulong temp1 = (ulong)in_pObject.ObjectId;
-           writer.Write(temp1);
+           ulong parentId = (ulong)in_pObject.ParentId;
+           writer.Write(parentId);
+           ulong objectId = (ulong)in_pObject.ObjectId;
+           writer.Write(objectId);
            writer.Write(in_pObject.Return);
            EncodeGUID(writer, in_pObject.riid);
-           ulong temp2 = (ulong)in_pObject.ppvObject;
-           writer.Write(temp2);
+           ulong ppvObjectValue = (ulong)in_pObject.ppvObject;
+           writer.Write(ppvObjectValue);
            return msg;
         }
 
@@ -363,12 +363,12 @@ namespace Database.Liaisons.DX11
             MemoryStream reader = new MemoryStream(in_Data, 0, in_Data.Length);
             BinaryReader PayloadReader = new BinaryReader(reader);
             ID3D11DEPTHSTENCILSTATE_RELEASE pObject = new ID3D11DEPTHSTENCILSTATE_RELEASE();
-            ulong temp0 = 0;
-            Load(ref temp0, PayloadReader);
-            pObject.ParentId = (uint)temp0;
-            ulong temp1 = 0;
-            Load(ref temp1, PayloadReader);
-            pObject.ObjectId = (uint)temp1;
+            ulong parentId = 0;
+            Load(ref parentId, PayloadReader);
+            pObject.ParentId = (uint)parentId;
+            ulong objectId = 0;
+            Load(ref objectId, PayloadReader);
+            pObject.ObjectId = (uint)objectId;
             Load(ref pObject.Return, PayloadReader);
         	return pObject;
         }
@@ -380,10 +380,10 @@ namespace Database.Liaisons.DX11
            byte[] msg = new byte[in_pObject.EncodeSize];
            MemoryStream stream = new MemoryStream(msg, 0, msg.Length);
            BinaryWriter writer = new BinaryWriter(stream);
-           ulong temp0 = (ulong)in_pObject.ParentId;
-           writer.Write(temp0);
-           ulong temp1 = (ulong)in_pObject.ObjectId;
-           writer.Write(temp1);
+           ulong parentId = (ulong)in_pObject.ParentId;
+           writer.Write(parentId);
+           ulong objectId = (ulong)in_pObject.ObjectId;
+           writer.Write(objectId);
            writer.Write(in_pObject.Return);
            return msg;
         }
@@ -394,12 +394,12 @@ namespace Database.Liaisons.DX11
             MemoryStream reader = new MemoryStream(in_Data, 0, in_Data.Length);
             BinaryReader PayloadReader = new BinaryReader(reader);
             ID3D11DEPTHSTENCILSTATE_SETPRIVATEDATA pObject = new ID3D11DEPTHSTENCILSTATE_SETPRIVATEDATA();
-            ulong temp0 = 0;
-            Load(ref temp0, PayloadReader);
-            pObject.ParentId = (uint)temp0;
-            ulong temp1 = 0;
-            Load(ref temp1, PayloadReader);
-            pObject.ObjectId = (uint)temp1;
+            ulong parentId = 0;
+            Load(ref parentId, PayloadReader);
+            pObject.ParentId = (uint)parentId;
+            ulong objectId = 0;
+            Load(ref objectId, PayloadReader);
+            pObject.ObjectId = (uint)objectId;
             Load(ref pObject.Return, PayloadReader);
             pObject.guid = LoadGUID(PayloadReader);
             // Unlike GETPRIVATEDATA, DataSize here is always present, with no presence flag in
@@ -416,10 +416,10 @@ namespace Database.Liaisons.DX11
            byte[] msg = new byte[in_pObject.EncodeSize];
            MemoryStream stream = new MemoryStream(msg, 0, msg.Length);
            BinaryWriter writer = new BinaryWriter(stream);
-           ulong temp0 = (ulong)in_pObject.ParentId;
-           writer.Write(temp0);
-           ulong temp1 = (ulong)in_pObject.ObjectId;
-           writer.Write(temp1);
+           ulong parentId = (ulong)in_pObject.ParentId;
+           writer.Write(parentId);
+           ulong objectId = (ulong)in_pObject.ObjectId;
+           writer.Write(objectId);
            writer.Write(in_pObject.Return);
            EncodeGUID(writer, in_pObject.guid);
            writer.Write(in_pObject.DataSize);
@@ -433,12 +433,12 @@ namespace Database.Liaisons.DX11
             MemoryStream reader = new MemoryStream(in_Data, 0, in_Data.Length);
             BinaryReader PayloadReader = new BinaryReader(reader);
             ID3D11DEPTHSTENCILSTATE_SETPRIVATEDATAINTERFACE pObject = new ID3D11DEPTHSTENCILSTATE_SETPRIVATEDATAINTERFACE();
-            ulong temp0 = 0;
-            Load(ref temp0, PayloadReader);
-            pObject.ParentId = (uint)temp0;
-            ulong temp1 = 0;
-            Load(ref temp1, PayloadReader);
-            pObject.ObjectId = (uint)temp1;
+            ulong parentId = 0;
+            Load(ref parentId, PayloadReader);
+            pObject.ParentId = (uint)parentId;
+            ulong objectId = 0;
+            Load(ref objectId, PayloadReader);
+            pObject.ObjectId = (uint)objectId;
             Load(ref pObject.Return, PayloadReader);
             pObject.guid = LoadGUID(PayloadReader);
             // This record has no size field. pData follows the GUID directly.
@@ -453,10 +453,10 @@ namespace Database.Liaisons.DX11
            byte[] msg = new byte[in_pObject.EncodeSize];
            MemoryStream stream = new MemoryStream(msg, 0, msg.Length);
            BinaryWriter writer = new BinaryWriter(stream);
-           ulong temp0 = (ulong)in_pObject.ParentId;
-           writer.Write(temp0);
-           ulong temp1 = (ulong)in_pObject.ObjectId;
-           writer.Write(temp1);
+           ulong parentId = (ulong)in_pObject.ParentId;
+           writer.Write(parentId);
+           ulong objectId = (ulong)in_pObject.ObjectId;
+           writer.Write(objectId);
            writer.Write(in_pObject.Return);
            EncodeGUID(writer, in_pObject.guid);
            writer.Write(in_pObject.pData);
@@ -469,12 +469,12 @@ namespace Database.Liaisons.DX11
             MemoryStream reader = new MemoryStream(in_Data, 0, in_Data.Length);
             BinaryReader PayloadReader = new BinaryReader(reader);
             ID3D11DEPTHSTENCILVIEW_ADDREF pObject = new ID3D11DEPTHSTENCILVIEW_ADDREF();
-            ulong temp0 = 0;
-            Load(ref temp0, PayloadReader);
-            pObject.ParentId = (uint)temp0;
-            ulong temp1 = 0;
-            Load(ref temp1, PayloadReader);
-            pObject.ObjectId = (uint)temp1;
+            ulong parentId = 0;
+            Load(ref parentId, PayloadReader);
+            pObject.ParentId = (uint)parentId;
+            ulong objectId = 0;
+            Load(ref objectId, PayloadReader);
+            pObject.ObjectId = (uint)objectId;
             Load(ref pObject.Return, PayloadReader);
         	return pObject;
         }
@@ -486,10 +486,10 @@ namespace Database.Liaisons.DX11
            byte[] msg = new byte[in_pObject.EncodeSize];
            MemoryStream stream = new MemoryStream(msg, 0, msg.Length);
            BinaryWriter writer = new BinaryWriter(stream);
-           ulong temp0 = (ulong)in_pObject.ParentId;
-           writer.Write(temp0);
-           ulong temp1 = (ulong)in_pObject.ObjectId;
-           writer.Write(temp1);
+           ulong parentId = (ulong)in_pObject.ParentId;
+           writer.Write(parentId);
+           ulong objectId = (ulong)in_pObject.ObjectId;
+           writer.Write(objectId);
            writer.Write(in_pObject.Return);
            return msg;
         }
@@ -500,12 +500,12 @@ namespace Database.Liaisons.DX11
             MemoryStream reader = new MemoryStream(in_Data, 0, in_Data.Length);
             BinaryReader PayloadReader = new BinaryReader(reader);
             ID3D11DEPTHSTENCILVIEW_GETDESC pObject = new ID3D11DEPTHSTENCILVIEW_GETDESC();
-            ulong temp0 = 0;
-            Load(ref temp0, PayloadReader);
-            pObject.ParentId = (uint)temp0;
-            ulong temp1 = 0;
-            Load(ref temp1, PayloadReader);
-            pObject.ObjectId = (uint)temp1;
+            ulong parentId = 0;
+            Load(ref parentId, PayloadReader);
+            pObject.ParentId = (uint)parentId;
+            ulong objectId = 0;
+            Load(ref objectId, PayloadReader);
+            pObject.ObjectId = (uint)objectId;
             // The flag is a single byte at offset 16, right after the two IDs. The 0x11 offset
             // below depends on this.
             pObject.bpDescPtr = PayloadReader.ReadBoolean();
@@ -535,10 +535,10 @@ namespace Database.Liaisons.DX11
            byte[] msg = new byte[in_pObject.EncodeSize];
            MemoryStream stream = new MemoryStream(msg, 0, msg.Length);
            BinaryWriter writer = new BinaryWriter(stream);
-           ulong temp0 = (ulong)in_pObject.ParentId;
-           writer.Write(temp0);
-           ulong temp1 = (ulong)in_pObject.ObjectId;
-           writer.Write(temp1);
+           ulong parentId = (ulong)in_pObject.ParentId;
+           writer.Write(parentId);
+           ulong objectId = (ulong)in_pObject.ObjectId;
+           writer.Write(objectId);
            writer.Write(in_pObject.bpDescPtr);
             if (in_pObject.bpDescPtr)
                 EncodeD3D11_DEPTH_STENCIL_VIEW_DESC(writer, in_pObject.pDesc, (uint)(int)in_pObject.pDesc.ViewDimension);
@@ -551,15 +551,15 @@ namespace Database.Liaisons.DX11
             MemoryStream reader = new MemoryStream(in_Data, 0, in_Data.Length);
             BinaryReader PayloadReader = new BinaryReader(reader);
             ID3D11DEPTHSTENCILVIEW_GETDEVICE pObject = new ID3D11DEPTHSTENCILVIEW_GETDEVICE();
-            ulong temp0 = 0;
-            Load(ref temp0, PayloadReader);
-            pObject.ParentId = (uint)temp0;
-            ulong temp1 = 0;
-            Load(ref temp1, PayloadReader);
-            pObject.ObjectId = (uint)temp1;
-            ulong temp2 = 0;
-            Load(ref temp2, PayloadReader);
-            pObject.ppDevice = (uint)temp2;
+            ulong parentId = 0;
+            Load(ref parentId, PayloadReader);
+            pObject.ParentId = (uint)parentId;
+            ulong objectId = 0;
+            Load(ref objectId, PayloadReader);
+            pObject.ObjectId = (uint)objectId;
+            ulong deviceValue = 0;
+            Load(ref deviceValue, PayloadReader);
+            pObject.ppDevice = (uint)deviceValue;
         	return pObject;
         }
 
@@ -570,12 +570,12 @@ namespace Database.Liaisons.DX11
            byte[] msg = new byte[in_pObject.EncodeSize];
            MemoryStream stream = new MemoryStream(msg, 0, msg.Length);
            BinaryWriter writer = new BinaryWriter(stream);
-           ulong temp0 = (ulong)in_pObject.ParentId;
-           writer.Write(temp0);
-           ulong temp1 = (ulong)in_pObject.ObjectId;
-           writer.Write(temp1);
-           ulong temp2 = (ulong)in_pObject.ppDevice;
-           writer.Write(temp2);
+           ulong parentId = (ulong)in_pObject.ParentId;
+           writer.Write(parentId);
+           ulong objectId = (ulong)in_pObject.ObjectId;
+           writer.Write(objectId);
+           ulong deviceValue = (ulong)in_pObject.ppDevice;
+           writer.Write(deviceValue);
            return msg;
         }
 
@@ -585,12 +585,12 @@ namespace Database.Liaisons.DX11
             MemoryStream reader = new MemoryStream(in_Data, 0, in_Data.Length);
             BinaryReader PayloadReader = new BinaryReader(reader);
             ID3D11DEPTHSTENCILVIEW_GETPRIVATEDATA pObject = new ID3D11DEPTHSTENCILVIEW_GETPRIVATEDATA();
-            ulong temp0 = 0;
-            Load(ref temp0, PayloadReader);
-            pObject.ParentId = (uint)temp0;
-            ulong temp1 = 0;
-            Load(ref temp1, PayloadReader);
-            pObject.ObjectId = (uint)temp1;
+            ulong parentId = 0;
+            Load(ref parentId, PayloadReader);
+            pObject.ParentId = (uint)parentId;
+            ulong objectId = 0;
+            Load(ref objectId, PayloadReader);
+            pObject.ObjectId = (uint)objectId;
             Load(ref pObject.Return, PayloadReader);
             pObject.guid = LoadGUID(PayloadReader);
             pObject.bpDataSizePtr = PayloadReader.ReadBoolean();
@@ -607,10 +607,10 @@ namespace Database.Liaisons.DX11
            byte[] msg = new byte[in_pObject.EncodeSize];
            MemoryStream stream = new MemoryStream(msg, 0, msg.Length);
            BinaryWriter writer = new BinaryWriter(stream);
-           ulong temp0 = (ulong)in_pObject.ParentId;
-           writer.Write(temp0);
-           ulong temp1 = (ulong)in_pObject.ObjectId;
-           writer.Write(temp1);
+           ulong parentId = (ulong)in_pObject.ParentId;
+           writer.Write(parentId);
+           ulong objectId = (ulong)in_pObject.ObjectId;
+           writer.Write(objectId);
            writer.Write(in_pObject.Return);
            EncodeGUID(writer, in_pObject.guid);
            writer.Write(in_pObject.bpDataSizePtr);
@@ -626,16 +626,16 @@ namespace Database.Liaisons.DX11
             MemoryStream reader = new MemoryStream(in_Data, 0, in_Data.Length);
             BinaryReader PayloadReader = new BinaryReader(reader);
             ID3D11DEPTHSTENCILVIEW_GETRESOURCE pObject = new ID3D11DEPTHSTENCILVIEW_GETRESOURCE();
-            ulong temp0 = 0;
-            Load(ref temp0, PayloadReader);
-            pObject.ParentId = (uint)temp0;
-            ulong temp1 = 0;
-            Load(ref temp1, PayloadReader);
-            pObject.ObjectId = (uint)temp1;
-            ulong temp2 = 0;
-            Load(ref temp2, PayloadReader);
+            ulong parentId = 0;
+            Load(ref parentId, PayloadReader);
+            pObject.ParentId = (uint)parentId;
+            ulong objectId = 0;
+            Load(ref objectId, PayloadReader);
+            pObject.ObjectId = (uint)objectId;
+            ulong resourceValue = 0;
+            Load(ref resourceValue, PayloadReader);
             // ppResource is stored as 8 bytes and narrowed to uint on load, the same as the IDs.
-            pObject.ppResource = (uint)temp2;
+            pObject.ppResource = (uint)resourceValue;
         	return pObject;
         }
 
@@ -646,12 +646,12 @@ namespace Database.Liaisons.DX11
            byte[] msg = new byte[in_pObject.EncodeSize];
            MemoryStream stream = new MemoryStream(msg, 0, msg.Length);
            BinaryWriter writer = new BinaryWriter(stream);
-           ulong temp0 = (ulong)in_pObject.ParentId;
-           writer.Write(temp0);
-           ulong temp1 = (ulong)in_pObject.ObjectId;
-           writer.Write(temp1);
-           ulong temp2 = (ulong)in_pObject.ppResource;
-           writer.Write(temp2);
+           ulong parentId = (ulong)in_pObject.ParentId;
+           writer.Write(parentId);
+           ulong objectId = (ulong)in_pObject.ObjectId;
+           writer.Write(objectId);
+           ulong resourceValue = (ulong)in_pObject.ppResource;
+           writer.Write(resourceValue);
            return msg;
         }
 
@@ -661,17 +661,17 @@ namespace Database.Liaisons.DX11
             MemoryStream reader = new MemoryStream(in_Data, 0, in_Data.Length);
             BinaryReader PayloadReader = new BinaryReader(reader);
             ID3D11DEPTHSTENCILVIEW_QUERYINTERFACE pObject = new ID3D11DEPTHSTENCILVIEW_QUERYINTERFACE();
-            ulong temp0 = 0;
-            Load(ref temp0, PayloadReader);
-            pObject.ParentId = (uint)temp0;
-            ulong temp1 = 0;
-            Load(ref temp1, PayloadReader);
-            pObject.ObjectId = (uint)temp1;
+            ulong parentId = 0;
+            Load(ref parentId, PayloadReader);
+            pObject.ParentId = (uint)parentId;
+            ulong objectId = 0;
+            Load(ref objectId, PayloadReader);
+            pObject.ObjectId = (uint)objectId;
             Load(ref pObject.Return, PayloadReader);
             pObject.riid = LoadGUID(PayloadReader);
-            ulong temp2 = 0;
-            Load(ref temp2, PayloadReader);
-            pObject.ppvObject = (uint)temp2;
+            ulong ppvObjectValue = 0;
+            Load(ref ppvObjectValue, PayloadReader);
+            pObject.ppvObject = (uint)ppvObjectValue;
         	return pObject;
         }
 
@@ -682,14 +682,14 @@ namespace Database.Liaisons.DX11
            byte[] msg = new byte[in_pObject.EncodeSize];
            MemoryStream stream = new MemoryStream(msg, 0, msg.Length);
            BinaryWriter writer = new BinaryWriter(stream);
-           ulong temp0 = (ulong)in_pObject.ParentId;
-           writer.Write(temp0);
-           ulong temp1 = (ulong)in_pObject.ObjectId;
-           writer.Write(temp1);
+           ulong parentId = (ulong)in_pObject.ParentId;
+           writer.Write(parentId);
+           ulong objectId = (ulong)in_pObject.ObjectId;
+           writer.Write(objectId);
            writer.Write(in_pObject.Return);
            EncodeGUID(writer, in_pObject.riid);
-           ulong temp2 = (ulong)in_pObject.ppvObject;
-           writer.Write(temp2);
+           ulong ppvObjectValue = (ulong)in_pObject.ppvObject;
+           writer.Write(ppvObjectValue);
            return msg;
         }
 
@@ -699,12 +699,12 @@ namespace Database.Liaisons.DX11
             MemoryStream reader = new MemoryStream(in_Data, 0, in_Data.Length);
             BinaryReader PayloadReader = new BinaryReader(reader);
             ID3D11DEPTHSTENCILVIEW_RELEASE pObject = new ID3D11DEPTHSTENCILVIEW_RELEASE();
-            ulong temp0 = 0;
-            Load(ref temp0, PayloadReader);
-            pObject.ParentId = (uint)temp0;
-            ulong temp1 = 0;
-            Load(ref temp1, PayloadReader);
-            pObject.ObjectId = (uint)temp1;
+            ulong parentId = 0;
+            Load(ref parentId, PayloadReader);
+            pObject.ParentId = (uint)parentId;
+            ulong objectId = 0;
+            Load(ref objectId, PayloadReader);
+            pObject.ObjectId = (uint)objectId;
             Load(ref pObject.Return, PayloadReader);
         	return pObject;
         }
@@ -716,10 +716,10 @@ namespace Database.Liaisons.DX11
            byte[] msg = new byte[in_pObject.EncodeSize];
            MemoryStream stream = new MemoryStream(msg, 0, msg.Length);
            BinaryWriter writer = new BinaryWriter(stream);
-           ulong temp0 = (ulong)in_pObject.ParentId;
-           writer.Write(temp0);
-           ulong temp1 = (ulong)in_pObject.ObjectId;
-           writer.Write(temp1);
+           ulong parentId = (ulong)in_pObject.ParentId;
+           writer.Write(parentId);
+           ulong objectId = (ulong)in_pObject.ObjectId;
+           writer.Write(objectId);
            writer.Write(in_pObject.Return);
            return msg;
         }
