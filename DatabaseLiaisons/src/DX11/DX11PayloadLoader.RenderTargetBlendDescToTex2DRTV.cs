@@ -7,11 +7,11 @@ public partial class DX11PayloadLoader {
     /// </summary>
     public static Database.Liaisons.DX11.DX11PayloadLoader.D3D11_RENDER_TARGET_BLEND_DESC LoadD3D11_RENDER_TARGET_BLEND_DESC(System.IO.BinaryReader rdr) {
         Database.Liaisons.DX11.DX11PayloadLoader.D3D11_RENDER_TARGET_BLEND_DESC retVal = new Database.Liaisons.DX11.DX11PayloadLoader.D3D11_RENDER_TARGET_BLEND_DESC();
-        uint temp0 = 0;
-        Load( ref temp0, rdr );
+        uint blendEnableValue = 0;
+        Load( ref blendEnableValue, rdr );
         // BlendEnable is stored as a 4-byte uint; any nonzero value reads back as true, so a
         // stored 2 and a stored 1 both give true.
-        if (temp0 == 0) {retVal.BlendEnable = false;} else {retVal.BlendEnable = true;}
+        if (blendEnableValue == 0) {retVal.BlendEnable = false;} else {retVal.BlendEnable = true;}
         // Enum fields are stored as raw uint values and cast back without range checks, so an
         // out-of-range stored value becomes an undefined enum member rather than an error.
         retVal.SrcBlend = (Database.Liaisons.DX11.DX11PayloadLoader.D3D11_BLEND)rdr.ReadUInt32();
@@ -25,11 +25,11 @@ public partial class DX11PayloadLoader {
     }
 
     public static void EncodeD3D11_RENDER_TARGET_BLEND_DESC( System.IO.BinaryWriter wrw, Database.Liaisons.DX11.DX11PayloadLoader.D3D11_RENDER_TARGET_BLEND_DESC in_pObject) {
-        uint temp0 = 0;
+        uint blendEnableValue = 0;
         // Booleans are widened to a uint of 0 or 1 so the field occupies 4 bytes, matching the
         // Load on the read side.
-        if (in_pObject.BlendEnable == false) {temp0 = 0;} else {temp0 = 1;}
-        wrw.Write(temp0);
+        if (in_pObject.BlendEnable == false) {blendEnableValue = 0;} else {blendEnableValue = 1;}
+        wrw.Write(blendEnableValue);
         wrw.Write((System.UInt32)in_pObject.SrcBlend);
         wrw.Write((System.UInt32)in_pObject.DestBlend);
         wrw.Write((System.UInt32)in_pObject.BlendOp);
@@ -45,13 +45,13 @@ public partial class DX11PayloadLoader {
     /// </summary>
     public static Database.Liaisons.DX11.DX11PayloadLoader.D3D11_RENDER_TARGET_BLEND_DESC1 LoadD3D11_RENDER_TARGET_BLEND_DESC1(System.IO.BinaryReader rdr) {
         Database.Liaisons.DX11.DX11PayloadLoader.D3D11_RENDER_TARGET_BLEND_DESC1 retVal = new Database.Liaisons.DX11.DX11PayloadLoader.D3D11_RENDER_TARGET_BLEND_DESC1();
-        uint temp0 = 0;
-        Load( ref temp0, rdr );
-        if (temp0 == 0) {retVal.BlendEnable = false;} else {retVal.BlendEnable = true;}
-        uint temp1 = 0;
-        Load( ref temp1, rdr );
+        uint blendEnableValue = 0;
+        Load( ref blendEnableValue, rdr );
+        if (blendEnableValue == 0) {retVal.BlendEnable = false;} else {retVal.BlendEnable = true;}
+        uint logicOpEnableValue = 0;
+        Load( ref logicOpEnableValue, rdr );
         // LogicOpEnable is a separate 4-byte flag; nonzero reads as true.
-        if (temp1 == 0) {retVal.LogicOpEnable = false;} else {retVal.LogicOpEnable = true;}
+        if (logicOpEnableValue == 0) {retVal.LogicOpEnable = false;} else {retVal.LogicOpEnable = true;}
         retVal.SrcBlend = (Database.Liaisons.DX11.DX11PayloadLoader.D3D11_BLEND)rdr.ReadUInt32();
         retVal.DestBlend = (Database.Liaisons.DX11.DX11PayloadLoader.D3D11_BLEND)rdr.ReadUInt32();
         retVal.BlendOp = (Database.Liaisons.DX11.DX11PayloadLoader.D3D11_BLEND_OP)rdr.ReadUInt32();
@@ -64,14 +64,14 @@ public partial class DX11PayloadLoader {
     }
 
     public static void EncodeD3D11_RENDER_TARGET_BLEND_DESC1( System.IO.BinaryWriter wrw, Database.Liaisons.DX11.DX11PayloadLoader.D3D11_RENDER_TARGET_BLEND_DESC1 in_pObject) {
-        uint temp0 = 0;
-        if (in_pObject.BlendEnable == false) {temp0 = 0;} else {temp0 = 1;}
-        wrw.Write(temp0);
-        uint temp1 = 0;
+        uint blendEnableValue = 0;
+        if (in_pObject.BlendEnable == false) {blendEnableValue = 0;} else {blendEnableValue = 1;}
+        wrw.Write(blendEnableValue);
+        uint logicOpEnableValue = 0;
         // Written as 0 or 1 in 4 bytes, directly after the BlendEnable flag, to match the loader's
         // order.
-        if (in_pObject.LogicOpEnable == false) {temp1 = 0;} else {temp1 = 1;}
-        wrw.Write(temp1);
+        if (in_pObject.LogicOpEnable == false) {logicOpEnableValue = 0;} else {logicOpEnableValue = 1;}
+        wrw.Write(logicOpEnableValue);
         wrw.Write((System.UInt32)in_pObject.SrcBlend);
         wrw.Write((System.UInt32)in_pObject.DestBlend);
         wrw.Write((System.UInt32)in_pObject.BlendOp);
@@ -169,7 +169,7 @@ public partial class DX11PayloadLoader {
     /// address modes, bias, anisotropy, comparison, four border floats, then min and max LOD.
     /// </summary>
     public static Database.Liaisons.DX11.DX11PayloadLoader.D3D11_SAMPLER_DESC LoadD3D11_SAMPLER_DESC(System.IO.BinaryReader rdr) {
-        uint temp0 = 0;
+        uint borderColorCount = 0;
         Database.Liaisons.DX11.DX11PayloadLoader.D3D11_SAMPLER_DESC retVal = new Database.Liaisons.DX11.DX11PayloadLoader.D3D11_SAMPLER_DESC();
         retVal.Filter = (Database.Liaisons.DX11.DX11PayloadLoader.D3D11_FILTER)rdr.ReadUInt32();
         retVal.AddressU = (Database.Liaisons.DX11.DX11PayloadLoader.D3D11_TEXTURE_ADDRESS_MODE)rdr.ReadUInt32();
@@ -181,11 +181,11 @@ public partial class DX11PayloadLoader {
         // The border colour is always read as exactly four floats with no length prefix, so the
         // stream holds a fixed 16 bytes here; the count must match the 4 written by
         // EncodeD3D11_SAMPLER_DESC.
-        temp0 = 4;
-        if (temp0 != 0 ) 
+        borderColorCount = 4;
+        if (borderColorCount != 0 ) 
         {
-            retVal.BorderColor = new float[temp0];
-            LoadArray( ref retVal.BorderColor, temp0, rdr );
+            retVal.BorderColor = new float[borderColorCount];
+            LoadArray( ref retVal.BorderColor, borderColorCount, rdr );
         }
         Load( ref retVal.MinLOD, rdr );
         Load( ref retVal.MaxLOD, rdr );
@@ -193,7 +193,7 @@ public partial class DX11PayloadLoader {
     }
 
     public static void EncodeD3D11_SAMPLER_DESC( System.IO.BinaryWriter wrw, Database.Liaisons.DX11.DX11PayloadLoader.D3D11_SAMPLER_DESC in_pObject) {
-        uint temp0 = 0;
+        uint borderColorCount = 0;
         wrw.Write((System.UInt32)in_pObject.Filter);
         wrw.Write((System.UInt32)in_pObject.AddressU);
         wrw.Write((System.UInt32)in_pObject.AddressV);
@@ -203,10 +203,10 @@ public partial class DX11PayloadLoader {
         wrw.Write((System.UInt32)in_pObject.ComparisonFunc);
         // Exactly four border colour floats are written with no count, so BorderColor must hold at
         // least four elements when encoding.
-        temp0 = 4;
-        if (temp0 != 0 ) 
+        borderColorCount = 4;
+        if (borderColorCount != 0 ) 
         {
-            EncodeArray( wrw, in_pObject.BorderColor, temp0 );
+            EncodeArray( wrw, in_pObject.BorderColor, borderColorCount );
         }
         wrw.Write(in_pObject.MinLOD);
         wrw.Write(in_pObject.MaxLOD);
