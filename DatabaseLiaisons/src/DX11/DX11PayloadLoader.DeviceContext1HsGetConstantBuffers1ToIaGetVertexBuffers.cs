@@ -77,14 +77,14 @@ namespace Database.Liaisons.DX11
             memStream = new MemoryStream(in_Data, 0, in_Data.Length);
             binReader = new BinaryReader(memStream);
 
-            UInt64 tempvar = 0;
+            UInt64 parentValue = 0;
             // Ids are stored as 64-bit values and narrowed to 32 bits here. Any high bits are
             // discarded by the cast.
-            Load(ref tempvar, binReader);
-            pObject.ParentId = (uint) tempvar;
-            UInt64 tempvar_1 = 0;
-            Load(ref tempvar_1, binReader);
-            pObject.ObjectId = (uint) tempvar_1;
+            Load(ref parentValue, binReader);
+            pObject.ParentId = (uint) parentValue;
+            UInt64 objectValue = 0;
+            Load(ref objectValue, binReader);
+            pObject.ObjectId = (uint) objectValue;
             Load(ref pObject.StartSlot, binReader);
             Load(ref pObject.NumSamplers, binReader);
             // BinaryReader reads a bool as one byte, matching the single byte BinaryWriter writes
@@ -151,15 +151,15 @@ namespace Database.Liaisons.DX11
             memStream = new MemoryStream(in_Data, 0, in_Data.Length);
             binReader = new BinaryReader(memStream);
 
-            UInt64 tempvar = 0;
-            Load(ref tempvar, binReader);
-            pObject.ParentId = (uint) tempvar;
-            UInt64 tempvar_1 = 0;
-            Load(ref tempvar_1, binReader);
-            pObject.ObjectId = (uint) tempvar_1;
-            UInt64 tempvar_2 = 0;
-            Load(ref tempvar_2, binReader);
-            pObject.ppHullShader = (uint) tempvar_2;
+            UInt64 parentValue = 0;
+            Load(ref parentValue, binReader);
+            pObject.ParentId = (uint) parentValue;
+            UInt64 objectValue = 0;
+            Load(ref objectValue, binReader);
+            pObject.ObjectId = (uint) objectValue;
+            UInt64 hullShaderValue = 0;
+            Load(ref hullShaderValue, binReader);
+            pObject.ppHullShader = (uint) hullShaderValue;
             pObject.bpNumClassInstancesPtr = binReader.ReadBoolean();
             if(pObject.bpNumClassInstancesPtr)
             {
@@ -237,12 +237,12 @@ namespace Database.Liaisons.DX11
             memStream = new MemoryStream(in_Data, 0, in_Data.Length);
             binReader = new BinaryReader(memStream);
 
-            UInt64 tempvar = 0;
-            Load(ref tempvar, binReader);
-            pObject.ParentId = (uint) tempvar;
-            UInt64 tempvar_1 = 0;
-            Load(ref tempvar_1, binReader);
-            pObject.ObjectId = (uint) tempvar_1;
+            UInt64 parentValue = 0;
+            Load(ref parentValue, binReader);
+            pObject.ParentId = (uint) parentValue;
+            UInt64 objectValue = 0;
+            Load(ref objectValue, binReader);
+            pObject.ObjectId = (uint) objectValue;
             Load(ref pObject.StartSlot, binReader);
             Load(ref pObject.NumViews, binReader);
             pObject.bppShaderResourceViewsPtr = binReader.ReadBoolean();
@@ -301,12 +301,12 @@ namespace Database.Liaisons.DX11
             memStream = new MemoryStream(in_Data, 0, in_Data.Length);
             binReader = new BinaryReader(memStream);
 
-            UInt64 tempvar = 0;
-            Load(ref tempvar, binReader);
-            pObject.ParentId = (uint) tempvar;
-            UInt64 tempvar_1 = 0;
-            Load(ref tempvar_1, binReader);
-            pObject.ObjectId = (uint) tempvar_1;
+            UInt64 parentValue = 0;
+            Load(ref parentValue, binReader);
+            pObject.ParentId = (uint) parentValue;
+            UInt64 objectValue = 0;
+            Load(ref objectValue, binReader);
+            pObject.ObjectId = (uint) objectValue;
             Load(ref pObject.StartSlot, binReader);
             Load(ref pObject.NumBuffers, binReader);
             pObject.bppConstantBuffersPtr = binReader.ReadBoolean();
@@ -363,12 +363,12 @@ namespace Database.Liaisons.DX11
             memStream = new MemoryStream(in_Data, 0, in_Data.Length);
             binReader = new BinaryReader(memStream);
 
-            UInt64 tempvar = 0;
-            Load(ref tempvar, binReader);
-            pObject.ParentId = (uint) tempvar;
-            UInt64 tempvar_1 = 0;
-            Load(ref tempvar_1, binReader);
-            pObject.ObjectId = (uint) tempvar_1;
+            UInt64 parentValue = 0;
+            Load(ref parentValue, binReader);
+            pObject.ParentId = (uint) parentValue;
+            UInt64 objectValue = 0;
+            Load(ref objectValue, binReader);
+            pObject.ObjectId = (uint) objectValue;
             Load(ref pObject.StartSlot, binReader);
             Load(ref pObject.NumBuffers, binReader);
             pObject.bppConstantBuffersPtr = binReader.ReadBoolean();
@@ -457,12 +457,12 @@ namespace Database.Liaisons.DX11
             memStream = new MemoryStream(in_Data, 0, in_Data.Length);
             binReader = new BinaryReader(memStream);
 
-            UInt64 tempvar = 0;
-            Load(ref tempvar, binReader);
-            pObject.ParentId = (uint) tempvar;
-            UInt64 tempvar_1 = 0;
-            Load(ref tempvar_1, binReader);
-            pObject.ObjectId = (uint) tempvar_1;
+            UInt64 parentValue = 0;
+            Load(ref parentValue, binReader);
+            pObject.ParentId = (uint) parentValue;
+            UInt64 objectValue = 0;
+            Load(ref objectValue, binReader);
+            pObject.ObjectId = (uint) objectValue;
             Load(ref pObject.StartSlot, binReader);
             Load(ref pObject.NumSamplers, binReader);
             pObject.bppSamplersPtr = binReader.ReadBoolean();
@@ -519,15 +519,15 @@ namespace Database.Liaisons.DX11
             memStream = new MemoryStream(in_Data, 0, in_Data.Length);
             binReader = new BinaryReader(memStream);
 
-            UInt64 tempvar = 0;
-            Load(ref tempvar, binReader);
-            pObject.ParentId = (uint) tempvar;
-            UInt64 tempvar_1 = 0;
-            Load(ref tempvar_1, binReader);
-            pObject.ObjectId = (uint) tempvar_1;
-            UInt64 tempvar_2 = 0;
-            Load(ref tempvar_2, binReader);
-            pObject.pHullShader = (uint) tempvar_2;
+            UInt64 parentValue = 0;
+            Load(ref parentValue, binReader);
+            pObject.ParentId = (uint) parentValue;
+            UInt64 objectValue = 0;
+            Load(ref objectValue, binReader);
+            pObject.ObjectId = (uint) objectValue;
+            UInt64 hullShaderValue = 0;
+            Load(ref hullShaderValue, binReader);
+            pObject.pHullShader = (uint) hullShaderValue;
             Load(ref pObject.NumClassInstances, binReader);
             pObject.bppClassInstancesPtr = binReader.ReadBoolean();
             if(pObject.bppClassInstancesPtr)
@@ -589,12 +589,12 @@ namespace Database.Liaisons.DX11
             memStream = new MemoryStream(in_Data, 0, in_Data.Length);
             binReader = new BinaryReader(memStream);
 
-            UInt64 tempvar = 0;
-            Load(ref tempvar, binReader);
-            pObject.ParentId = (uint) tempvar;
-            UInt64 tempvar_1 = 0;
-            Load(ref tempvar_1, binReader);
-            pObject.ObjectId = (uint) tempvar_1;
+            UInt64 parentValue = 0;
+            Load(ref parentValue, binReader);
+            pObject.ParentId = (uint) parentValue;
+            UInt64 objectValue = 0;
+            Load(ref objectValue, binReader);
+            pObject.ObjectId = (uint) objectValue;
             Load(ref pObject.StartSlot, binReader);
             Load(ref pObject.NumViews, binReader);
             pObject.bppShaderResourceViewsPtr = binReader.ReadBoolean();
@@ -650,15 +650,15 @@ namespace Database.Liaisons.DX11
             memStream = new MemoryStream(in_Data, 0, in_Data.Length);
             binReader = new BinaryReader(memStream);
 
-            UInt64 tempvar = 0;
-            Load(ref tempvar, binReader);
-            pObject.ParentId = (uint) tempvar;
-            UInt64 tempvar_1 = 0;
-            Load(ref tempvar_1, binReader);
-            pObject.ObjectId = (uint) tempvar_1;
-            UInt64 tempvar_2 = 0;
-            Load(ref tempvar_2, binReader);
-            pObject.pIndexBuffer = (uint) tempvar_2;
+            UInt64 parentValue = 0;
+            Load(ref parentValue, binReader);
+            pObject.ParentId = (uint) parentValue;
+            UInt64 objectValue = 0;
+            Load(ref objectValue, binReader);
+            pObject.ObjectId = (uint) objectValue;
+            UInt64 indexBufferValue = 0;
+            Load(ref indexBufferValue, binReader);
+            pObject.pIndexBuffer = (uint) indexBufferValue;
             pObject.bFormatPtr = binReader.ReadBoolean();
             if(pObject.bFormatPtr)
             {
@@ -725,16 +725,16 @@ namespace Database.Liaisons.DX11
             memStream = new MemoryStream(in_Data, 0, in_Data.Length);
             binReader = new BinaryReader(memStream);
 
-            UInt64 tempvar = 0;
-            Load(ref tempvar, binReader);
-            pObject.ParentId = (uint) tempvar;
-            UInt64 tempvar_1 = 0;
-            Load(ref tempvar_1, binReader);
-            pObject.ObjectId = (uint) tempvar_1;
-            UInt64 tempvar_2 = 0;
-            Load(ref tempvar_2, binReader);
+            UInt64 parentValue = 0;
+            Load(ref parentValue, binReader);
+            pObject.ParentId = (uint) parentValue;
+            UInt64 objectValue = 0;
+            Load(ref objectValue, binReader);
+            pObject.ObjectId = (uint) objectValue;
+            UInt64 inputLayoutValue = 0;
+            Load(ref inputLayoutValue, binReader);
             // The layout handle is narrowed from 64 to 32 bits, the same as the ids.
-            pObject.ppInputLayout = (uint) tempvar_2;
+            pObject.ppInputLayout = (uint) inputLayoutValue;
             return pObject;
         }
 
@@ -769,12 +769,12 @@ namespace Database.Liaisons.DX11
             memStream = new MemoryStream(in_Data, 0, in_Data.Length);
             binReader = new BinaryReader(memStream);
 
-            UInt64 tempvar = 0;
-            Load(ref tempvar, binReader);
-            pObject.ParentId = (uint) tempvar;
-            UInt64 tempvar_1 = 0;
-            Load(ref tempvar_1, binReader);
-            pObject.ObjectId = (uint) tempvar_1;
+            UInt64 parentValue = 0;
+            Load(ref parentValue, binReader);
+            pObject.ParentId = (uint) parentValue;
+            UInt64 objectValue = 0;
+            Load(ref objectValue, binReader);
+            pObject.ObjectId = (uint) objectValue;
             pObject.bpTopologyPtr = binReader.ReadBoolean();
             if(pObject.bpTopologyPtr)
             {
@@ -825,12 +825,12 @@ namespace Database.Liaisons.DX11
             memStream = new MemoryStream(in_Data, 0, in_Data.Length);
             binReader = new BinaryReader(memStream);
 
-            UInt64 tempvar = 0;
-            Load(ref tempvar, binReader);
-            pObject.ParentId = (uint) tempvar;
-            UInt64 tempvar_1 = 0;
-            Load(ref tempvar_1, binReader);
-            pObject.ObjectId = (uint) tempvar_1;
+            UInt64 parentValue = 0;
+            Load(ref parentValue, binReader);
+            pObject.ParentId = (uint) parentValue;
+            UInt64 objectValue = 0;
+            Load(ref objectValue, binReader);
+            pObject.ObjectId = (uint) objectValue;
             Load(ref pObject.StartSlot, binReader);
             Load(ref pObject.NumBuffers, binReader);
             pObject.bppVertexBuffersPtr = binReader.ReadBoolean();
