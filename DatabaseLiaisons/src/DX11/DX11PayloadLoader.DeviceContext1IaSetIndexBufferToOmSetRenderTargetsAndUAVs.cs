@@ -22,13 +22,13 @@ namespace Database.Liaisons.DX11
             
             // ParentId and ObjectId are stored as 64-bit values, and only their low 32 bits are
             // kept in the record.
-            ulong local1 = 0;
-            DX11PayloadLoader.Load(ref local1, reader);
-            pObject.ParentId = (uint)local1;
+            ulong parentValue = 0;
+            DX11PayloadLoader.Load(ref parentValue, reader);
+            pObject.ParentId = (uint)parentValue;
             
-            ulong local2 = 0;
-            DX11PayloadLoader.Load(ref local2, reader);
-            pObject.ObjectId = (uint)local2;
+            ulong objectValue = 0;
+            DX11PayloadLoader.Load(ref objectValue, reader);
+            pObject.ObjectId = (uint)objectValue;
             {
                 ulong local = 0;
                 DX11PayloadLoader.Load(ref local, reader);
@@ -88,13 +88,13 @@ namespace Database.Liaisons.DX11
             
             ID3D11DEVICECONTEXT1_IASETINPUTLAYOUT pObject = new ID3D11DEVICECONTEXT1_IASETINPUTLAYOUT();
             
-            ulong local1 = 0;
-            DX11PayloadLoader.Load(ref local1, reader);
-            pObject.ParentId = (uint)local1;
+            ulong parentValue = 0;
+            DX11PayloadLoader.Load(ref parentValue, reader);
+            pObject.ParentId = (uint)parentValue;
             
-            ulong local2 = 0;
-            DX11PayloadLoader.Load(ref local2, reader);
-            pObject.ObjectId = (uint)local2;
+            ulong objectValue = 0;
+            DX11PayloadLoader.Load(ref objectValue, reader);
+            pObject.ObjectId = (uint)objectValue;
             {
                 ulong local = 0;
                 DX11PayloadLoader.Load(ref local, reader);
@@ -138,13 +138,13 @@ namespace Database.Liaisons.DX11
             
             ID3D11DEVICECONTEXT1_IASETPRIMITIVETOPOLOGY pObject = new ID3D11DEVICECONTEXT1_IASETPRIMITIVETOPOLOGY();
             
-            ulong local1 = 0;
-            DX11PayloadLoader.Load(ref local1, reader);
-            pObject.ParentId = (uint)local1;
+            ulong parentValue = 0;
+            DX11PayloadLoader.Load(ref parentValue, reader);
+            pObject.ParentId = (uint)parentValue;
             
-            ulong local2 = 0;
-            DX11PayloadLoader.Load(ref local2, reader);
-            pObject.ObjectId = (uint)local2;
+            ulong objectValue = 0;
+            DX11PayloadLoader.Load(ref objectValue, reader);
+            pObject.ObjectId = (uint)objectValue;
             {
                 pObject.Topology = (DX11PayloadLoader.D3D_PRIMITIVE_TOPOLOGY)reader.ReadUInt32();
             }
@@ -186,13 +186,13 @@ namespace Database.Liaisons.DX11
             
             ID3D11DEVICECONTEXT1_IASETVERTEXBUFFERS pObject = new ID3D11DEVICECONTEXT1_IASETVERTEXBUFFERS();
             
-            ulong local1 = 0;
-            DX11PayloadLoader.Load(ref local1, reader);
-            pObject.ParentId = (uint)local1;
+            ulong parentValue = 0;
+            DX11PayloadLoader.Load(ref parentValue, reader);
+            pObject.ParentId = (uint)parentValue;
             
-            ulong local2 = 0;
-            DX11PayloadLoader.Load(ref local2, reader);
-            pObject.ObjectId = (uint)local2;
+            ulong objectValue = 0;
+            DX11PayloadLoader.Load(ref objectValue, reader);
+            pObject.ObjectId = (uint)objectValue;
             DX11PayloadLoader.Load(ref pObject.StartSlot, reader);
             DX11PayloadLoader.Load(ref pObject.NumBuffers, reader);
             // A one-byte presence flag precedes each optional array. When it is false nothing else
@@ -300,13 +300,13 @@ namespace Database.Liaisons.DX11
             
             ID3D11DEVICECONTEXT1_MAP pObject = new ID3D11DEVICECONTEXT1_MAP();
             
-            ulong local1 = 0;
-            DX11PayloadLoader.Load(ref local1, reader);
-            pObject.ParentId = (uint)local1;
+            ulong parentValue = 0;
+            DX11PayloadLoader.Load(ref parentValue, reader);
+            pObject.ParentId = (uint)parentValue;
             
-            ulong local2 = 0;
-            DX11PayloadLoader.Load(ref local2, reader);
-            pObject.ObjectId = (uint)local2;
+            ulong objectValue = 0;
+            DX11PayloadLoader.Load(ref objectValue, reader);
+            pObject.ObjectId = (uint)objectValue;
             DX11PayloadLoader.Load(ref pObject.Return, reader);
             {
                 ulong local = 0;
@@ -375,13 +375,13 @@ namespace Database.Liaisons.DX11
             
             ID3D11DEVICECONTEXT1_OMGETBLENDSTATE pObject = new ID3D11DEVICECONTEXT1_OMGETBLENDSTATE();
             
-            ulong local1 = 0;
-            DX11PayloadLoader.Load(ref local1, reader);
-            pObject.ParentId = (uint)local1;
+            ulong parentValue = 0;
+            DX11PayloadLoader.Load(ref parentValue, reader);
+            pObject.ParentId = (uint)parentValue;
             
-            ulong local2 = 0;
-            DX11PayloadLoader.Load(ref local2, reader);
-            pObject.ObjectId = (uint)local2;
+            ulong objectValue = 0;
+            DX11PayloadLoader.Load(ref objectValue, reader);
+            pObject.ObjectId = (uint)objectValue;
             {
                 ulong local = 0;
                 DX11PayloadLoader.Load(ref local, reader);
@@ -456,13 +456,13 @@ namespace Database.Liaisons.DX11
             
             ID3D11DEVICECONTEXT1_OMGETDEPTHSTENCILSTATE pObject = new ID3D11DEVICECONTEXT1_OMGETDEPTHSTENCILSTATE();
             
-            ulong local1 = 0;
-            DX11PayloadLoader.Load(ref local1, reader);
-            pObject.ParentId = (uint)local1;
+            ulong parentValue = 0;
+            DX11PayloadLoader.Load(ref parentValue, reader);
+            pObject.ParentId = (uint)parentValue;
             
-            ulong local2 = 0;
-            DX11PayloadLoader.Load(ref local2, reader);
-            pObject.ObjectId = (uint)local2;
+            ulong objectValue = 0;
+            DX11PayloadLoader.Load(ref objectValue, reader);
+            pObject.ObjectId = (uint)objectValue;
             {
                 ulong local = 0;
                 DX11PayloadLoader.Load(ref local, reader);
@@ -517,13 +517,13 @@ namespace Database.Liaisons.DX11
             
             ID3D11DEVICECONTEXT1_OMGETRENDERTARGETS pObject = new ID3D11DEVICECONTEXT1_OMGETRENDERTARGETS();
             
-            ulong local1 = 0;
-            DX11PayloadLoader.Load(ref local1, reader);
-            pObject.ParentId = (uint)local1;
+            ulong parentValue = 0;
+            DX11PayloadLoader.Load(ref parentValue, reader);
+            pObject.ParentId = (uint)parentValue;
             
-            ulong local2 = 0;
-            DX11PayloadLoader.Load(ref local2, reader);
-            pObject.ObjectId = (uint)local2;
+            ulong objectValue = 0;
+            DX11PayloadLoader.Load(ref objectValue, reader);
+            pObject.ObjectId = (uint)objectValue;
             DX11PayloadLoader.Load(ref pObject.NumViews, reader);
             pObject.bppRenderTargetViewsPtr = reader.ReadBoolean();
             if(true == pObject.bppRenderTargetViewsPtr)
@@ -595,13 +595,13 @@ namespace Database.Liaisons.DX11
             
             ID3D11DEVICECONTEXT1_OMGETRENDERTARGETSANDUNORDEREDACCESSVIEWS pObject = new ID3D11DEVICECONTEXT1_OMGETRENDERTARGETSANDUNORDEREDACCESSVIEWS();
             
-            ulong local1 = 0;
-            DX11PayloadLoader.Load(ref local1, reader);
-            pObject.ParentId = (uint)local1;
+            ulong parentValue = 0;
+            DX11PayloadLoader.Load(ref parentValue, reader);
+            pObject.ParentId = (uint)parentValue;
             
-            ulong local2 = 0;
-            DX11PayloadLoader.Load(ref local2, reader);
-            pObject.ObjectId = (uint)local2;
+            ulong objectValue = 0;
+            DX11PayloadLoader.Load(ref objectValue, reader);
+            pObject.ObjectId = (uint)objectValue;
             DX11PayloadLoader.Load(ref pObject.NumRTVs, reader);
             pObject.bppRenderTargetViewsPtr = reader.ReadBoolean();
             if(true == pObject.bppRenderTargetViewsPtr)
@@ -691,13 +691,13 @@ namespace Database.Liaisons.DX11
             
             ID3D11DEVICECONTEXT1_OMSETBLENDSTATE pObject = new ID3D11DEVICECONTEXT1_OMSETBLENDSTATE();
             
-            ulong local1 = 0;
-            DX11PayloadLoader.Load(ref local1, reader);
-            pObject.ParentId = (uint)local1;
+            ulong parentValue = 0;
+            DX11PayloadLoader.Load(ref parentValue, reader);
+            pObject.ParentId = (uint)parentValue;
             
-            ulong local2 = 0;
-            DX11PayloadLoader.Load(ref local2, reader);
-            pObject.ObjectId = (uint)local2;
+            ulong objectValue = 0;
+            DX11PayloadLoader.Load(ref objectValue, reader);
+            pObject.ObjectId = (uint)objectValue;
             {
                 ulong local = 0;
                 DX11PayloadLoader.Load(ref local, reader);
@@ -759,13 +759,13 @@ namespace Database.Liaisons.DX11
             
             ID3D11DEVICECONTEXT1_OMSETDEPTHSTENCILSTATE pObject = new ID3D11DEVICECONTEXT1_OMSETDEPTHSTENCILSTATE();
             
-            ulong local1 = 0;
-            DX11PayloadLoader.Load(ref local1, reader);
-            pObject.ParentId = (uint)local1;
+            ulong parentValue = 0;
+            DX11PayloadLoader.Load(ref parentValue, reader);
+            pObject.ParentId = (uint)parentValue;
             
-            ulong local2 = 0;
-            DX11PayloadLoader.Load(ref local2, reader);
-            pObject.ObjectId = (uint)local2;
+            ulong objectValue = 0;
+            DX11PayloadLoader.Load(ref objectValue, reader);
+            pObject.ObjectId = (uint)objectValue;
             {
                 ulong local = 0;
                 DX11PayloadLoader.Load(ref local, reader);
@@ -810,13 +810,13 @@ namespace Database.Liaisons.DX11
             
             ID3D11DEVICECONTEXT1_OMSETRENDERTARGETS pObject = new ID3D11DEVICECONTEXT1_OMSETRENDERTARGETS();
             
-            ulong local1 = 0;
-            DX11PayloadLoader.Load(ref local1, reader);
-            pObject.ParentId = (uint)local1;
+            ulong parentValue = 0;
+            DX11PayloadLoader.Load(ref parentValue, reader);
+            pObject.ParentId = (uint)parentValue;
             
-            ulong local2 = 0;
-            DX11PayloadLoader.Load(ref local2, reader);
-            pObject.ObjectId = (uint)local2;
+            ulong objectValue = 0;
+            DX11PayloadLoader.Load(ref objectValue, reader);
+            pObject.ObjectId = (uint)objectValue;
             DX11PayloadLoader.Load(ref pObject.NumViews, reader);
             pObject.bppRenderTargetViewsPtr = reader.ReadBoolean();
             if(true == pObject.bppRenderTargetViewsPtr)
@@ -883,13 +883,13 @@ namespace Database.Liaisons.DX11
             
             ID3D11DEVICECONTEXT1_OMSETRENDERTARGETSANDUNORDEREDACCESSVIEWS pObject = new ID3D11DEVICECONTEXT1_OMSETRENDERTARGETSANDUNORDEREDACCESSVIEWS();
             
-            ulong local1 = 0;
-            DX11PayloadLoader.Load(ref local1, reader);
-            pObject.ParentId = (uint)local1;
+            ulong parentValue = 0;
+            DX11PayloadLoader.Load(ref parentValue, reader);
+            pObject.ParentId = (uint)parentValue;
             
-            ulong local2 = 0;
-            DX11PayloadLoader.Load(ref local2, reader);
-            pObject.ObjectId = (uint)local2;
+            ulong objectValue = 0;
+            DX11PayloadLoader.Load(ref objectValue, reader);
+            pObject.ObjectId = (uint)objectValue;
             DX11PayloadLoader.Load(ref pObject.NumRTVs, reader);
             pObject.bppRenderTargetViewsPtr = reader.ReadBoolean();
             if(true == pObject.bppRenderTargetViewsPtr)
