@@ -20,10 +20,10 @@ namespace Database.Liaisons.DX10
             // Pointer-sized values are stored as 64 bits so the record layout does not depend on
             // the capturing process's bitness. In memory they are kept as uint, so the cast drops
             // the upper 32 bits. For example, 0x1_0000_0010 on disk becomes 0x10 here.
-            ulong _Temp = 0;
+            ulong _ParentIdTemp = 0;
 
-            DX10PayloadLoader.Load ( ref _Temp, _Reader );
-            _Obj.ParentId = ( uint ) _Temp;
+            DX10PayloadLoader.Load ( ref _ParentIdTemp, _Reader );
+            _Obj.ParentId = ( uint ) _ParentIdTemp;
 
             DX10PayloadLoader.Load ( ref _Obj.Return, _Reader );
             // The flag true marks a wide (UTF-16) string. It must match the Encoding.Unicode path
@@ -31,9 +31,9 @@ namespace Database.Liaisons.DX10
             // Encoding.ASCII.
             DX10PayloadLoader.Load ( ref _Obj.pFileName, _Reader, true );
 
-            ulong _Temp2 = 0;
-            DX10PayloadLoader.Load ( ref _Temp2, _Reader );
-            _Obj.ppErrors = ( uint ) _Temp2;
+            ulong _ppErrorsTemp = 0;
+            DX10PayloadLoader.Load ( ref _ppErrorsTemp, _Reader );
+            _Obj.ppErrors = ( uint ) _ppErrorsTemp;
 
             // The presence byte comes before the optional value. The value is read only when the
             // flag is set, so a record that captured a null pointer holds just the one flag byte
@@ -52,25 +52,25 @@ namespace Database.Liaisons.DX10
                 _Obj.pDefines = LoadD3D_SHADER_MACRO ( _Reader );
             }
 
-            ulong _Temp3 = 0;
-            DX10PayloadLoader.Load ( ref _Temp3, _Reader );
-            _Obj.pInclude = ( uint ) _Temp3;
+            ulong _pIncludeTemp = 0;
+            DX10PayloadLoader.Load ( ref _pIncludeTemp, _Reader );
+            _Obj.pInclude = ( uint ) _pIncludeTemp;
 
             DX10PayloadLoader.Load ( ref _Obj.pProfile, _Reader, false );
             DX10PayloadLoader.Load ( ref _Obj.HLSLFlags, _Reader );
             DX10PayloadLoader.Load ( ref _Obj.FXFlags, _Reader );
 
-            ulong _Temp4 = 0;
-            DX10PayloadLoader.Load ( ref _Temp4, _Reader );
-            _Obj.pDevice = ( uint ) _Temp4;
+            ulong _pDeviceTemp = 0;
+            DX10PayloadLoader.Load ( ref _pDeviceTemp, _Reader );
+            _Obj.pDevice = ( uint ) _pDeviceTemp;
 
-            ulong _Temp5 = 0;
-            DX10PayloadLoader.Load ( ref _Temp5, _Reader );
-            _Obj.pPump = ( uint ) _Temp5;
+            ulong _pPumpTemp = 0;
+            DX10PayloadLoader.Load ( ref _pPumpTemp, _Reader );
+            _Obj.pPump = ( uint ) _pPumpTemp;
 
-            ulong _Temp6 = 0;
-            DX10PayloadLoader.Load ( ref _Temp6, _Reader );
-            _Obj.ppEffectPool = ( uint ) _Temp6;
+            ulong _ppEffectPoolTemp = 0;
+            DX10PayloadLoader.Load ( ref _ppEffectPoolTemp, _Reader );
+            _Obj.ppEffectPool = ( uint ) _ppEffectPoolTemp;
 
             return _Obj;
         }
@@ -89,15 +89,15 @@ namespace Database.Liaisons.DX10
             BinaryWriter _Writer = new BinaryWriter ( _Mem );
 
             // Widened back to 64 bits to keep the 8-byte slot that the loader expects.
-            ulong _Temp = _Obj.ParentId;
-            _Writer.Write ( _Temp );
+            ulong _ParentIdTemp = _Obj.ParentId;
+            _Writer.Write ( _ParentIdTemp );
 
             _Writer.Write ( _Obj.Return );
             _Writer.Write ( Encoding.Unicode.GetByteCount ( _Obj.pFileName ) + 2 );
             _Writer.Write ( System.Text.Encoding.Unicode.GetBytes ( _Obj.pFileName + "\0" ));
 
-            ulong _Temp2 = _Obj.ppErrors;
-            _Writer.Write ( _Temp2 );
+            ulong _ppErrorsTemp = _Obj.ppErrors;
+            _Writer.Write ( _ppErrorsTemp );
 
             // The flag and the optional value are written in the same order the loader checks
             // them.
@@ -113,8 +113,8 @@ namespace Database.Liaisons.DX10
                 DX10PayloadLoader.EncodeD3D_SHADER_MACRO ( _Writer, _Obj.pDefines );
             }
 
-            ulong _Temp3 = _Obj.pInclude;
-            _Writer.Write ( _Temp3 );
+            ulong _pIncludeTemp = _Obj.pInclude;
+            _Writer.Write ( _pIncludeTemp );
 
             // The ASCII prefix adds one byte for the terminator width. For example, "fx_4_0" gives
             // 7, followed by 6 bytes and a zero.
@@ -123,14 +123,14 @@ namespace Database.Liaisons.DX10
             _Writer.Write ( _Obj.HLSLFlags );
             _Writer.Write ( _Obj.FXFlags );
 
-            ulong _Temp4 = _Obj.pDevice;
-            _Writer.Write ( _Temp4 );
+            ulong _pDeviceTemp = _Obj.pDevice;
+            _Writer.Write ( _pDeviceTemp );
 
-            ulong _Temp5 = _Obj.pPump;
-            _Writer.Write ( _Temp5 );
+            ulong _pPumpTemp = _Obj.pPump;
+            _Writer.Write ( _pPumpTemp );
 
-            ulong _Temp6 = _Obj.ppEffectPool;
-            _Writer.Write ( _Temp6 );
+            ulong _ppEffectPoolTemp = _Obj.ppEffectPool;
+            _Writer.Write ( _ppEffectPoolTemp );
 
             return _Data;
         }
@@ -147,25 +147,25 @@ namespace Database.Liaisons.DX10
             MemoryStream _Mem = new MemoryStream ( _Data, 0, _Data.Length );
             BinaryReader _Reader = new BinaryReader ( _Mem );
             EXPORT_D3DX10CREATEEFFECTPOOLFROMMEMORY _Obj = new EXPORT_D3DX10CREATEEFFECTPOOLFROMMEMORY ( );
-            ulong _Temp = 0;
+            ulong _ParentIdTemp = 0;
 
-            DX10PayloadLoader.Load ( ref _Temp, _Reader );
-            _Obj.ParentId = ( uint ) _Temp;
+            DX10PayloadLoader.Load ( ref _ParentIdTemp, _Reader );
+            _Obj.ParentId = ( uint ) _ParentIdTemp;
 
             DX10PayloadLoader.Load ( ref _Obj.Return, _Reader );
             DX10PayloadLoader.Load ( ref _Obj.DataLength, _Reader );
 
-            ulong _Temp2 = 0;
-            DX10PayloadLoader.Load ( ref _Temp2, _Reader );
-            _Obj.pPump = ( uint ) _Temp2;
+            ulong _pPumpTemp = 0;
+            DX10PayloadLoader.Load ( ref _pPumpTemp, _Reader );
+            _Obj.pPump = ( uint ) _pPumpTemp;
 
-            ulong _Temp3 = 0;
-            DX10PayloadLoader.Load ( ref _Temp3, _Reader );
-            _Obj.ppEffectPool = ( uint ) _Temp3;
+            ulong _ppEffectPoolTemp = 0;
+            DX10PayloadLoader.Load ( ref _ppEffectPoolTemp, _Reader );
+            _Obj.ppEffectPool = ( uint ) _ppEffectPoolTemp;
 
-            ulong _Temp4 = 0;
-            DX10PayloadLoader.Load ( ref _Temp4, _Reader );
-            _Obj.ppErrors = ( uint ) _Temp4;
+            ulong _ppErrorsTemp = 0;
+            DX10PayloadLoader.Load ( ref _ppErrorsTemp, _Reader );
+            _Obj.ppErrors = ( uint ) _ppErrorsTemp;
 
             _Obj.bpHResultPtr = _Reader.ReadBoolean ( );
             if ( _Obj.bpHResultPtr )
@@ -193,17 +193,17 @@ namespace Database.Liaisons.DX10
                 _Obj.pDefines = DX10PayloadLoader.LoadD3D_SHADER_MACRO ( _Reader );
             }
 
-            ulong _Temp5 = 0;
-            DX10PayloadLoader.Load ( ref _Temp5, _Reader );
-            _Obj.pInclude = ( uint ) _Temp5;
+            ulong _pIncludeTemp = 0;
+            DX10PayloadLoader.Load ( ref _pIncludeTemp, _Reader );
+            _Obj.pInclude = ( uint ) _pIncludeTemp;
 
             DX10PayloadLoader.Load ( ref _Obj.pProfile, _Reader, false );
             DX10PayloadLoader.Load ( ref _Obj.HLSLFlags, _Reader );
             DX10PayloadLoader.Load ( ref _Obj.FXFlags, _Reader );
 
-            ulong _Temp6 = 0;
-            DX10PayloadLoader.Load ( ref _Temp6, _Reader );
-            _Obj.pDevice = ( uint ) _Temp6;
+            ulong _pDeviceTemp = 0;
+            DX10PayloadLoader.Load ( ref _pDeviceTemp, _Reader );
+            _Obj.pDevice = ( uint ) _pDeviceTemp;
 
             return _Obj;
         }
@@ -220,20 +220,20 @@ namespace Database.Liaisons.DX10
             MemoryStream _Mem = new MemoryStream ( _Data, 0, _Data.Length );
             BinaryWriter _Writer = new BinaryWriter ( _Mem );
 
-            ulong _Temp = _Obj.ParentId;
-            _Writer.Write ( _Temp );
+            ulong _ParentIdTemp = _Obj.ParentId;
+            _Writer.Write ( _ParentIdTemp );
 
             _Writer.Write ( _Obj.Return );
             _Writer.Write ( _Obj.DataLength );
 
-            ulong _Temp2 = _Obj.pPump;
-            _Writer.Write ( _Temp2 );
+            ulong _pPumpTemp = _Obj.pPump;
+            _Writer.Write ( _pPumpTemp );
 
-            ulong _Temp3 = _Obj.ppEffectPool;
-            _Writer.Write ( _Temp3 );
+            ulong _ppEffectPoolTemp = _Obj.ppEffectPool;
+            _Writer.Write ( _ppEffectPoolTemp );
 
-            ulong _Temp4 = _Obj.ppErrors;
-            _Writer.Write ( _Temp4 );
+            ulong _ppErrorsTemp = _Obj.ppErrors;
+            _Writer.Write ( _ppErrorsTemp );
 
             _Writer.Write ( _Obj.bpHResultPtr );
             if ( _Obj.bpHResultPtr )
@@ -260,16 +260,16 @@ namespace Database.Liaisons.DX10
                 DX10PayloadLoader.EncodeD3D_SHADER_MACRO ( _Writer, _Obj.pDefines );
             }
 
-            ulong _Temp5 = _Obj.pInclude;
-            _Writer.Write ( _Temp5 );
+            ulong _pIncludeTemp = _Obj.pInclude;
+            _Writer.Write ( _pIncludeTemp );
 
             _Writer.Write ( Encoding.ASCII.GetByteCount ( _Obj.pProfile ) + 1 );
             _Writer.Write ( System.Text.Encoding.ASCII.GetBytes ( _Obj.pProfile + "\0" ));
             _Writer.Write ( _Obj.HLSLFlags );
             _Writer.Write ( _Obj.FXFlags );
 
-            ulong _Temp6 = _Obj.pDevice;
-            _Writer.Write ( _Temp6 );
+            ulong _pDeviceTemp = _Obj.pDevice;
+            _Writer.Write ( _pDeviceTemp );
 
             return _Data;
         }
@@ -285,25 +285,25 @@ namespace Database.Liaisons.DX10
             MemoryStream _Mem = new MemoryStream ( _Data, 0, _Data.Length );
             BinaryReader _Reader = new BinaryReader ( _Mem );
             EXPORT_D3DX10CREATEEFFECTPOOLFROMRESOURCEA _Obj = new EXPORT_D3DX10CREATEEFFECTPOOLFROMRESOURCEA ( );
-            ulong _Temp = 0;
+            ulong _ParentIdTemp = 0;
 
-            DX10PayloadLoader.Load ( ref _Temp, _Reader );
-            _Obj.ParentId = ( uint ) _Temp;
+            DX10PayloadLoader.Load ( ref _ParentIdTemp, _Reader );
+            _Obj.ParentId = ( uint ) _ParentIdTemp;
 
             DX10PayloadLoader.Load ( ref _Obj.Return, _Reader );
             DX10PayloadLoader.Load ( ref _Obj.hModule, _Reader );
 
-            ulong _Temp2 = 0;
-            DX10PayloadLoader.Load ( ref _Temp2, _Reader );
-            _Obj.pPump = ( uint ) _Temp2;
+            ulong _pPumpTemp = 0;
+            DX10PayloadLoader.Load ( ref _pPumpTemp, _Reader );
+            _Obj.pPump = ( uint ) _pPumpTemp;
 
-            ulong _Temp3 = 0;
-            DX10PayloadLoader.Load ( ref _Temp3, _Reader );
-            _Obj.ppEffectPool = ( uint ) _Temp3;
+            ulong _ppEffectPoolTemp = 0;
+            DX10PayloadLoader.Load ( ref _ppEffectPoolTemp, _Reader );
+            _Obj.ppEffectPool = ( uint ) _ppEffectPoolTemp;
 
-            ulong _Temp4 = 0;
-            DX10PayloadLoader.Load ( ref _Temp4, _Reader );
-            _Obj.ppErrors = ( uint ) _Temp4;
+            ulong _ppErrorsTemp = 0;
+            DX10PayloadLoader.Load ( ref _ppErrorsTemp, _Reader );
+            _Obj.ppErrors = ( uint ) _ppErrorsTemp;
 
             _Obj.bpHResultPtr = _Reader.ReadBoolean ( );
             if ( _Obj.bpHResultPtr )
@@ -322,17 +322,17 @@ namespace Database.Liaisons.DX10
                 _Obj.pDefines = DX10PayloadLoader.LoadD3D_SHADER_MACRO ( _Reader );
             }
 
-            ulong _Temp5 = 0;
-            DX10PayloadLoader.Load ( ref _Temp5, _Reader );
-            _Obj.pInclude = ( uint ) _Temp5;
+            ulong _pIncludeTemp = 0;
+            DX10PayloadLoader.Load ( ref _pIncludeTemp, _Reader );
+            _Obj.pInclude = ( uint ) _pIncludeTemp;
 
             DX10PayloadLoader.Load ( ref _Obj.pProfile, _Reader, false );
             DX10PayloadLoader.Load ( ref _Obj.HLSLFlags, _Reader );
             DX10PayloadLoader.Load ( ref _Obj.FXFlags, _Reader );
 
-            ulong _Temp6 = 0;
-            DX10PayloadLoader.Load ( ref _Temp6, _Reader );
-            _Obj.pDevice = ( uint ) _Temp6;
+            ulong _pDeviceTemp = 0;
+            DX10PayloadLoader.Load ( ref _pDeviceTemp, _Reader );
+            _Obj.pDevice = ( uint ) _pDeviceTemp;
 
             return _Obj;
         }
@@ -348,20 +348,20 @@ namespace Database.Liaisons.DX10
             MemoryStream _Mem = new MemoryStream ( _Data, 0, _Data.Length );
             BinaryWriter _Writer = new BinaryWriter ( _Mem );
 
-            ulong _Temp = _Obj.ParentId;
-            _Writer.Write ( _Temp );
+            ulong _ParentIdTemp = _Obj.ParentId;
+            _Writer.Write ( _ParentIdTemp );
 
             _Writer.Write ( _Obj.Return );
             _Writer.Write ( _Obj.hModule );
 
-            ulong _Temp2 = _Obj.pPump;
-            _Writer.Write ( _Temp2 );
+            ulong _pPumpTemp = _Obj.pPump;
+            _Writer.Write ( _pPumpTemp );
 
-            ulong _Temp3 = _Obj.ppEffectPool;
-            _Writer.Write ( _Temp3 );
+            ulong _ppEffectPoolTemp = _Obj.ppEffectPool;
+            _Writer.Write ( _ppEffectPoolTemp );
 
-            ulong _Temp4 = _Obj.ppErrors;
-            _Writer.Write ( _Temp4 );
+            ulong _ppErrorsTemp = _Obj.ppErrors;
+            _Writer.Write ( _ppErrorsTemp );
 
             _Writer.Write ( _Obj.bpHResultPtr );
             if ( _Obj.bpHResultPtr )
@@ -382,16 +382,16 @@ namespace Database.Liaisons.DX10
                 DX10PayloadLoader.EncodeD3D_SHADER_MACRO ( _Writer, _Obj.pDefines );
             }
 
-            ulong _Temp5 = _Obj.pInclude;
-            _Writer.Write ( _Temp5 );
+            ulong _pIncludeTemp = _Obj.pInclude;
+            _Writer.Write ( _pIncludeTemp );
 
             _Writer.Write ( Encoding.ASCII.GetByteCount ( _Obj.pProfile ) + 1 );
             _Writer.Write ( System.Text.Encoding.ASCII.GetBytes ( _Obj.pProfile + "\0" ));
             _Writer.Write ( _Obj.HLSLFlags );
             _Writer.Write ( _Obj.FXFlags );
 
-            ulong _Temp6 = _Obj.pDevice;
-            _Writer.Write ( _Temp6 );
+            ulong _pDeviceTemp = _Obj.pDevice;
+            _Writer.Write ( _pDeviceTemp );
 
             return _Data;
         }
@@ -407,25 +407,25 @@ namespace Database.Liaisons.DX10
             MemoryStream _Mem = new MemoryStream ( _Data, 0, _Data.Length );
             BinaryReader _Reader = new BinaryReader ( _Mem );
             EXPORT_D3DX10CREATEEFFECTPOOLFROMRESOURCEW _Obj = new EXPORT_D3DX10CREATEEFFECTPOOLFROMRESOURCEW ( );
-            ulong _Temp = 0;
+            ulong _ParentIdTemp = 0;
 
-            DX10PayloadLoader.Load ( ref _Temp, _Reader );
-            _Obj.ParentId = ( uint ) _Temp;
+            DX10PayloadLoader.Load ( ref _ParentIdTemp, _Reader );
+            _Obj.ParentId = ( uint ) _ParentIdTemp;
 
             DX10PayloadLoader.Load ( ref _Obj.Return, _Reader );
             DX10PayloadLoader.Load ( ref _Obj.hModule, _Reader );
 
-            ulong _Temp2 = 0;
-            DX10PayloadLoader.Load ( ref _Temp2, _Reader );
-            _Obj.pPump = ( uint ) _Temp2;
+            ulong _pPumpTemp = 0;
+            DX10PayloadLoader.Load ( ref _pPumpTemp, _Reader );
+            _Obj.pPump = ( uint ) _pPumpTemp;
 
-            ulong _Temp3 = 0;
-            DX10PayloadLoader.Load ( ref _Temp3, _Reader );
-            _Obj.ppEffectPool = ( uint ) _Temp3;
+            ulong _ppEffectPoolTemp = 0;
+            DX10PayloadLoader.Load ( ref _ppEffectPoolTemp, _Reader );
+            _Obj.ppEffectPool = ( uint ) _ppEffectPoolTemp;
 
-            ulong _Temp4 = 0;
-            DX10PayloadLoader.Load ( ref _Temp4, _Reader );
-            _Obj.ppErrors = ( uint ) _Temp4;
+            ulong _ppErrorsTemp = 0;
+            DX10PayloadLoader.Load ( ref _ppErrorsTemp, _Reader );
+            _Obj.ppErrors = ( uint ) _ppErrorsTemp;
 
             _Obj.bpHResultPtr = _Reader.ReadBoolean ( );
             if ( _Obj.bpHResultPtr )
@@ -443,17 +443,17 @@ namespace Database.Liaisons.DX10
                 _Obj.pDefines = DX10PayloadLoader.LoadD3D_SHADER_MACRO ( _Reader );
             }
 
-            ulong _Temp5 = 0;
-            DX10PayloadLoader.Load ( ref _Temp5, _Reader );
-            _Obj.pInclude = ( uint ) _Temp5;
+            ulong _pIncludeTemp = 0;
+            DX10PayloadLoader.Load ( ref _pIncludeTemp, _Reader );
+            _Obj.pInclude = ( uint ) _pIncludeTemp;
 
             DX10PayloadLoader.Load ( ref _Obj.pProfile, _Reader, false );
             DX10PayloadLoader.Load ( ref _Obj.HLSLFlags, _Reader );
             DX10PayloadLoader.Load ( ref _Obj.FXFlags, _Reader );
 
-            ulong _Temp6 = 0;
-            DX10PayloadLoader.Load ( ref _Temp6, _Reader );
-            _Obj.pDevice = ( uint ) _Temp6;
+            ulong _pDeviceTemp = 0;
+            DX10PayloadLoader.Load ( ref _pDeviceTemp, _Reader );
+            _Obj.pDevice = ( uint ) _pDeviceTemp;
 
             return _Obj;
         }
@@ -468,20 +468,20 @@ namespace Database.Liaisons.DX10
             MemoryStream _Mem = new MemoryStream ( _Data, 0, _Data.Length );
             BinaryWriter _Writer = new BinaryWriter ( _Mem );
 
-            ulong _Temp = _Obj.ParentId;
-            _Writer.Write ( _Temp );
+            ulong _ParentIdTemp = _Obj.ParentId;
+            _Writer.Write ( _ParentIdTemp );
 
             _Writer.Write ( _Obj.Return );
             _Writer.Write ( _Obj.hModule );
 
-            ulong _Temp2 = _Obj.pPump;
-            _Writer.Write ( _Temp2 );
+            ulong _pPumpTemp = _Obj.pPump;
+            _Writer.Write ( _pPumpTemp );
 
-            ulong _Temp3 = _Obj.ppEffectPool;
-            _Writer.Write ( _Temp3 );
+            ulong _ppEffectPoolTemp = _Obj.ppEffectPool;
+            _Writer.Write ( _ppEffectPoolTemp );
 
-            ulong _Temp4 = _Obj.ppErrors;
-            _Writer.Write ( _Temp4 );
+            ulong _ppErrorsTemp = _Obj.ppErrors;
+            _Writer.Write ( _ppErrorsTemp );
 
             _Writer.Write ( _Obj.bpHResultPtr );
             if ( _Obj.bpHResultPtr )
@@ -502,8 +502,8 @@ namespace Database.Liaisons.DX10
                 DX10PayloadLoader.EncodeD3D_SHADER_MACRO ( _Writer, _Obj.pDefines );
             }
 
-            ulong _Temp5 = _Obj.pInclude;
-            _Writer.Write ( _Temp5 );
+            ulong _pIncludeTemp = _Obj.pInclude;
+            _Writer.Write ( _pIncludeTemp );
 
             // The profile is ANSI even in this W record, matching the false flag in the loader.
             _Writer.Write ( Encoding.ASCII.GetByteCount ( _Obj.pProfile ) + 1 );
@@ -511,8 +511,8 @@ namespace Database.Liaisons.DX10
             _Writer.Write ( _Obj.HLSLFlags );
             _Writer.Write ( _Obj.FXFlags );
 
-            ulong _Temp6 = _Obj.pDevice;
-            _Writer.Write ( _Temp6);
+            ulong _pDeviceTemp = _Obj.pDevice;
+            _Writer.Write ( _pDeviceTemp);
 
             return _Data;
         }
@@ -528,10 +528,10 @@ namespace Database.Liaisons.DX10
             MemoryStream _Mem = new MemoryStream ( _Data, 0, _Data.Length );
             BinaryReader _Reader = new BinaryReader ( _Mem );
             EXPORT_D3DX10PREPROCESSSHADERFROMFILEA _Obj = new EXPORT_D3DX10PREPROCESSSHADERFROMFILEA ( );
-            ulong _Temp = 0;
+            ulong _ParentIdTemp = 0;
 
-            DX10PayloadLoader.Load ( ref _Temp, _Reader );
-            _Obj.ParentId = ( uint ) _Temp;
+            DX10PayloadLoader.Load ( ref _ParentIdTemp, _Reader );
+            _Obj.ParentId = ( uint ) _ParentIdTemp;
 
             DX10PayloadLoader.Load ( ref _Obj.Return, _Reader );
             DX10PayloadLoader.Load ( ref _Obj.pFileName, _Reader, false );
@@ -546,17 +546,17 @@ namespace Database.Liaisons.DX10
             // width is therefore the field's own width, and it must match the direct write in the
             // encoder.
             DX10PayloadLoader.Load ( ref _Obj.pInclude, _Reader );
-            ulong _Temp2 = 0;
-            DX10PayloadLoader.Load ( ref _Temp2, _Reader );
-            _Obj.pPump = ( uint ) _Temp2;
+            ulong _pPumpTemp = 0;
+            DX10PayloadLoader.Load ( ref _pPumpTemp, _Reader );
+            _Obj.pPump = ( uint ) _pPumpTemp;
 
-            ulong _Temp3 = 0;
-            DX10PayloadLoader.Load ( ref _Temp3, _Reader );
-            _Obj.ppShaderText = ( uint ) _Temp3;
+            ulong _ppShaderTextTemp = 0;
+            DX10PayloadLoader.Load ( ref _ppShaderTextTemp, _Reader );
+            _Obj.ppShaderText = ( uint ) _ppShaderTextTemp;
 
-            ulong _Temp4 = 0;
-            DX10PayloadLoader.Load ( ref _Temp4, _Reader );
-            _Obj.ppErrorMsgs = ( uint ) _Temp4;
+            ulong _ppErrorMsgsTemp = 0;
+            DX10PayloadLoader.Load ( ref _ppErrorMsgsTemp, _Reader );
+            _Obj.ppErrorMsgs = ( uint ) _ppErrorMsgsTemp;
 
             _Obj.bpHResultPtr = _Reader.ReadBoolean ( );
             if ( _Obj.bpHResultPtr )
@@ -578,8 +578,8 @@ namespace Database.Liaisons.DX10
             MemoryStream _Mem = new MemoryStream ( _Data, 0, _Data.Length );
             BinaryWriter _Writer = new BinaryWriter ( _Mem );
 
-            ulong _Temp = _Obj.ParentId;
-            _Writer.Write ( _Temp );
+            ulong _ParentIdTemp = _Obj.ParentId;
+            _Writer.Write ( _ParentIdTemp );
 
             _Writer.Write ( _Obj.Return );
             _Writer.Write ( Encoding.ASCII.GetByteCount ( _Obj.pFileName ) + 1 );
@@ -594,14 +594,14 @@ namespace Database.Liaisons.DX10
             // pInclude is written at its declared width, matching the direct load.
             _Writer.Write ( _Obj.pInclude );
 
-            ulong _Temp2 = _Obj.pPump;
-            _Writer.Write ( _Temp2 );
+            ulong _pPumpTemp = _Obj.pPump;
+            _Writer.Write ( _pPumpTemp );
 
-            ulong _Temp3 = _Obj.ppShaderText;
-            _Writer.Write ( _Temp3 );
+            ulong _ppShaderTextTemp = _Obj.ppShaderText;
+            _Writer.Write ( _ppShaderTextTemp );
 
-            ulong _Temp4 = _Obj.ppErrorMsgs;
-            _Writer.Write ( _Temp4 );
+            ulong _ppErrorMsgsTemp = _Obj.ppErrorMsgs;
+            _Writer.Write ( _ppErrorMsgsTemp );
 
             _Writer.Write ( _Obj.bpHResultPtr );
             if ( _Obj.bpHResultPtr )
@@ -623,10 +623,10 @@ namespace Database.Liaisons.DX10
             MemoryStream _Mem = new MemoryStream ( _Data, 0, _Data.Length );
             BinaryReader _Reader = new BinaryReader ( _Mem );
             EXPORT_D3DX10PREPROCESSSHADERFROMFILEW _Obj = new EXPORT_D3DX10PREPROCESSSHADERFROMFILEW ( );
-            ulong _Temp = 0;
+            ulong _ParentIdTemp = 0;
 
-            DX10PayloadLoader.Load ( ref _Temp, _Reader );
-            _Obj.ParentId = ( uint ) _Temp;
+            DX10PayloadLoader.Load ( ref _ParentIdTemp, _Reader );
+            _Obj.ParentId = ( uint ) _ParentIdTemp;
 
             DX10PayloadLoader.Load ( ref _Obj.Return, _Reader );
             // The wide file name must stay paired with the Encoding.Unicode write in the encoder.
@@ -640,17 +640,17 @@ namespace Database.Liaisons.DX10
 
             DX10PayloadLoader.Load ( ref _Obj.pInclude, _Reader );
 
-            ulong _Temp2 = 0;
-            DX10PayloadLoader.Load ( ref _Temp2, _Reader );
-            _Obj.pPump = ( uint ) _Temp2;
+            ulong _pPumpTemp = 0;
+            DX10PayloadLoader.Load ( ref _pPumpTemp, _Reader );
+            _Obj.pPump = ( uint ) _pPumpTemp;
 
-            ulong _Temp3 = 0;
-            DX10PayloadLoader.Load ( ref _Temp3, _Reader );
-            _Obj.ppShaderText = ( uint ) _Temp3;
+            ulong _ppShaderTextTemp = 0;
+            DX10PayloadLoader.Load ( ref _ppShaderTextTemp, _Reader );
+            _Obj.ppShaderText = ( uint ) _ppShaderTextTemp;
 
-            ulong _Temp4 = 0;
-            DX10PayloadLoader.Load ( ref _Temp4, _Reader );
-            _Obj.ppErrorMsgs = ( uint ) _Temp4;
+            ulong _ppErrorMsgsTemp = 0;
+            DX10PayloadLoader.Load ( ref _ppErrorMsgsTemp, _Reader );
+            _Obj.ppErrorMsgs = ( uint ) _ppErrorMsgsTemp;
 
             _Obj.bpHResultPtr = _Reader.ReadBoolean ( );
             if ( _Obj.bpHResultPtr )
@@ -671,8 +671,8 @@ namespace Database.Liaisons.DX10
             MemoryStream _Mem = new MemoryStream ( _Data, 0, _Data.Length );
             BinaryWriter _Writer = new BinaryWriter ( _Mem );
 
-            ulong _Temp = _Obj.ParentId;
-            _Writer.Write ( _Temp );
+            ulong _ParentIdTemp = _Obj.ParentId;
+            _Writer.Write ( _ParentIdTemp );
 
             _Writer.Write ( _Obj.Return );
             // The prefix is the byte count plus two. For example, "s.fx" gives 8 + 2 = 10,
@@ -687,14 +687,14 @@ namespace Database.Liaisons.DX10
             }
 
             _Writer.Write ( _Obj.pInclude );
-            ulong _Temp2 = _Obj.pPump;
-            _Writer.Write ( _Temp2 );
+            ulong _pPumpTemp = _Obj.pPump;
+            _Writer.Write ( _pPumpTemp );
 
-            ulong _Temp3 = _Obj.ppShaderText;
-            _Writer.Write ( _Temp3 );
+            ulong _ppShaderTextTemp = _Obj.ppShaderText;
+            _Writer.Write ( _ppShaderTextTemp );
 
-            ulong _Temp4 = _Obj.ppErrorMsgs;
-            _Writer.Write ( _Temp4 );
+            ulong _ppErrorMsgsTemp = _Obj.ppErrorMsgs;
+            _Writer.Write ( _ppErrorMsgsTemp );
 
             _Writer.Write ( _Obj.bpHResultPtr );
             if ( _Obj.bpHResultPtr )
@@ -717,10 +717,10 @@ namespace Database.Liaisons.DX10
             MemoryStream _Mem = new MemoryStream ( _Data, 0, _Data.Length );
             BinaryReader _Reader = new BinaryReader ( _Mem );
             EXPORT_D3DX10PREPROCESSSHADERFROMMEMORY _Obj = new EXPORT_D3DX10PREPROCESSSHADERFROMMEMORY ( );
-            ulong _Temp = 0;
+            ulong _ParentIdTemp = 0;
 
-            DX10PayloadLoader.Load ( ref _Temp, _Reader );
-            _Obj.ParentId = ( uint ) _Temp;
+            DX10PayloadLoader.Load ( ref _ParentIdTemp, _Reader );
+            _Obj.ParentId = ( uint ) _ParentIdTemp;
 
             DX10PayloadLoader.Load ( ref _Obj.Return, _Reader );
             DX10PayloadLoader.Load ( ref _Obj.SrcDataSize, _Reader );
@@ -741,17 +741,17 @@ namespace Database.Liaisons.DX10
 
             DX10PayloadLoader.Load ( ref _Obj.pInclude, _Reader );
 
-            ulong _Temp2 = 0;
-            DX10PayloadLoader.Load ( ref _Temp2, _Reader );
-            _Obj.pPump = ( uint ) _Temp2;
+            ulong _pPumpTemp = 0;
+            DX10PayloadLoader.Load ( ref _pPumpTemp, _Reader );
+            _Obj.pPump = ( uint ) _pPumpTemp;
 
-            ulong _Temp3 = 0;
-            DX10PayloadLoader.Load ( ref _Temp3, _Reader );
-            _Obj.ppShaderText = ( uint ) _Temp3;
+            ulong _ppShaderTextTemp = 0;
+            DX10PayloadLoader.Load ( ref _ppShaderTextTemp, _Reader );
+            _Obj.ppShaderText = ( uint ) _ppShaderTextTemp;
 
-            ulong _Temp4 = 0;
-            DX10PayloadLoader.Load ( ref _Temp4, _Reader );
-            _Obj.ppErrorMsgs = ( uint ) _Temp4;
+            ulong _ppErrorMsgsTemp = 0;
+            DX10PayloadLoader.Load ( ref _ppErrorMsgsTemp, _Reader );
+            _Obj.ppErrorMsgs = ( uint ) _ppErrorMsgsTemp;
 
             _Obj.bpHResultPtr = _Reader.ReadBoolean ( );
             if ( _Obj.bpHResultPtr )
@@ -774,8 +774,8 @@ namespace Database.Liaisons.DX10
             MemoryStream _Mem = new MemoryStream ( _Data, 0, _Data.Length );
             BinaryWriter _Writer = new BinaryWriter ( _Mem );
 
-            ulong _Temp = _Obj.ParentId;
-            _Writer.Write ( _Temp );
+            ulong _ParentIdTemp = _Obj.ParentId;
+            _Writer.Write ( _ParentIdTemp );
 
             _Writer.Write ( _Obj.Return );
             _Writer.Write ( _Obj.SrcDataSize );
@@ -796,14 +796,14 @@ namespace Database.Liaisons.DX10
 
             _Writer.Write ( _Obj.pInclude );
 
-            ulong _Temp2 = _Obj.pPump;
-            _Writer.Write ( _Temp2 );
+            ulong _pPumpTemp = _Obj.pPump;
+            _Writer.Write ( _pPumpTemp );
 
-            ulong _Temp3 = _Obj.ppShaderText;
-            _Writer.Write ( _Temp3 );
+            ulong _ppShaderTextTemp = _Obj.ppShaderText;
+            _Writer.Write ( _ppShaderTextTemp );
 
-            ulong _Temp4 = _Obj.ppErrorMsgs;
-            _Writer.Write ( _Temp4 );
+            ulong _ppErrorMsgsTemp = _Obj.ppErrorMsgs;
+            _Writer.Write ( _ppErrorMsgsTemp );
 
             _Writer.Write ( _Obj.bpHResultPtr );
             if ( _Obj.bpHResultPtr )
@@ -825,10 +825,10 @@ namespace Database.Liaisons.DX10
             MemoryStream _Mem = new MemoryStream ( _Data, 0, _Data.Length );
             BinaryReader _Reader = new BinaryReader ( _Mem );
             EXPORT_D3DX10PREPROCESSSHADERFROMRESOURCEA _Obj = new EXPORT_D3DX10PREPROCESSSHADERFROMRESOURCEA ( );
-            ulong _Temp = 0;
+            ulong _ParentIdTemp = 0;
 
-            DX10PayloadLoader.Load ( ref _Temp, _Reader );
-            _Obj.ParentId = ( uint ) _Temp;
+            DX10PayloadLoader.Load ( ref _ParentIdTemp, _Reader );
+            _Obj.ParentId = ( uint ) _ParentIdTemp;
 
             DX10PayloadLoader.Load ( ref _Obj.Return, _Reader );
             DX10PayloadLoader.Load ( ref _Obj.hModule, _Reader );
@@ -844,17 +844,17 @@ namespace Database.Liaisons.DX10
 
             DX10PayloadLoader.Load ( ref _Obj.pInclude, _Reader );
 
-            ulong _Temp2 = 0;
-            DX10PayloadLoader.Load ( ref _Temp2, _Reader );
-            _Obj.pPump = ( uint ) _Temp2;
+            ulong _pPumpTemp = 0;
+            DX10PayloadLoader.Load ( ref _pPumpTemp, _Reader );
+            _Obj.pPump = ( uint ) _pPumpTemp;
 
-            ulong _Temp3 = 0;
-            DX10PayloadLoader.Load ( ref _Temp3, _Reader );
-            _Obj.ppShaderText = ( uint ) _Temp3;
+            ulong _ppShaderTextTemp = 0;
+            DX10PayloadLoader.Load ( ref _ppShaderTextTemp, _Reader );
+            _Obj.ppShaderText = ( uint ) _ppShaderTextTemp;
 
-            ulong _Temp4 = 0;
-            DX10PayloadLoader.Load ( ref _Temp4, _Reader );
-            _Obj.ppErrorMsgs = ( uint ) _Temp4;
+            ulong _ppErrorMsgsTemp = 0;
+            DX10PayloadLoader.Load ( ref _ppErrorMsgsTemp, _Reader );
+            _Obj.ppErrorMsgs = ( uint ) _ppErrorMsgsTemp;
 
             _Obj.bpHResultPtr = _Reader.ReadBoolean ( );
             if ( _Obj.bpHResultPtr )
@@ -875,8 +875,8 @@ namespace Database.Liaisons.DX10
             MemoryStream _Mem = new MemoryStream ( _Data, 0, _Data.Length );
             BinaryWriter _Writer = new BinaryWriter ( _Mem );
 
-            ulong _Temp = _Obj.ParentId;
-            _Writer.Write ( _Temp );
+            ulong _ParentIdTemp = _Obj.ParentId;
+            _Writer.Write ( _ParentIdTemp );
 
             _Writer.Write ( _Obj.Return );
             _Writer.Write ( _Obj.hModule );
@@ -895,14 +895,14 @@ namespace Database.Liaisons.DX10
 
             _Writer.Write ( _Obj.pInclude );
 
-            ulong _Temp2 = _Obj.pPump;
-            _Writer.Write ( _Temp2 );
+            ulong _pPumpTemp = _Obj.pPump;
+            _Writer.Write ( _pPumpTemp );
 
-            ulong _Temp3 = _Obj.ppShaderText;
-            _Writer.Write ( _Temp3 );
+            ulong _ppShaderTextTemp = _Obj.ppShaderText;
+            _Writer.Write ( _ppShaderTextTemp );
 
-            ulong _Temp4 = _Obj.ppErrorMsgs;
-            _Writer.Write ( _Temp4 );
+            ulong _ppErrorMsgsTemp = _Obj.ppErrorMsgs;
+            _Writer.Write ( _ppErrorMsgsTemp );
 
             _Writer.Write ( _Obj.bpHResultPtr );
             if ( _Obj.bpHResultPtr )
@@ -923,10 +923,10 @@ namespace Database.Liaisons.DX10
             MemoryStream _Mem = new MemoryStream ( _Data, 0, _Data.Length );
             BinaryReader _Reader = new BinaryReader ( _Mem );
             EXPORT_D3DX10PREPROCESSSHADERFROMRESOURCEW _Obj = new EXPORT_D3DX10PREPROCESSSHADERFROMRESOURCEW ( );
-            ulong _Temp = 0;
+            ulong _ParentIdTemp = 0;
 
-            DX10PayloadLoader.Load ( ref _Temp, _Reader );
-            _Obj.ParentId = ( uint ) _Temp;
+            DX10PayloadLoader.Load ( ref _ParentIdTemp, _Reader );
+            _Obj.ParentId = ( uint ) _ParentIdTemp;
 
             DX10PayloadLoader.Load ( ref _Obj.Return, _Reader );
             DX10PayloadLoader.Load ( ref _Obj.hModule, _Reader );
@@ -942,17 +942,17 @@ namespace Database.Liaisons.DX10
 
             DX10PayloadLoader.Load ( ref _Obj.pInclude, _Reader );
 
-            ulong _Temp2 = 0;
-            DX10PayloadLoader.Load ( ref _Temp2, _Reader );
-            _Obj.pPump = ( uint ) _Temp2;
+            ulong _pPumpTemp = 0;
+            DX10PayloadLoader.Load ( ref _pPumpTemp, _Reader );
+            _Obj.pPump = ( uint ) _pPumpTemp;
 
-            ulong _Temp3 = 0;
-            DX10PayloadLoader.Load ( ref _Temp3, _Reader );
-            _Obj.ppShaderText = ( uint ) _Temp3;
+            ulong _ppShaderTextTemp = 0;
+            DX10PayloadLoader.Load ( ref _ppShaderTextTemp, _Reader );
+            _Obj.ppShaderText = ( uint ) _ppShaderTextTemp;
 
-            ulong _Temp4 = 0;
-            DX10PayloadLoader.Load ( ref _Temp4, _Reader );
-            _Obj.ppErrorMsgs = ( uint ) _Temp4;
+            ulong _ppErrorMsgsTemp = 0;
+            DX10PayloadLoader.Load ( ref _ppErrorMsgsTemp, _Reader );
+            _Obj.ppErrorMsgs = ( uint ) _ppErrorMsgsTemp;
 
             _Obj.bpHResultPtr = _Reader.ReadBoolean ( );
             if ( _Obj.bpHResultPtr )
@@ -973,8 +973,8 @@ namespace Database.Liaisons.DX10
             MemoryStream _Mem = new MemoryStream ( _Data, 0, _Data.Length );
             BinaryWriter _Writer = new BinaryWriter ( _Mem );
 
-            ulong _Temp = _Obj.ParentId;
-            _Writer.Write ( _Temp );
+            ulong _ParentIdTemp = _Obj.ParentId;
+            _Writer.Write ( _ParentIdTemp );
 
             _Writer.Write ( _Obj.Return );
             _Writer.Write ( _Obj.hModule );
@@ -993,14 +993,14 @@ namespace Database.Liaisons.DX10
 
             _Writer.Write ( _Obj.pInclude );
 
-            ulong _Temp2 = _Obj.pPump;
-            _Writer.Write ( _Temp2 );
+            ulong _pPumpTemp = _Obj.pPump;
+            _Writer.Write ( _pPumpTemp );
 
-            ulong _Temp3 = _Obj.ppShaderText;
-            _Writer.Write ( _Temp3 );
+            ulong _ppShaderTextTemp = _Obj.ppShaderText;
+            _Writer.Write ( _ppShaderTextTemp );
 
-            ulong _Temp4 = _Obj.ppErrorMsgs;
-            _Writer.Write ( _Temp4 );
+            ulong _ppErrorMsgsTemp = _Obj.ppErrorMsgs;
+            _Writer.Write ( _ppErrorMsgsTemp );
 
             _Writer.Write ( _Obj.bpHResultPtr );
             if ( _Obj.bpHResultPtr )
