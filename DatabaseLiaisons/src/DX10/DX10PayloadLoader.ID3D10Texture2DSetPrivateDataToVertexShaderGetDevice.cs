@@ -319,7 +319,7 @@ namespace Database.Liaisons.DX10
             DX10PayloadLoader.Load(ref _ObjectIdTemp, Read);
             This.ObjectId = (uint)_ObjectIdTemp;
 
-            {ulong _Temp=0; DX10PayloadLoader.Load(ref _Temp, Read); This.ppDevice=(uint)_Temp;}
+            {ulong _ppDeviceTemp=0; DX10PayloadLoader.Load(ref _ppDeviceTemp, Read); This.ppDevice=(uint)_ppDeviceTemp;}
 
             return This;
         }
@@ -341,7 +341,7 @@ namespace Database.Liaisons.DX10
             ulong _ObjectIdTemp= (ulong)in_pObject.ObjectId;
             Write.Write(_ObjectIdTemp);
 
-            {ulong _Temp=(ulong)in_pObject.ppDevice; Write.Write(_Temp);}
+            {ulong _ppDeviceTemp=(ulong)in_pObject.ppDevice; Write.Write(_ppDeviceTemp);}
         
             return ret;
         }
@@ -535,7 +535,7 @@ namespace Database.Liaisons.DX10
             // an error.
             This.MapType = (DX10PayloadLoader.D3D10_MAP)Read.ReadUInt32();
             DX10PayloadLoader.Load(ref This.MapFlags, Read);
-            {ulong _Temp=0; DX10PayloadLoader.Load(ref _Temp, Read); This.pMappedTex3D=(uint)_Temp;}
+            {ulong _pMappedTex3DTemp=0; DX10PayloadLoader.Load(ref _pMappedTex3DTemp, Read); This.pMappedTex3D=(uint)_pMappedTex3DTemp;}
 
             return This;
         }
@@ -562,7 +562,7 @@ namespace Database.Liaisons.DX10
             Write.Write(in_pObject.Subresource);
             Write.Write((uint)in_pObject.MapType);
             Write.Write(in_pObject.MapFlags);
-            {ulong _Temp=(ulong)in_pObject.pMappedTex3D; Write.Write(_Temp);}
+            {ulong _pMappedTex3DTemp=(ulong)in_pObject.pMappedTex3D; Write.Write(_pMappedTex3DTemp);}
         
             return ret;
         }
@@ -591,7 +591,7 @@ namespace Database.Liaisons.DX10
             // The interface id is read before ppvObject, mirroring EncodeGUID then the widened
             // ppvObject write in the encoder.
             This.riid=LoadGUID(Read);
-            {ulong _Temp=0; DX10PayloadLoader.Load(ref _Temp, Read); This.ppvObject=(uint)_Temp;}
+            {ulong _ppvObjectTemp=0; DX10PayloadLoader.Load(ref _ppvObjectTemp, Read); This.ppvObject=(uint)_ppvObjectTemp;}
 
             return This;
         }
@@ -616,7 +616,7 @@ namespace Database.Liaisons.DX10
             Write.Write(in_pObject.Return);
 
             EncodeGUID(Write, in_pObject.riid);
-            {ulong _Temp=(ulong)in_pObject.ppvObject; Write.Write(_Temp);}
+            {ulong _ppvObjectTemp=(ulong)in_pObject.ppvObject; Write.Write(_ppvObjectTemp);}
         
             return ret;
         }
@@ -885,12 +885,12 @@ namespace Database.Liaisons.DX10
             // Resource records have a different layout from the call records: Pointer comes first
             // and there is no ObjectId, so these bytes cannot be read with the call loaders.
             DX10PayloadLoader.Load(ref This.Pointer, Read);
-            {ulong _Temp=0; DX10PayloadLoader.Load(ref _Temp, Read); This.ParentID=(uint)_Temp;}
+            {ulong _ParentIDTemp=0; DX10PayloadLoader.Load(ref _ParentIDTemp, Read); This.ParentID=(uint)_ParentIDTemp;}
 
             // The description has no presence flag here, so it is always written and always read.
             This.Desc = LoadD3D10_TEXTURE1D_DESC(Read);
 
-            {ulong _Temp=0; DX10PayloadLoader.Load(ref _Temp, Read); This.DataID=(uint)_Temp;}
+            {ulong _DataIDTemp=0; DX10PayloadLoader.Load(ref _DataIDTemp, Read); This.DataID=(uint)_DataIDTemp;}
 
             return This;
         }
@@ -909,10 +909,10 @@ namespace Database.Liaisons.DX10
             // Pointer is written with its field's own width, while ParentID and DataID are widened
             // to eight bytes.
             Write.Write(in_pObject.Pointer);
-            {ulong _Temp=(ulong)in_pObject.ParentID; Write.Write(_Temp);}        
+            {ulong _ParentIDTemp=(ulong)in_pObject.ParentID; Write.Write(_ParentIDTemp);}        
             
             EncodeD3D10_TEXTURE1D_DESC(Write, in_pObject.Desc);
-            {ulong _Temp=(ulong)in_pObject.DataID; Write.Write(_Temp);}
+            {ulong _DataIDTemp=(ulong)in_pObject.DataID; Write.Write(_DataIDTemp);}
         
             return ret;
         }
@@ -929,11 +929,11 @@ namespace Database.Liaisons.DX10
             ID3D10Texture2DRsc This = new ID3D10Texture2DRsc();
 
             DX10PayloadLoader.Load(ref This.Pointer, Read);
-            {ulong _Temp=0; DX10PayloadLoader.Load(ref _Temp, Read); This.ParentID=(uint)_Temp;}
+            {ulong _ParentIDTemp=0; DX10PayloadLoader.Load(ref _ParentIDTemp, Read); This.ParentID=(uint)_ParentIDTemp;}
 
             This.Desc = LoadD3D10_TEXTURE2D_DESC(Read);
 
-            {ulong _Temp=0; DX10PayloadLoader.Load(ref _Temp, Read); This.DataID=(uint)_Temp;}
+            {ulong _DataIDTemp=0; DX10PayloadLoader.Load(ref _DataIDTemp, Read); This.DataID=(uint)_DataIDTemp;}
 
             return This;
         }
@@ -951,10 +951,10 @@ namespace Database.Liaisons.DX10
 
             // Same layout as the 1D resource record with a 2D description in the middle.
             Write.Write(in_pObject.Pointer);
-            {ulong _Temp=(ulong)in_pObject.ParentID; Write.Write(_Temp);}        
+            {ulong _ParentIDTemp=(ulong)in_pObject.ParentID; Write.Write(_ParentIDTemp);}        
             
             EncodeD3D10_TEXTURE2D_DESC(Write, in_pObject.Desc);
-            {ulong _Temp=(ulong)in_pObject.DataID; Write.Write(_Temp);}
+            {ulong _DataIDTemp=(ulong)in_pObject.DataID; Write.Write(_DataIDTemp);}
         
             return ret;
         }
@@ -971,11 +971,11 @@ namespace Database.Liaisons.DX10
             ID3D10Texture3DRsc This = new ID3D10Texture3DRsc();
 
             DX10PayloadLoader.Load(ref This.Pointer, Read);
-            {ulong _Temp=0; DX10PayloadLoader.Load(ref _Temp, Read); This.ParentID=(uint)_Temp;}
+            {ulong _ParentIDTemp=0; DX10PayloadLoader.Load(ref _ParentIDTemp, Read); This.ParentID=(uint)_ParentIDTemp;}
 
             This.Desc = LoadD3D10_TEXTURE3D_DESC(Read);
 
-            {ulong _Temp=0; DX10PayloadLoader.Load(ref _Temp, Read); This.DataID=(uint)_Temp;}
+            {ulong _DataIDTemp=0; DX10PayloadLoader.Load(ref _DataIDTemp, Read); This.DataID=(uint)_DataIDTemp;}
 
             return This;
         }
@@ -994,10 +994,10 @@ namespace Database.Liaisons.DX10
             // Same layout as the 1D resource record with a 3D description, encoded by the routine
             // that GetDesc also uses.
             Write.Write(in_pObject.Pointer);
-            {ulong _Temp=(ulong)in_pObject.ParentID; Write.Write(_Temp);}        
+            {ulong _ParentIDTemp=(ulong)in_pObject.ParentID; Write.Write(_ParentIDTemp);}        
             
             EncodeD3D10_TEXTURE3D_DESC(Write, in_pObject.Desc);
-            {ulong _Temp=(ulong)in_pObject.DataID; Write.Write(_Temp);}
+            {ulong _DataIDTemp=(ulong)in_pObject.DataID; Write.Write(_DataIDTemp);}
         
             return ret;
         }
@@ -1070,7 +1070,7 @@ namespace Database.Liaisons.DX10
             DX10PayloadLoader.Load(ref _ObjectIdTemp, Read);
             This.ObjectId = (uint)_ObjectIdTemp;
 
-            {ulong _Temp=0; DX10PayloadLoader.Load(ref _Temp, Read); This.ppDevice=(uint)_Temp;}
+            {ulong _ppDeviceTemp=0; DX10PayloadLoader.Load(ref _ppDeviceTemp, Read); This.ppDevice=(uint)_ppDeviceTemp;}
 
             return This;
         }
