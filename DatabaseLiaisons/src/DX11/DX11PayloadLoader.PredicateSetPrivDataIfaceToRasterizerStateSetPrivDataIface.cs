@@ -18,7 +18,7 @@ namespace Database.Liaisons.DX11
             MemoryStream	Stream	= new MemoryStream(in_Data, 0, in_Data.Length);
             BinaryReader	Reader	= new BinaryReader(Stream);
 
-            ID3D11PREDICATE_SETPRIVATEDATAINTERFACE Fun = new ID3D11PREDICATE_SETPRIVATEDATAINTERFACE();
+            ID3D11PREDICATE_SETPRIVATEDATAINTERFACE result = new ID3D11PREDICATE_SETPRIVATEDATAINTERFACE();
 
             {
                 // Identifiers take 8 bytes on disk even though they are 32 bits in memory, so the
@@ -29,19 +29,19 @@ namespace Database.Liaisons.DX11
                 // The cast keeps only the low 32 bits in an unchecked context. For example,
                 // 0x0000000100000005 becomes 5, so a stored value above UInt32.MaxValue loses its
                 // high bits without an error.
-                Fun.ParentId = (UInt32)Temp;
+                result.ParentId = (UInt32)Temp;
             }
 
             {
                 UInt64		Temp = 0;
                 Load(ref Temp, Reader);
-                Fun.ObjectId = (UInt32)Temp;
+                result.ObjectId = (UInt32)Temp;
             }
-            Load(ref Fun.Return, Reader);
-            Fun.guid = LoadGUID(Reader);
-            Load(ref Fun.pData, Reader);
+            Load(ref result.Return, Reader);
+            result.guid = LoadGUID(Reader);
+            Load(ref result.pData, Reader);
 
-            return	Fun;
+            return	result;
         }
 
         /// <summary>
@@ -247,22 +247,22 @@ namespace Database.Liaisons.DX11
             MemoryStream	Stream	= new MemoryStream(in_Data, 0, in_Data.Length);
             BinaryReader	Reader	= new BinaryReader(Stream);
 
-            ID3D11QUERY_ADDREF Fun = new ID3D11QUERY_ADDREF();
+            ID3D11QUERY_ADDREF result = new ID3D11QUERY_ADDREF();
 
             {
                 UInt64		Temp = 0;
                 Load(ref Temp, Reader);
-                Fun.ParentId = (UInt32)Temp;
+                result.ParentId = (UInt32)Temp;
             }
 
             {
                 UInt64		Temp = 0;
                 Load(ref Temp, Reader);
-                Fun.ObjectId = (UInt32)Temp;
+                result.ObjectId = (UInt32)Temp;
             }
-            Load(ref Fun.Return, Reader);
+            Load(ref result.Return, Reader);
 
-            return	Fun;
+            return	result;
         }
 
         /// <summary>
@@ -302,22 +302,22 @@ namespace Database.Liaisons.DX11
             MemoryStream	Stream	= new MemoryStream(in_Data, 0, in_Data.Length);
             BinaryReader	Reader	= new BinaryReader(Stream);
 
-            ID3D11QUERY_GETDATASIZE Fun = new ID3D11QUERY_GETDATASIZE();
+            ID3D11QUERY_GETDATASIZE result = new ID3D11QUERY_GETDATASIZE();
 
             {
                 UInt64		Temp = 0;
                 Load(ref Temp, Reader);
-                Fun.ParentId = (UInt32)Temp;
+                result.ParentId = (UInt32)Temp;
             }
 
             {
                 UInt64		Temp = 0;
                 Load(ref Temp, Reader);
-                Fun.ObjectId = (UInt32)Temp;
+                result.ObjectId = (UInt32)Temp;
             }
-            Load(ref Fun.Return, Reader);
+            Load(ref result.Return, Reader);
 
-            return	Fun;
+            return	result;
         }
 
         /// <summary>
@@ -356,30 +356,30 @@ namespace Database.Liaisons.DX11
             MemoryStream	Stream	= new MemoryStream(in_Data, 0, in_Data.Length);
             BinaryReader	Reader	= new BinaryReader(Stream);
 
-            ID3D11QUERY_GETDESC Fun = new ID3D11QUERY_GETDESC();
+            ID3D11QUERY_GETDESC result = new ID3D11QUERY_GETDESC();
 
             {
                 UInt64		Temp = 0;
                 Load(ref Temp, Reader);
-                Fun.ParentId = (UInt32)Temp;
+                result.ParentId = (UInt32)Temp;
             }
 
             {
                 UInt64		Temp = 0;
                 Load(ref Temp, Reader);
-                Fun.ObjectId = (UInt32)Temp;
+                result.ObjectId = (UInt32)Temp;
             }
             // BinaryReader treats any nonzero byte as true, so only a zero byte means the
             // description is absent.
-            Fun.bpDescPtr = Reader.ReadBoolean();
+            result.bpDescPtr = Reader.ReadBoolean();
             // When the flag is false, no description bytes were written and pDesc keeps whatever
             // value a new instance holds.
-            if (Fun.bpDescPtr)
+            if (result.bpDescPtr)
             {
-                Fun.pDesc = LoadD3D11_QUERY_DESC(Reader);
+                result.pDesc = LoadD3D11_QUERY_DESC(Reader);
             }
 
-            return	Fun;
+            return	result;
         }
 
         /// <summary>
@@ -427,28 +427,28 @@ namespace Database.Liaisons.DX11
             MemoryStream	Stream	= new MemoryStream(in_Data, 0, in_Data.Length);
             BinaryReader	Reader	= new BinaryReader(Stream);
 
-            ID3D11QUERY_GETDEVICE Fun = new ID3D11QUERY_GETDEVICE();
+            ID3D11QUERY_GETDEVICE result = new ID3D11QUERY_GETDEVICE();
 
             {
                 UInt64		Temp = 0;
                 Load(ref Temp, Reader);
-                Fun.ParentId = (UInt32)Temp;
+                result.ParentId = (UInt32)Temp;
             }
 
             {
                 UInt64		Temp = 0;
                 Load(ref Temp, Reader);
-                Fun.ObjectId = (UInt32)Temp;
+                result.ObjectId = (UInt32)Temp;
             }
 
             {
                 UInt64		Temp = 0;
                 Load(ref Temp, Reader);
                 // As with the ids above, only the low 32 bits of the stored 8-byte value are kept.
-                Fun.ppDevice = (UInt32)Temp;
+                result.ppDevice = (UInt32)Temp;
             }
 
-            return	Fun;
+            return	result;
         }
 
         /// <summary>
@@ -493,33 +493,33 @@ namespace Database.Liaisons.DX11
             MemoryStream	Stream	= new MemoryStream(in_Data, 0, in_Data.Length);
             BinaryReader	Reader	= new BinaryReader(Stream);
 
-            ID3D11QUERY_GETPRIVATEDATA Fun = new ID3D11QUERY_GETPRIVATEDATA();
+            ID3D11QUERY_GETPRIVATEDATA result = new ID3D11QUERY_GETPRIVATEDATA();
 
             {
                 UInt64		Temp = 0;
                 Load(ref Temp, Reader);
-                Fun.ParentId = (UInt32)Temp;
+                result.ParentId = (UInt32)Temp;
             }
 
             {
                 UInt64		Temp = 0;
                 Load(ref Temp, Reader);
-                Fun.ObjectId = (UInt32)Temp;
+                result.ObjectId = (UInt32)Temp;
             }
-            Load(ref Fun.Return, Reader);
-            Fun.guid = LoadGUID(Reader);
+            Load(ref result.Return, Reader);
+            result.guid = LoadGUID(Reader);
             // pDataSize is present only when this flag byte is nonzero. pData is read afterwards
             // regardless, so the flag must be consumed first to keep the position right.
-            Fun.bpDataSizePtr = Reader.ReadBoolean();
-            if (Fun.bpDataSizePtr)
+            result.bpDataSizePtr = Reader.ReadBoolean();
+            if (result.bpDataSizePtr)
             {
-                Load(ref Fun.pDataSize, Reader);
+                Load(ref result.pDataSize, Reader);
             }
             // pData is read unconditionally, after the optional size. It does not depend on the
             // flag.
-            Load(ref Fun.pData, Reader);
+            Load(ref result.pData, Reader);
 
-            return	Fun;
+            return	result;
         }
 
         /// <summary>
@@ -568,29 +568,29 @@ namespace Database.Liaisons.DX11
             MemoryStream	Stream	= new MemoryStream(in_Data, 0, in_Data.Length);
             BinaryReader	Reader	= new BinaryReader(Stream);
 
-            ID3D11QUERY_QUERYINTERFACE Fun = new ID3D11QUERY_QUERYINTERFACE();
+            ID3D11QUERY_QUERYINTERFACE result = new ID3D11QUERY_QUERYINTERFACE();
 
             {
                 UInt64		Temp = 0;
                 Load(ref Temp, Reader);
-                Fun.ParentId = (UInt32)Temp;
+                result.ParentId = (UInt32)Temp;
             }
 
             {
                 UInt64		Temp = 0;
                 Load(ref Temp, Reader);
-                Fun.ObjectId = (UInt32)Temp;
+                result.ObjectId = (UInt32)Temp;
             }
-            Load(ref Fun.Return, Reader);
-            Fun.riid = LoadGUID(Reader);
+            Load(ref result.Return, Reader);
+            result.riid = LoadGUID(Reader);
 
             {
                 UInt64		Temp = 0;
                 Load(ref Temp, Reader);
-                Fun.ppvObject = (UInt32)Temp;
+                result.ppvObject = (UInt32)Temp;
             }
 
-            return	Fun;
+            return	result;
         }
 
         /// <summary>
@@ -636,22 +636,22 @@ namespace Database.Liaisons.DX11
             MemoryStream	Stream	= new MemoryStream(in_Data, 0, in_Data.Length);
             BinaryReader	Reader	= new BinaryReader(Stream);
 
-            ID3D11QUERY_RELEASE Fun = new ID3D11QUERY_RELEASE();
+            ID3D11QUERY_RELEASE result = new ID3D11QUERY_RELEASE();
 
             {
                 UInt64		Temp = 0;
                 Load(ref Temp, Reader);
-                Fun.ParentId = (UInt32)Temp;
+                result.ParentId = (UInt32)Temp;
             }
 
             {
                 UInt64		Temp = 0;
                 Load(ref Temp, Reader);
-                Fun.ObjectId = (UInt32)Temp;
+                result.ObjectId = (UInt32)Temp;
             }
-            Load(ref Fun.Return, Reader);
+            Load(ref result.Return, Reader);
 
-            return	Fun;
+            return	result;
         }
 
         /// <summary>
@@ -690,26 +690,26 @@ namespace Database.Liaisons.DX11
             MemoryStream	Stream	= new MemoryStream(in_Data, 0, in_Data.Length);
             BinaryReader	Reader	= new BinaryReader(Stream);
 
-            ID3D11QUERY_SETPRIVATEDATA Fun = new ID3D11QUERY_SETPRIVATEDATA();
+            ID3D11QUERY_SETPRIVATEDATA result = new ID3D11QUERY_SETPRIVATEDATA();
 
             {
                 UInt64		Temp = 0;
                 Load(ref Temp, Reader);
-                Fun.ParentId = (UInt32)Temp;
+                result.ParentId = (UInt32)Temp;
             }
 
             {
                 UInt64		Temp = 0;
                 Load(ref Temp, Reader);
-                Fun.ObjectId = (UInt32)Temp;
+                result.ObjectId = (UInt32)Temp;
             }
-            Load(ref Fun.Return, Reader);
-            Fun.guid = LoadGUID(Reader);
+            Load(ref result.Return, Reader);
+            result.guid = LoadGUID(Reader);
             // DataSize and pData are read independently. Nothing here checks that they agree.
-            Load(ref Fun.DataSize, Reader);
-            Load(ref Fun.pData, Reader);
+            Load(ref result.DataSize, Reader);
+            Load(ref result.pData, Reader);
 
-            return	Fun;
+            return	result;
         }
 
         /// <summary>
@@ -753,24 +753,24 @@ namespace Database.Liaisons.DX11
             MemoryStream	Stream	= new MemoryStream(in_Data, 0, in_Data.Length);
             BinaryReader	Reader	= new BinaryReader(Stream);
 
-            ID3D11QUERY_SETPRIVATEDATAINTERFACE Fun = new ID3D11QUERY_SETPRIVATEDATAINTERFACE();
+            ID3D11QUERY_SETPRIVATEDATAINTERFACE result = new ID3D11QUERY_SETPRIVATEDATAINTERFACE();
 
             {
                 UInt64		Temp = 0;
                 Load(ref Temp, Reader);
-                Fun.ParentId = (UInt32)Temp;
+                result.ParentId = (UInt32)Temp;
             }
 
             {
                 UInt64		Temp = 0;
                 Load(ref Temp, Reader);
-                Fun.ObjectId = (UInt32)Temp;
+                result.ObjectId = (UInt32)Temp;
             }
-            Load(ref Fun.Return, Reader);
-            Fun.guid = LoadGUID(Reader);
-            Load(ref Fun.pData, Reader);
+            Load(ref result.Return, Reader);
+            result.guid = LoadGUID(Reader);
+            Load(ref result.pData, Reader);
 
-            return	Fun;
+            return	result;
         }
 
         /// <summary>
@@ -811,22 +811,22 @@ namespace Database.Liaisons.DX11
             MemoryStream	Stream	= new MemoryStream(in_Data, 0, in_Data.Length);
             BinaryReader	Reader	= new BinaryReader(Stream);
 
-            ID3D11RASTERIZERSTATE_ADDREF Fun = new ID3D11RASTERIZERSTATE_ADDREF();
+            ID3D11RASTERIZERSTATE_ADDREF result = new ID3D11RASTERIZERSTATE_ADDREF();
 
             {
                 UInt64		Temp = 0;
                 Load(ref Temp, Reader);
-                Fun.ParentId = (UInt32)Temp;
+                result.ParentId = (UInt32)Temp;
             }
 
             {
                 UInt64		Temp = 0;
                 Load(ref Temp, Reader);
-                Fun.ObjectId = (UInt32)Temp;
+                result.ObjectId = (UInt32)Temp;
             }
-            Load(ref Fun.Return, Reader);
+            Load(ref result.Return, Reader);
 
-            return	Fun;
+            return	result;
         }
 
         /// <summary>
@@ -865,28 +865,28 @@ namespace Database.Liaisons.DX11
             MemoryStream	Stream	= new MemoryStream(in_Data, 0, in_Data.Length);
             BinaryReader	Reader	= new BinaryReader(Stream);
 
-            ID3D11RASTERIZERSTATE_GETDESC Fun = new ID3D11RASTERIZERSTATE_GETDESC();
+            ID3D11RASTERIZERSTATE_GETDESC result = new ID3D11RASTERIZERSTATE_GETDESC();
 
             {
                 UInt64		Temp = 0;
                 Load(ref Temp, Reader);
-                Fun.ParentId = (UInt32)Temp;
+                result.ParentId = (UInt32)Temp;
             }
 
             {
                 UInt64		Temp = 0;
                 Load(ref Temp, Reader);
-                Fun.ObjectId = (UInt32)Temp;
+                result.ObjectId = (UInt32)Temp;
             }
             // This flag must be read before the description so the reader knows whether
             // description bytes are present.
-            Fun.bpDescPtr = Reader.ReadBoolean();
-            if (Fun.bpDescPtr)
+            result.bpDescPtr = Reader.ReadBoolean();
+            if (result.bpDescPtr)
             {
-                Fun.pDesc = LoadD3D11_RASTERIZER_DESC(Reader);
+                result.pDesc = LoadD3D11_RASTERIZER_DESC(Reader);
             }
 
-            return	Fun;
+            return	result;
         }
 
         /// <summary>
@@ -930,27 +930,27 @@ namespace Database.Liaisons.DX11
             MemoryStream	Stream	= new MemoryStream(in_Data, 0, in_Data.Length);
             BinaryReader	Reader	= new BinaryReader(Stream);
 
-            ID3D11RASTERIZERSTATE_GETDEVICE Fun = new ID3D11RASTERIZERSTATE_GETDEVICE();
+            ID3D11RASTERIZERSTATE_GETDEVICE result = new ID3D11RASTERIZERSTATE_GETDEVICE();
 
             {
                 UInt64		Temp = 0;
                 Load(ref Temp, Reader);
-                Fun.ParentId = (UInt32)Temp;
+                result.ParentId = (UInt32)Temp;
             }
 
             {
                 UInt64		Temp = 0;
                 Load(ref Temp, Reader);
-                Fun.ObjectId = (UInt32)Temp;
+                result.ObjectId = (UInt32)Temp;
             }
 
             {
                 UInt64		Temp = 0;
                 Load(ref Temp, Reader);
-                Fun.ppDevice = (UInt32)Temp;
+                result.ppDevice = (UInt32)Temp;
             }
 
-            return	Fun;
+            return	result;
         }
 
         /// <summary>
@@ -995,29 +995,29 @@ namespace Database.Liaisons.DX11
             MemoryStream	Stream	= new MemoryStream(in_Data, 0, in_Data.Length);
             BinaryReader	Reader	= new BinaryReader(Stream);
 
-            ID3D11RASTERIZERSTATE_GETPRIVATEDATA Fun = new ID3D11RASTERIZERSTATE_GETPRIVATEDATA();
+            ID3D11RASTERIZERSTATE_GETPRIVATEDATA result = new ID3D11RASTERIZERSTATE_GETPRIVATEDATA();
 
             {
                 UInt64		Temp = 0;
                 Load(ref Temp, Reader);
-                Fun.ParentId = (UInt32)Temp;
+                result.ParentId = (UInt32)Temp;
             }
 
             {
                 UInt64		Temp = 0;
                 Load(ref Temp, Reader);
-                Fun.ObjectId = (UInt32)Temp;
+                result.ObjectId = (UInt32)Temp;
             }
-            Load(ref Fun.Return, Reader);
-            Fun.guid = LoadGUID(Reader);
-            Fun.bpDataSizePtr = Reader.ReadBoolean();
-            if (Fun.bpDataSizePtr)
+            Load(ref result.Return, Reader);
+            result.guid = LoadGUID(Reader);
+            result.bpDataSizePtr = Reader.ReadBoolean();
+            if (result.bpDataSizePtr)
             {
-                Load(ref Fun.pDataSize, Reader);
+                Load(ref result.pDataSize, Reader);
             }
-            Load(ref Fun.pData, Reader);
+            Load(ref result.pData, Reader);
 
-            return	Fun;
+            return	result;
         }
 
         /// <summary>
@@ -1064,29 +1064,29 @@ namespace Database.Liaisons.DX11
             MemoryStream	Stream	= new MemoryStream(in_Data, 0, in_Data.Length);
             BinaryReader	Reader	= new BinaryReader(Stream);
 
-            ID3D11RASTERIZERSTATE_QUERYINTERFACE Fun = new ID3D11RASTERIZERSTATE_QUERYINTERFACE();
+            ID3D11RASTERIZERSTATE_QUERYINTERFACE result = new ID3D11RASTERIZERSTATE_QUERYINTERFACE();
 
             {
                 UInt64		Temp = 0;
                 Load(ref Temp, Reader);
-                Fun.ParentId = (UInt32)Temp;
+                result.ParentId = (UInt32)Temp;
             }
 
             {
                 UInt64		Temp = 0;
                 Load(ref Temp, Reader);
-                Fun.ObjectId = (UInt32)Temp;
+                result.ObjectId = (UInt32)Temp;
             }
-            Load(ref Fun.Return, Reader);
-            Fun.riid = LoadGUID(Reader);
+            Load(ref result.Return, Reader);
+            result.riid = LoadGUID(Reader);
 
             {
                 UInt64		Temp = 0;
                 Load(ref Temp, Reader);
-                Fun.ppvObject = (UInt32)Temp;
+                result.ppvObject = (UInt32)Temp;
             }
 
-            return	Fun;
+            return	result;
         }
 
         /// <summary>
@@ -1132,22 +1132,22 @@ namespace Database.Liaisons.DX11
             MemoryStream	Stream	= new MemoryStream(in_Data, 0, in_Data.Length);
             BinaryReader	Reader	= new BinaryReader(Stream);
 
-            ID3D11RASTERIZERSTATE_RELEASE Fun = new ID3D11RASTERIZERSTATE_RELEASE();
+            ID3D11RASTERIZERSTATE_RELEASE result = new ID3D11RASTERIZERSTATE_RELEASE();
 
             {
                 UInt64		Temp = 0;
                 Load(ref Temp, Reader);
-                Fun.ParentId = (UInt32)Temp;
+                result.ParentId = (UInt32)Temp;
             }
 
             {
                 UInt64		Temp = 0;
                 Load(ref Temp, Reader);
-                Fun.ObjectId = (UInt32)Temp;
+                result.ObjectId = (UInt32)Temp;
             }
-            Load(ref Fun.Return, Reader);
+            Load(ref result.Return, Reader);
 
-            return	Fun;
+            return	result;
         }
 
         /// <summary>
@@ -1186,25 +1186,25 @@ namespace Database.Liaisons.DX11
             MemoryStream	Stream	= new MemoryStream(in_Data, 0, in_Data.Length);
             BinaryReader	Reader	= new BinaryReader(Stream);
 
-            ID3D11RASTERIZERSTATE_SETPRIVATEDATA Fun = new ID3D11RASTERIZERSTATE_SETPRIVATEDATA();
+            ID3D11RASTERIZERSTATE_SETPRIVATEDATA result = new ID3D11RASTERIZERSTATE_SETPRIVATEDATA();
 
             {
                 UInt64		Temp = 0;
                 Load(ref Temp, Reader);
-                Fun.ParentId = (UInt32)Temp;
+                result.ParentId = (UInt32)Temp;
             }
 
             {
                 UInt64		Temp = 0;
                 Load(ref Temp, Reader);
-                Fun.ObjectId = (UInt32)Temp;
+                result.ObjectId = (UInt32)Temp;
             }
-            Load(ref Fun.Return, Reader);
-            Fun.guid = LoadGUID(Reader);
-            Load(ref Fun.DataSize, Reader);
-            Load(ref Fun.pData, Reader);
+            Load(ref result.Return, Reader);
+            result.guid = LoadGUID(Reader);
+            Load(ref result.DataSize, Reader);
+            Load(ref result.pData, Reader);
 
-            return	Fun;
+            return	result;
         }
 
         /// <summary>
@@ -1248,24 +1248,24 @@ namespace Database.Liaisons.DX11
             MemoryStream	Stream	= new MemoryStream(in_Data, 0, in_Data.Length);
             BinaryReader	Reader	= new BinaryReader(Stream);
 
-            ID3D11RASTERIZERSTATE_SETPRIVATEDATAINTERFACE Fun = new ID3D11RASTERIZERSTATE_SETPRIVATEDATAINTERFACE();
+            ID3D11RASTERIZERSTATE_SETPRIVATEDATAINTERFACE result = new ID3D11RASTERIZERSTATE_SETPRIVATEDATAINTERFACE();
 
             {
                 UInt64		Temp = 0;
                 Load(ref Temp, Reader);
-                Fun.ParentId = (UInt32)Temp;
+                result.ParentId = (UInt32)Temp;
             }
 
             {
                 UInt64		Temp = 0;
                 Load(ref Temp, Reader);
-                Fun.ObjectId = (UInt32)Temp;
+                result.ObjectId = (UInt32)Temp;
             }
-            Load(ref Fun.Return, Reader);
-            Fun.guid = LoadGUID(Reader);
-            Load(ref Fun.pData, Reader);
+            Load(ref result.Return, Reader);
+            result.guid = LoadGUID(Reader);
+            Load(ref result.pData, Reader);
 
-            return	Fun;
+            return	result;
         }
         #endregion
 
