@@ -17,21 +17,21 @@ namespace Database.Liaisons.DX10
     {
       // The stream wraps the caller's array without copying it, so the record is parsed straight
       // from the payload as stored.
-      MemoryStream p1 = new MemoryStream(in_Data, 0, in_Data.Length);
-      BinaryReader p2 = new BinaryReader(p1);
+      MemoryStream stream = new MemoryStream(in_Data, 0, in_Data.Length);
+      BinaryReader reader = new BinaryReader(stream);
       ID3D10EFFECTDEPTHSTENCILVIEWVARIABLE_GETMEMBERBYSEMANTIC pObj = new ID3D10EFFECTDEPTHSTENCILVIEWVARIABLE_GETMEMBERBYSEMANTIC();
       ulong TMParentId = 0;
       // Ids are stored as 8-byte values but kept as uint in memory. The cast below drops the upper
       // 32 bits, so only ids written from a uint come back unchanged.
-      Load(ref TMParentId, p2);
+      Load(ref TMParentId, reader);
       pObj.ParentId = (uint)TMParentId;
       ulong TMObjectId = 0;
-      Load(ref TMObjectId, p2);
+      Load(ref TMObjectId, reader);
       pObj.ObjectId = (uint)TMObjectId;
-      Load(ref pObj.Return, p2);
+      Load(ref pObj.Return, reader);
       // The false argument selects a string read mode of the shared Load helper. It has to agree
       // with the length-prefixed ASCII layout the encoder writes.
-      Load(ref pObj.Semantic, p2, false);
+      Load(ref pObj.Semantic, reader, false);
       return pObj;
     }
     /// <summary>
@@ -65,16 +65,16 @@ namespace Database.Liaisons.DX10
     /// </summary>
     public static ID3D10EFFECTDEPTHSTENCILVIEWVARIABLE_GETPARENTCONSTANTBUFFER LoadID3D10EFFECTDEPTHSTENCILVIEWVARIABLE_GETPARENTCONSTANTBUFFER(byte[] in_Data)
     {
-      MemoryStream p1 = new MemoryStream(in_Data, 0, in_Data.Length);
-      BinaryReader p2 = new BinaryReader(p1);
+      MemoryStream stream = new MemoryStream(in_Data, 0, in_Data.Length);
+      BinaryReader reader = new BinaryReader(stream);
       ID3D10EFFECTDEPTHSTENCILVIEWVARIABLE_GETPARENTCONSTANTBUFFER pObj = new ID3D10EFFECTDEPTHSTENCILVIEWVARIABLE_GETPARENTCONSTANTBUFFER();
       ulong TMParentId = 0;
-      Load(ref TMParentId, p2);
+      Load(ref TMParentId, reader);
       pObj.ParentId = (uint)TMParentId;
       ulong TMObjectId = 0;
-      Load(ref TMObjectId, p2);
+      Load(ref TMObjectId, reader);
       pObj.ObjectId = (uint)TMObjectId;
-      Load(ref pObj.Return, p2);
+      Load(ref pObj.Return, reader);
       return pObj;
     }
     public static byte[] EncodeID3D10EFFECTDEPTHSTENCILVIEWVARIABLE_GETPARENTCONSTANTBUFFER(ID3D10EFFECTDEPTHSTENCILVIEWVARIABLE_GETPARENTCONSTANTBUFFER in_pObject)
@@ -98,21 +98,21 @@ namespace Database.Liaisons.DX10
     public static ID3D10EFFECTDEPTHSTENCILVIEWVARIABLE_GETRAWVALUE LoadID3D10EFFECTDEPTHSTENCILVIEWVARIABLE_GETRAWVALUE(byte[] in_Data)
     {
       uint EncodeElement = 0;
-      MemoryStream p1 = new MemoryStream(in_Data, 0, in_Data.Length);
-      BinaryReader p2 = new BinaryReader(p1);
+      MemoryStream stream = new MemoryStream(in_Data, 0, in_Data.Length);
+      BinaryReader reader = new BinaryReader(stream);
       ID3D10EFFECTDEPTHSTENCILVIEWVARIABLE_GETRAWVALUE pObj = new ID3D10EFFECTDEPTHSTENCILVIEWVARIABLE_GETRAWVALUE();
       ulong TMParentId = 0;
-      Load(ref TMParentId, p2);
+      Load(ref TMParentId, reader);
       pObj.ParentId = (uint)TMParentId;
       ulong TMObjectId = 0;
-      Load(ref TMObjectId, p2);
+      Load(ref TMObjectId, reader);
       pObj.ObjectId = (uint)TMObjectId;
-      Load(ref pObj.Return, p2);
+      Load(ref pObj.Return, reader);
       // Count is read before Offset; the encoder writes them in the same order, and swapping
       // either side would misplace every later field.
-      Load(ref pObj.Count, p2);
-      Load(ref pObj.Offset, p2);
-      pObj.bpDataPtr = p2.ReadBoolean();
+      Load(ref pObj.Count, reader);
+      Load(ref pObj.Offset, reader);
+      pObj.bpDataPtr = reader.ReadBoolean();
       if (pObj.bpDataPtr)
       {
         // The byte count is Offset plus Count; the division by 1 leaves it unchanged. For Offset 4
@@ -120,7 +120,7 @@ namespace Database.Liaisons.DX10
         EncodeElement = (pObj.Offset + pObj.Count) / 1;
         // The array is allocated at the exact length so that LoadArray fills it completely.
         pObj.pData = new byte[EncodeElement];
-        LoadArray(ref pObj.pData, EncodeElement, p2);
+        LoadArray(ref pObj.pData, EncodeElement, reader);
       }
       return pObj;
     }
@@ -161,16 +161,16 @@ namespace Database.Liaisons.DX10
     /// </summary>
     public static ID3D10EFFECTDEPTHSTENCILVIEWVARIABLE_GETTYPE LoadID3D10EFFECTDEPTHSTENCILVIEWVARIABLE_GETTYPE(byte[] in_Data)
     {
-      MemoryStream p1 = new MemoryStream(in_Data, 0, in_Data.Length);
-      BinaryReader p2 = new BinaryReader(p1);
+      MemoryStream stream = new MemoryStream(in_Data, 0, in_Data.Length);
+      BinaryReader reader = new BinaryReader(stream);
       ID3D10EFFECTDEPTHSTENCILVIEWVARIABLE_GETTYPE pObj = new ID3D10EFFECTDEPTHSTENCILVIEWVARIABLE_GETTYPE();
       ulong TMParentId = 0;
-      Load(ref TMParentId, p2);
+      Load(ref TMParentId, reader);
       pObj.ParentId = (uint)TMParentId;
       ulong TMObjectId = 0;
-      Load(ref TMObjectId, p2);
+      Load(ref TMObjectId, reader);
       pObj.ObjectId = (uint)TMObjectId;
-      Load(ref pObj.Return, p2);
+      Load(ref pObj.Return, reader);
       return pObj;
     }
     public static byte[] EncodeID3D10EFFECTDEPTHSTENCILVIEWVARIABLE_GETTYPE(ID3D10EFFECTDEPTHSTENCILVIEWVARIABLE_GETTYPE in_pObject)
@@ -193,16 +193,16 @@ namespace Database.Liaisons.DX10
     /// </summary>
     public static ID3D10EFFECTDEPTHSTENCILVIEWVARIABLE_ISVALID LoadID3D10EFFECTDEPTHSTENCILVIEWVARIABLE_ISVALID(byte[] in_Data)
     {
-      MemoryStream p1 = new MemoryStream(in_Data, 0, in_Data.Length);
-      BinaryReader p2 = new BinaryReader(p1);
+      MemoryStream stream = new MemoryStream(in_Data, 0, in_Data.Length);
+      BinaryReader reader = new BinaryReader(stream);
       ID3D10EFFECTDEPTHSTENCILVIEWVARIABLE_ISVALID pObj = new ID3D10EFFECTDEPTHSTENCILVIEWVARIABLE_ISVALID();
       ulong TMParentId = 0;
-      Load(ref TMParentId, p2);
+      Load(ref TMParentId, reader);
       pObj.ParentId = (uint)TMParentId;
       ulong TMObjectId = 0;
-      Load(ref TMObjectId, p2);
+      Load(ref TMObjectId, reader);
       pObj.ObjectId = (uint)TMObjectId;
-      Load(ref pObj.Return, p2);
+      Load(ref pObj.Return, reader);
       return pObj;
     }
     public static byte[] EncodeID3D10EFFECTDEPTHSTENCILVIEWVARIABLE_ISVALID(ID3D10EFFECTDEPTHSTENCILVIEWVARIABLE_ISVALID in_pObject)
@@ -225,18 +225,18 @@ namespace Database.Liaisons.DX10
     /// </summary>
     public static ID3D10EFFECTDEPTHSTENCILVIEWVARIABLE_SETDEPTHSTENCIL LoadID3D10EFFECTDEPTHSTENCILVIEWVARIABLE_SETDEPTHSTENCIL(byte[] in_Data)
     {
-      MemoryStream p1 = new MemoryStream(in_Data, 0, in_Data.Length);
-      BinaryReader p2 = new BinaryReader(p1);
+      MemoryStream stream = new MemoryStream(in_Data, 0, in_Data.Length);
+      BinaryReader reader = new BinaryReader(stream);
       ID3D10EFFECTDEPTHSTENCILVIEWVARIABLE_SETDEPTHSTENCIL pObj = new ID3D10EFFECTDEPTHSTENCILVIEWVARIABLE_SETDEPTHSTENCIL();
       ulong TMParentId = 0;
-      Load(ref TMParentId, p2);
+      Load(ref TMParentId, reader);
       pObj.ParentId = (uint)TMParentId;
       ulong TMObjectId = 0;
-      Load(ref TMObjectId, p2);
+      Load(ref TMObjectId, reader);
       pObj.ObjectId = (uint)TMObjectId;
-      Load(ref pObj.Return, p2);
+      Load(ref pObj.Return, reader);
       ulong TMpResource = 0;
-      Load(ref TMpResource, p2);
+      Load(ref TMpResource, reader);
       // Narrowed to uint just as ParentId and ObjectId are; the upper 32 bits are dropped.
       pObj.pResource = (uint)TMpResource;
       return pObj;
@@ -265,19 +265,19 @@ namespace Database.Liaisons.DX10
     public static ID3D10EFFECTDEPTHSTENCILVIEWVARIABLE_SETDEPTHSTENCILARRAY LoadID3D10EFFECTDEPTHSTENCILVIEWVARIABLE_SETDEPTHSTENCILARRAY(byte[] in_Data)
     {
       uint EncodeElement = 0;
-      MemoryStream p1 = new MemoryStream(in_Data, 0, in_Data.Length);
-      BinaryReader p2 = new BinaryReader(p1);
+      MemoryStream stream = new MemoryStream(in_Data, 0, in_Data.Length);
+      BinaryReader reader = new BinaryReader(stream);
       ID3D10EFFECTDEPTHSTENCILVIEWVARIABLE_SETDEPTHSTENCILARRAY pObj = new ID3D10EFFECTDEPTHSTENCILVIEWVARIABLE_SETDEPTHSTENCILARRAY();
       ulong TMParentId = 0;
-      Load(ref TMParentId, p2);
+      Load(ref TMParentId, reader);
       pObj.ParentId = (uint)TMParentId;
       ulong TMObjectId = 0;
-      Load(ref TMObjectId, p2);
+      Load(ref TMObjectId, reader);
       pObj.ObjectId = (uint)TMObjectId;
-      Load(ref pObj.Return, p2);
-      Load(ref pObj.Count, p2);
-      Load(ref pObj.Offset, p2);
-      pObj.bppResourcesPtr = p2.ReadBoolean();
+      Load(ref pObj.Return, reader);
+      Load(ref pObj.Count, reader);
+      Load(ref pObj.Offset, reader);
+      pObj.bppResourcesPtr = reader.ReadBoolean();
       if (pObj.bppResourcesPtr)
       {
         // The element count is 4 * Count / 8 with integer division. Count 6 gives 3 ulong ids, and
@@ -285,7 +285,7 @@ namespace Database.Liaisons.DX10
         EncodeElement = 4 * pObj.Count / 8;
         // Each element is a ulong id, so the payload carries 8 bytes per element.
         pObj.ppResources = new ulong[EncodeElement];
-        LoadArray(ref pObj.ppResources, EncodeElement, p2);
+        LoadArray(ref pObj.ppResources, EncodeElement, reader);
       }
       return pObj;
     }
@@ -324,25 +324,25 @@ namespace Database.Liaisons.DX10
     public static ID3D10EFFECTDEPTHSTENCILVIEWVARIABLE_SETRAWVALUE LoadID3D10EFFECTDEPTHSTENCILVIEWVARIABLE_SETRAWVALUE(byte[] in_Data)
     {
       uint EncodeElement = 0;
-      MemoryStream p1 = new MemoryStream(in_Data, 0, in_Data.Length);
-      BinaryReader p2 = new BinaryReader(p1);
+      MemoryStream stream = new MemoryStream(in_Data, 0, in_Data.Length);
+      BinaryReader reader = new BinaryReader(stream);
       ID3D10EFFECTDEPTHSTENCILVIEWVARIABLE_SETRAWVALUE pObj = new ID3D10EFFECTDEPTHSTENCILVIEWVARIABLE_SETRAWVALUE();
       ulong TMParentId = 0;
-      Load(ref TMParentId, p2);
+      Load(ref TMParentId, reader);
       pObj.ParentId = (uint)TMParentId;
       ulong TMObjectId = 0;
-      Load(ref TMObjectId, p2);
+      Load(ref TMObjectId, reader);
       pObj.ObjectId = (uint)TMObjectId;
-      Load(ref pObj.Return, p2);
-      Load(ref pObj.Count, p2);
-      Load(ref pObj.Offset, p2);
-      pObj.bpDataPtr = p2.ReadBoolean();
+      Load(ref pObj.Return, reader);
+      Load(ref pObj.Count, reader);
+      Load(ref pObj.Offset, reader);
+      pObj.bpDataPtr = reader.ReadBoolean();
       if (pObj.bpDataPtr)
       {
         // Offset plus Count bytes. With Offset 0 and Count 64, 64 bytes are read.
         EncodeElement = (pObj.Offset + pObj.Count) / 1;
         pObj.pData = new byte[EncodeElement];
-        LoadArray(ref pObj.pData, EncodeElement, p2);
+        LoadArray(ref pObj.pData, EncodeElement, reader);
       }
       return pObj;
     }
@@ -379,16 +379,16 @@ namespace Database.Liaisons.DX10
     /// </summary>
     public static ID3D10EFFECTMATRIXVARIABLE_ASBLEND LoadID3D10EFFECTMATRIXVARIABLE_ASBLEND(byte[] in_Data)
     {
-      MemoryStream p1 = new MemoryStream(in_Data, 0, in_Data.Length);
-      BinaryReader p2 = new BinaryReader(p1);
+      MemoryStream stream = new MemoryStream(in_Data, 0, in_Data.Length);
+      BinaryReader reader = new BinaryReader(stream);
       ID3D10EFFECTMATRIXVARIABLE_ASBLEND pObj = new ID3D10EFFECTMATRIXVARIABLE_ASBLEND();
       ulong TMParentId = 0;
-      Load(ref TMParentId, p2);
+      Load(ref TMParentId, reader);
       pObj.ParentId = (uint)TMParentId;
       ulong TMObjectId = 0;
-      Load(ref TMObjectId, p2);
+      Load(ref TMObjectId, reader);
       pObj.ObjectId = (uint)TMObjectId;
-      Load(ref pObj.Return, p2);
+      Load(ref pObj.Return, reader);
       return pObj;
     }
     /// <summary>
@@ -410,16 +410,16 @@ namespace Database.Liaisons.DX10
 
     public static ID3D10EFFECTMATRIXVARIABLE_ASCONSTANTBUFFER LoadID3D10EFFECTMATRIXVARIABLE_ASCONSTANTBUFFER(byte[] in_Data)
     {
-      MemoryStream p1 = new MemoryStream(in_Data, 0, in_Data.Length);
-      BinaryReader p2 = new BinaryReader(p1);
+      MemoryStream stream = new MemoryStream(in_Data, 0, in_Data.Length);
+      BinaryReader reader = new BinaryReader(stream);
       ID3D10EFFECTMATRIXVARIABLE_ASCONSTANTBUFFER pObj = new ID3D10EFFECTMATRIXVARIABLE_ASCONSTANTBUFFER();
       ulong TMParentId = 0;
-      Load(ref TMParentId, p2);
+      Load(ref TMParentId, reader);
       pObj.ParentId = (uint)TMParentId;
       ulong TMObjectId = 0;
-      Load(ref TMObjectId, p2);
+      Load(ref TMObjectId, reader);
       pObj.ObjectId = (uint)TMObjectId;
-      Load(ref pObj.Return, p2);
+      Load(ref pObj.Return, reader);
       return pObj;
     }
     public static byte[] EncodeID3D10EFFECTMATRIXVARIABLE_ASCONSTANTBUFFER(ID3D10EFFECTMATRIXVARIABLE_ASCONSTANTBUFFER in_pObject)
@@ -438,16 +438,16 @@ namespace Database.Liaisons.DX10
 
     public static ID3D10EFFECTMATRIXVARIABLE_ASDEPTHSTENCIL LoadID3D10EFFECTMATRIXVARIABLE_ASDEPTHSTENCIL(byte[] in_Data)
     {
-      MemoryStream p1 = new MemoryStream(in_Data, 0, in_Data.Length);
-      BinaryReader p2 = new BinaryReader(p1);
+      MemoryStream stream = new MemoryStream(in_Data, 0, in_Data.Length);
+      BinaryReader reader = new BinaryReader(stream);
       ID3D10EFFECTMATRIXVARIABLE_ASDEPTHSTENCIL pObj = new ID3D10EFFECTMATRIXVARIABLE_ASDEPTHSTENCIL();
       ulong TMParentId = 0;
-      Load(ref TMParentId, p2);
+      Load(ref TMParentId, reader);
       pObj.ParentId = (uint)TMParentId;
       ulong TMObjectId = 0;
-      Load(ref TMObjectId, p2);
+      Load(ref TMObjectId, reader);
       pObj.ObjectId = (uint)TMObjectId;
-      Load(ref pObj.Return, p2);
+      Load(ref pObj.Return, reader);
       return pObj;
     }
     public static byte[] EncodeID3D10EFFECTMATRIXVARIABLE_ASDEPTHSTENCIL(ID3D10EFFECTMATRIXVARIABLE_ASDEPTHSTENCIL in_pObject)
@@ -466,16 +466,16 @@ namespace Database.Liaisons.DX10
 
     public static ID3D10EFFECTMATRIXVARIABLE_ASDEPTHSTENCILVIEW LoadID3D10EFFECTMATRIXVARIABLE_ASDEPTHSTENCILVIEW(byte[] in_Data)
     {
-      MemoryStream p1 = new MemoryStream(in_Data, 0, in_Data.Length);
-      BinaryReader p2 = new BinaryReader(p1);
+      MemoryStream stream = new MemoryStream(in_Data, 0, in_Data.Length);
+      BinaryReader reader = new BinaryReader(stream);
       ID3D10EFFECTMATRIXVARIABLE_ASDEPTHSTENCILVIEW pObj = new ID3D10EFFECTMATRIXVARIABLE_ASDEPTHSTENCILVIEW();
       ulong TMParentId = 0;
-      Load(ref TMParentId, p2);
+      Load(ref TMParentId, reader);
       pObj.ParentId = (uint)TMParentId;
       ulong TMObjectId = 0;
-      Load(ref TMObjectId, p2);
+      Load(ref TMObjectId, reader);
       pObj.ObjectId = (uint)TMObjectId;
-      Load(ref pObj.Return, p2);
+      Load(ref pObj.Return, reader);
       return pObj;
     }
     public static byte[] EncodeID3D10EFFECTMATRIXVARIABLE_ASDEPTHSTENCILVIEW(ID3D10EFFECTMATRIXVARIABLE_ASDEPTHSTENCILVIEW in_pObject)
@@ -494,16 +494,16 @@ namespace Database.Liaisons.DX10
 
     public static ID3D10EFFECTMATRIXVARIABLE_ASMATRIX LoadID3D10EFFECTMATRIXVARIABLE_ASMATRIX(byte[] in_Data)
     {
-      MemoryStream p1 = new MemoryStream(in_Data, 0, in_Data.Length);
-      BinaryReader p2 = new BinaryReader(p1);
+      MemoryStream stream = new MemoryStream(in_Data, 0, in_Data.Length);
+      BinaryReader reader = new BinaryReader(stream);
       ID3D10EFFECTMATRIXVARIABLE_ASMATRIX pObj = new ID3D10EFFECTMATRIXVARIABLE_ASMATRIX();
       ulong TMParentId = 0;
-      Load(ref TMParentId, p2);
+      Load(ref TMParentId, reader);
       pObj.ParentId = (uint)TMParentId;
       ulong TMObjectId = 0;
-      Load(ref TMObjectId, p2);
+      Load(ref TMObjectId, reader);
       pObj.ObjectId = (uint)TMObjectId;
-      Load(ref pObj.Return, p2);
+      Load(ref pObj.Return, reader);
       return pObj;
     }
     public static byte[] EncodeID3D10EFFECTMATRIXVARIABLE_ASMATRIX(ID3D10EFFECTMATRIXVARIABLE_ASMATRIX in_pObject)
@@ -522,16 +522,16 @@ namespace Database.Liaisons.DX10
 
     public static ID3D10EFFECTMATRIXVARIABLE_ASRASTERIZER LoadID3D10EFFECTMATRIXVARIABLE_ASRASTERIZER(byte[] in_Data)
     {
-      MemoryStream p1 = new MemoryStream(in_Data, 0, in_Data.Length);
-      BinaryReader p2 = new BinaryReader(p1);
+      MemoryStream stream = new MemoryStream(in_Data, 0, in_Data.Length);
+      BinaryReader reader = new BinaryReader(stream);
       ID3D10EFFECTMATRIXVARIABLE_ASRASTERIZER pObj = new ID3D10EFFECTMATRIXVARIABLE_ASRASTERIZER();
       ulong TMParentId = 0;
-      Load(ref TMParentId, p2);
+      Load(ref TMParentId, reader);
       pObj.ParentId = (uint)TMParentId;
       ulong TMObjectId = 0;
-      Load(ref TMObjectId, p2);
+      Load(ref TMObjectId, reader);
       pObj.ObjectId = (uint)TMObjectId;
-      Load(ref pObj.Return, p2);
+      Load(ref pObj.Return, reader);
       return pObj;
     }
     public static byte[] EncodeID3D10EFFECTMATRIXVARIABLE_ASRASTERIZER(ID3D10EFFECTMATRIXVARIABLE_ASRASTERIZER in_pObject)
@@ -550,16 +550,16 @@ namespace Database.Liaisons.DX10
 
     public static ID3D10EFFECTMATRIXVARIABLE_ASRENDERTARGETVIEW LoadID3D10EFFECTMATRIXVARIABLE_ASRENDERTARGETVIEW(byte[] in_Data)
     {
-      MemoryStream p1 = new MemoryStream(in_Data, 0, in_Data.Length);
-      BinaryReader p2 = new BinaryReader(p1);
+      MemoryStream stream = new MemoryStream(in_Data, 0, in_Data.Length);
+      BinaryReader reader = new BinaryReader(stream);
       ID3D10EFFECTMATRIXVARIABLE_ASRENDERTARGETVIEW pObj = new ID3D10EFFECTMATRIXVARIABLE_ASRENDERTARGETVIEW();
       ulong TMParentId = 0;
-      Load(ref TMParentId, p2);
+      Load(ref TMParentId, reader);
       pObj.ParentId = (uint)TMParentId;
       ulong TMObjectId = 0;
-      Load(ref TMObjectId, p2);
+      Load(ref TMObjectId, reader);
       pObj.ObjectId = (uint)TMObjectId;
-      Load(ref pObj.Return, p2);
+      Load(ref pObj.Return, reader);
       return pObj;
     }
     public static byte[] EncodeID3D10EFFECTMATRIXVARIABLE_ASRENDERTARGETVIEW(ID3D10EFFECTMATRIXVARIABLE_ASRENDERTARGETVIEW in_pObject)
@@ -578,16 +578,16 @@ namespace Database.Liaisons.DX10
 
     public static ID3D10EFFECTMATRIXVARIABLE_ASSAMPLER LoadID3D10EFFECTMATRIXVARIABLE_ASSAMPLER(byte[] in_Data)
     {
-      MemoryStream p1 = new MemoryStream(in_Data, 0, in_Data.Length);
-      BinaryReader p2 = new BinaryReader(p1);
+      MemoryStream stream = new MemoryStream(in_Data, 0, in_Data.Length);
+      BinaryReader reader = new BinaryReader(stream);
       ID3D10EFFECTMATRIXVARIABLE_ASSAMPLER pObj = new ID3D10EFFECTMATRIXVARIABLE_ASSAMPLER();
       ulong TMParentId = 0;
-      Load(ref TMParentId, p2);
+      Load(ref TMParentId, reader);
       pObj.ParentId = (uint)TMParentId;
       ulong TMObjectId = 0;
-      Load(ref TMObjectId, p2);
+      Load(ref TMObjectId, reader);
       pObj.ObjectId = (uint)TMObjectId;
-      Load(ref pObj.Return, p2);
+      Load(ref pObj.Return, reader);
       return pObj;
     }
     public static byte[] EncodeID3D10EFFECTMATRIXVARIABLE_ASSAMPLER(ID3D10EFFECTMATRIXVARIABLE_ASSAMPLER in_pObject)
@@ -606,16 +606,16 @@ namespace Database.Liaisons.DX10
 
     public static ID3D10EFFECTMATRIXVARIABLE_ASSCALAR LoadID3D10EFFECTMATRIXVARIABLE_ASSCALAR(byte[] in_Data)
     {
-      MemoryStream p1 = new MemoryStream(in_Data, 0, in_Data.Length);
-      BinaryReader p2 = new BinaryReader(p1);
+      MemoryStream stream = new MemoryStream(in_Data, 0, in_Data.Length);
+      BinaryReader reader = new BinaryReader(stream);
       ID3D10EFFECTMATRIXVARIABLE_ASSCALAR pObj = new ID3D10EFFECTMATRIXVARIABLE_ASSCALAR();
       ulong TMParentId = 0;
-      Load(ref TMParentId, p2);
+      Load(ref TMParentId, reader);
       pObj.ParentId = (uint)TMParentId;
       ulong TMObjectId = 0;
-      Load(ref TMObjectId, p2);
+      Load(ref TMObjectId, reader);
       pObj.ObjectId = (uint)TMObjectId;
-      Load(ref pObj.Return, p2);
+      Load(ref pObj.Return, reader);
       return pObj;
     }
     public static byte[] EncodeID3D10EFFECTMATRIXVARIABLE_ASSCALAR(ID3D10EFFECTMATRIXVARIABLE_ASSCALAR in_pObject)
@@ -634,16 +634,16 @@ namespace Database.Liaisons.DX10
 
     public static ID3D10EFFECTMATRIXVARIABLE_ASSHADER LoadID3D10EFFECTMATRIXVARIABLE_ASSHADER(byte[] in_Data)
     {
-      MemoryStream p1 = new MemoryStream(in_Data, 0, in_Data.Length);
-      BinaryReader p2 = new BinaryReader(p1);
+      MemoryStream stream = new MemoryStream(in_Data, 0, in_Data.Length);
+      BinaryReader reader = new BinaryReader(stream);
       ID3D10EFFECTMATRIXVARIABLE_ASSHADER pObj = new ID3D10EFFECTMATRIXVARIABLE_ASSHADER();
       ulong TMParentId = 0;
-      Load(ref TMParentId, p2);
+      Load(ref TMParentId, reader);
       pObj.ParentId = (uint)TMParentId;
       ulong TMObjectId = 0;
-      Load(ref TMObjectId, p2);
+      Load(ref TMObjectId, reader);
       pObj.ObjectId = (uint)TMObjectId;
-      Load(ref pObj.Return, p2);
+      Load(ref pObj.Return, reader);
       return pObj;
     }
     public static byte[] EncodeID3D10EFFECTMATRIXVARIABLE_ASSHADER(ID3D10EFFECTMATRIXVARIABLE_ASSHADER in_pObject)
