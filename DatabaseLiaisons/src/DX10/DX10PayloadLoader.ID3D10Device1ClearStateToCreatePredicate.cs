@@ -623,7 +623,7 @@ namespace Database.Liaisons.DX10
         /// </summary>
         public static ID3D10DEVICE1_CREATEGEOMETRYSHADER LoadID3D10DEVICE1_CREATEGEOMETRYSHADER(byte[] in_Data)
         {
-            uint iii = 0;
+            uint byteCount = 0;
             MemoryStream memReader = new MemoryStream(in_Data, 0, in_Data.Length);
             BinaryReader reader = new BinaryReader(memReader);
             ID3D10DEVICE1_CREATEGEOMETRYSHADER ret_val = new ID3D10DEVICE1_CREATEGEOMETRYSHADER();
@@ -648,9 +648,9 @@ namespace Database.Liaisons.DX10
                 // Shader bytecode elements are one byte each, so dividing by 1 gives the byte
                 // count directly; a 1024-byte blob reads 1024 elements. BytecodeLength is read
                 // before the flag, so it is always present even when no bytecode follows.
-                iii = (uint)ret_val.BytecodeLength / 1;
-                ret_val.pShaderBytecode = new byte[iii];
-                LoadArray(ref ret_val.pShaderBytecode, iii, reader);
+                byteCount = (uint)ret_val.BytecodeLength / 1;
+                ret_val.pShaderBytecode = new byte[byteCount];
+                LoadArray(ref ret_val.pShaderBytecode, byteCount, reader);
             }
 
             ulong geometryShaderValue = 0;
@@ -668,7 +668,7 @@ namespace Database.Liaisons.DX10
         public static byte[] EncodeID3D10DEVICE1_CREATEGEOMETRYSHADER(ID3D10DEVICE1_CREATEGEOMETRYSHADER in_pObject)
         {
             byte[] data = new byte[in_pObject.EncodeSize];
-            uint iii = 0;
+            uint byteCount = 0;
             MemoryStream memWriter = new MemoryStream(data, 0, data.Length);
             BinaryWriter writer = new BinaryWriter(memWriter);
 
@@ -691,8 +691,8 @@ namespace Database.Liaisons.DX10
             {
                 // The byte count comes from BytecodeLength rather than the array's own length. The
                 // two must agree for the record to fill EncodeSize.
-                iii = (uint)in_pObject.BytecodeLength / 1;
-                EncodeArray(writer, in_pObject.pShaderBytecode, iii);
+                byteCount = (uint)in_pObject.BytecodeLength / 1;
+                EncodeArray(writer, in_pObject.pShaderBytecode, byteCount);
             }
 
             ulong geometryShaderValue = in_pObject.ppGeometryShader;
@@ -707,7 +707,7 @@ namespace Database.Liaisons.DX10
         /// </summary>
         public static ID3D10DEVICE1_CREATEGEOMETRYSHADERWITHSTREAMOUTPUT LoadID3D10DEVICE1_CREATEGEOMETRYSHADERWITHSTREAMOUTPUT(byte[] in_Data)
         {
-            uint iii = 0;
+            uint elementCount = 0;
             MemoryStream memReader = new MemoryStream(in_Data, 0, in_Data.Length);
             BinaryReader reader = new BinaryReader(memReader);
             ID3D10DEVICE1_CREATEGEOMETRYSHADERWITHSTREAMOUTPUT ret_val = new ID3D10DEVICE1_CREATEGEOMETRYSHADERWITHSTREAMOUTPUT();
@@ -729,9 +729,9 @@ namespace Database.Liaisons.DX10
             ret_val.bpShaderBytecodePtr = reader.ReadBoolean();
             if (ret_val.bpShaderBytecodePtr)
             {
-                iii = (uint)ret_val.BytecodeLength / 1;
-                ret_val.pShaderBytecode = new byte[iii];
-                LoadArray(ref ret_val.pShaderBytecode, iii, reader);
+                elementCount = (uint)ret_val.BytecodeLength / 1;
+                ret_val.pShaderBytecode = new byte[elementCount];
+                LoadArray(ref ret_val.pShaderBytecode, elementCount, reader);
             }
 
             // NumEntries is read even when no declarations follow, keeping the later fields at
@@ -745,9 +745,9 @@ namespace Database.Liaisons.DX10
                 // Multiplying and then dividing by the same EncodeSize leaves NumEntries, so 3
                 // entries give an element count of 3. Both sides must compute the count the same
                 // way or the record falls out of step.
-                iii = D3D10_SO_DECLARATION_ENTRY.EncodeSize * ret_val.NumEntries / D3D10_SO_DECLARATION_ENTRY.EncodeSize;
-                ret_val.pSODeclaration = new D3D10_SO_DECLARATION_ENTRY[iii];
-                LoadArray(ref ret_val.pSODeclaration, iii, reader);
+                elementCount = D3D10_SO_DECLARATION_ENTRY.EncodeSize * ret_val.NumEntries / D3D10_SO_DECLARATION_ENTRY.EncodeSize;
+                ret_val.pSODeclaration = new D3D10_SO_DECLARATION_ENTRY[elementCount];
+                LoadArray(ref ret_val.pSODeclaration, elementCount, reader);
             }
 
             // The stride follows the declaration array, so its position depends on NumEntries when
@@ -769,7 +769,7 @@ namespace Database.Liaisons.DX10
         public static byte[] EncodeID3D10DEVICE1_CREATEGEOMETRYSHADERWITHSTREAMOUTPUT(ID3D10DEVICE1_CREATEGEOMETRYSHADERWITHSTREAMOUTPUT in_pObject)
         {
             byte[] data = new byte[in_pObject.EncodeSize];
-            uint iii = 0;
+            uint elementCount = 0;
             MemoryStream memWriter = new MemoryStream(data, 0, data.Length);
             BinaryWriter writer = new BinaryWriter(memWriter);
 
@@ -790,8 +790,8 @@ namespace Database.Liaisons.DX10
 
             if (in_pObject.bpShaderBytecodePtr)
             {
-                iii = (uint)in_pObject.BytecodeLength / 1;
-                EncodeArray(writer, in_pObject.pShaderBytecode, iii);
+                elementCount = (uint)in_pObject.BytecodeLength / 1;
+                EncodeArray(writer, in_pObject.pShaderBytecode, elementCount);
             }
 
             writer.Write(in_pObject.NumEntries);
@@ -803,8 +803,8 @@ namespace Database.Liaisons.DX10
             {
                 // This count must match the loader's computation exactly, because the record
                 // stores no separate length for the array.
-                iii = D3D10_SO_DECLARATION_ENTRY.EncodeSize * in_pObject.NumEntries / D3D10_SO_DECLARATION_ENTRY.EncodeSize;
-                EncodeArray(writer, in_pObject.pSODeclaration, iii);
+                elementCount = D3D10_SO_DECLARATION_ENTRY.EncodeSize * in_pObject.NumEntries / D3D10_SO_DECLARATION_ENTRY.EncodeSize;
+                EncodeArray(writer, in_pObject.pSODeclaration, elementCount);
             }
 
             writer.Write(in_pObject.OutputStreamStride);
@@ -821,7 +821,7 @@ namespace Database.Liaisons.DX10
         /// </summary>
         public static ID3D10DEVICE1_CREATEINPUTLAYOUT LoadID3D10DEVICE1_CREATEINPUTLAYOUT(byte[] in_Data)
         {
-            uint iii = 0;
+            uint elementCount = 0;
             MemoryStream memReader = new MemoryStream(in_Data, 0, in_Data.Length);
             BinaryReader reader = new BinaryReader(memReader);
             ID3D10DEVICE1_CREATEINPUTLAYOUT ret_val = new ID3D10DEVICE1_CREATEINPUTLAYOUT();
@@ -845,9 +845,9 @@ namespace Database.Liaisons.DX10
             {
                 // This reduces to NumElements, so 5 elements load 5 descriptors. NumElements is
                 // read before the array, so the count is known when the array is sized.
-                iii = D3D10_INPUT_ELEMENT_DESC.EncodeSize * ret_val.NumElements / D3D10_INPUT_ELEMENT_DESC.EncodeSize;
-                ret_val.pInputElementDescs = new D3D10_INPUT_ELEMENT_DESC[iii];
-                LoadArray(ref ret_val.pInputElementDescs, iii, reader);
+                elementCount = D3D10_INPUT_ELEMENT_DESC.EncodeSize * ret_val.NumElements / D3D10_INPUT_ELEMENT_DESC.EncodeSize;
+                ret_val.pInputElementDescs = new D3D10_INPUT_ELEMENT_DESC[elementCount];
+                LoadArray(ref ret_val.pInputElementDescs, elementCount, reader);
             }
 
             Load(ref ret_val.BytecodeLength, reader);
@@ -858,9 +858,9 @@ namespace Database.Liaisons.DX10
             {
                 // The signature-bearing bytecode is read after the element descriptors. It uses
                 // its own BytecodeLength, which is read just above.
-                iii = (uint)ret_val.BytecodeLength / 1;
-                ret_val.pShaderBytecodeWithInputSignature = new byte[iii];
-                LoadArray(ref ret_val.pShaderBytecodeWithInputSignature, iii, reader);
+                elementCount = (uint)ret_val.BytecodeLength / 1;
+                ret_val.pShaderBytecodeWithInputSignature = new byte[elementCount];
+                LoadArray(ref ret_val.pShaderBytecodeWithInputSignature, elementCount, reader);
             }
 
             ulong inputLayoutValue = 0;
@@ -877,7 +877,7 @@ namespace Database.Liaisons.DX10
         public static byte[] EncodeID3D10DEVICE1_CREATEINPUTLAYOUT(ID3D10DEVICE1_CREATEINPUTLAYOUT in_pObject)
         {
             byte[] data = new byte[in_pObject.EncodeSize];
-            uint iii = 0;
+            uint elementCount = 0;
             MemoryStream memWriter = new MemoryStream(data, 0, data.Length);
             BinaryWriter writer = new BinaryWriter(memWriter);
 
@@ -900,8 +900,8 @@ namespace Database.Liaisons.DX10
             {
                 // The element count written here is implied only by NumElements written just
                 // above. The loader relies on reading them in the same order.
-                iii = D3D10_INPUT_ELEMENT_DESC.EncodeSize * in_pObject.NumElements / D3D10_INPUT_ELEMENT_DESC.EncodeSize;
-                EncodeArray(writer, in_pObject.pInputElementDescs, iii);
+                elementCount = D3D10_INPUT_ELEMENT_DESC.EncodeSize * in_pObject.NumElements / D3D10_INPUT_ELEMENT_DESC.EncodeSize;
+                EncodeArray(writer, in_pObject.pInputElementDescs, elementCount);
             }
 
             writer.Write(in_pObject.BytecodeLength);
@@ -911,8 +911,8 @@ namespace Database.Liaisons.DX10
 
             if (in_pObject.bpShaderBytecodeWithInputSignaturePtr)
             {
-                iii = (uint)in_pObject.BytecodeLength / 1;
-                EncodeArray(writer, in_pObject.pShaderBytecodeWithInputSignature, iii);
+                elementCount = (uint)in_pObject.BytecodeLength / 1;
+                EncodeArray(writer, in_pObject.pShaderBytecodeWithInputSignature, elementCount);
             }
 
             ulong inputLayoutValue = in_pObject.ppInputLayout;
@@ -926,7 +926,7 @@ namespace Database.Liaisons.DX10
         /// </summary>
         public static ID3D10DEVICE1_CREATEPIXELSHADER LoadID3D10DEVICE1_CREATEPIXELSHADER(byte[] in_Data)
         {
-            uint iii = 0;
+            uint byteCount = 0;
             MemoryStream memReader = new MemoryStream(in_Data, 0, in_Data.Length);
             BinaryReader reader = new BinaryReader(memReader);
             ID3D10DEVICE1_CREATEPIXELSHADER ret_val = new ID3D10DEVICE1_CREATEPIXELSHADER();
@@ -948,9 +948,9 @@ namespace Database.Liaisons.DX10
             ret_val.bpShaderBytecodePtr = reader.ReadBoolean();
             if (ret_val.bpShaderBytecodePtr)
             {
-                iii = (uint)ret_val.BytecodeLength / 1;
-                ret_val.pShaderBytecode = new byte[iii];
-                LoadArray(ref ret_val.pShaderBytecode, iii, reader);
+                byteCount = (uint)ret_val.BytecodeLength / 1;
+                ret_val.pShaderBytecode = new byte[byteCount];
+                LoadArray(ref ret_val.pShaderBytecode, byteCount, reader);
             }
 
             ulong pixelShaderValue = 0;
@@ -967,7 +967,7 @@ namespace Database.Liaisons.DX10
         public static byte[] EncodeID3D10DEVICE1_CREATEPIXELSHADER(ID3D10DEVICE1_CREATEPIXELSHADER in_pObject)
         {
             byte[] data = new byte[in_pObject.EncodeSize];
-            uint iii = 0;
+            uint byteCount = 0;
             MemoryStream memWriter = new MemoryStream(data, 0, data.Length);
             BinaryWriter writer = new BinaryWriter(memWriter);
 
@@ -988,8 +988,8 @@ namespace Database.Liaisons.DX10
 
             if (in_pObject.bpShaderBytecodePtr)
             {
-                iii = (uint)in_pObject.BytecodeLength / 1;
-                EncodeArray(writer, in_pObject.pShaderBytecode, iii);
+                byteCount = (uint)in_pObject.BytecodeLength / 1;
+                EncodeArray(writer, in_pObject.pShaderBytecode, byteCount);
             }
 
             ulong pixelShaderValue = in_pObject.ppPixelShader;
