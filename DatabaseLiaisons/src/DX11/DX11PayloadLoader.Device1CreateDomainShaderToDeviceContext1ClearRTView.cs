@@ -622,8 +622,8 @@ namespace Database.Liaisons.DX11
                     if (bpDescPtr)
                     {
                         // The size is read from a new instance, not from the recorded pDesc.
-                        D3D11_SHADER_RESOURCE_VIEW_DESC blah = new D3D11_SHADER_RESOURCE_VIEW_DESC();
-                        size += blah.EncodeSize;
+                        D3D11_SHADER_RESOURCE_VIEW_DESC emptyViewDesc = new D3D11_SHADER_RESOURCE_VIEW_DESC();
+                        size += emptyViewDesc.EncodeSize;
                     }
 
                     size += 8;
@@ -847,8 +847,8 @@ namespace Database.Liaisons.DX11
                     if (bpDescPtr)
                     {
                         // The size is read from a new instance, not from the recorded pDesc.
-                        D3D11_UNORDERED_ACCESS_VIEW_DESC blah = new D3D11_UNORDERED_ACCESS_VIEW_DESC();
-                        size += blah.EncodeSize;
+                        D3D11_UNORDERED_ACCESS_VIEW_DESC emptyViewDesc = new D3D11_UNORDERED_ACCESS_VIEW_DESC();
+                        size += emptyViewDesc.EncodeSize;
                     }
 
                     size += 8;
