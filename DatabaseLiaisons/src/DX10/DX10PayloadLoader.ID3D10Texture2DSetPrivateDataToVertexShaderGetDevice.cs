@@ -24,30 +24,30 @@ namespace Database.Liaisons.DX10
             // them; any field added, removed or reordered on one side must change on the other, or
             // every later field is read from the wrong offset.
             System.IO.MemoryStream   In = new System.IO.MemoryStream(in_Data, 0, in_Data.Length);
-            System.IO.BinaryReader Read = new System.IO.BinaryReader(In);
-            ID3D10TEXTURE2D_SETPRIVATEDATA This = new ID3D10TEXTURE2D_SETPRIVATEDATA();
+            System.IO.BinaryReader reader = new System.IO.BinaryReader(In);
+            ID3D10TEXTURE2D_SETPRIVATEDATA result = new ID3D10TEXTURE2D_SETPRIVATEDATA();
 
             ulong _ParentIdTemp = 0;
-            DX10PayloadLoader.Load(ref _ParentIdTemp, Read);
+            DX10PayloadLoader.Load(ref _ParentIdTemp, reader);
             // The id is stored as eight bytes but the object holds 32 bits, so the cast keeps only
             // the low half; a stored value of 0x1_0000_0005 loads as 5.
-            This.ParentId = (uint)_ParentIdTemp;
+            result.ParentId = (uint)_ParentIdTemp;
 
             ulong _ObjectIdTemp = 0;
-            DX10PayloadLoader.Load(ref _ObjectIdTemp, Read);
-            This.ObjectId = (uint)_ObjectIdTemp;
+            DX10PayloadLoader.Load(ref _ObjectIdTemp, reader);
+            result.ObjectId = (uint)_ObjectIdTemp;
 
-            DX10PayloadLoader.Load(ref This.Return, Read);
+            DX10PayloadLoader.Load(ref result.Return, reader);
 
             // The GUID sits between the return value and the size, matching EncodeGUID in the
             // encoder; moving either call shifts all of the bytes after it.
-            This.guid=LoadGUID(Read);
+            result.guid=LoadGUID(reader);
             // DataSize is written separately from pData, so a loaded record keeps whatever size
             // was stored even if it disagrees with the data that follows.
-            DX10PayloadLoader.Load(ref This.DataSize, Read);
-            DX10PayloadLoader.Load(ref This.pData, Read);
+            DX10PayloadLoader.Load(ref result.DataSize, reader);
+            DX10PayloadLoader.Load(ref result.pData, reader);
             
-            return This;
+            return result;
         }
         /// <summary>
         /// Encodes a ID3D10Texture2D_SetPrivateData payload.
@@ -62,27 +62,27 @@ namespace Database.Liaisons.DX10
             byte[] ret = new byte[in_pObject.EncodeSize];
 
             System.IO.MemoryStream   Out = new System.IO.MemoryStream(ret, 0, ret.Length);
-            System.IO.BinaryWriter Write = new System.IO.BinaryWriter(Out);
+            System.IO.BinaryWriter writer = new System.IO.BinaryWriter(Out);
 
             // Ids are widened to ulong so every record starts with two eight-byte fields, giving a
             // fixed sixteen-byte header; the loader reads them back with the same width and in the
             // same order.
             ulong _ParentIdTemp= (ulong)in_pObject.ParentId;
-            Write.Write(_ParentIdTemp);
+            writer.Write(_ParentIdTemp);
 
             ulong _ObjectIdTemp= (ulong)in_pObject.ObjectId;
-            Write.Write(_ObjectIdTemp);
+            writer.Write(_ObjectIdTemp);
 
             // Return is written with its own type's width, and the loader reads it through the
             // Load overload for that same type, so changing the field's type alters the record
             // length.
-            Write.Write(in_pObject.Return);
+            writer.Write(in_pObject.Return);
 
-            EncodeGUID(Write, in_pObject.guid);
-            Write.Write(in_pObject.DataSize);
+            EncodeGUID(writer, in_pObject.guid);
+            writer.Write(in_pObject.DataSize);
             // pData is written last, so its encoding can end the record without any trailing field
             // depending on its length.
-            Write.Write(in_pObject.pData); 
+            writer.Write(in_pObject.pData); 
         
             return ret;
         }
@@ -95,25 +95,25 @@ namespace Database.Liaisons.DX10
         public static ID3D10TEXTURE2D_SETPRIVATEDATAINTERFACE LoadID3D10TEXTURE2D_SETPRIVATEDATAINTERFACE(byte[] in_Data)
         {
             System.IO.MemoryStream   In = new System.IO.MemoryStream(in_Data, 0, in_Data.Length);
-            System.IO.BinaryReader Read = new System.IO.BinaryReader(In);
-            ID3D10TEXTURE2D_SETPRIVATEDATAINTERFACE This = new ID3D10TEXTURE2D_SETPRIVATEDATAINTERFACE();
+            System.IO.BinaryReader reader = new System.IO.BinaryReader(In);
+            ID3D10TEXTURE2D_SETPRIVATEDATAINTERFACE result = new ID3D10TEXTURE2D_SETPRIVATEDATAINTERFACE();
 
             ulong _ParentIdTemp = 0;
-            DX10PayloadLoader.Load(ref _ParentIdTemp, Read);
-            This.ParentId = (uint)_ParentIdTemp;
+            DX10PayloadLoader.Load(ref _ParentIdTemp, reader);
+            result.ParentId = (uint)_ParentIdTemp;
 
             ulong _ObjectIdTemp = 0;
-            DX10PayloadLoader.Load(ref _ObjectIdTemp, Read);
-            This.ObjectId = (uint)_ObjectIdTemp;
+            DX10PayloadLoader.Load(ref _ObjectIdTemp, reader);
+            result.ObjectId = (uint)_ObjectIdTemp;
 
-            DX10PayloadLoader.Load(ref This.Return, Read);
+            DX10PayloadLoader.Load(ref result.Return, reader);
 
-            This.guid=LoadGUID(Read);
+            result.guid=LoadGUID(reader);
             // Unlike SetPrivateData, this record has no size field before pData, so the two
             // layouts are not interchangeable even though they share a header.
-            DX10PayloadLoader.Load(ref This.pData, Read);
+            DX10PayloadLoader.Load(ref result.pData, reader);
             
-            return This;
+            return result;
         }
         /// <summary>
         /// Encodes a ID3D10Texture2D_SetPrivateDataInterface payload.
@@ -125,18 +125,18 @@ namespace Database.Liaisons.DX10
             byte[] ret = new byte[in_pObject.EncodeSize];
 
             System.IO.MemoryStream   Out = new System.IO.MemoryStream(ret, 0, ret.Length);
-            System.IO.BinaryWriter Write = new System.IO.BinaryWriter(Out);
+            System.IO.BinaryWriter writer = new System.IO.BinaryWriter(Out);
 
             ulong _ParentIdTemp= (ulong)in_pObject.ParentId;
-            Write.Write(_ParentIdTemp);
+            writer.Write(_ParentIdTemp);
 
             ulong _ObjectIdTemp= (ulong)in_pObject.ObjectId;
-            Write.Write(_ObjectIdTemp);
+            writer.Write(_ObjectIdTemp);
 
-            Write.Write(in_pObject.Return);
+            writer.Write(in_pObject.Return);
 
-            EncodeGUID(Write, in_pObject.guid);
-            Write.Write(in_pObject.pData); 
+            EncodeGUID(writer, in_pObject.guid);
+            writer.Write(in_pObject.pData); 
         
             return ret;
         }
@@ -149,22 +149,22 @@ namespace Database.Liaisons.DX10
         public static ID3D10TEXTURE2D_UNMAP LoadID3D10TEXTURE2D_UNMAP(byte[] in_Data)
         {
             System.IO.MemoryStream   In = new System.IO.MemoryStream(in_Data, 0, in_Data.Length);
-            System.IO.BinaryReader Read = new System.IO.BinaryReader(In);
-            ID3D10TEXTURE2D_UNMAP This = new ID3D10TEXTURE2D_UNMAP();
+            System.IO.BinaryReader reader = new System.IO.BinaryReader(In);
+            ID3D10TEXTURE2D_UNMAP result = new ID3D10TEXTURE2D_UNMAP();
 
             ulong _ParentIdTemp = 0;
-            DX10PayloadLoader.Load(ref _ParentIdTemp, Read);
-            This.ParentId = (uint)_ParentIdTemp;
+            DX10PayloadLoader.Load(ref _ParentIdTemp, reader);
+            result.ParentId = (uint)_ParentIdTemp;
 
             ulong _ObjectIdTemp = 0;
-            DX10PayloadLoader.Load(ref _ObjectIdTemp, Read);
-            This.ObjectId = (uint)_ObjectIdTemp;
+            DX10PayloadLoader.Load(ref _ObjectIdTemp, reader);
+            result.ObjectId = (uint)_ObjectIdTemp;
 
             // Unmap records carry no return value, so Subresource comes straight after the
             // sixteen-byte id header.
-            DX10PayloadLoader.Load(ref This.Subresource, Read);
+            DX10PayloadLoader.Load(ref result.Subresource, reader);
 
-            return This;
+            return result;
         }
         /// <summary>
         /// Encodes a ID3D10Texture2D_Unmap payload.
@@ -176,15 +176,15 @@ namespace Database.Liaisons.DX10
             byte[] ret = new byte[in_pObject.EncodeSize];
 
             System.IO.MemoryStream   Out = new System.IO.MemoryStream(ret, 0, ret.Length);
-            System.IO.BinaryWriter Write = new System.IO.BinaryWriter(Out);
+            System.IO.BinaryWriter writer = new System.IO.BinaryWriter(Out);
 
             ulong _ParentIdTemp= (ulong)in_pObject.ParentId;
-            Write.Write(_ParentIdTemp);
+            writer.Write(_ParentIdTemp);
 
             ulong _ObjectIdTemp= (ulong)in_pObject.ObjectId;
-            Write.Write(_ObjectIdTemp);
+            writer.Write(_ObjectIdTemp);
 
-            Write.Write(in_pObject.Subresource);
+            writer.Write(in_pObject.Subresource);
 
         
             return ret;
@@ -201,20 +201,20 @@ namespace Database.Liaisons.DX10
         public static ID3D10TEXTURE3D_ADDREF LoadID3D10TEXTURE3D_ADDREF(byte[] in_Data)
         {
             System.IO.MemoryStream   In = new System.IO.MemoryStream(in_Data, 0, in_Data.Length);
-            System.IO.BinaryReader Read = new System.IO.BinaryReader(In);
-            ID3D10TEXTURE3D_ADDREF This = new ID3D10TEXTURE3D_ADDREF();
+            System.IO.BinaryReader reader = new System.IO.BinaryReader(In);
+            ID3D10TEXTURE3D_ADDREF result = new ID3D10TEXTURE3D_ADDREF();
 
             ulong _ParentIdTemp = 0;
-            DX10PayloadLoader.Load(ref _ParentIdTemp, Read);
-            This.ParentId = (uint)_ParentIdTemp;
+            DX10PayloadLoader.Load(ref _ParentIdTemp, reader);
+            result.ParentId = (uint)_ParentIdTemp;
 
             ulong _ObjectIdTemp = 0;
-            DX10PayloadLoader.Load(ref _ObjectIdTemp, Read);
-            This.ObjectId = (uint)_ObjectIdTemp;
+            DX10PayloadLoader.Load(ref _ObjectIdTemp, reader);
+            result.ObjectId = (uint)_ObjectIdTemp;
 
-            DX10PayloadLoader.Load(ref This.Return, Read);
+            DX10PayloadLoader.Load(ref result.Return, reader);
 
-            return This;
+            return result;
         }
         /// <summary>
         /// Encodes a ID3D10Texture3D_AddRef payload.
@@ -226,15 +226,15 @@ namespace Database.Liaisons.DX10
             byte[] ret = new byte[in_pObject.EncodeSize];
 
             System.IO.MemoryStream   Out = new System.IO.MemoryStream(ret, 0, ret.Length);
-            System.IO.BinaryWriter Write = new System.IO.BinaryWriter(Out);
+            System.IO.BinaryWriter writer = new System.IO.BinaryWriter(Out);
 
             ulong _ParentIdTemp= (ulong)in_pObject.ParentId;
-            Write.Write(_ParentIdTemp);
+            writer.Write(_ParentIdTemp);
 
             ulong _ObjectIdTemp= (ulong)in_pObject.ObjectId;
-            Write.Write(_ObjectIdTemp);
+            writer.Write(_ObjectIdTemp);
 
-            Write.Write(in_pObject.Return);
+            writer.Write(in_pObject.Return);
 
         
             return ret;
@@ -248,27 +248,27 @@ namespace Database.Liaisons.DX10
         public static ID3D10TEXTURE3D_GETDESC LoadID3D10TEXTURE3D_GETDESC(byte[] in_Data)
         {
             System.IO.MemoryStream   In = new System.IO.MemoryStream(in_Data, 0, in_Data.Length);
-            System.IO.BinaryReader Read = new System.IO.BinaryReader(In);
-            ID3D10TEXTURE3D_GETDESC This = new ID3D10TEXTURE3D_GETDESC();
+            System.IO.BinaryReader reader = new System.IO.BinaryReader(In);
+            ID3D10TEXTURE3D_GETDESC result = new ID3D10TEXTURE3D_GETDESC();
 
             ulong _ParentIdTemp = 0;
-            DX10PayloadLoader.Load(ref _ParentIdTemp, Read);
-            This.ParentId = (uint)_ParentIdTemp;
+            DX10PayloadLoader.Load(ref _ParentIdTemp, reader);
+            result.ParentId = (uint)_ParentIdTemp;
 
             ulong _ObjectIdTemp = 0;
-            DX10PayloadLoader.Load(ref _ObjectIdTemp, Read);
-            This.ObjectId = (uint)_ObjectIdTemp;
+            DX10PayloadLoader.Load(ref _ObjectIdTemp, reader);
+            result.ObjectId = (uint)_ObjectIdTemp;
 
             // A leading boolean records whether a description was captured; the description bytes
             // follow only when it is true, so a false flag gives a record that ends after the flag
             // and leaves pDesc at its default.
-            This.bpDescPtr = Read.ReadBoolean();
-            if (This.bpDescPtr)
+            result.bpDescPtr = reader.ReadBoolean();
+            if (result.bpDescPtr)
             {
-                This.pDesc=LoadD3D10_TEXTURE3D_DESC(Read);
+                result.pDesc=LoadD3D10_TEXTURE3D_DESC(reader);
             }
             
-            return This;
+            return result;
         }
         /// <summary>
         /// Encodes a ID3D10Texture3D_GetDesc payload.
@@ -280,20 +280,20 @@ namespace Database.Liaisons.DX10
             byte[] ret = new byte[in_pObject.EncodeSize];
 
             System.IO.MemoryStream   Out = new System.IO.MemoryStream(ret, 0, ret.Length);
-            System.IO.BinaryWriter Write = new System.IO.BinaryWriter(Out);
+            System.IO.BinaryWriter writer = new System.IO.BinaryWriter(Out);
 
             ulong _ParentIdTemp= (ulong)in_pObject.ParentId;
-            Write.Write(_ParentIdTemp);
+            writer.Write(_ParentIdTemp);
 
             ulong _ObjectIdTemp= (ulong)in_pObject.ObjectId;
-            Write.Write(_ObjectIdTemp);
+            writer.Write(_ObjectIdTemp);
 
-            Write.Write(in_pObject.bpDescPtr);
+            writer.Write(in_pObject.bpDescPtr);
             // The encoder must write the description exactly when the flag is true, or the loader
             // either reads past the record or stops short of the description.
             if(in_pObject.bpDescPtr)
             {
-                EncodeD3D10_TEXTURE3D_DESC(Write, in_pObject.pDesc);
+                EncodeD3D10_TEXTURE3D_DESC(writer, in_pObject.pDesc);
                 
             }        
         
@@ -308,20 +308,20 @@ namespace Database.Liaisons.DX10
         public static ID3D10TEXTURE3D_GETDEVICE LoadID3D10TEXTURE3D_GETDEVICE(byte[] in_Data)
         {
             System.IO.MemoryStream   In = new System.IO.MemoryStream(in_Data, 0, in_Data.Length);
-            System.IO.BinaryReader Read = new System.IO.BinaryReader(In);
-            ID3D10TEXTURE3D_GETDEVICE This = new ID3D10TEXTURE3D_GETDEVICE();
+            System.IO.BinaryReader reader = new System.IO.BinaryReader(In);
+            ID3D10TEXTURE3D_GETDEVICE result = new ID3D10TEXTURE3D_GETDEVICE();
 
             ulong _ParentIdTemp = 0;
-            DX10PayloadLoader.Load(ref _ParentIdTemp, Read);
-            This.ParentId = (uint)_ParentIdTemp;
+            DX10PayloadLoader.Load(ref _ParentIdTemp, reader);
+            result.ParentId = (uint)_ParentIdTemp;
 
             ulong _ObjectIdTemp = 0;
-            DX10PayloadLoader.Load(ref _ObjectIdTemp, Read);
-            This.ObjectId = (uint)_ObjectIdTemp;
+            DX10PayloadLoader.Load(ref _ObjectIdTemp, reader);
+            result.ObjectId = (uint)_ObjectIdTemp;
 
-            {ulong _ppDeviceTemp=0; DX10PayloadLoader.Load(ref _ppDeviceTemp, Read); This.ppDevice=(uint)_ppDeviceTemp;}
+            {ulong _ppDeviceTemp=0; DX10PayloadLoader.Load(ref _ppDeviceTemp, reader); result.ppDevice=(uint)_ppDeviceTemp;}
 
-            return This;
+            return result;
         }
         /// <summary>
         /// Encodes a ID3D10Texture3D_GetDevice payload.
@@ -333,15 +333,15 @@ namespace Database.Liaisons.DX10
             byte[] ret = new byte[in_pObject.EncodeSize];
 
             System.IO.MemoryStream   Out = new System.IO.MemoryStream(ret, 0, ret.Length);
-            System.IO.BinaryWriter Write = new System.IO.BinaryWriter(Out);
+            System.IO.BinaryWriter writer = new System.IO.BinaryWriter(Out);
 
             ulong _ParentIdTemp= (ulong)in_pObject.ParentId;
-            Write.Write(_ParentIdTemp);
+            writer.Write(_ParentIdTemp);
 
             ulong _ObjectIdTemp= (ulong)in_pObject.ObjectId;
-            Write.Write(_ObjectIdTemp);
+            writer.Write(_ObjectIdTemp);
 
-            {ulong _ppDeviceTemp=(ulong)in_pObject.ppDevice; Write.Write(_ppDeviceTemp);}
+            {ulong _ppDeviceTemp=(ulong)in_pObject.ppDevice; writer.Write(_ppDeviceTemp);}
         
             return ret;
         }
@@ -354,20 +354,20 @@ namespace Database.Liaisons.DX10
         public static ID3D10TEXTURE3D_GETEVICTIONPRIORITY LoadID3D10TEXTURE3D_GETEVICTIONPRIORITY(byte[] in_Data)
         {
             System.IO.MemoryStream   In = new System.IO.MemoryStream(in_Data, 0, in_Data.Length);
-            System.IO.BinaryReader Read = new System.IO.BinaryReader(In);
-            ID3D10TEXTURE3D_GETEVICTIONPRIORITY This = new ID3D10TEXTURE3D_GETEVICTIONPRIORITY();
+            System.IO.BinaryReader reader = new System.IO.BinaryReader(In);
+            ID3D10TEXTURE3D_GETEVICTIONPRIORITY result = new ID3D10TEXTURE3D_GETEVICTIONPRIORITY();
 
             ulong _ParentIdTemp = 0;
-            DX10PayloadLoader.Load(ref _ParentIdTemp, Read);
-            This.ParentId = (uint)_ParentIdTemp;
+            DX10PayloadLoader.Load(ref _ParentIdTemp, reader);
+            result.ParentId = (uint)_ParentIdTemp;
 
             ulong _ObjectIdTemp = 0;
-            DX10PayloadLoader.Load(ref _ObjectIdTemp, Read);
-            This.ObjectId = (uint)_ObjectIdTemp;
+            DX10PayloadLoader.Load(ref _ObjectIdTemp, reader);
+            result.ObjectId = (uint)_ObjectIdTemp;
 
-            DX10PayloadLoader.Load(ref This.Return, Read);
+            DX10PayloadLoader.Load(ref result.Return, reader);
 
-            return This;
+            return result;
         }
         /// <summary>
         /// Encodes a ID3D10Texture3D_GetEvictionPriority payload.
@@ -379,15 +379,15 @@ namespace Database.Liaisons.DX10
             byte[] ret = new byte[in_pObject.EncodeSize];
 
             System.IO.MemoryStream   Out = new System.IO.MemoryStream(ret, 0, ret.Length);
-            System.IO.BinaryWriter Write = new System.IO.BinaryWriter(Out);
+            System.IO.BinaryWriter writer = new System.IO.BinaryWriter(Out);
 
             ulong _ParentIdTemp= (ulong)in_pObject.ParentId;
-            Write.Write(_ParentIdTemp);
+            writer.Write(_ParentIdTemp);
 
             ulong _ObjectIdTemp= (ulong)in_pObject.ObjectId;
-            Write.Write(_ObjectIdTemp);
+            writer.Write(_ObjectIdTemp);
 
-            Write.Write(in_pObject.Return);
+            writer.Write(in_pObject.Return);
 
         
             return ret;
@@ -401,26 +401,26 @@ namespace Database.Liaisons.DX10
         public static ID3D10TEXTURE3D_GETPRIVATEDATA LoadID3D10TEXTURE3D_GETPRIVATEDATA(byte[] in_Data)
         {
             System.IO.MemoryStream   In = new System.IO.MemoryStream(in_Data, 0, in_Data.Length);
-            System.IO.BinaryReader Read = new System.IO.BinaryReader(In);
-            ID3D10TEXTURE3D_GETPRIVATEDATA This = new ID3D10TEXTURE3D_GETPRIVATEDATA();
+            System.IO.BinaryReader reader = new System.IO.BinaryReader(In);
+            ID3D10TEXTURE3D_GETPRIVATEDATA result = new ID3D10TEXTURE3D_GETPRIVATEDATA();
 
             ulong _ParentIdTemp = 0;
-            DX10PayloadLoader.Load(ref _ParentIdTemp, Read);
-            This.ParentId = (uint)_ParentIdTemp;
+            DX10PayloadLoader.Load(ref _ParentIdTemp, reader);
+            result.ParentId = (uint)_ParentIdTemp;
 
             ulong _ObjectIdTemp = 0;
-            DX10PayloadLoader.Load(ref _ObjectIdTemp, Read);
-            This.ObjectId = (uint)_ObjectIdTemp;
+            DX10PayloadLoader.Load(ref _ObjectIdTemp, reader);
+            result.ObjectId = (uint)_ObjectIdTemp;
 
-            DX10PayloadLoader.Load(ref This.Return, Read);
+            DX10PayloadLoader.Load(ref result.Return, reader);
 
-            This.guid=LoadGUID(Read);
+            result.guid=LoadGUID(reader);
             // For GetPrivateData the size is written before the data, in the same position as
             // DataSize in the SetPrivateData records.
-            DX10PayloadLoader.Load(ref This.pDataSize, Read);
-            DX10PayloadLoader.Load(ref This.pData, Read);
+            DX10PayloadLoader.Load(ref result.pDataSize, reader);
+            DX10PayloadLoader.Load(ref result.pData, reader);
             
-            return This;
+            return result;
         }
         /// <summary>
         /// Encodes a ID3D10Texture3D_GetPrivateData payload.
@@ -432,19 +432,19 @@ namespace Database.Liaisons.DX10
             byte[] ret = new byte[in_pObject.EncodeSize];
 
             System.IO.MemoryStream   Out = new System.IO.MemoryStream(ret, 0, ret.Length);
-            System.IO.BinaryWriter Write = new System.IO.BinaryWriter(Out);
+            System.IO.BinaryWriter writer = new System.IO.BinaryWriter(Out);
 
             ulong _ParentIdTemp= (ulong)in_pObject.ParentId;
-            Write.Write(_ParentIdTemp);
+            writer.Write(_ParentIdTemp);
 
             ulong _ObjectIdTemp= (ulong)in_pObject.ObjectId;
-            Write.Write(_ObjectIdTemp);
+            writer.Write(_ObjectIdTemp);
 
-            Write.Write(in_pObject.Return);
+            writer.Write(in_pObject.Return);
 
-            EncodeGUID(Write, in_pObject.guid);
-            Write.Write(in_pObject.pDataSize);
-            Write.Write(in_pObject.pData); 
+            EncodeGUID(writer, in_pObject.guid);
+            writer.Write(in_pObject.pDataSize);
+            writer.Write(in_pObject.pData); 
         
             return ret;
         }
@@ -457,28 +457,28 @@ namespace Database.Liaisons.DX10
         public static ID3D10TEXTURE3D_GETTYPE LoadID3D10TEXTURE3D_GETTYPE(byte[] in_Data)
         {
             System.IO.MemoryStream   In = new System.IO.MemoryStream(in_Data, 0, in_Data.Length);
-            System.IO.BinaryReader Read = new System.IO.BinaryReader(In);
-            ID3D10TEXTURE3D_GETTYPE This = new ID3D10TEXTURE3D_GETTYPE();
+            System.IO.BinaryReader reader = new System.IO.BinaryReader(In);
+            ID3D10TEXTURE3D_GETTYPE result = new ID3D10TEXTURE3D_GETTYPE();
 
             ulong _ParentIdTemp = 0;
-            DX10PayloadLoader.Load(ref _ParentIdTemp, Read);
-            This.ParentId = (uint)_ParentIdTemp;
+            DX10PayloadLoader.Load(ref _ParentIdTemp, reader);
+            result.ParentId = (uint)_ParentIdTemp;
 
             ulong _ObjectIdTemp = 0;
-            DX10PayloadLoader.Load(ref _ObjectIdTemp, Read);
-            This.ObjectId = (uint)_ObjectIdTemp;
+            DX10PayloadLoader.Load(ref _ObjectIdTemp, reader);
+            result.ObjectId = (uint)_ObjectIdTemp;
 
             // The type is optional in the same way as the description in GetDesc: a flag byte,
             // then the value only when the flag is set.
-            This.brTypePtr = Read.ReadBoolean();
-            if (This.brTypePtr)
+            result.brTypePtr = reader.ReadBoolean();
+            if (result.brTypePtr)
             {
                 // The enum is stored as a raw uint, so any stored number loads as a value of
                 // D3D10_RESOURCE_DIMENSION even when it matches no named member.
-                This.rType=(DX10PayloadLoader.D3D10_RESOURCE_DIMENSION)Read.ReadUInt32();
+                result.rType=(DX10PayloadLoader.D3D10_RESOURCE_DIMENSION)reader.ReadUInt32();
             }
             
-            return This;
+            return result;
         }
         /// <summary>
         /// Encodes a ID3D10Texture3D_GetType payload.
@@ -490,20 +490,20 @@ namespace Database.Liaisons.DX10
             byte[] ret = new byte[in_pObject.EncodeSize];
 
             System.IO.MemoryStream   Out = new System.IO.MemoryStream(ret, 0, ret.Length);
-            System.IO.BinaryWriter Write = new System.IO.BinaryWriter(Out);
+            System.IO.BinaryWriter writer = new System.IO.BinaryWriter(Out);
 
             ulong _ParentIdTemp= (ulong)in_pObject.ParentId;
-            Write.Write(_ParentIdTemp);
+            writer.Write(_ParentIdTemp);
 
             ulong _ObjectIdTemp= (ulong)in_pObject.ObjectId;
-            Write.Write(_ObjectIdTemp);
+            writer.Write(_ObjectIdTemp);
 
-            Write.Write(in_pObject.brTypePtr);
+            writer.Write(in_pObject.brTypePtr);
             if(in_pObject.brTypePtr)
             {
                 // Cast to uint so exactly four bytes are written, matching ReadUInt32 in the
                 // loader whatever the enum's underlying type.
-                Write.Write((uint)in_pObject.rType);
+                writer.Write((uint)in_pObject.rType);
             }        
         
             return ret;
@@ -517,27 +517,27 @@ namespace Database.Liaisons.DX10
         public static ID3D10TEXTURE3D_MAP LoadID3D10TEXTURE3D_MAP(byte[] in_Data)
         {
             System.IO.MemoryStream   In = new System.IO.MemoryStream(in_Data, 0, in_Data.Length);
-            System.IO.BinaryReader Read = new System.IO.BinaryReader(In);
-            ID3D10TEXTURE3D_MAP This = new ID3D10TEXTURE3D_MAP();
+            System.IO.BinaryReader reader = new System.IO.BinaryReader(In);
+            ID3D10TEXTURE3D_MAP result = new ID3D10TEXTURE3D_MAP();
 
             ulong _ParentIdTemp = 0;
-            DX10PayloadLoader.Load(ref _ParentIdTemp, Read);
-            This.ParentId = (uint)_ParentIdTemp;
+            DX10PayloadLoader.Load(ref _ParentIdTemp, reader);
+            result.ParentId = (uint)_ParentIdTemp;
 
             ulong _ObjectIdTemp = 0;
-            DX10PayloadLoader.Load(ref _ObjectIdTemp, Read);
-            This.ObjectId = (uint)_ObjectIdTemp;
+            DX10PayloadLoader.Load(ref _ObjectIdTemp, reader);
+            result.ObjectId = (uint)_ObjectIdTemp;
 
-            DX10PayloadLoader.Load(ref This.Return, Read);
+            DX10PayloadLoader.Load(ref result.Return, reader);
 
-            DX10PayloadLoader.Load(ref This.Subresource, Read);
+            DX10PayloadLoader.Load(ref result.Subresource, reader);
             // MapType is stored as a four-byte uint and cast back, so unnamed values load without
             // an error.
-            This.MapType = (DX10PayloadLoader.D3D10_MAP)Read.ReadUInt32();
-            DX10PayloadLoader.Load(ref This.MapFlags, Read);
-            {ulong _pMappedTex3DTemp=0; DX10PayloadLoader.Load(ref _pMappedTex3DTemp, Read); This.pMappedTex3D=(uint)_pMappedTex3DTemp;}
+            result.MapType = (DX10PayloadLoader.D3D10_MAP)reader.ReadUInt32();
+            DX10PayloadLoader.Load(ref result.MapFlags, reader);
+            {ulong _pMappedTex3DTemp=0; DX10PayloadLoader.Load(ref _pMappedTex3DTemp, reader); result.pMappedTex3D=(uint)_pMappedTex3DTemp;}
 
-            return This;
+            return result;
         }
         /// <summary>
         /// Encodes a ID3D10Texture3D_Map payload.
@@ -549,20 +549,20 @@ namespace Database.Liaisons.DX10
             byte[] ret = new byte[in_pObject.EncodeSize];
 
             System.IO.MemoryStream   Out = new System.IO.MemoryStream(ret, 0, ret.Length);
-            System.IO.BinaryWriter Write = new System.IO.BinaryWriter(Out);
+            System.IO.BinaryWriter writer = new System.IO.BinaryWriter(Out);
 
             ulong _ParentIdTemp= (ulong)in_pObject.ParentId;
-            Write.Write(_ParentIdTemp);
+            writer.Write(_ParentIdTemp);
 
             ulong _ObjectIdTemp= (ulong)in_pObject.ObjectId;
-            Write.Write(_ObjectIdTemp);
+            writer.Write(_ObjectIdTemp);
 
-            Write.Write(in_pObject.Return);
+            writer.Write(in_pObject.Return);
 
-            Write.Write(in_pObject.Subresource);
-            Write.Write((uint)in_pObject.MapType);
-            Write.Write(in_pObject.MapFlags);
-            {ulong _pMappedTex3DTemp=(ulong)in_pObject.pMappedTex3D; Write.Write(_pMappedTex3DTemp);}
+            writer.Write(in_pObject.Subresource);
+            writer.Write((uint)in_pObject.MapType);
+            writer.Write(in_pObject.MapFlags);
+            {ulong _pMappedTex3DTemp=(ulong)in_pObject.pMappedTex3D; writer.Write(_pMappedTex3DTemp);}
         
             return ret;
         }
@@ -575,25 +575,25 @@ namespace Database.Liaisons.DX10
         public static ID3D10TEXTURE3D_QUERYINTERFACE LoadID3D10TEXTURE3D_QUERYINTERFACE(byte[] in_Data)
         {
             System.IO.MemoryStream   In = new System.IO.MemoryStream(in_Data, 0, in_Data.Length);
-            System.IO.BinaryReader Read = new System.IO.BinaryReader(In);
-            ID3D10TEXTURE3D_QUERYINTERFACE This = new ID3D10TEXTURE3D_QUERYINTERFACE();
+            System.IO.BinaryReader reader = new System.IO.BinaryReader(In);
+            ID3D10TEXTURE3D_QUERYINTERFACE result = new ID3D10TEXTURE3D_QUERYINTERFACE();
 
             ulong _ParentIdTemp = 0;
-            DX10PayloadLoader.Load(ref _ParentIdTemp, Read);
-            This.ParentId = (uint)_ParentIdTemp;
+            DX10PayloadLoader.Load(ref _ParentIdTemp, reader);
+            result.ParentId = (uint)_ParentIdTemp;
 
             ulong _ObjectIdTemp = 0;
-            DX10PayloadLoader.Load(ref _ObjectIdTemp, Read);
-            This.ObjectId = (uint)_ObjectIdTemp;
+            DX10PayloadLoader.Load(ref _ObjectIdTemp, reader);
+            result.ObjectId = (uint)_ObjectIdTemp;
 
-            DX10PayloadLoader.Load(ref This.Return, Read);
+            DX10PayloadLoader.Load(ref result.Return, reader);
 
             // The interface id is read before ppvObject, mirroring EncodeGUID then the widened
             // ppvObject write in the encoder.
-            This.riid=LoadGUID(Read);
-            {ulong _ppvObjectTemp=0; DX10PayloadLoader.Load(ref _ppvObjectTemp, Read); This.ppvObject=(uint)_ppvObjectTemp;}
+            result.riid=LoadGUID(reader);
+            {ulong _ppvObjectTemp=0; DX10PayloadLoader.Load(ref _ppvObjectTemp, reader); result.ppvObject=(uint)_ppvObjectTemp;}
 
-            return This;
+            return result;
         }
         /// <summary>
         /// Encodes a ID3D10Texture3D_QueryInterface payload.
@@ -605,18 +605,18 @@ namespace Database.Liaisons.DX10
             byte[] ret = new byte[in_pObject.EncodeSize];
 
             System.IO.MemoryStream   Out = new System.IO.MemoryStream(ret, 0, ret.Length);
-            System.IO.BinaryWriter Write = new System.IO.BinaryWriter(Out);
+            System.IO.BinaryWriter writer = new System.IO.BinaryWriter(Out);
 
             ulong _ParentIdTemp= (ulong)in_pObject.ParentId;
-            Write.Write(_ParentIdTemp);
+            writer.Write(_ParentIdTemp);
 
             ulong _ObjectIdTemp= (ulong)in_pObject.ObjectId;
-            Write.Write(_ObjectIdTemp);
+            writer.Write(_ObjectIdTemp);
 
-            Write.Write(in_pObject.Return);
+            writer.Write(in_pObject.Return);
 
-            EncodeGUID(Write, in_pObject.riid);
-            {ulong _ppvObjectTemp=(ulong)in_pObject.ppvObject; Write.Write(_ppvObjectTemp);}
+            EncodeGUID(writer, in_pObject.riid);
+            {ulong _ppvObjectTemp=(ulong)in_pObject.ppvObject; writer.Write(_ppvObjectTemp);}
         
             return ret;
         }
@@ -629,20 +629,20 @@ namespace Database.Liaisons.DX10
         public static ID3D10TEXTURE3D_RELEASE LoadID3D10TEXTURE3D_RELEASE(byte[] in_Data)
         {
             System.IO.MemoryStream   In = new System.IO.MemoryStream(in_Data, 0, in_Data.Length);
-            System.IO.BinaryReader Read = new System.IO.BinaryReader(In);
-            ID3D10TEXTURE3D_RELEASE This = new ID3D10TEXTURE3D_RELEASE();
+            System.IO.BinaryReader reader = new System.IO.BinaryReader(In);
+            ID3D10TEXTURE3D_RELEASE result = new ID3D10TEXTURE3D_RELEASE();
 
             ulong _ParentIdTemp = 0;
-            DX10PayloadLoader.Load(ref _ParentIdTemp, Read);
-            This.ParentId = (uint)_ParentIdTemp;
+            DX10PayloadLoader.Load(ref _ParentIdTemp, reader);
+            result.ParentId = (uint)_ParentIdTemp;
 
             ulong _ObjectIdTemp = 0;
-            DX10PayloadLoader.Load(ref _ObjectIdTemp, Read);
-            This.ObjectId = (uint)_ObjectIdTemp;
+            DX10PayloadLoader.Load(ref _ObjectIdTemp, reader);
+            result.ObjectId = (uint)_ObjectIdTemp;
 
-            DX10PayloadLoader.Load(ref This.Return, Read);
+            DX10PayloadLoader.Load(ref result.Return, reader);
 
-            return This;
+            return result;
         }
         /// <summary>
         /// Encodes a ID3D10Texture3D_Release payload.
@@ -654,15 +654,15 @@ namespace Database.Liaisons.DX10
             byte[] ret = new byte[in_pObject.EncodeSize];
 
             System.IO.MemoryStream   Out = new System.IO.MemoryStream(ret, 0, ret.Length);
-            System.IO.BinaryWriter Write = new System.IO.BinaryWriter(Out);
+            System.IO.BinaryWriter writer = new System.IO.BinaryWriter(Out);
 
             ulong _ParentIdTemp= (ulong)in_pObject.ParentId;
-            Write.Write(_ParentIdTemp);
+            writer.Write(_ParentIdTemp);
 
             ulong _ObjectIdTemp= (ulong)in_pObject.ObjectId;
-            Write.Write(_ObjectIdTemp);
+            writer.Write(_ObjectIdTemp);
 
-            Write.Write(in_pObject.Return);
+            writer.Write(in_pObject.Return);
 
         
             return ret;
@@ -676,22 +676,22 @@ namespace Database.Liaisons.DX10
         public static ID3D10TEXTURE3D_SETEVICTIONPRIORITY LoadID3D10TEXTURE3D_SETEVICTIONPRIORITY(byte[] in_Data)
         {
             System.IO.MemoryStream   In = new System.IO.MemoryStream(in_Data, 0, in_Data.Length);
-            System.IO.BinaryReader Read = new System.IO.BinaryReader(In);
-            ID3D10TEXTURE3D_SETEVICTIONPRIORITY This = new ID3D10TEXTURE3D_SETEVICTIONPRIORITY();
+            System.IO.BinaryReader reader = new System.IO.BinaryReader(In);
+            ID3D10TEXTURE3D_SETEVICTIONPRIORITY result = new ID3D10TEXTURE3D_SETEVICTIONPRIORITY();
 
             ulong _ParentIdTemp = 0;
-            DX10PayloadLoader.Load(ref _ParentIdTemp, Read);
-            This.ParentId = (uint)_ParentIdTemp;
+            DX10PayloadLoader.Load(ref _ParentIdTemp, reader);
+            result.ParentId = (uint)_ParentIdTemp;
 
             ulong _ObjectIdTemp = 0;
-            DX10PayloadLoader.Load(ref _ObjectIdTemp, Read);
-            This.ObjectId = (uint)_ObjectIdTemp;
+            DX10PayloadLoader.Load(ref _ObjectIdTemp, reader);
+            result.ObjectId = (uint)_ObjectIdTemp;
 
             // SetEvictionPriority records have no return value, so the priority follows the id
             // header directly.
-            DX10PayloadLoader.Load(ref This.EvictionPriority, Read);
+            DX10PayloadLoader.Load(ref result.EvictionPriority, reader);
 
-            return This;
+            return result;
         }
         /// <summary>
         /// Encodes a ID3D10Texture3D_SetEvictionPriority payload.
@@ -703,15 +703,15 @@ namespace Database.Liaisons.DX10
             byte[] ret = new byte[in_pObject.EncodeSize];
 
             System.IO.MemoryStream   Out = new System.IO.MemoryStream(ret, 0, ret.Length);
-            System.IO.BinaryWriter Write = new System.IO.BinaryWriter(Out);
+            System.IO.BinaryWriter writer = new System.IO.BinaryWriter(Out);
 
             ulong _ParentIdTemp= (ulong)in_pObject.ParentId;
-            Write.Write(_ParentIdTemp);
+            writer.Write(_ParentIdTemp);
 
             ulong _ObjectIdTemp= (ulong)in_pObject.ObjectId;
-            Write.Write(_ObjectIdTemp);
+            writer.Write(_ObjectIdTemp);
 
-            Write.Write(in_pObject.EvictionPriority);
+            writer.Write(in_pObject.EvictionPriority);
         
             return ret;
         }
@@ -724,24 +724,24 @@ namespace Database.Liaisons.DX10
         public static ID3D10TEXTURE3D_SETPRIVATEDATA LoadID3D10TEXTURE3D_SETPRIVATEDATA(byte[] in_Data)
         {
             System.IO.MemoryStream   In = new System.IO.MemoryStream(in_Data, 0, in_Data.Length);
-            System.IO.BinaryReader Read = new System.IO.BinaryReader(In);
-            ID3D10TEXTURE3D_SETPRIVATEDATA This = new ID3D10TEXTURE3D_SETPRIVATEDATA();
+            System.IO.BinaryReader reader = new System.IO.BinaryReader(In);
+            ID3D10TEXTURE3D_SETPRIVATEDATA result = new ID3D10TEXTURE3D_SETPRIVATEDATA();
 
             ulong _ParentIdTemp = 0;
-            DX10PayloadLoader.Load(ref _ParentIdTemp, Read);
-            This.ParentId = (uint)_ParentIdTemp;
+            DX10PayloadLoader.Load(ref _ParentIdTemp, reader);
+            result.ParentId = (uint)_ParentIdTemp;
 
             ulong _ObjectIdTemp = 0;
-            DX10PayloadLoader.Load(ref _ObjectIdTemp, Read);
-            This.ObjectId = (uint)_ObjectIdTemp;
+            DX10PayloadLoader.Load(ref _ObjectIdTemp, reader);
+            result.ObjectId = (uint)_ObjectIdTemp;
 
-            DX10PayloadLoader.Load(ref This.Return, Read);
+            DX10PayloadLoader.Load(ref result.Return, reader);
 
-            This.guid=LoadGUID(Read);
-            DX10PayloadLoader.Load(ref This.DataSize, Read);
-            DX10PayloadLoader.Load(ref This.pData, Read);
+            result.guid=LoadGUID(reader);
+            DX10PayloadLoader.Load(ref result.DataSize, reader);
+            DX10PayloadLoader.Load(ref result.pData, reader);
             
-            return This;
+            return result;
         }
         /// <summary>
         /// Encodes a ID3D10Texture3D_SetPrivateData payload.
@@ -753,19 +753,19 @@ namespace Database.Liaisons.DX10
             byte[] ret = new byte[in_pObject.EncodeSize];
 
             System.IO.MemoryStream   Out = new System.IO.MemoryStream(ret, 0, ret.Length);
-            System.IO.BinaryWriter Write = new System.IO.BinaryWriter(Out);
+            System.IO.BinaryWriter writer = new System.IO.BinaryWriter(Out);
 
             ulong _ParentIdTemp= (ulong)in_pObject.ParentId;
-            Write.Write(_ParentIdTemp);
+            writer.Write(_ParentIdTemp);
 
             ulong _ObjectIdTemp= (ulong)in_pObject.ObjectId;
-            Write.Write(_ObjectIdTemp);
+            writer.Write(_ObjectIdTemp);
 
-            Write.Write(in_pObject.Return);
+            writer.Write(in_pObject.Return);
 
-            EncodeGUID(Write, in_pObject.guid);
-            Write.Write(in_pObject.DataSize);
-            Write.Write(in_pObject.pData); 
+            EncodeGUID(writer, in_pObject.guid);
+            writer.Write(in_pObject.DataSize);
+            writer.Write(in_pObject.pData); 
         
             return ret;
         }
@@ -778,23 +778,23 @@ namespace Database.Liaisons.DX10
         public static ID3D10TEXTURE3D_SETPRIVATEDATAINTERFACE LoadID3D10TEXTURE3D_SETPRIVATEDATAINTERFACE(byte[] in_Data)
         {
             System.IO.MemoryStream   In = new System.IO.MemoryStream(in_Data, 0, in_Data.Length);
-            System.IO.BinaryReader Read = new System.IO.BinaryReader(In);
-            ID3D10TEXTURE3D_SETPRIVATEDATAINTERFACE This = new ID3D10TEXTURE3D_SETPRIVATEDATAINTERFACE();
+            System.IO.BinaryReader reader = new System.IO.BinaryReader(In);
+            ID3D10TEXTURE3D_SETPRIVATEDATAINTERFACE result = new ID3D10TEXTURE3D_SETPRIVATEDATAINTERFACE();
 
             ulong _ParentIdTemp = 0;
-            DX10PayloadLoader.Load(ref _ParentIdTemp, Read);
-            This.ParentId = (uint)_ParentIdTemp;
+            DX10PayloadLoader.Load(ref _ParentIdTemp, reader);
+            result.ParentId = (uint)_ParentIdTemp;
 
             ulong _ObjectIdTemp = 0;
-            DX10PayloadLoader.Load(ref _ObjectIdTemp, Read);
-            This.ObjectId = (uint)_ObjectIdTemp;
+            DX10PayloadLoader.Load(ref _ObjectIdTemp, reader);
+            result.ObjectId = (uint)_ObjectIdTemp;
 
-            DX10PayloadLoader.Load(ref This.Return, Read);
+            DX10PayloadLoader.Load(ref result.Return, reader);
 
-            This.guid=LoadGUID(Read);
-            DX10PayloadLoader.Load(ref This.pData, Read);
+            result.guid=LoadGUID(reader);
+            DX10PayloadLoader.Load(ref result.pData, reader);
             
-            return This;
+            return result;
         }
         /// <summary>
         /// Encodes a ID3D10Texture3D_SetPrivateDataInterface payload.
@@ -806,18 +806,18 @@ namespace Database.Liaisons.DX10
             byte[] ret = new byte[in_pObject.EncodeSize];
 
             System.IO.MemoryStream   Out = new System.IO.MemoryStream(ret, 0, ret.Length);
-            System.IO.BinaryWriter Write = new System.IO.BinaryWriter(Out);
+            System.IO.BinaryWriter writer = new System.IO.BinaryWriter(Out);
 
             ulong _ParentIdTemp= (ulong)in_pObject.ParentId;
-            Write.Write(_ParentIdTemp);
+            writer.Write(_ParentIdTemp);
 
             ulong _ObjectIdTemp= (ulong)in_pObject.ObjectId;
-            Write.Write(_ObjectIdTemp);
+            writer.Write(_ObjectIdTemp);
 
-            Write.Write(in_pObject.Return);
+            writer.Write(in_pObject.Return);
 
-            EncodeGUID(Write, in_pObject.guid);
-            Write.Write(in_pObject.pData); 
+            EncodeGUID(writer, in_pObject.guid);
+            writer.Write(in_pObject.pData); 
         
             return ret;
         }
@@ -830,20 +830,20 @@ namespace Database.Liaisons.DX10
         public static ID3D10TEXTURE3D_UNMAP LoadID3D10TEXTURE3D_UNMAP(byte[] in_Data)
         {
             System.IO.MemoryStream   In = new System.IO.MemoryStream(in_Data, 0, in_Data.Length);
-            System.IO.BinaryReader Read = new System.IO.BinaryReader(In);
-            ID3D10TEXTURE3D_UNMAP This = new ID3D10TEXTURE3D_UNMAP();
+            System.IO.BinaryReader reader = new System.IO.BinaryReader(In);
+            ID3D10TEXTURE3D_UNMAP result = new ID3D10TEXTURE3D_UNMAP();
 
             ulong _ParentIdTemp = 0;
-            DX10PayloadLoader.Load(ref _ParentIdTemp, Read);
-            This.ParentId = (uint)_ParentIdTemp;
+            DX10PayloadLoader.Load(ref _ParentIdTemp, reader);
+            result.ParentId = (uint)_ParentIdTemp;
 
             ulong _ObjectIdTemp = 0;
-            DX10PayloadLoader.Load(ref _ObjectIdTemp, Read);
-            This.ObjectId = (uint)_ObjectIdTemp;
+            DX10PayloadLoader.Load(ref _ObjectIdTemp, reader);
+            result.ObjectId = (uint)_ObjectIdTemp;
 
-            DX10PayloadLoader.Load(ref This.Subresource, Read);
+            DX10PayloadLoader.Load(ref result.Subresource, reader);
 
-            return This;
+            return result;
         }
         /// <summary>
         /// Encodes a ID3D10Texture3D_Unmap payload.
@@ -855,15 +855,15 @@ namespace Database.Liaisons.DX10
             byte[] ret = new byte[in_pObject.EncodeSize];
 
             System.IO.MemoryStream   Out = new System.IO.MemoryStream(ret, 0, ret.Length);
-            System.IO.BinaryWriter Write = new System.IO.BinaryWriter(Out);
+            System.IO.BinaryWriter writer = new System.IO.BinaryWriter(Out);
 
             ulong _ParentIdTemp= (ulong)in_pObject.ParentId;
-            Write.Write(_ParentIdTemp);
+            writer.Write(_ParentIdTemp);
 
             ulong _ObjectIdTemp= (ulong)in_pObject.ObjectId;
-            Write.Write(_ObjectIdTemp);
+            writer.Write(_ObjectIdTemp);
 
-            Write.Write(in_pObject.Subresource);
+            writer.Write(in_pObject.Subresource);
 
         
             return ret;
@@ -879,20 +879,20 @@ namespace Database.Liaisons.DX10
         public static ID3D10Texture1DRsc LoadID3D10Texture1DRsc(byte[] in_Data)
         {
             System.IO.MemoryStream   In = new System.IO.MemoryStream(in_Data, 0, in_Data.Length);
-            System.IO.BinaryReader Read = new System.IO.BinaryReader(In);
-            ID3D10Texture1DRsc This = new ID3D10Texture1DRsc();
+            System.IO.BinaryReader reader = new System.IO.BinaryReader(In);
+            ID3D10Texture1DRsc result = new ID3D10Texture1DRsc();
 
             // Resource records have a different layout from the call records: Pointer comes first
             // and there is no ObjectId, so these bytes cannot be read with the call loaders.
-            DX10PayloadLoader.Load(ref This.Pointer, Read);
-            {ulong _ParentIDTemp=0; DX10PayloadLoader.Load(ref _ParentIDTemp, Read); This.ParentID=(uint)_ParentIDTemp;}
+            DX10PayloadLoader.Load(ref result.Pointer, reader);
+            {ulong _ParentIDTemp=0; DX10PayloadLoader.Load(ref _ParentIDTemp, reader); result.ParentID=(uint)_ParentIDTemp;}
 
             // The description has no presence flag here, so it is always written and always read.
-            This.Desc = LoadD3D10_TEXTURE1D_DESC(Read);
+            result.Desc = LoadD3D10_TEXTURE1D_DESC(reader);
 
-            {ulong _DataIDTemp=0; DX10PayloadLoader.Load(ref _DataIDTemp, Read); This.DataID=(uint)_DataIDTemp;}
+            {ulong _DataIDTemp=0; DX10PayloadLoader.Load(ref _DataIDTemp, reader); result.DataID=(uint)_DataIDTemp;}
 
-            return This;
+            return result;
         }
         /// <summary>
         /// Encodes a ID3D10Texture1DRsc payload.
@@ -904,15 +904,15 @@ namespace Database.Liaisons.DX10
             byte[] ret = new byte[in_pObject.EncodeSize];
 
             System.IO.MemoryStream   Out = new System.IO.MemoryStream(ret, 0, ret.Length);
-            System.IO.BinaryWriter Write = new System.IO.BinaryWriter(Out);
+            System.IO.BinaryWriter writer = new System.IO.BinaryWriter(Out);
 
             // Pointer is written with its field's own width, while ParentID and DataID are widened
             // to eight bytes.
-            Write.Write(in_pObject.Pointer);
-            {ulong _ParentIDTemp=(ulong)in_pObject.ParentID; Write.Write(_ParentIDTemp);}        
+            writer.Write(in_pObject.Pointer);
+            {ulong _ParentIDTemp=(ulong)in_pObject.ParentID; writer.Write(_ParentIDTemp);}        
             
-            EncodeD3D10_TEXTURE1D_DESC(Write, in_pObject.Desc);
-            {ulong _DataIDTemp=(ulong)in_pObject.DataID; Write.Write(_DataIDTemp);}
+            EncodeD3D10_TEXTURE1D_DESC(writer, in_pObject.Desc);
+            {ulong _DataIDTemp=(ulong)in_pObject.DataID; writer.Write(_DataIDTemp);}
         
             return ret;
         }
@@ -925,17 +925,17 @@ namespace Database.Liaisons.DX10
         public static ID3D10Texture2DRsc LoadID3D10Texture2DRsc(byte[] in_Data)
         {
             System.IO.MemoryStream   In = new System.IO.MemoryStream(in_Data, 0, in_Data.Length);
-            System.IO.BinaryReader Read = new System.IO.BinaryReader(In);
-            ID3D10Texture2DRsc This = new ID3D10Texture2DRsc();
+            System.IO.BinaryReader reader = new System.IO.BinaryReader(In);
+            ID3D10Texture2DRsc result = new ID3D10Texture2DRsc();
 
-            DX10PayloadLoader.Load(ref This.Pointer, Read);
-            {ulong _ParentIDTemp=0; DX10PayloadLoader.Load(ref _ParentIDTemp, Read); This.ParentID=(uint)_ParentIDTemp;}
+            DX10PayloadLoader.Load(ref result.Pointer, reader);
+            {ulong _ParentIDTemp=0; DX10PayloadLoader.Load(ref _ParentIDTemp, reader); result.ParentID=(uint)_ParentIDTemp;}
 
-            This.Desc = LoadD3D10_TEXTURE2D_DESC(Read);
+            result.Desc = LoadD3D10_TEXTURE2D_DESC(reader);
 
-            {ulong _DataIDTemp=0; DX10PayloadLoader.Load(ref _DataIDTemp, Read); This.DataID=(uint)_DataIDTemp;}
+            {ulong _DataIDTemp=0; DX10PayloadLoader.Load(ref _DataIDTemp, reader); result.DataID=(uint)_DataIDTemp;}
 
-            return This;
+            return result;
         }
         /// <summary>
         /// Encodes a ID3D10Texture2DRsc payload.
@@ -947,14 +947,14 @@ namespace Database.Liaisons.DX10
             byte[] ret = new byte[in_pObject.EncodeSize];
 
             System.IO.MemoryStream   Out = new System.IO.MemoryStream(ret, 0, ret.Length);
-            System.IO.BinaryWriter Write = new System.IO.BinaryWriter(Out);
+            System.IO.BinaryWriter writer = new System.IO.BinaryWriter(Out);
 
             // Same layout as the 1D resource record with a 2D description in the middle.
-            Write.Write(in_pObject.Pointer);
-            {ulong _ParentIDTemp=(ulong)in_pObject.ParentID; Write.Write(_ParentIDTemp);}        
+            writer.Write(in_pObject.Pointer);
+            {ulong _ParentIDTemp=(ulong)in_pObject.ParentID; writer.Write(_ParentIDTemp);}        
             
-            EncodeD3D10_TEXTURE2D_DESC(Write, in_pObject.Desc);
-            {ulong _DataIDTemp=(ulong)in_pObject.DataID; Write.Write(_DataIDTemp);}
+            EncodeD3D10_TEXTURE2D_DESC(writer, in_pObject.Desc);
+            {ulong _DataIDTemp=(ulong)in_pObject.DataID; writer.Write(_DataIDTemp);}
         
             return ret;
         }
@@ -967,17 +967,17 @@ namespace Database.Liaisons.DX10
         public static ID3D10Texture3DRsc LoadID3D10Texture3DRsc(byte[] in_Data)
         {
             System.IO.MemoryStream   In = new System.IO.MemoryStream(in_Data, 0, in_Data.Length);
-            System.IO.BinaryReader Read = new System.IO.BinaryReader(In);
-            ID3D10Texture3DRsc This = new ID3D10Texture3DRsc();
+            System.IO.BinaryReader reader = new System.IO.BinaryReader(In);
+            ID3D10Texture3DRsc result = new ID3D10Texture3DRsc();
 
-            DX10PayloadLoader.Load(ref This.Pointer, Read);
-            {ulong _ParentIDTemp=0; DX10PayloadLoader.Load(ref _ParentIDTemp, Read); This.ParentID=(uint)_ParentIDTemp;}
+            DX10PayloadLoader.Load(ref result.Pointer, reader);
+            {ulong _ParentIDTemp=0; DX10PayloadLoader.Load(ref _ParentIDTemp, reader); result.ParentID=(uint)_ParentIDTemp;}
 
-            This.Desc = LoadD3D10_TEXTURE3D_DESC(Read);
+            result.Desc = LoadD3D10_TEXTURE3D_DESC(reader);
 
-            {ulong _DataIDTemp=0; DX10PayloadLoader.Load(ref _DataIDTemp, Read); This.DataID=(uint)_DataIDTemp;}
+            {ulong _DataIDTemp=0; DX10PayloadLoader.Load(ref _DataIDTemp, reader); result.DataID=(uint)_DataIDTemp;}
 
-            return This;
+            return result;
         }
         /// <summary>
         /// Encodes a ID3D10Texture3DRsc payload.
@@ -989,15 +989,15 @@ namespace Database.Liaisons.DX10
             byte[] ret = new byte[in_pObject.EncodeSize];
 
             System.IO.MemoryStream   Out = new System.IO.MemoryStream(ret, 0, ret.Length);
-            System.IO.BinaryWriter Write = new System.IO.BinaryWriter(Out);
+            System.IO.BinaryWriter writer = new System.IO.BinaryWriter(Out);
 
             // Same layout as the 1D resource record with a 3D description, encoded by the routine
             // that GetDesc also uses.
-            Write.Write(in_pObject.Pointer);
-            {ulong _ParentIDTemp=(ulong)in_pObject.ParentID; Write.Write(_ParentIDTemp);}        
+            writer.Write(in_pObject.Pointer);
+            {ulong _ParentIDTemp=(ulong)in_pObject.ParentID; writer.Write(_ParentIDTemp);}        
             
-            EncodeD3D10_TEXTURE3D_DESC(Write, in_pObject.Desc);
-            {ulong _DataIDTemp=(ulong)in_pObject.DataID; Write.Write(_DataIDTemp);}
+            EncodeD3D10_TEXTURE3D_DESC(writer, in_pObject.Desc);
+            {ulong _DataIDTemp=(ulong)in_pObject.DataID; writer.Write(_DataIDTemp);}
         
             return ret;
         }
@@ -1012,20 +1012,20 @@ namespace Database.Liaisons.DX10
         public static ID3D10VERTEXSHADER_ADDREF LoadID3D10VERTEXSHADER_ADDREF(byte[] in_Data)
         {
             System.IO.MemoryStream   In = new System.IO.MemoryStream(in_Data, 0, in_Data.Length);
-            System.IO.BinaryReader Read = new System.IO.BinaryReader(In);
-            ID3D10VERTEXSHADER_ADDREF This = new ID3D10VERTEXSHADER_ADDREF();
+            System.IO.BinaryReader reader = new System.IO.BinaryReader(In);
+            ID3D10VERTEXSHADER_ADDREF result = new ID3D10VERTEXSHADER_ADDREF();
 
             ulong _ParentIdTemp = 0;
-            DX10PayloadLoader.Load(ref _ParentIdTemp, Read);
-            This.ParentId = (uint)_ParentIdTemp;
+            DX10PayloadLoader.Load(ref _ParentIdTemp, reader);
+            result.ParentId = (uint)_ParentIdTemp;
 
             ulong _ObjectIdTemp = 0;
-            DX10PayloadLoader.Load(ref _ObjectIdTemp, Read);
-            This.ObjectId = (uint)_ObjectIdTemp;
+            DX10PayloadLoader.Load(ref _ObjectIdTemp, reader);
+            result.ObjectId = (uint)_ObjectIdTemp;
 
-            DX10PayloadLoader.Load(ref This.Return, Read);
+            DX10PayloadLoader.Load(ref result.Return, reader);
 
-            return This;
+            return result;
         }
         /// <summary>
         /// Encodes a ID3D10VertexShader_AddRef payload.
@@ -1037,15 +1037,15 @@ namespace Database.Liaisons.DX10
             byte[] ret = new byte[in_pObject.EncodeSize];
 
             System.IO.MemoryStream   Out = new System.IO.MemoryStream(ret, 0, ret.Length);
-            System.IO.BinaryWriter Write = new System.IO.BinaryWriter(Out);
+            System.IO.BinaryWriter writer = new System.IO.BinaryWriter(Out);
 
             ulong _ParentIdTemp= (ulong)in_pObject.ParentId;
-            Write.Write(_ParentIdTemp);
+            writer.Write(_ParentIdTemp);
 
             ulong _ObjectIdTemp= (ulong)in_pObject.ObjectId;
-            Write.Write(_ObjectIdTemp);
+            writer.Write(_ObjectIdTemp);
 
-            Write.Write(in_pObject.Return);
+            writer.Write(in_pObject.Return);
 
         
             return ret;
@@ -1059,20 +1059,20 @@ namespace Database.Liaisons.DX10
         public static ID3D10VERTEXSHADER_GETDEVICE LoadID3D10VERTEXSHADER_GETDEVICE(byte[] in_Data)
         {
             System.IO.MemoryStream   In = new System.IO.MemoryStream(in_Data, 0, in_Data.Length);
-            System.IO.BinaryReader Read = new System.IO.BinaryReader(In);
-            ID3D10VERTEXSHADER_GETDEVICE This = new ID3D10VERTEXSHADER_GETDEVICE();
+            System.IO.BinaryReader reader = new System.IO.BinaryReader(In);
+            ID3D10VERTEXSHADER_GETDEVICE result = new ID3D10VERTEXSHADER_GETDEVICE();
 
             ulong _ParentIdTemp = 0;
-            DX10PayloadLoader.Load(ref _ParentIdTemp, Read);
-            This.ParentId = (uint)_ParentIdTemp;
+            DX10PayloadLoader.Load(ref _ParentIdTemp, reader);
+            result.ParentId = (uint)_ParentIdTemp;
 
             ulong _ObjectIdTemp = 0;
-            DX10PayloadLoader.Load(ref _ObjectIdTemp, Read);
-            This.ObjectId = (uint)_ObjectIdTemp;
+            DX10PayloadLoader.Load(ref _ObjectIdTemp, reader);
+            result.ObjectId = (uint)_ObjectIdTemp;
 
-            {ulong _ppDeviceTemp=0; DX10PayloadLoader.Load(ref _ppDeviceTemp, Read); This.ppDevice=(uint)_ppDeviceTemp;}
+            {ulong _ppDeviceTemp=0; DX10PayloadLoader.Load(ref _ppDeviceTemp, reader); result.ppDevice=(uint)_ppDeviceTemp;}
 
-            return This;
+            return result;
         }
         #endregion
 
