@@ -339,10 +339,10 @@ namespace GPAMonitorGUI
                 {
                     numericHUDOverDur.Value = 0;
                 }
-                // The slider shows transparency as the inverse of alpha, scaled to WIDTH_OF_CUNIT.
-                // If WIDTH_OF_CUNIT were 100, alpha 199 would give 100 - 199*100/255 = 100 - 78 =
+                // The slider shows transparency as the inverse of alpha, scaled to TRANSPARENCY_STEPS.
+                // With TRANSPARENCY_STEPS at 100, alpha 199 would give 100 - 199*100/255 = 100 - 78 =
                 // 22.
-                trackBarTransparency.Value = WIDTH_OF_CUNIT - (buttonColorHUD.BackColor.A * WIDTH_OF_CUNIT / 255); //level of transperency for overlay window
+                trackBarTransparency.Value = TRANSPARENCY_STEPS - (buttonColorHUD.BackColor.A * TRANSPARENCY_STEPS / 255); //level of transperency for overlay window
                 // An FPS limit below 1 is shown as 1.
                 if (prof.FPSLimit >= 1)
                 {
@@ -764,7 +764,7 @@ namespace GPAMonitorGUI
                     // The alpha comes from the slider, so the alpha of the picked colour is
                     // discarded and the transparency is kept.
                     Color col = Color.FromArgb(//keeping transerency levels untouched
-                                     ((WIDTH_OF_CUNIT - trackBarTransparency.Value) * 255 / WIDTH_OF_CUNIT), ClrDlg.Color);
+                                     ((TRANSPARENCY_STEPS - trackBarTransparency.Value) * 255 / TRANSPARENCY_STEPS), ClrDlg.Color);
                     buttonColorHUD.BackColor = col;
                     int index = -1;
                     Profile prof = FindCurrentProfileFromForm(ref index);
@@ -783,6 +783,9 @@ namespace GPAMonitorGUI
             UpDownEnableDisable();
         }
 
+        //Range of the HUD transparency slider (percent, 0 = opaque)
+        private const int TRANSPARENCY_STEPS = 100;
+
         private void trackBarTransparency_Scroll(object sender, EventArgs e) //engages at the slide change in the transperency clide control
         {
             scrollLabel.Text = trackBarTransparency.Value.ToString() + "%";
@@ -791,7 +794,7 @@ namespace GPAMonitorGUI
             m_profilesTmpForOkCancel.RemoveAt(index);
 
             Color col = Color.FromArgb(//keeping transerency levels untouched
-             ((WIDTH_OF_CUNIT - trackBarTransparency.Value) * 255 / WIDTH_OF_CUNIT), Color.FromArgb(prof.HUDColor));
+             ((TRANSPARENCY_STEPS - trackBarTransparency.Value) * 255 / TRANSPARENCY_STEPS), Color.FromArgb(prof.HUDColor));
 
             prof.HUDColor = col.ToArgb();
             buttonColorHUD.BackColor = col;
