@@ -783,9 +783,6 @@ namespace GPAMonitorGUI
             UpDownEnableDisable();
         }
 
-        //Range of the HUD transparency slider (percent, 0 = opaque)
-        private const int TRANSPARENCY_STEPS = 100;
-
         private void trackBarTransparency_Scroll(object sender, EventArgs e) //engages at the slide change in the transperency clide control
         {
             scrollLabel.Text = trackBarTransparency.Value.ToString() + "%";

@@ -25,6 +25,8 @@ namespace GPAMonitorGUI
         private const int WIDTH_OF_CNAME = 160;
         //Default width of metric's unit column
         private const int WIDTH_OF_CUNIT = 100;
+        //Range of the HUD transparency slider (percent, 0 = opaque)
+        private const int TRANSPARENCY_STEPS = 100;
         // hotKeyBox in Hotkyes page
         private TextBox m_HotKeyBox = null;
         // Keycode for the hotkey set by the user in the hotKeyBox.
