@@ -12,6 +12,7 @@ using DBCommon;
 using GT;
 using ProgressDial;
 using Xunit;
+using DX10 = Database.Liaisons.DX10.DX10PayloadLoader;
 
 namespace Tests.DatabaseLiaisonsTests
 {
@@ -142,6 +143,27 @@ namespace Tests.DatabaseLiaisonsTests
 
             TextureLoader loader = Wait<TextureLoader>(cb => LiaisonsBase.MisterOfficer.SudoLoadMeATexture(ID.Zero, texture, new TextureLoaderCallback(cb)));
             Assert.Equal(Color.FromArgb(28, 24, 20, 16), loader.Surfaces[0][1].Bitmap.GetPixel(1, 0));
+        }
+        [Fact]
+        public void DX10BufferViewHasTheViewsElementCount()
+        {
+            uint view = 0;
+            Open((path, device) =>
+            {
+                DXCaptureWriter w = new DXCaptureWriter("DX10", 10, device);
+                uint data = w.Add(ENTRY_TYPE.DATA_RESOURCE, (ushort)DX10.DATA_TYPE.DATA_GENDATA, DX10.EncodeData(DX10.DATA_TYPE.DATA_GENDATA, new DX10.GenData { DataSize = 16, Data = new byte[16] }));
+                uint buffer = w.Add(ENTRY_TYPE.RESOURCE, (ushort)DX10.RESINFO_TYPE.RESINFO_ID3D10BUFFER, DX10.EncodeResource(DX10.RESINFO_TYPE.RESINFO_ID3D10BUFFER, new DX10.ID3D10BufferRsc { DataID = data,
+                    Desc = new DX10.D3D10_BUFFER_DESC { ByteWidth = 16, BindFlags = 8 } }));
+                view = w.Add(ENTRY_TYPE.RESOURCE, (ushort)DX10.RESINFO_TYPE.RESINFO_ID3D10SHADERRESOURCEVIEW, DX10.EncodeResource(DX10.RESINFO_TYPE.RESINFO_ID3D10SHADERRESOURCEVIEW, new DX10.ID3D10ShaderResourceViewRsc { ResourceID = buffer,
+                    ViewDesc = new DX10.D3D10_SHADER_RESOURCE_VIEW_DESC { Format = DX10.DXGI_FORMAT.DXGI_FORMAT_R32_UINT, ViewDimension = DX10.D3D_SRV_DIMENSION.D3D_SRV_DIMENSION_BUFFER, Buffer = new DX10.D3D10_BUFFER_SRV { FirstElement = 1, NumElements = 3 } } }));
+                w.Add(ENTRY_TYPE.API_CALL, (ushort)DX10.API_TYPE.API_ID3D10DEVICE_DRAW, DX10.EncodeApiLog(DX10.API_TYPE.API_ID3D10DEVICE_DRAW, new DX10.ID3D10DEVICE_DRAW { VertexCount = 3 }));
+                w.Save(path);
+            });
+
+            TextureLoader loader = Wait<TextureLoader>(cb => LiaisonsBase.MisterOfficer.SudoLoadMeATexture(ID.Zero, view, new TextureLoaderCallback(cb)));
+            ThreeD.ThreeDDevice device = new ThreeD.ThreeDDevice(new ThreeD.RenderingOptions(), IntPtr.Zero);
+            loader.CreateTexture(device).BindToPipeline(ThreeD.PipelineStage.Pixel, 0);
+            Assert.Equal(3, device.Device.ImmediateContext.PixelShader.GetShaderResources(0, 1)[0].Description.ElementCount);
         }
     }
 }

@@ -445,10 +445,9 @@ namespace Database.Liaisons.DX10
 				raw.StructureByteStride = 0;
 				raw.SRVFormat = (int)m_srvDesc.Format;
 				raw.SRVDimension = (int)m_srvDesc.ViewDimension;
-				// FirstElement is passed into BufferSRVNumElements and NumElements into
-				// BufferSRVElementWidth. Keep this pairing in step with the consumer of
-				// BufferDesc.
-				raw.BufferSRVNumElements = (int)m_srvDesc.Buffer.FirstElement;
+				// NumElements is passed into both BufferSRVNumElements and BufferSRVElementWidth.
+				// Keep this pairing in step with the consumer of BufferDesc.
+				raw.BufferSRVNumElements = (int)m_srvDesc.Buffer.NumElements;
 				raw.BufferSRVElementWidth = (int)m_srvDesc.Buffer.NumElements;
 
 				texture = device.Manager.CreateTexture(m_rawData, raw);
