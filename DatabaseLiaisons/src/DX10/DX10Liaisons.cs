@@ -324,6 +324,8 @@ namespace Database.Liaisons.DX10
                     defDataBytes = DX10PayloadLoader.EncodeShaderDefinesData10(defData);
                     defDb = MrsCutie.CreateNewDataBlock((ushort)DBCommon.FILE_SECTION_TYPE.FST_DATA_SHADER_PRE_PROCESSOR_DEFINE, (UInt32)defDataBytes.Length, true);
                     defDb.MyLiaison.FromBuffer(defDataBytes, (ushort)DBCommon.FILE_SECTION_TYPE.FST_DATA_SHADER_PRE_PROCESSOR_DEFINE);
+                    defDb.MyLiaison.Dirty = true;
+                    MrsCutie.CommitCreatedElement(defDb);
                     defines10.Add(defDb);
                 }
             }
