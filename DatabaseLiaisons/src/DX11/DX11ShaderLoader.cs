@@ -152,6 +152,8 @@ namespace Database.Liaisons.DX11
                     byte[] defBuf = DX11PayloadLoader.EncodeShaderDefinesData11(sdd);                    
                     DataBlock defDB = FrameDB.MrsCutie.CreateNewDataBlock(130, (UInt32)defBuf.Length, true);
                     defDB.MyLiaison.FromBuffer(defBuf, 130);
+                    defDB.MyLiaison.Dirty = true;
+                    FrameDB.MrsCutie.CommitCreatedElement(defDB);
                     defs.Add(defDB);
                 }
             }

@@ -424,6 +424,8 @@ namespace Database.Liaisons.DX9
                     defDataBlock.MyLiaison.FromBuffer(
                         defDataBuffer,
                         25);
+                    defDataBlock.MyLiaison.Dirty = true;
+                    MrsCutie.CommitCreatedElement(defDataBlock);
 
                     newDefineDataBlocks.Add(defDataBlock);
                 }
