@@ -99,6 +99,14 @@ namespace Tests.DatabaseLiaisonsTests
         }
 
         [Fact]
+        public void DX11FinalRenderTargetOfAStateWithoutRenderTargetsIsNone()
+        {
+            Open(DXCaptureWriter.WriteDX11);
+            FinalRenderTargetLoader loader = Wait<FinalRenderTargetLoader>(cb => LiaisonsBase.MisterOfficer.SudoLoadMeTheFinalRenderTarget(new FinalRenderTargetLoaderCallback(cb)));
+            Assert.Null(loader.RenderTargetResource);
+        }
+
+        [Fact]
         public void DX9CaptureIsOpenedAndItsDrawStateTextureShaderAndBufferBrowsed()
         {
             Open(DXCaptureWriter.WriteDX9);

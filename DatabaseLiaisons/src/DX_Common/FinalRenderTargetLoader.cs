@@ -78,10 +78,15 @@ namespace Database.Liaisons.DX_Common
         /// </summary>
         private void GotTheStateBlock(List<StateBlock> stateBlocks)
         {
-            // Only the first state block and its first render target id are used; an empty id list
-            // would throw here.
+            // Only the first state block and its first render target id are used; with no render
+            // target id, completion is announced without a resource.
             StateBlock stateBlock = stateBlocks[0];
             List<ID> ids = stateBlock.MyLiaison.GetRenderTargetIds();
+            if (0 == ids.Count)
+            {
+                AnnounceCompletion();
+                return;
+            }
             GotTheRenderTargetId(ids[0]);
         }
 
