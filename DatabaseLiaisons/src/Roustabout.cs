@@ -162,10 +162,6 @@ namespace Database.Liaisons
                 // erg in the viewed range corresponding to the user's erg selection.
                 //
                 FindSetRenderTargetCalls(m_desiredErgIDs[0], out m_renderTargetViewIdList, out m_depthStencilBufferID);
-                // On this path the depth-stencil found by FindSetRenderTargetCalls is discarded.
-                // Because the id is then zero, the depth-stencil resource is never fetched, and
-                // m_viewport keeps its default value.
-                m_depthStencilBufferID = (ID)0;
             }
 
             if (m_depthStencilBufferID != (ID)0)

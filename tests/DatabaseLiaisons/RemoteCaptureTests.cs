@@ -13,6 +13,7 @@ using GT;
 using ProgressDial;
 using Xunit;
 using DX10 = Database.Liaisons.DX10.DX10PayloadLoader;
+using DX11 = Database.Liaisons.DX11.DX11PayloadLoader;
 
 namespace Tests.DatabaseLiaisonsTests
 {
@@ -104,6 +105,32 @@ namespace Tests.DatabaseLiaisonsTests
             Open(DXCaptureWriter.WriteDX11);
             FinalRenderTargetLoader loader = Wait<FinalRenderTargetLoader>(cb => LiaisonsBase.MisterOfficer.SudoLoadMeTheFinalRenderTarget(new FinalRenderTargetLoaderCallback(cb)));
             Assert.Null(loader.RenderTargetResource);
+        }
+
+        [Fact]
+        public void DX11DrawWithoutStateKeepsTheDepthStencilBoundBeforeIt()
+        {
+            uint view = 0;
+            Open((path, device) =>
+            {
+                DXCaptureWriter w = new DXCaptureWriter("DX11", 6, device);
+                view = w.Add(ENTRY_TYPE.RESOURCE, (ushort)DX11.RESINFO_TYPE.RESINFO_ID3D11DEPTHSTENCILVIEW, DX11.EncodeResource(DX11.RESINFO_TYPE.RESINFO_ID3D11DEPTHSTENCILVIEW, new DX11.ID3D11DepthStencilViewRsc {
+                    ViewDesc = new DX11.D3D11_DEPTH_STENCIL_VIEW_DESC { Format = DX11.DXGI_FORMAT.DXGI_FORMAT_D24_UNORM_S8_UINT, ViewDimension = DX11.D3D11_DSV_DIMENSION.D3D11_DSV_DIMENSION_TEXTURE2D, Texture2D = new DX11.D3D11_TEX2D_DSV() } }));
+                DX11.StateBlockD3D11 state = new DX11.StateBlockD3D11();
+                foreach (var field in typeof(DX11.StateBlockD3D11).GetFields().Where(f => f.FieldType == typeof(uint[])))
+                    field.SetValue(state, new uint[300]);
+                state.BlendFactor = new float[4];
+                uint block = w.Add(ENTRY_TYPE.STATE_BLOCK, (ushort)DX11.STATEBLOCK_TYPE.STATEBLOCK_DX11, DX11.EncodeStateBlock(DX11.STATEBLOCK_TYPE.STATEBLOCK_DX11, state));
+                w.Add(ENTRY_TYPE.API_CALL, (ushort)DX11.API_TYPE.API_IGPA_DX11_DRAW, DX11.EncodeApiLog(DX11.API_TYPE.API_ID3D11DEVICECONTEXT_DRAW, new DX11.ID3D11DEVICECONTEXT_DRAW { StateblockId = block, VertexCount = 3 }));
+                w.Add(ENTRY_TYPE.API_CALL, (ushort)DX11.API_TYPE.API_ID3D11DEVICECONTEXT_OMSETRENDERTARGETS, DX11.EncodeApiLog(DX11.API_TYPE.API_ID3D11DEVICECONTEXT_OMSETRENDERTARGETS,
+                    new DX11.ID3D11DEVICECONTEXT_OMSETRENDERTARGETS { ppRenderTargetViews = new uint[0], pDepthStencilView = view }));
+                w.Add(ENTRY_TYPE.API_CALL, (ushort)DX11.API_TYPE.API_IGPA_DX11_DRAW, DX11.EncodeApiLog(DX11.API_TYPE.API_ID3D11DEVICECONTEXT_DRAW, new DX11.ID3D11DEVICECONTEXT_DRAW { VertexCount = 3 }));
+                w.Save(path);
+            });
+
+            Roustabout roustabout = LiaisonsBase.MisterOfficer.SudoRoustMe(new List<ID> { FrameDB.MrsCutie.GetErgs().Last().Id });
+            Assert.Equal(view, roustabout.DepthStencilBufferID.value);
+            Assert.True(roustabout.StencillingSupported);
         }
 
         [Fact]
