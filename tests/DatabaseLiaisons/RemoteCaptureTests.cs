@@ -99,6 +99,39 @@ namespace Tests.DatabaseLiaisonsTests
             Assert.Equal(1f, BitConverter.ToSingle(((Database.Liaisons.DX11.DX11PayloadLoader.GenData)((Database.Liaisons.DX11.Data)data.MyLiaison).GetPayloadData()).Data, 12));
         }
 
+        // A Draw of 3 vertices, with an empty DX11 state block or none.
+        static void AddDX11Draw(DXCaptureWriter w, bool withState)
+        {
+            DX11.StateBlockD3D11 state = new DX11.StateBlockD3D11();
+            foreach (var field in typeof(DX11.StateBlockD3D11).GetFields().Where(f => f.FieldType == typeof(uint[])))
+                field.SetValue(state, new uint[300]);
+            state.BlendFactor = new float[4];
+            uint block = withState ? w.Add(ENTRY_TYPE.STATE_BLOCK, (ushort)DX11.STATEBLOCK_TYPE.STATEBLOCK_DX11, DX11.EncodeStateBlock(DX11.STATEBLOCK_TYPE.STATEBLOCK_DX11, state)) : 0;
+            w.Add(ENTRY_TYPE.API_CALL, (ushort)DX11.API_TYPE.API_IGPA_DX11_DRAW, DX11.EncodeApiLog(DX11.API_TYPE.API_ID3D11DEVICECONTEXT_DRAW, new DX11.ID3D11DEVICECONTEXT_DRAW { StateblockId = block, VertexCount = 3 }));
+        }
+
+        [Fact]
+        public void DX11BufferViewIsCreatedWithItsElementCount()
+        {
+            uint view = 0;
+            Open((path, device) =>
+            {
+                DXCaptureWriter w = new DXCaptureWriter("DX11", 6, device);
+                uint data = w.Add(ENTRY_TYPE.DATA_RESOURCE, (ushort)DX11.DATA_TYPE.DATA_GENDATA, DX11.EncodeData(DX11.DATA_TYPE.DATA_GENDATA, new DX11.GenData { DataSize = 32, Data = new byte[32] }));
+                uint buffer = w.Add(ENTRY_TYPE.RESOURCE, (ushort)DX11.RESINFO_TYPE.RESINFO_ID3D11BUFFER, DX11.EncodeResource(DX11.RESINFO_TYPE.RESINFO_ID3D11BUFFER, new DX11.ID3D11BufferRsc { DataID = data,
+                    Desc = new DX11.D3D11_BUFFER_DESC { ByteWidth = 32, BindFlags = 8 } }));
+                view = w.Add(ENTRY_TYPE.RESOURCE, (ushort)DX11.RESINFO_TYPE.RESINFO_ID3D11SHADERRESOURCEVIEW, DX11.EncodeResource(DX11.RESINFO_TYPE.RESINFO_ID3D11SHADERRESOURCEVIEW, new DX11.ID3D11ShaderResourceViewRsc { ResourceID = buffer,
+                    ViewDesc = new DX11.D3D11_SHADER_RESOURCE_VIEW_DESC { Format = DX11.DXGI_FORMAT.DXGI_FORMAT_R32_FLOAT, ViewDimension = DX11.D3D_SRV_DIMENSION.D3D_SRV_DIMENSION_BUFFER, Buffer = new DX11.D3D11_BUFFER_SRV { FirstElement = 2, NumElements = 6 } } }));
+                AddDX11Draw(w, true);
+                w.Save(path);
+            });
+
+            TextureLoader loader = Wait<TextureLoader>(cb => LiaisonsBase.MisterOfficer.SudoLoadMeATexture(ID.Zero, view, new TextureLoaderCallback(cb)));
+            ThreeD.ThreeDDevice device = new ThreeD.ThreeDDevice(new ThreeD.RenderingOptions(), IntPtr.Zero);
+            loader.CreateTexture(device).BindToPipeline(ThreeD.PipelineStage.Pixel, 0);
+            Assert.Equal(6, device.Device.ImmediateContext.PixelShader.GetShaderResources(0, 1)[0].Description.ElementCount);
+        }
+
         [Fact]
         public void DX11FinalRenderTargetOfAStateWithoutRenderTargetsIsNone()
         {
@@ -116,15 +149,10 @@ namespace Tests.DatabaseLiaisonsTests
                 DXCaptureWriter w = new DXCaptureWriter("DX11", 6, device);
                 view = w.Add(ENTRY_TYPE.RESOURCE, (ushort)DX11.RESINFO_TYPE.RESINFO_ID3D11DEPTHSTENCILVIEW, DX11.EncodeResource(DX11.RESINFO_TYPE.RESINFO_ID3D11DEPTHSTENCILVIEW, new DX11.ID3D11DepthStencilViewRsc {
                     ViewDesc = new DX11.D3D11_DEPTH_STENCIL_VIEW_DESC { Format = DX11.DXGI_FORMAT.DXGI_FORMAT_D24_UNORM_S8_UINT, ViewDimension = DX11.D3D11_DSV_DIMENSION.D3D11_DSV_DIMENSION_TEXTURE2D, Texture2D = new DX11.D3D11_TEX2D_DSV() } }));
-                DX11.StateBlockD3D11 state = new DX11.StateBlockD3D11();
-                foreach (var field in typeof(DX11.StateBlockD3D11).GetFields().Where(f => f.FieldType == typeof(uint[])))
-                    field.SetValue(state, new uint[300]);
-                state.BlendFactor = new float[4];
-                uint block = w.Add(ENTRY_TYPE.STATE_BLOCK, (ushort)DX11.STATEBLOCK_TYPE.STATEBLOCK_DX11, DX11.EncodeStateBlock(DX11.STATEBLOCK_TYPE.STATEBLOCK_DX11, state));
-                w.Add(ENTRY_TYPE.API_CALL, (ushort)DX11.API_TYPE.API_IGPA_DX11_DRAW, DX11.EncodeApiLog(DX11.API_TYPE.API_ID3D11DEVICECONTEXT_DRAW, new DX11.ID3D11DEVICECONTEXT_DRAW { StateblockId = block, VertexCount = 3 }));
+                AddDX11Draw(w, true);
                 w.Add(ENTRY_TYPE.API_CALL, (ushort)DX11.API_TYPE.API_ID3D11DEVICECONTEXT_OMSETRENDERTARGETS, DX11.EncodeApiLog(DX11.API_TYPE.API_ID3D11DEVICECONTEXT_OMSETRENDERTARGETS,
                     new DX11.ID3D11DEVICECONTEXT_OMSETRENDERTARGETS { ppRenderTargetViews = new uint[0], pDepthStencilView = view }));
-                w.Add(ENTRY_TYPE.API_CALL, (ushort)DX11.API_TYPE.API_IGPA_DX11_DRAW, DX11.EncodeApiLog(DX11.API_TYPE.API_ID3D11DEVICECONTEXT_DRAW, new DX11.ID3D11DEVICECONTEXT_DRAW { VertexCount = 3 }));
+                AddDX11Draw(w, false);
                 w.Save(path);
             });
 

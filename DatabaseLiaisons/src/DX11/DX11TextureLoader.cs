@@ -317,7 +317,7 @@ namespace Database.Liaisons.DX11
 				bd.StructureByteStride = (int)m_descBuffer.StructureByteStride;
                 bd.SRVFormat = (int)m_srvDesc.Format;
                 bd.SRVDimension = (int)m_srvDesc.ViewDimension;
-                bd.BufferSRVNumElements = (int)m_srvDesc.Buffer.FirstElement;
+                bd.BufferSRVNumElements = (int)m_srvDesc.Buffer.NumElements;
                 bd.BufferSRVElementWidth = (int)m_srvDesc.Buffer.NumElements;
 				
 				tex = (Texture)(device.Manager.CreateTexture (m_rawData, bd));
