@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using GT.TraceAnalysis;
 using GT.TraceAnalysis.Trace;
 using PaCore.DataBase;
@@ -113,6 +115,71 @@ namespace Tests.PaCoreTests
             Assert.True(parsed);
             db.Close(true);
             Assert.False(File.Exists(m_Trace.Db));
+        }
+    }
+
+    /// <summary>
+    /// A new database edited directly: trace "trace" with group "app" (pid 100) and its thread track "main" (tid 1).
+    /// </summary>
+    public class DatabaseEditTests : IDisposable
+    {
+        readonly string m_Dir = Path.Combine(Path.GetTempPath(), "pacore_edit_" + Guid.NewGuid().ToString("N"));
+        readonly DBMain m_Db;
+        readonly IDBEdit m_Edit;
+        readonly ITraceInformation m_TraceInfo;
+        readonly ITrackGroup m_Group;
+        readonly ITrack m_Track;
+
+        public DatabaseEditTests()
+        {
+            Directory.CreateDirectory(m_Dir);
+            bool empty;
+            m_Db = DBFactory.openDatabase(Path.Combine(m_Dir, "edit.gpa_trace_db"), 0, out empty, true, null);
+            m_Edit = m_Db.Edit();
+            m_TraceInfo = m_Edit.CreateTraceInformation(m_Edit.GetStringHandle("trace"), 0);
+            m_Group = m_TraceInfo.CreateTrackGroup(m_Edit.GetStringHandle("app"), 0, 100, false);
+            m_Track = m_Group.CreateTrack(m_Edit.GetStringHandle("main"), 0, 1, TrackType.CPU);
+        }
+
+        public void Dispose()
+        {
+            m_Edit.Close();
+            m_Db.Close(true);
+            Directory.Delete(m_Dir, true);
+        }
+
+        /// <summary>
+        /// The rows of one of the database's (internal) tables in key order, each as the values of the named key and data fields.
+        /// </summary>
+        List<string> Rows(string table, params string[] fields)
+        {
+            object tree = typeof(DBMain).GetField(table, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(m_Db);
+            Type iface = tree.GetType().GetInterfaces().First(i => i.Name.StartsWith("IBTree"));
+            Type[] kv = iface.GetGenericArguments();
+            object it = iface.GetMethod("GetIterator", Type.EmptyTypes).Invoke(tree, null);
+            MethodInfo next = it.GetType().GetInterfaces().First(i => i.Name.StartsWith("ITreeIterator"))
+                .GetMethod("GetCurrentMoveNext", new[] { kv[0].MakeByRefType(), kv[1].MakeByRefType() });
+            var args = new object[] { Activator.CreateInstance(kv[0]), Activator.CreateInstance(kv[1]) };
+            var rows = new List<string>();
+            while ((bool)next.Invoke(it, args))
+                rows.Add(string.Join(" ", fields.Select(f => args.Select(a => a.GetType().GetField(f)?.GetValue(a)).First(v => v != null))));
+            return rows;
+        }
+
+        [Fact]
+        public void TracedContextSwitchIsSplitAroundItsTasksUpToItsEnd()
+        {
+            IPaObject task = m_Track.CreateTask(m_Edit.GetStringHandle("First"), 100, 0);
+            task.SetEndTime(150);
+            task.Dispose();
+            m_Track.CreateTracedContextSwitchObject(100, 200, 0);
+            task = m_Track.CreateTask(m_Edit.GetStringHandle("Second"), 300, 0);
+            task.SetEndTime(350);
+            task.Dispose();
+            m_Track.CreateTracedContextSwitchObject(250, 400, 1);
+            string traced = " " + (byte)HWTaskState.Traced, preempted = " " + (byte)HWTaskState.Preempted;
+            Assert.Equal(new[] { "0 100 150" + preempted, "0 150 200" + traced, "1 250 300" + traced, "1 300 350" + preempted, "1 350 400" + traced },
+                Rows("db_CONTEXT_SWITCH_OBJECT", "CPU_INDEX", "START_TIME", "END_TIME", "STATE"));
         }
     }
 }

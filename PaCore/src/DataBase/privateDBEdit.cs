@@ -1220,9 +1220,12 @@ namespace PaCore.DataBase
                 }
                 tit.Close();
 
-                // the whole intervall is not traced -> traced is printed:
-                if (!itWasWritten)
+                // the whole intervall, or its rest after the last preempting task, is not traced -> traced is printed:
+                if (!itWasWritten || csdBegin < csdEnd)
                 {
+                    data.STATE = runningState;
+                    k.START_TIME = csdBegin;
+                    data.END_TIME = csdEnd;
                     this.m_db.db_CONTEXT_SWITCH_OBJECT.Put(k, data);
                 }
             }
