@@ -167,6 +167,21 @@ namespace Tests.PaCoreTests
         }
 
         [Fact]
+        public void GetMethodsReturnTheStoredObjects()
+        {
+            IPaObject domain = m_Group.CreateTimeDomain(m_Edit.GetStringHandle("domain"), 5);
+            var created = new IPaObject[] { m_TraceInfo, m_Group, m_Track, domain };
+            for (int i = 0; i < created.Length; i++) created[i].SetEndTime(900 + (ulong)i);
+
+            ITraceInformation traceInfo = m_Edit.GetTraceInformation(m_Edit.GetStringHandle("trace"));
+            ITrackGroup group = traceInfo.GetTrackGroup(m_Edit.GetStringHandle("app"));
+            var got = new IPaObject[] { traceInfo, group, group.GetTrack(m_Edit.GetStringHandle("main")), group.GetTimeDomain(m_Edit.GetStringHandle("domain")) };
+            Assert.Equal(new ulong[] { 900, 901, 902, 903 }, got.Select(o => o.GetEndTime()));
+            Assert.Equal(created.Select(o => o.GetParseID()), got.Select(o => o.GetParseID()));
+            Assert.Equal(new[] { "900", "903", "901", "902" }, Rows("db_PA_OBJECT", "END_TIME"));
+        }
+
+        [Fact]
         public void TracedContextSwitchIsSplitAroundItsTasksUpToItsEnd()
         {
             IPaObject task = m_Track.CreateTask(m_Edit.GetStringHandle("First"), 100, 0);

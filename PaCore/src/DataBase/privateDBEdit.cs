@@ -313,7 +313,7 @@ namespace PaCore.DataBase
             bool bFound = FindLastPaObjectByStringHandle(ref k, out data, sh_name);
             if (!bFound) return null;
 
-            return new privateTraceInformation(m_db, sh_name, k.START_TIME, 0);
+            return new privateTraceInformation(m_db, sh_name, k.START_TIME, 0, true);
         }
 
         #endregion
@@ -358,7 +358,7 @@ namespace PaCore.DataBase
 
         class privatePaObject : IPaObject
         {
-            public privatePaObject(DBMain db, IStringHandle name, UInt64 stamp, PaObjectType type, byte pid8, byte tid8)
+            public privatePaObject(DBMain db, IStringHandle name, UInt64 stamp, PaObjectType type, byte pid8, byte tid8, bool bStored = false)
             {
                 m_db = db;
                 m_key.PID8 = pid8;
@@ -368,6 +368,7 @@ namespace PaCore.DataBase
                 m_key.OBJECT_TYPE = dbTypeConverter.PaType2DbType(type);
 
                 m_data = new data_PA_OBJECT();
+                if (bStored && m_db.db_PA_OBJECT.Get(m_key, out m_data)) { return; }
                 m_data.PARSE_ID = CreateNewUniqueParseID();
                 m_data.NAME = name.GetInternalHandle();
 
@@ -627,8 +628,8 @@ namespace PaCore.DataBase
         class privateTraceInformation : privatePaObject, ITraceInformation
         {
             #region public
-            public privateTraceInformation(DBMain db, IStringHandle name, UInt64 stamp, byte iid8) :
-                base(db, name, stamp, PaObjectType.TraceInformation, 1, 0)
+            public privateTraceInformation(DBMain db, IStringHandle name, UInt64 stamp, byte iid8, bool bStored = false) :
+                base(db, name, stamp, PaObjectType.TraceInformation, 1, 0, bStored)
             {
             }
 
@@ -675,7 +676,7 @@ namespace PaCore.DataBase
                 }
                 it.Close();
 
-                privateTrackGroup ptg = new privateTrackGroup(this.m_db, sh_name, k.START_TIME, tg_idx, 0);
+                privateTrackGroup ptg = new privateTrackGroup(this.m_db, sh_name, k.START_TIME, tg_idx, 0, true);
                 return ptg;
             }
 
@@ -873,8 +874,8 @@ namespace PaCore.DataBase
 
         class privateDetailObjectFactory : privatePaObject, IDetailObjectFactory
         {
-            public privateDetailObjectFactory(DBMain db, IStringHandle name, UInt64 stamp, PaObjectType type, byte pid8, byte tid8)
-                : base(db, name, stamp, type, pid8, tid8)
+            public privateDetailObjectFactory(DBMain db, IStringHandle name, UInt64 stamp, PaObjectType type, byte pid8, byte tid8, bool bStored = false)
+                : base(db, name, stamp, type, pid8, tid8, bStored)
             {
             }
 
@@ -927,8 +928,8 @@ namespace PaCore.DataBase
 
         class privateTrackGroup : privateDetailObjectFactory, ITrackGroup
         {
-            public privateTrackGroup(DBMain db, IStringHandle name, UInt64 stamp, byte pid8, byte tid8) :
-                base(db, name, stamp, PaObjectType.TrackGroup, pid8, tid8)
+            public privateTrackGroup(DBMain db, IStringHandle name, UInt64 stamp, byte pid8, byte tid8, bool bStored = false) :
+                base(db, name, stamp, PaObjectType.TrackGroup, pid8, tid8, bStored)
             {
             }
 
@@ -1030,7 +1031,7 @@ namespace PaCore.DataBase
 
                 // TRACK_TYPE is stored offset by one, as set by SetTrackType.
                 TrackType ttype = (TrackType)(pa_track_data.TRACK_TYPE - 1);
-                privateTrack prt = new privateTrack(this.m_db, track_name, k.START_TIME, k.PID8, k.TID8, ttype);
+                privateTrack prt = new privateTrack(this.m_db, track_name, k.START_TIME, k.PID8, k.TID8, ttype, true);
                 prt.SetTrackInfo(ttype);
                 return prt;
             }
@@ -1054,7 +1055,7 @@ namespace PaCore.DataBase
                     return null;
                 }
 
-                return new privateTimeDomain(this.m_db, domain_name, k.START_TIME, k.PID8);
+                return new privateTimeDomain(this.m_db, domain_name, k.START_TIME, k.PID8, true);
             }
 
             #endregion
@@ -1069,8 +1070,8 @@ namespace PaCore.DataBase
             private TrackType m_trackType;
 
             public privateTrack(DBMain db, IStringHandle name, UInt64 stamp, byte pid8, byte tid8,
-                TrackType trackType) :
-                base(db, name, stamp, PaObjectType.Track, pid8, tid8)
+                TrackType trackType, bool bStored = false) :
+                base(db, name, stamp, PaObjectType.Track, pid8, tid8, bStored)
             {
                 m_trackType = trackType;
                 m_taskTypeByte = dbTypeConverter.PaType2DbType(PaObjectType.Task);
@@ -1468,7 +1469,7 @@ namespace PaCore.DataBase
         class privateTimeDomain : privatePaObject, IPaObject
         {
             #region constructor
-            public privateTimeDomain(DBMain db, IStringHandle name, UInt64 stamp, byte pid8) : base(db, name, stamp, PaObjectType.TimeDomain, pid8, 0) { }
+            public privateTimeDomain(DBMain db, IStringHandle name, UInt64 stamp, byte pid8, bool bStored = false) : base(db, name, stamp, PaObjectType.TimeDomain, pid8, 0, bStored) { }
             #endregion
         }
     }
