@@ -116,6 +116,41 @@ namespace Tests.PaCoreTests
             db.Close(true);
             Assert.False(File.Exists(m_Trace.Db));
         }
+
+        [System.Runtime.InteropServices.DllImport("libc")]
+        static extern int readlink(string path, byte[] buf, int size);
+
+        /// <summary>
+        /// How many of this process's file descriptors are open on the file, also after it was deleted.
+        /// </summary>
+        static int OpenHandles(string file)
+        {
+            var buf = new byte[4096];
+            return Directory.GetFiles("/proc/self/fd").Count(fd => { int n = readlink(fd, buf, buf.Length); return n > 0 && System.Text.Encoding.UTF8.GetString(buf, 0, n).StartsWith(file); });
+        }
+
+        [Fact]
+        public void DatabaseWhoseHeaderTableCannotBeReadIsClosedAndRebuilt()
+        {
+            bool parsed;
+            m_Trace.Open(false, out parsed).Close(false);
+            // Block 0 lists the empty blocks, then the tables, DB_INFO first; its root block is given a count of far more
+            // entries than a block holds, so reading the header table throws after all tables were opened.
+            using (var f = new FileStream(m_Trace.Db, FileMode.Open, FileAccess.ReadWrite))
+            {
+                var r = new BinaryReader(f);
+                f.Seek(12, SeekOrigin.Begin);
+                f.Seek(4 * r.ReadInt32() + 4, SeekOrigin.Current);
+                f.Seek(r.ReadInt32() * (long)DBFile.FILE_BLOCK_SIZE, SeekOrigin.Begin);
+                new BinaryWriter(f).Write(0x100000);
+            }
+
+            ulong date = (ulong)File.GetLastWriteTimeUtc(m_Trace.Trace).ToFileTimeUtc();
+            DBMain db = DBFactory.openDatabase(m_Trace.Db, date, out parsed, false, null);
+            Assert.True(parsed);
+            Assert.Equal(1, OpenHandles(m_Trace.Db));
+            db.Close(true);
+        }
     }
 
     /// <summary>

@@ -2368,6 +2368,7 @@ namespace PaCore.DataBase
             }
             catch
             {
+                if (m_dbf != null) { m_dbf.Close(true); }
             }
 
             return rval;
