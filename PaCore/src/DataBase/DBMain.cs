@@ -1695,6 +1695,7 @@ namespace PaCore.DataBase
                     {
                         naStateTransitionsArray[naStatePosition].name = task_state_name;
                         naStateTransitionsArray[naStatePosition].stateStartTime = stateStartLocal;
+                        naStateTransitionsArray[naStatePosition].state_code = task_name_key.STATE_INDEX;
                         naStatePosition++;
                     }
 
