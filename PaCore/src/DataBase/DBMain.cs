@@ -1650,6 +1650,7 @@ namespace PaCore.DataBase
                         naStatePosition++;
                     }
                 }
+                itran.Close();
 
                 key_QUEUE_TASK_STATE_TRANSITION state_transition_key;
                 state_transition_key.PARSE_ID = data.PARSE_ID;
@@ -1701,6 +1702,7 @@ namespace PaCore.DataBase
 
                     state_transitions.GetNextMoveNext(ref state_transition_key, ref state_transition_data);
                 }
+                state_transitions.Close();
 
                 int stateEndIndex;
                 if (stateStartIndex == naStatePosition)
