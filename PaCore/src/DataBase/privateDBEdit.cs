@@ -1156,6 +1156,7 @@ namespace PaCore.DataBase
                         break;
                     }
                 }
+                tit.Close();
 
                 // The iterator is rebuilt from the original interval start, so the second pass
                 // sees the tasks that begin inside the interval. Tasks already visited backwards
