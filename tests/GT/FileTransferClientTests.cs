@@ -1,6 +1,8 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
 using FileTransferProtocol;
 using Xunit;
 
@@ -45,6 +47,29 @@ namespace Tests.GT
             Assert.Empty(m_client.GetFileList("captures"));
             Exception ex = Assert.Throws<Exception>(() => m_client.DeleteFile(@"captures\one.bin"));
             Assert.Contains("No such file", ex.Message);
+        }
+
+        // A background listing whose completion asks for the list again while Close or Connect waits for it.
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void CloseAndConnectWaitForAWorkerThatStillRequests(bool reconnect)
+        {
+            var client = new FileTransferClient_1_0();
+            client.Connect("127.0.0.1", m_server.Port);
+            var called = new ManualResetEvent(false);
+            client.BeginGetFileList("", (sender, error, param) =>
+            {
+                if (error != null) return;
+                called.Set();
+                Thread.Sleep(300);
+                client.GetFileList("");
+            }, null);
+            called.WaitOne();
+            Task t = Task.Run(() => { if (reconnect) client.Connect("127.0.0.1", m_server.Port); else client.Close(); });
+            Assert.True(t.Wait(10000));
+            Assert.Equal(reconnect, client.Connected);
+            client.Close();
         }
 
         [Fact]

@@ -146,14 +146,14 @@ namespace FileTransferProtocol
 		/// </summary>
 		public void Close()
 		{
+			WorkThreadInterrupted.Set();
+			if (WorkThread != null && WorkThread.IsAlive && WorkThread.ManagedThreadId != Thread.CurrentThread.ManagedThreadId)
+			{
+				WorkThread.Join();
+			}
+
 			lock (WorkThreadInterrupted)
 			{
-				WorkThreadInterrupted.Set();
-				if (WorkThread != null && WorkThread.IsAlive && WorkThread.ManagedThreadId != Thread.CurrentThread.ManagedThreadId)
-				{
-					WorkThread.Join();
-				}
-
 				if (s != null && s.Connected)
 				{
 					s.Shutdown(SocketShutdown.Send);
@@ -172,16 +172,15 @@ namespace FileTransferProtocol
 		}
 
 		/// <summary>
-		/// Holds the lock across Close and reconnect, so no request can go out on a half-replaced
-		/// socket. Monitor locks are reentrant, so Close taking the same lock again does not block.
-		/// The interrupt event is cleared only after the new socket exists.
+		/// Closes outside the lock, then sets the new socket under it, so no request can go out on a
+		/// half-replaced socket. The interrupt event is cleared only after the new socket exists.
 		/// </summary>
 		public void Connect(String host, Int32 port)
 		{
+			Close();
+
 			lock (WorkThreadInterrupted)
 			{
-				Close();
-
 				FileServer_ConnectionHeader h = new FileServer_ConnectionHeader()
 				{
 					ProtocolID = FILE_TRANSFER_PROTOCOL_ID,
