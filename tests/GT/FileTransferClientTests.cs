@@ -85,5 +85,17 @@ namespace Tests.GT
             Assert.Equal(content, File.ReadAllBytes(Path.Combine(m_folder, "up", "big.bin")));
             Assert.Equal(content, File.ReadAllBytes(back));
         }
+
+        [Fact]
+        public void AnImportWhoseRemoteOpenFailsReportsThatAndReleasesTheLocalFile()
+        {
+            string local = Path.Combine(m_folder, "local.bin");
+            File.WriteAllBytes(local, new byte[] { 1, 2, 3 });
+            File.WriteAllBytes(Path.Combine(m_folder, "up"), new byte[0]);
+
+            Exception ex = Assert.Throws<Exception>(() => m_client.Import(local, @"up\one.bin", null, null));
+            Assert.DoesNotContain("No such file", ex.Message);
+            File.Open(local, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Close();
+        }
     }
 }

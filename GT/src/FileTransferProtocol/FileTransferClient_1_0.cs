@@ -1212,7 +1212,7 @@ namespace FileTransferProtocol
 				catch (Exception e)
 				{
 					CloseFile();
-					DeleteFile(RemoteFile);
+					TryDeleteFile(RemoteFile);
 					f.Close();
 					throw e;
 				}
