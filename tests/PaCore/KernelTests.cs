@@ -250,5 +250,26 @@ namespace Tests.PaCoreTests
                 KernelTests.Close(doc);
             }
         }
+
+        [Fact]
+        public void AnEmptyTaskGroupResultEmptiesTheChart()
+        {
+            PaCore.Common.SettingsManager.Singleton.Set<bool>(PaRoot.AssemblyQualifiedName + PaRoot.ShowTaskGroupChart, true);
+            PaCoreDocument doc = KernelTests.Document(m_Trace);
+            try
+            {
+                var chart = (BarChartPanel)doc.PanelManager.GetPanelsList().Single(p => p.Key == "PAViewTaskGroupBars").View;
+                KernelTests.Pump(() => { try { return chart.GetToolTipData(1).Name != null; } catch (ArgumentOutOfRangeException) { return false; } });
+
+                // The query answers with no groups; then the user steps through the bars with the arrow key.
+                typeof(BarChartPanel).GetMethod("TaskGroupQueryResultCallback", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(chart, new object[] { new List<TaskGroupData>() });
+                Control bars = KernelTests.All(chart).OfType<zalreVik.BarGraph>().Single().Controls[0];
+                typeof(Control).GetMethod("OnPreviewKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(bars, new object[] { new PreviewKeyDownEventArgs(Keys.Right) });
+            }
+            finally
+            {
+                KernelTests.Close(doc);
+            }
+        }
     }
 }

@@ -83,8 +83,7 @@ namespace PaCore.Panels
             }
 
             // All three collections are cleared before the data check, so a null or empty result
-            // leaves them empty. The menus and the chart are not rebuilt in that case and keep
-            // showing the previous data.
+            // leaves them empty, and the menus and the chart are rebuilt empty.
             m_TaskGroupData.Clear();
             m_TaskGroupColors.Clear();
             m_VisibleTaskGroupNames.Clear();
@@ -109,15 +108,15 @@ namespace PaCore.Panels
                         m_TaskGroupColors.Add(info.Color);
                     }
                 }
-
-                InitializeSortComboBox();
-                InitializeDisplayComboBox();
-
-                m_TaskGroups.SetColors(m_TaskGroupColors);
-                // Every name starts visible, matching the checked menu items built in
-                // InitializeDisplayComboBox.
-                m_TaskGroups.SetRenderData(m_TaskGroupData, m_VisibleTaskGroupNames);
             }
+
+            InitializeSortComboBox();
+            InitializeDisplayComboBox();
+
+            m_TaskGroups.SetColors(m_TaskGroupColors);
+            // Every name starts visible, matching the checked menu items built in
+            // InitializeDisplayComboBox.
+            m_TaskGroups.SetRenderData(m_TaskGroupData, m_VisibleTaskGroupNames);
         }
 
         /// <summary>
