@@ -247,10 +247,10 @@ namespace FrameFileManaged
             uint size = GetPreviewImageSize(m_fileHandle);
 
             // The preview is expected to start with a 24-byte header, so anything shorter yields
-            // an empty bitmap rather than reading past the array.
+            // no image rather than reading past the array.
             if (size < 24)
             {
-                return new Bitmap(0, 0);
+                return null;
             }
             byte[] image = new byte[size];
 
@@ -266,7 +266,7 @@ namespace FrameFileManaged
             // needs 24 + 307200 bytes.
             if (24L + 4L * width * height > size)
             {
-                return new Bitmap(0, 0);
+                return null;
             }
 
             // Colors are stored increasingly as BGR, and rows are inverted also

@@ -38,7 +38,7 @@ namespace Tests.FrameElementsManagedTests
         }
 
         // Writes a capture in the format described at the top of stubs/native/FrameElements.c.
-        internal static void WriteCapture(string path)
+        internal static void WriteCapture(string path, int previewLength = 40)
         {
             using (var w = new BinaryWriter(File.Create(path)))
             {
@@ -66,14 +66,16 @@ namespace Tests.FrameElementsManagedTests
                         foreach (float f in new[] { 0.25f, 0.5f, 0.75f, erg }) b.Write(f);
                     });
                 }
-                // 2x2 preview, bottom row first: blue, (10,20,30); then red, green.
-                Rec(w, 7, b =>
-                {
-                    byte[] header = new byte[24];
-                    header[12] = 2; header[14] = 2;
-                    b.Write(header);
-                    b.Write(new byte[] { 0, 0, 255, 255, 10, 20, 30, 255, 255, 0, 0, 255, 0, 255, 0, 255 });
-                });
+                // 2x2 preview, bottom row first: blue, (10,20,30); then red, green. A shorter length cuts it, 0 leaves it out.
+                if (previewLength > 0)
+                    Rec(w, 7, b =>
+                    {
+                        byte[] header = new byte[24];
+                        header[12] = 2; header[14] = 2;
+                        b.Write(header);
+                        b.Write(new byte[] { 0, 0, 255, 255, 10, 20, 30, 255, 255, 0, 0, 255, 0, 255, 0, 255 });
+                        b.BaseStream.SetLength(previewLength);
+                    });
             }
         }
 
@@ -134,6 +136,24 @@ namespace Tests.FrameElementsManagedTests
                 Assert.Equal(Color.FromArgb(0, 255, 0).ToArgb(), bmp.GetPixel(1, 0).ToArgb());
                 Assert.Equal(Color.FromArgb(0, 0, 255).ToArgb(), bmp.GetPixel(0, 1).ToArgb());
                 Assert.Equal(Color.FromArgb(10, 20, 30).ToArgb(), bmp.GetPixel(1, 1).ToArgb());
+            }
+        }
+
+        [Theory]
+        [InlineData(0)]
+        [InlineData(30)]
+        public void NoOrACutPreviewGivesNoImage(int previewLength)
+        {
+            string path = Path.GetTempFileName();
+            try
+            {
+                WriteCapture(path, previewLength);
+                using (var ff = new FrameFile(path))
+                    Assert.Null(ff.GetPreviewImage());
+            }
+            finally
+            {
+                File.Delete(path);
             }
         }
 
