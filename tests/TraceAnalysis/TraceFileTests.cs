@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using GT.TraceAnalysis;
 using GT.TraceAnalysis.Trace;
 using Xunit;
@@ -227,6 +228,16 @@ namespace Tests.TraceAnalysisTests
             {
                 File.Delete(file);
             }
+        }
+
+        [Fact]
+        public unsafe void DisposingACommandLookedUpByNameFreesIt()
+        {
+            ManagedCommand cmd = new ManagedOpcodeDictionary().GetOpcodeCmd("TAL_ANNOTE_THREADID");
+            Assert.Equal(TAL_OPCODE.TAL_ANNOTE_THREADID, cmd.OpCode);
+            cmd.Dispose();
+            object command = typeof(ManagedCommand).GetField("m_pCommand", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(cmd);
+            Assert.True(Pointer.Unbox(command) == null);
         }
     }
 }

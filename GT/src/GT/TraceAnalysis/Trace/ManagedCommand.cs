@@ -20,7 +20,7 @@ namespace GT.TraceAnalysis.Trace
         private unsafe GT.TraceAnalysis.Trace.CommandTemplate* m_pCommandTemplate;
 
         // Flag to indicate whether m_pCommand should be deleted.
-        private bool m_bOwnCommand;
+        internal bool m_bOwnCommand;
 
         // Constructor
         /// <param name="in_Command"></param>

@@ -53,9 +53,8 @@ namespace GT.TraceAnalysis.Trace
                             PInvoke.Delete(pAllocated);
                         }
                     }
-                    // This wrapper does not own cmd, so the command block is never freed through
-                    // it.
-                    return new ManagedCommand(cmd);
+                    // The wrapper owns cmd, so disposing it frees the command block.
+                    return new ManagedCommand(cmd) { m_bOwnCommand = true };
                 }
             }
             return null;
