@@ -252,6 +252,31 @@ namespace Tests.PaCoreTests
         }
 
         [Fact]
+        public void ABarChosenWhileAGroupIsHiddenSelectsTheBarsGroup()
+        {
+            PaCore.Common.SettingsManager.Singleton.Set<bool>(PaRoot.AssemblyQualifiedName + PaRoot.ShowTaskGroupChart, true);
+            PaCoreDocument doc = KernelTests.Document(m_Trace);
+            try
+            {
+                var chart = (BarChartPanel)doc.PanelManager.GetPanelsList().Single(p => p.Key == "PAViewTaskGroupBars").View;
+                KernelTests.Pump(() => { try { return chart.GetToolTipData(1).Name != null; } catch (ArgumentOutOfRangeException) { return false; } });
+                TaskGroupData[] groups = { chart.GetToolTipData(0), chart.GetToolTipData(1) };
+                var menu = (ToolStripDropDownButton)typeof(BarChartPanel).GetField("VTSelector", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(chart);
+                menu.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "GroupA").PerformClick();
+
+                Control bars = KernelTests.All(chart).OfType<zalreVik.BarGraph>().Single().Controls[0];
+                typeof(Control).GetMethod("OnPreviewKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(bars, new object[] { new PreviewKeyDownEventArgs(Keys.Right) });
+                KernelTests.Idle(doc.SelectionProcessingEngine);
+                Assert.Equal(new[] { "GroupB" }, groups.Where(g => doc.SelectionProcessingEngine.IsSelected(g.Id)).Select(g => g.Name));
+                Assert.Equal("GroupB", chart.GetToolTipData(0).Name);
+            }
+            finally
+            {
+                KernelTests.Close(doc);
+            }
+        }
+
+        [Fact]
         public void AnEmptyTaskGroupResultEmptiesTheChart()
         {
             PaCore.Common.SettingsManager.Singleton.Set<bool>(PaRoot.AssemblyQualifiedName + PaRoot.ShowTaskGroupChart, true);

@@ -43,11 +43,12 @@ namespace PaCore.Panels
         public void SelectionProcessingStopped()
         {
             List<int> newSelection = new List<int>();
-            // The chart selection holds positions in m_TaskGroupData, not ids, so each group is
-            // checked against the engine by its id and its position is kept.
-            for (int i = 0; i < m_TaskGroupData.Count; ++i)
+            List<TaskGroupData> visible = m_TaskGroupData.FindAll(data => m_VisibleTaskGroupNames.Contains(data.Name));
+            // The chart selection holds positions among the visible groups, not ids, so each group
+            // is checked against the engine by its id and its position is kept.
+            for (int i = 0; i < visible.Count; ++i)
             {
-                if (m_PaCoreDocument.SelectionProcessingEngine.IsSelected(m_TaskGroupData[i].Id))
+                if (m_PaCoreDocument.SelectionProcessingEngine.IsSelected(visible[i].Id))
                 {
                     newSelection.Add(i);
                 }
@@ -62,11 +63,11 @@ namespace PaCore.Panels
         }
 
         /// <summary>
-        /// in_Index is a position in m_TaskGroupData, as used for the chart selection.
+        /// in_Index is a position among the visible groups, as used for the chart selection.
         /// </summary>
         public TaskGroupData GetToolTipData(int in_Index)
         {
-            return m_TaskGroupData[in_Index];
+            return m_TaskGroupData.FindAll(data => m_VisibleTaskGroupNames.Contains(data.Name))[in_Index];
         }
 
         #endregion
@@ -189,9 +190,10 @@ namespace PaCore.Panels
         {
             // Inform the SelectionProcessingEngine of the new selection.
             List<Id> selectionList = new List<Id>(newSelection.Count);
+            List<TaskGroupData> visible = m_TaskGroupData.FindAll(data => m_VisibleTaskGroupNames.Contains(data.Name));
             foreach (int selectionIndex in newSelection)
             {
-                selectionList.Add(m_TaskGroupData[selectionIndex].Id);
+                selectionList.Add(visible[selectionIndex].Id);
             }
 
             // Send that entire selection back to the engine.
