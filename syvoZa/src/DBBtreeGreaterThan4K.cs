@@ -148,11 +148,12 @@ namespace syvoZa
                 byte[] tv = new byte[m_sizeTValue];
 
                 key2bytes(key, ref tk);
+                iteratorState iterator;
+                if (!privateSearch(tk, m_rootNodeIndex, ref tv, -1, out iterator)) throw new InvalidOperationException();
                 val2bytes(value, ref tv);
 
                 bool bDup = false;
-                // This overwrites an existing key the same way Put does. If the key was absent,
-                // the pair has already been inserted and counted before the exception is thrown.
+                // This overwrites an existing key the same way Put does.
                 privateAdd(ref tk, tv, ref m_rootNodeIndex, -1, ref bDup);
 
                 m_numTotalElements++;

@@ -59,6 +59,7 @@ namespace Tests.SyvoZaTests
                 expected.Remove(k);
             }
             Assert.False(t.Delete(Key(100001)));
+            Assert.Throws<InvalidOperationException>(() => t.Update(Key(100001), Key(1)));
             Assert.Equal((ulong)expected.Count, t.Count);
             Assert.Equal(expected, Walk(t));
             t.Close();
