@@ -214,45 +214,50 @@ namespace syvoZa
 
         public bool Get(TKey key, out TValue value)
         {
-            byte[] tk = new byte[m_sizeTKey];
-            byte[] tv = new byte[m_sizeTValue];
+            lock (m_lru)
+            {
+                byte[] tk = new byte[m_sizeTKey];
+                byte[] tv = new byte[m_sizeTValue];
 
-            key2bytes(key, ref tk);
+                key2bytes(key, ref tk);
 
-            iteratorState iterator;
-            // Get takes no lock on m_lru, unlike Put, Delete, Min and Max.
-            bool bFound = privateSearch(tk, m_rootNodeIndex, ref tv, -1, out iterator);
+                iteratorState iterator;
+                bool bFound = privateSearch(tk, m_rootNodeIndex, ref tv, -1, out iterator);
             
-            if (bFound)
-                value = bytes2val(tv);
-            else
-                value = default(TValue);
+                if (bFound)
+                    value = bytes2val(tv);
+                else
+                    value = default(TValue);
 
-            return bFound;            
+                return bFound;            
+            }
         }
 
         public bool Get(TKey key, ref TValue value, ref key_DB_ID_QUERY queryId)
         {
-            byte[] tk = new byte[m_sizeTKey];
-            byte[] tv = new byte[m_sizeTValue];
-
-            key2bytes(key, ref tk);
-
-            iteratorState iterator;
-            bool bFound = privateSearch(tk, m_rootNodeIndex, ref tv, -1, out iterator);
-
-            if (bFound) 
+            lock (m_lru)
             {
-                queryId = iterator.getId();
-                value = bytes2val(tv);
-            }            
-            else
-            {
-                queryId = new key_DB_ID_QUERY();
-                value = default(TValue);
+                byte[] tk = new byte[m_sizeTKey];
+                byte[] tv = new byte[m_sizeTValue];
+
+                key2bytes(key, ref tk);
+
+                iteratorState iterator;
+                bool bFound = privateSearch(tk, m_rootNodeIndex, ref tv, -1, out iterator);
+
+                if (bFound) 
+                {
+                    queryId = iterator.getId();
+                    value = bytes2val(tv);
+                }            
+                else
+                {
+                    queryId = new key_DB_ID_QUERY();
+                    value = default(TValue);
+                }
+
+                return bFound;
             }
-
-            return bFound;
         }
 
         public bool Get(key_DB_ID_QUERY queryId, ref TKey key, ref TValue value)
@@ -333,12 +338,15 @@ namespace syvoZa
 
                 k = new byte[m_sizeTKey];
                 v = new byte[m_sizeTValue];
-                int nodeIndex = bt.m_rootNodeIndex;
-                // This walks down the leftmost children to the first leaf. The element index stays
-                // at the iteratorState default.
-                bt.privateMinNodeIndex(ref nodeIndex, -1);
+                lock (bt.m_lru)
+                {
+                    int nodeIndex = bt.m_rootNodeIndex;
+                    // This walks down the leftmost children to the first leaf. The element index stays
+                    // at the iteratorState default.
+                    bt.privateMinNodeIndex(ref nodeIndex, -1);
 
-                m_state.m_nodeIndex = nodeIndex;
+                    m_state.m_nodeIndex = nodeIndex;
+                }
             }
 
 
@@ -703,40 +711,46 @@ namespace syvoZa
 
         private bool move(byte[] k, ref byte[] v_unused, out iteratorState iterator)
         {
-            bool ret = privateSearch(k, m_rootNodeIndex, ref v_unused, -1, out iterator); 
+            lock (m_lru)
+            {
+                bool ret = privateSearch(k, m_rootNodeIndex, ref v_unused, -1, out iterator); 
 
-            return ret;
+                return ret;
+            }
         }
 
         private bool iterateMove(iterateMoveMode mode, ref iteratorState iterator)
         {
-            // A parent of -2 means no parent is known. This lookup comes from a cursor, not from a
-            // descent from the root.
-            nodeIterate n = getBPTreeNode(iterator.m_nodeIndex, -2);//Iterators cannot appear in the middle of recursive loops
-
-            if (null != n)
+            lock (m_lru)
             {
-                if (iterateMoveMode.Increment == mode)
-                {
-                    incrementIterator(ref n, ref iterator);
-                }
-                else if (iterateMoveMode.Decrement == mode)
-                {
-                    decrementIterator(ref n, ref iterator);
-                }
+                // A parent of -2 means no parent is known. This lookup comes from a cursor, not from a
+                // descent from the root.
+                nodeIterate n = getBPTreeNode(iterator.m_nodeIndex, -2);//Iterators cannot appear in the middle of recursive loops
+
                 if (null != n)
-                    if (iterator.m_elementIndex >= 0 && iterator.m_elementIndex < n.Count)
+                {
+                    if (iterateMoveMode.Increment == mode)
                     {
-
-                        doneWithNode (  n );
-                        return true;
+                        incrementIterator(ref n, ref iterator);
                     }
-            }
+                    else if (iterateMoveMode.Decrement == mode)
+                    {
+                        decrementIterator(ref n, ref iterator);
+                    }
+                    if (null != n)
+                        if (iterator.m_elementIndex >= 0 && iterator.m_elementIndex < n.Count)
+                        {
 
-            // On failure, n is often already null, because increment and decrement null it at the
-            // ends of the list. doneWithNode ignores null.
-            doneWithNode(n);
-            return false;
+                            doneWithNode (  n );
+                            return true;
+                        }
+                }
+
+                // On failure, n is often already null, because increment and decrement null it at the
+                // ends of the list. doneWithNode ignores null.
+                doneWithNode(n);
+                return false;
+            }
         }
 
         private bool iterateGet(out TKey key, out TValue val, ref byte[] k, ref byte[] v, iterateGetMode mode, ref iteratorState iterator)
@@ -759,51 +773,54 @@ namespace syvoZa
 
         private bool privateGetAtCurrent(ref byte[] k, ref byte[] v, iterateGetMode mode, ref iteratorState iterator)
         {
-            nodeIterate n = getBPTreeNode(iterator.m_nodeIndex, -2); //Iterators cannot appear in the middle of recursive loops
-            
-            if (n != null)
+            lock (m_lru)
             {
-                if (!n.isLeaf)
+                nodeIterate n = getBPTreeNode(iterator.m_nodeIndex, -2); //Iterators cannot appear in the middle of recursive loops
+            
+                if (n != null)
                 {
-                    DBFile.BreakError();
-                    throw new InvalidOperationException();
-                }
-
-                // The count is refreshed from the live leaf before any movement, so range checks
-                // use the current size.
-                iterator.m_nodeCount = n.Count;
-                
-                if (iterateGetMode.IncrementThenGet == mode)
-                {
-                    incrementIterator(ref n, ref iterator);
-                }
-                else if (iterateGetMode.DecrementThenGet == mode)
-                {
-                    decrementIterator(ref n, ref iterator);
-                }
-
-                if (null != n)
-                    if (iterator.m_elementIndex >= 0 && iterator.m_elementIndex < n.Count)
+                    if (!n.isLeaf)
                     {
-                        n.getLeafKeyValue(iterator.m_elementIndex, ref k, ref v);
-                        if (iterateGetMode.GetCurrentMoveNext == mode)
-                        {
-                            incrementIterator(ref n, ref iterator);
-                        }
-                        else if (iterateGetMode.GetCurrentMovePrev == mode)
-                        {
-                            decrementIterator(ref n, ref iterator);
-                        }
-                        doneWithNode  ( n );
-                        
-                        return true;
+                        DBFile.BreakError();
+                        throw new InvalidOperationException();
                     }
 
+                    // The count is refreshed from the live leaf before any movement, so range checks
+                    // use the current size.
+                    iterator.m_nodeCount = n.Count;
+                
+                    if (iterateGetMode.IncrementThenGet == mode)
+                    {
+                        incrementIterator(ref n, ref iterator);
+                    }
+                    else if (iterateGetMode.DecrementThenGet == mode)
+                    {
+                        decrementIterator(ref n, ref iterator);
+                    }
+
+                    if (null != n)
+                        if (iterator.m_elementIndex >= 0 && iterator.m_elementIndex < n.Count)
+                        {
+                            n.getLeafKeyValue(iterator.m_elementIndex, ref k, ref v);
+                            if (iterateGetMode.GetCurrentMoveNext == mode)
+                            {
+                                incrementIterator(ref n, ref iterator);
+                            }
+                            else if (iterateGetMode.GetCurrentMovePrev == mode)
+                            {
+                                decrementIterator(ref n, ref iterator);
+                            }
+                            doneWithNode  ( n );
+                        
+                            return true;
+                        }
+
+                }
+
+
+                doneWithNode(n);
+                return false;
             }
-
-
-            doneWithNode(n);
-            return false;
         }
 
 

@@ -76,6 +76,51 @@ namespace Tests.SyvoZaTests
         }
 
         [Fact]
+        public void GetSeesWholeNodesWhilePutAndDeleteSplitAndMerge()
+        {
+            string path = Path.GetTempFileName();
+            File.Delete(path);
+            var f = new DBFile(path, 7);
+            var t = new DBBTree<BigKey, BigKey>(f, "T", 4);
+            for (ulong k = 0; k < 400; k += 2) t.Put(Key(k), Key(k * 3));
+            bool done = false;
+            Exception writerError = null;
+            var writer = new System.Threading.Thread(() =>
+            {
+                try
+                {
+                    while (!System.Threading.Volatile.Read(ref done))
+                    {
+                        for (ulong k = 1; k < 400; k += 2) t.Put(Key(k), Key(k * 3));
+                        for (ulong k = 1; k < 400; k += 2) t.Delete(Key(k));
+                    }
+                }
+                catch (Exception e) { writerError = e; }
+            });
+            writer.Start();
+            int wrong = 0;
+            try
+            {
+                var rnd = new Random(3);
+                for (int i = 0; i < 100000; i++)
+                {
+                    ulong k = (ulong)rnd.Next(200) * 2;
+                    BigKey got;
+                    if (!t.Get(Key(k), out got) || got.K != k * 3) wrong++;
+                }
+            }
+            finally
+            {
+                System.Threading.Volatile.Write(ref done, true);
+                writer.Join();
+            }
+            Assert.Null(writerError);
+            Assert.Equal(0, wrong);
+            f.Close(true);
+            File.Delete(path);
+        }
+
+        [Fact]
         public void KeysOrderFieldByFieldAsNumbers()
         {
             string path = Path.GetTempFileName();
